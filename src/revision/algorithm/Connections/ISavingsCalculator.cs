@@ -1,0 +1,23 @@
+#nullable enable
+namespace com.draravan.jopt.revision.algorithm.Connections
+{
+	/// <summary>
+	/// Creates savings between pairs of elements for a given resource, or between connector items,
+	/// and collects them.
+	/// </summary>
+	[global::IKVM.Attributes.SourceFile("")]
+	public interface ISavingsCalculator
+	{
+		global::com.draravan.jopt.revision.algorithm.Connections.Saving CreateSaving(global::com.draravan.jopt.member.unit.IOptimizationElement ioe1, global::com.draravan.jopt.member.unit.IOptimizationElement ioe2, global::com.draravan.jopt.member.unit.resource.IResource ir);
+
+		global::com.draravan.jopt.revision.algorithm.Connections.Saving GetSaving();
+
+		global::com.draravan.jopt.member.unit.nodeedge.INodeEdgeConnector GetConnector();
+
+		global::com.draravan.jopt.revision.algorithm.Connections.Saving CreateSaving(global::com.draravan.jopt.member.unit.nodeedge.INodeConnectorItem inci1, global::com.draravan.jopt.member.unit.nodeedge.INodeConnectorItem inci2, global::com.draravan.jopt.member.unit.nodeedge.INodeConnectorItem inci3);
+
+		void AddSaving(global::com.draravan.jopt.revision.algorithm.Connections.Saving s);
+
+		global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor GetCostAssessor();
+	}
+}

@@ -1,0 +1,17 @@
+using java.lang;
+using java.util.function;
+using org.apache.commons.lang3.tuple;
+namespace com.draravan.jopt.util.Support
+{
+    /// <summary>
+    /// Reads the capacity minutes from a pair.
+    /// </summary>
+    internal sealed class CapacityValue : ToIntFunction
+    {
+        internal CapacityValue() { }
+        public new int applyAsInt(object s)
+        {
+            return ((Number)((Pair)s).getRight()).intValue();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using java.util.function;
+using com.draravan.jopt.member.unit.node;
+namespace com.draravan.jopt.util.Support
+{
+    /// <summary>
+    /// Matches a node by exact id.
+    /// </summary>
+    internal sealed class NodeWithIdFilter : Predicate
+    {
+        private readonly string nodeId;
+        internal NodeWithIdFilter(string nodeId) { this.nodeId = nodeId; }
+        public new bool test(object s)
+        {
+            return DayTableBuilder.HasId(nodeId, (INode)s);
+        }
+    }
+}
