@@ -1,0 +1,5 @@
+// Stand-in for the ikvm.lang package (a Java library as IKVM shows it): the kinds of its types, our own code.
+#pragma warning disable
+
+namespace ikvm.lang {
+}

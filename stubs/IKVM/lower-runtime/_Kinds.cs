@@ -1,0 +1,6 @@
+// Stand-in for the ikvm.runtime package (a Java library as IKVM shows it): the kinds of its types, our own code.
+#pragma warning disable
+
+namespace ikvm.runtime {
+    public partial class Util { }
+}

@@ -1,0 +1,22 @@
+// Stand-in for the java.io package (a Java library as IKVM shows it): the kinds of its types, our own code.
+#pragma warning disable
+
+namespace java.io {
+    public partial class ByteArrayInputStream { }
+    public partial class ByteArrayOutputStream { }
+    public partial class File { }
+    public partial class FileInputStream { }
+    public partial class FileNotFoundException : global::System.Exception { }
+    public partial class FileOutputStream { }
+    public partial class IOException : global::System.Exception { }
+    public partial class InputStream { }
+    public partial class ObjectInputStream { }
+    public partial class ObjectOutputStream { }
+    public partial class OutputStream { }
+    public partial class PrintStream { }
+    public partial class PrintWriter { }
+    public partial struct Serializable {
+        public partial interface __Interface { }
+    }
+    public partial class UnsupportedEncodingException : global::System.Exception { }
+}

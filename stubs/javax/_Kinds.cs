@@ -1,0 +1,5 @@
+// Stand-in for the javax package (a Java library as IKVM shows it): the kinds of its types, our own code.
+#pragma warning disable
+
+namespace javax {
+}

@@ -1,0 +1,6 @@
+// Stand-in for the org.apache.logging.log4j.core.config.plugins.validation.constraints package (a Java library as IKVM shows it): the kinds of its types, our own code.
+#pragma warning disable
+
+namespace org.apache.logging.log4j.core.config.plugins.validation.constraints {
+    public partial interface Required { }
+}
