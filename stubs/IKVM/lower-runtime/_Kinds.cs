@@ -1,6 +1,11 @@
-// Stand-in for the ikvm.runtime package (a Java library as IKVM shows it): the kinds of its types, our own code.
+// Stand-in for the ikvm.runtime package (IKVM's type/class bridge), our own code on .NET.
 #pragma warning disable
 
 namespace ikvm.runtime {
-    public partial class Util { }
+    public static partial class Util {
+        public static global::java.lang.Class getClassFromTypeHandle(global::System.RuntimeTypeHandle handle)
+            => global::java.lang.Class.of(global::System.Type.GetTypeFromHandle(handle));
+
+        public static global::System.Type getInstanceTypeFromClass(global::java.lang.Class clazz) => clazz?.type;
+    }
 }
