@@ -73,9 +73,12 @@ namespace java.lang {
         private static void print(global::System.Exception e, TextWriter w, string caption, string indent) {
             w.WriteLine(indent + caption + describe(e));
             var trace = e.StackTrace != null ? new StackTrace(e, true) : (e as Throwable)?.constructedAt;
+            bool top = true;
             foreach (var f in trace?.GetFrames() ?? new StackFrame[0]) {
                 var m = f.GetMethod();
-                if (m == null) continue;
+                // The constructors of the throwable itself are not part of Java's trace.
+                if (m == null || top && m.IsConstructor && typeof(global::System.Exception).IsAssignableFrom(m.DeclaringType)) continue;
+                top = false;
                 var file = f.GetFileName();
                 w.WriteLine(indent + "\tat " + m.DeclaringType?.FullName + "." + m.Name + "(" + (file != null ? Path.GetFileName(file) + ":" + f.GetFileLineNumber() : "Unknown Source") + ")");
             }
