@@ -61,10 +61,12 @@ namespace java.lang {
             return o;
         }
 
-        // The constants of a Java enum class in ordinal order, or null when it is not one.
+        // The constants of a Java enum class in ordinal order (its values(), else its static constant fields), or null.
         public object[] getEnumConstants() {
             if (!typeof(Enum).IsAssignableFrom(type)) return null;
-            return type.GetFields(BindingFlags.Public | BindingFlags.Static)
+            var values = type.GetMethod("values", BindingFlags.Public | BindingFlags.Static, null, Type.EmptyTypes, null);
+            if (values != null && values.ReturnType.IsArray) return ((Array)values.Invoke(null, null)).Cast<object>().ToArray();
+            return type.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static)
                 .Where(f => type.IsAssignableFrom(f.FieldType)).Select(f => f.GetValue(null)).OfType<Enum>()
                 .Distinct().OrderBy(e => e.ordinal()).ToArray<object>();
         }

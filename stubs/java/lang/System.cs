@@ -13,11 +13,18 @@ namespace java.lang {
         public static void exit(int status) => global::System.Environment.Exit(status);
         public static int identityHashCode(object o) => o == null ? 0 : global::System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o);
 
-        // Where a file's `using java.lang;` makes `System.Math` and `System.BitConverter` mean this class, they reach .NET's.
+        // Where a file's `using java.lang;` makes `System.Math`, `System.BitConverter` and `System.Obsolete` mean this class, they stand for .NET's.
         public static class Math {
             public static double Abs(double a) => global::System.Math.Abs(a);
             public static int Abs(int a) => global::System.Math.Abs(a);
             public static long Abs(long a) => global::System.Math.Abs(a);
+        }
+
+        [global::System.AttributeUsage(global::System.AttributeTargets.All)]
+        public sealed class ObsoleteAttribute : global::System.Attribute {
+            public ObsoleteAttribute() { }
+            public ObsoleteAttribute(string message) { Message = message; }
+            public string Message { get; }
         }
 
         public static class BitConverter {
