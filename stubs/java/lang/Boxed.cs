@@ -7,7 +7,8 @@ namespace java.lang {
         public abstract int intValue();
         public abstract long longValue();
         public abstract double doubleValue();
-        internal abstract object boxedValue();
+        // The .NET value a Java box holds, for equality with plain .NET boxes.
+        internal virtual object boxedValue() => this;
     }
 
     public sealed partial class Integer : Number, Comparable {

@@ -74,9 +74,11 @@ namespace java.lang {
         public static void instancehelper_wait(object o) {
             if (o == null) throw new NullPointerException();
             var t = Thread.currentThread();
-            t.checkInterrupted();
             t.blocker = o;
-            try { Monitor.Wait(o); } finally { t.blocker = null; }
+            try {
+                t.checkInterrupted();
+                Monitor.Wait(o);
+            } finally { t.blocker = null; }
             t.checkInterrupted();
         }
     }

@@ -14,16 +14,15 @@ namespace java.lang {
         private readonly string detailMessage;
         private readonly StackTrace constructedAt;
 
-        public Throwable() : this(null, null, false) { }
-        public Throwable(string message) : this(message, null, false) { }
-        public Throwable(string message, global::System.Exception cause) : this(message, cause, false) { }
-        public Throwable(global::System.Exception cause) : this(cause == null ? null : describe(cause), cause, false) { }
+        public Throwable() : this((string)null, null) { }
+        public Throwable(string message) : this(message, null) { }
+        public Throwable(global::System.Exception cause) : this(cause == null ? null : describe(cause), cause) { }
         protected Throwable(SerializationInfo info, StreamingContext context) : base(info, context) { detailMessage = base.Message; }
 
-        private Throwable(string message, global::System.Exception cause, bool _) : base(message, cause) {
+        public Throwable(string message, global::System.Exception cause) : base(message, cause) {
             detailMessage = message;
             // Java records where a throwable was made; the hashed helper below skips that once.
-            if (!skipNextTrace) constructedAt = new StackTrace(2, true);
+            if (!skipNextTrace) constructedAt = new StackTrace(1, false);
             skipNextTrace = false;
         }
 
