@@ -1,4 +1,4 @@
-// Stand-in for the sun package (a Java library as IKVM shows it): the kinds of its types, our own code.
+// Stand-in for the sun package (Java class library): only the namespace, which src names in an alias and uses nothing from; our own code.
 #pragma warning disable
 
 namespace sun {

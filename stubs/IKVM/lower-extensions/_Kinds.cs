@@ -1,4 +1,4 @@
-// Stand-in for the ikvm.extensions package (a Java library as IKVM shows it): the kinds of its types, our own code.
+// Stand-in for the ikvm.extensions package (IKVM runtime): only the namespace, which src imports and uses nothing from; our own code.
 #pragma warning disable
 
 namespace ikvm.extensions {

@@ -1,4 +1,4 @@
-// Stand-in for the ikvm.lang package (a Java library as IKVM shows it): the kinds of its types, our own code.
+// Stand-in for the ikvm.lang package (IKVM runtime): only the namespace, which src imports and uses nothing from; our own code.
 #pragma warning disable
 
 namespace ikvm.lang {
