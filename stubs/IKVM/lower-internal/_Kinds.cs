@@ -14,7 +14,6 @@ namespace ikvm.@internal {
     // Identifies the calling class for caller-sensitive Java methods.
     public partial class CallerID {
         protected CallerID() { }
-        public global::java.lang.Class getCallerClass() => global::java.lang.Class.of(GetType().DeclaringType ?? GetType());
     }
 
     // Only imported under an alias by the code.

@@ -14,7 +14,7 @@ namespace java.lang {
     public sealed partial class Integer : Number, Comparable {
         public const int MIN_VALUE = int.MinValue, MAX_VALUE = int.MaxValue;
         private readonly int value;
-        public Integer(int value) { this.value = value; }
+        private Integer(int value) { this.value = value; }
 
         private static readonly Integer[] cache = new Integer[256];
         // Like Java, the small values -128..127 are shared instances.
@@ -49,7 +49,7 @@ namespace java.lang {
     public sealed partial class Long : Number, Comparable {
         public const long MIN_VALUE = long.MinValue, MAX_VALUE = long.MaxValue;
         private readonly long value;
-        public Long(long value) { this.value = value; }
+        private Long(long value) { this.value = value; }
 
         private static readonly Long[] cache = new Long[256];
         public static Long valueOf(long l) {
@@ -154,7 +154,7 @@ namespace java.lang {
     public sealed partial class Boolean : Object, Comparable {
         public static readonly Boolean TRUE = new Boolean(true), FALSE = new Boolean(false);
         private readonly bool value;
-        public Boolean(bool value) { this.value = value; }
+        private Boolean(bool value) { this.value = value; }
 
         public static Boolean valueOf(bool b) => b ? TRUE : FALSE;
         public static Boolean valueOf(string s) => valueOf(parseBoolean(s));

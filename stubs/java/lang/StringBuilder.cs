@@ -21,7 +21,6 @@ namespace java.lang {
         public StringBuilder append(char c) { sb.Append(c); return this; }
         public StringBuilder append(char[] chars) { sb.Append(chars); return this; }
 
-        public int length() => sb.Length;
         public override string toString() => sb.ToString();
     }
 }

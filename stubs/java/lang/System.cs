@@ -11,7 +11,6 @@ namespace java.lang {
         public static long nanoTime() => (long)(Stopwatch.GetTimestamp() * (1e9 / Stopwatch.Frequency));
         public static string lineSeparator() => global::System.Environment.NewLine;
         public static void exit(int status) => global::System.Environment.Exit(status);
-        public static int identityHashCode(object o) => o == null ? 0 : global::System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o);
 
         // Where a file's `using java.lang;` makes `System.Math`, `System.BitConverter` and `System.Obsolete` mean this class, they stand for .NET's.
         public static class Math {

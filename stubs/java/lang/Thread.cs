@@ -56,8 +56,6 @@ namespace java.lang {
             if (b != null) lock (b) Monitor.PulseAll(b);
         }
 
-        public bool isInterrupted() => interruptFlag;
-
         public static bool interrupted() {
             var t = currentThread();
             bool was = t.interruptFlag;
