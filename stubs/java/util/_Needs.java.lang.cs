@@ -30,11 +30,24 @@ namespace java.lang {
         public Exception(string message) : base(message) { }
         public Exception(string message, global::System.Exception cause) : base(message, cause) { }
     }
-    public partial class RuntimeException { public RuntimeException(string message) : base(message) { } }
+    public partial class RuntimeException {
+        public RuntimeException(string message) : base(message) { }
+        public RuntimeException(string message, global::System.Exception cause) : base(message, cause) { }
+    }
     public partial class IllegalArgumentException { public IllegalArgumentException(string message) : base(message) { } }
     public partial class IllegalStateException { public IllegalStateException(string message) : base(message) { } }
     public partial class IndexOutOfBoundsException { public IndexOutOfBoundsException(string message) : base(message) { } }
     public partial class NullPointerException { public NullPointerException() { } public NullPointerException(string message) : base(message) { } }
     public partial class UnsupportedOperationException { public UnsupportedOperationException() { } }
     public partial class InterruptedException { public InterruptedException() { } }
+}
+
+namespace java.lang {
+    public partial class Enum {
+        private readonly string enumName;
+        private readonly int enumOrdinal;
+        protected Enum(string name, int ordinal) { enumName = name; enumOrdinal = ordinal; }
+        public string name() => enumName;
+        public int ordinal() => enumOrdinal;
+    }
 }

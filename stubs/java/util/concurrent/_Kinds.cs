@@ -6,7 +6,7 @@ namespace java.util.concurrent {
     public partial class CompletableFuture { }
     public partial class ConcurrentHashMap { }
     public partial class CopyOnWriteArrayList { }
-    public partial class ExecutionException : global::System.Exception { }
+    public partial class ExecutionException : java.lang.Exception { }
     public partial class ForkJoinPool {
         public partial interface ForkJoinWorkerThreadFactory { }
     }
@@ -14,5 +14,5 @@ namespace java.util.concurrent {
     public partial interface Future { }
     public partial class ThreadLocalRandom { }
     public partial class TimeUnit { }
-    public partial class TimeoutException : global::System.Exception { }
+    public partial class TimeoutException : java.lang.Exception { }
 }
