@@ -11,31 +11,24 @@ namespace java.util {
         public static void swap(List list, int i, int j) => list.set(i, list.set(j, list.get(i)));
         public static void reverse(List list) { for (int i = 0, j = list.size() - 1; i < j; i++, j--) swap(list, i, j); }
         public static bool disjoint(Collection a, Collection b) { foreach (var x in a) if (b.contains(x)) return false; return true; }
-        public static object max(Collection c) => max(c, null);
-        public static object max(Collection c, Comparator cmp) { var o = J.Order(cmp); return c.Aggregate((a, b) => o.Compare(b, a) > 0 ? b : a); }
-        public static object min(Collection c) => min(c, null);
-        public static object min(Collection c, Comparator cmp) { var o = J.Order(cmp); return c.Aggregate((a, b) => o.Compare(b, a) < 0 ? b : a); }
         public static List emptyList() => new FixedList(new object[0], false);
         public static List singletonList(object o) => new FixedList(new[] { o }, false);
         public static List nCopies(int n, object o) {
             if (n < 0) throw new java.lang.IllegalArgumentException("List length = " + n);
             return new FixedList(Enumerable.Repeat(o, n).ToArray(), false);
         }
-        public static List unmodifiableList(List list) => new FixedList(list, false);
     }
 
-    // A list over an array (Arrays.asList: writable in place, fixed size) or a read-only view of another list.
+    // A fixed-size list over an array: writable in place for Arrays.asList, read-only for Collections' lists.
     internal sealed class FixedList : AbstractList {
         private readonly object[] array;
-        private readonly List list;
         private readonly bool writable;
         internal FixedList(object[] array, bool writable) { this.array = array; this.writable = writable; }
-        internal FixedList(List list, bool writable) { this.list = list; this.writable = writable; }
-        public override int size() => array?.Length ?? list.size();
-        public override object get(int index) { CheckIndex(index, size()); return array != null ? array[index] : list.get(index); }
+        public override int size() => array.Length;
+        public override object get(int index) { CheckIndex(index, array.Length); return array[index]; }
         public override object set(int index, object o) {
             if (!writable) throw new java.lang.UnsupportedOperationException();
-            CheckIndex(index, size());
+            CheckIndex(index, array.Length);
             var old = array[index]; array[index] = o; return old;
         }
     }

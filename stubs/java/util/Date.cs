@@ -9,8 +9,6 @@ namespace java.util {
         public Date(long millis) { this.millis = millis; }
         public virtual long getTime() => millis;
         public virtual void setTime(long millis) { this.millis = millis; }
-        public virtual bool before(Date d) => millis < d.millis;
-        public virtual bool after(Date d) => millis > d.millis;
         public override bool equals(object o) => o is Date d && d.millis == millis;
         public override int hashCode() => (int)(millis ^ (long)((ulong)millis >> 32));
     }
@@ -21,9 +19,7 @@ namespace java.util {
         public virtual long getTimeInMillis() => millis;
         public virtual void setTimeInMillis(long millis) { this.millis = millis; }
         public Date getTime() => new Date(millis);
-        public void setTime(Date d) => millis = d.getTime();
         public virtual TimeZone getTimeZone() => zone;
-        public virtual void setTimeZone(TimeZone zone) { this.zone = zone; }
     }
 
     public partial class GregorianCalendar : Calendar {
@@ -34,8 +30,6 @@ namespace java.util {
         private readonly string id;
         private TimeZone(string id) { this.id = id; }
         public static TimeZone getDefault() => new TimeZone(DefaultId());
-        public static TimeZone getTimeZone(string id) => new TimeZone(id);
-        public virtual string getID() => id;
         public virtual java.time.ZoneId toZoneId() => java.time.ZoneId.of(id);
         private static string DefaultId() {
             var local = global::System.TimeZoneInfo.Local;

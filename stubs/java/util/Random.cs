@@ -7,11 +7,9 @@ namespace java.util {
         private const long Multiplier = 0x5DEECE66DL, Mask = (1L << 48) - 1;
         private static long uniquifier = 8682522807148012L;
         private long seed;
-        private double nextNextGaussian;
-        private bool haveNextNextGaussian;
         public Random() : this(global::System.Threading.Interlocked.Add(ref uniquifier, 1181783497276652981L) ^ global::System.Diagnostics.Stopwatch.GetTimestamp()) { }
         public Random(long seed) { setSeed(seed); }
-        public virtual void setSeed(long seed) { lock (this) { this.seed = (seed ^ Multiplier) & Mask; haveNextNextGaussian = false; } }
+        public virtual void setSeed(long seed) { lock (this) this.seed = (seed ^ Multiplier) & Mask; }
         protected virtual int next(int bits) {
             lock (this) {
                 seed = (seed * Multiplier + 0xBL) & Mask;
@@ -29,17 +27,6 @@ namespace java.util {
         public virtual long nextLong() => ((long)next(32) << 32) + next(32);
         public virtual bool nextBoolean() => next(1) != 0;
         public virtual double nextDouble() => (((long)next(26) << 27) + next(27)) * (1.0 / (1L << 53));
-        public virtual double nextGaussian() {
-            lock (this) {
-                if (haveNextNextGaussian) { haveNextNextGaussian = false; return nextNextGaussian; }
-                double v1, v2, s;
-                do { v1 = 2 * nextDouble() - 1; v2 = 2 * nextDouble() - 1; s = v1 * v1 + v2 * v2; } while (s >= 1 || s == 0);
-                double multiplier = global::System.Math.Sqrt(-2 * global::System.Math.Log(s) / s);
-                nextNextGaussian = v2 * multiplier;
-                haveNextNextGaussian = true;
-                return v1 * multiplier;
-            }
-        }
     }
 
     public sealed partial class SplittableRandom : java.lang.Object {
@@ -71,7 +58,6 @@ namespace java.util {
             int n = global::System.Numerics.BitOperations.PopCount((ulong)(z ^ (long)((ulong)z >> 1)));
             return n < 24 ? z ^ unchecked((long)0xaaaaaaaaaaaaaaaaUL) : z;
         }
-        public int nextInt() => Mix32(NextSeed());
         public int nextInt(int bound) {
             if (bound <= 0) throw new java.lang.IllegalArgumentException("bound must be positive");
             int r = Mix32(NextSeed()), m = bound - 1;
@@ -79,8 +65,6 @@ namespace java.util {
             for (int u = (int)((uint)r >> 1); u + m - (r = u % bound) < 0; u = (int)((uint)Mix32(NextSeed()) >> 1)) { }
             return r;
         }
-        public long nextLong() => Mix64(NextSeed());
         public double nextDouble() => (long)((ulong)Mix64(NextSeed()) >> 11) * (1.0 / (1L << 53));
-        public bool nextBoolean() => Mix32(NextSeed()) < 0;
     }
 }

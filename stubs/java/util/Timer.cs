@@ -1,10 +1,9 @@
-// Stand-in for java.util.Timer, TimerTask and Base64 (Java class library), our own code on .NET.
+// Stand-in for java.util.Timer, TimerTask and Base64 (Encoder, Decoder) (Java class library), our own code on .NET.
 #pragma warning disable
 
 namespace java.util {
     public partial class Timer : java.lang.Object {
         private readonly global::System.Collections.Generic.List<TimerTask> tasks = new global::System.Collections.Generic.List<TimerTask>();
-        private bool cancelled;
         // .NET timer callbacks run on background threads, so every Timer behaves as a daemon timer.
         public Timer() { }
         public Timer(bool isDaemon) { }
@@ -13,26 +12,21 @@ namespace java.util {
         public virtual void schedule(TimerTask task, long delay, long period) {
             if (delay < 0 || period <= 0) throw new java.lang.IllegalArgumentException("Negative delay or non-positive period.");
             lock (tasks) {
-                if (cancelled) throw new java.lang.IllegalStateException("Timer already cancelled.");
                 tasks.Add(task);
                 task.timer = new global::System.Threading.Timer(_ => {
                     lock (tasks) {
-                        if (cancelled || task.cancelled) return;
                         task.run();
-                        task.timer?.Change(period, global::System.Threading.Timeout.Infinite);
+                        task.timer.Change(period, global::System.Threading.Timeout.Infinite);
                     }
                 }, null, delay, global::System.Threading.Timeout.Infinite);
             }
         }
-        public virtual void cancel() { lock (tasks) { cancelled = true; foreach (var t in tasks) t.cancel(); tasks.Clear(); } }
     }
 
     public abstract partial class TimerTask : java.lang.Object, java.lang.Runnable {
         internal global::System.Threading.Timer timer;
-        internal volatile bool cancelled;
         protected TimerTask() { }
         public abstract void run();
-        public virtual bool cancel() { bool was = !cancelled; cancelled = true; timer?.Dispose(); return was; }
     }
 
     public partial class Base64 {
@@ -40,7 +34,6 @@ namespace java.util {
         public static Decoder getDecoder() => new Decoder();
         public partial class Encoder : java.lang.Object {
             public virtual string encodeToString(byte[] src) => global::System.Convert.ToBase64String(src);
-            public virtual byte[] encode(byte[] src) => global::System.Text.Encoding.ASCII.GetBytes(encodeToString(src));
         }
         public partial class Decoder : java.lang.Object {
             public virtual byte[] decode(string src) {

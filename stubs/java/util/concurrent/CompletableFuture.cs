@@ -12,8 +12,6 @@ namespace java.util.concurrent {
         object get();
         object get(long timeout, TimeUnit unit);
         bool isDone();
-        bool isCancelled();
-        bool cancel(bool mayInterruptIfRunning);
     }
 
     public partial interface Callable { object call(); }
@@ -30,10 +28,6 @@ namespace java.util.concurrent {
 
     public partial class CompletionException : java.lang.RuntimeException {
         public CompletionException(global::System.Exception cause) : base(cause?.ToString(), cause) { }
-    }
-
-    public partial class CancellationException : java.lang.IllegalStateException {
-        public CancellationException() : base(null) { }
     }
 
     public partial class CompletableFuture : java.lang.Object, Future {
@@ -56,10 +50,7 @@ namespace java.util.concurrent {
 
         public virtual bool complete(object value) => tcs.TrySetResult(value);
         public virtual bool completeExceptionally(global::System.Exception ex) => tcs.TrySetException(ex ?? throw new java.lang.NullPointerException());
-        public virtual bool cancel(bool mayInterruptIfRunning) => completeExceptionally(new CancellationException()) || isCancelled();
         public virtual bool isDone() => tcs.Task.IsCompleted;
-        public virtual bool isCancelled() => Failure is CancellationException;
-        public virtual bool isCompletedExceptionally() => tcs.Task.IsFaulted;
 
         public virtual object get() { Wait(-1); return Report(); }
         public virtual object get(long timeout, TimeUnit unit) {
@@ -70,7 +61,7 @@ namespace java.util.concurrent {
             Wait(-1);
             var e = Failure;
             if (e == null) return tcs.Task.Result;
-            throw e is CompletionException || e is CancellationException ? e : new CompletionException(e);
+            throw e is CompletionException ? e : new CompletionException(e);
         }
 
         public virtual CompletableFuture thenApply(Function fn) =>
@@ -112,7 +103,6 @@ namespace java.util.concurrent {
         private object Report() {
             var e = Failure;
             if (e == null) return tcs.Task.Result;
-            if (e is CancellationException) throw e;
             throw new ExecutionException(e is CompletionException && e.InnerException != null ? e.InnerException : e);
         }
     }

@@ -25,7 +25,6 @@ namespace java.util.concurrent {
             this.handler = handler;
         }
 
-        public virtual int getParallelism() => parallelism;
         public virtual void execute(java.lang.Runnable task) {
             if (task == null) throw new java.lang.NullPointerException();
             lock (queue) {
@@ -35,8 +34,6 @@ namespace java.util.concurrent {
             }
         }
         public virtual void shutdown() { lock (queue) { shut = true; Threading.Monitor.PulseAll(queue); } }
-        public virtual bool isShutdown() { lock (queue) return shut; }
-        public virtual bool isTerminated() { lock (queue) return shut && workers.Count == 0 && queue.Count == 0; }
         public virtual bool awaitTermination(long timeout, TimeUnit unit) {
             long end = global::System.Environment.TickCount64 + unit.toMillis(timeout);
             lock (queue) {

@@ -12,7 +12,6 @@ namespace java.util.concurrent {
         public static readonly TimeUnit DAYS = new TimeUnit("DAYS", 6, 86400_000_000_000L);
         private readonly long nanos;
         private TimeUnit(string name, int ordinal, long nanos) : base(name, ordinal) { this.nanos = nanos; }
-        public static TimeUnit[] values() => new[] { NANOSECONDS, MICROSECONDS, MILLISECONDS, SECONDS, MINUTES, HOURS, DAYS };
 
         // Converts with Java's saturation at long's limits.
         public long convert(long duration, TimeUnit unit) {
@@ -21,12 +20,7 @@ namespace java.util.concurrent {
             return duration > limit ? long.MaxValue : duration < -limit ? long.MinValue : duration * ratio;
         }
         public long toNanos(long d) => NANOSECONDS.convert(d, this);
-        public long toMicros(long d) => MICROSECONDS.convert(d, this);
         public long toMillis(long d) => MILLISECONDS.convert(d, this);
-        public long toSeconds(long d) => SECONDS.convert(d, this);
-        public long toMinutes(long d) => MINUTES.convert(d, this);
-        public long toHours(long d) => HOURS.convert(d, this);
-        public long toDays(long d) => DAYS.convert(d, this);
 
         public void sleep(long duration) {
             long ms = toMillis(duration);

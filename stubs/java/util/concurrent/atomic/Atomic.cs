@@ -9,8 +9,6 @@ namespace java.util.concurrent.atomic {
         public AtomicBoolean(bool initial) { value = initial ? 1 : 0; }
         public bool get() => global::System.Threading.Volatile.Read(ref value) != 0;
         public void set(bool v) => global::System.Threading.Volatile.Write(ref value, v ? 1 : 0);
-        public bool getAndSet(bool v) => Interlocked.Exchange(ref value, v ? 1 : 0) != 0;
-        public bool compareAndSet(bool expect, bool update) => Interlocked.CompareExchange(ref value, update ? 1 : 0, expect ? 1 : 0) == (expect ? 1 : 0);
         public override string toString() => get() ? "true" : "false";
     }
 
@@ -21,11 +19,6 @@ namespace java.util.concurrent.atomic {
         public int get() => global::System.Threading.Volatile.Read(ref value);
         public void set(int v) => global::System.Threading.Volatile.Write(ref value, v);
         public int addAndGet(int delta) => Interlocked.Add(ref value, delta);
-        public int getAndAdd(int delta) => Interlocked.Add(ref value, delta) - delta;
-        public int incrementAndGet() => Interlocked.Increment(ref value);
-        public int getAndIncrement() => Interlocked.Increment(ref value) - 1;
-        public bool compareAndSet(int expect, int update) => Interlocked.CompareExchange(ref value, update, expect) == expect;
-        public int intValue() => get();
         public override string toString() => get().ToString();
     }
 }
