@@ -30,7 +30,7 @@ namespace java.util.concurrent {
             lock (queue) {
                 if (shut) throw new RejectedExecutionException();
                 queue.Enqueue(task);
-                if (idle > 0) Threading.Monitor.Pulse(queue); else AddWorker();
+                if (idle >= queue.Count) Threading.Monitor.Pulse(queue); else AddWorker();
             }
         }
         public virtual void shutdown() { lock (queue) { shut = true; Threading.Monitor.PulseAll(queue); } }
