@@ -131,7 +131,7 @@ namespace java.util {
     }
 
     public partial class NoSuchElementException : java.lang.RuntimeException {
-        public NoSuchElementException() : base(null) { }
+        public NoSuchElementException() : base((string)null) { }
         public NoSuchElementException(string message) : base(message) { }
     }
 }
