@@ -6,9 +6,9 @@ namespace java.io {
     public partial class ByteArrayOutputStream { }
     public partial class File { }
     public partial class FileInputStream { }
-    public partial class FileNotFoundException : global::System.Exception { }
+    public partial class FileNotFoundException : IOException { }
     public partial class FileOutputStream { }
-    public partial class IOException : global::System.Exception { }
+    public partial class IOException : java.lang.Exception { }
     public partial class InputStream { }
     public partial class ObjectInputStream { }
     public partial class ObjectOutputStream { }
@@ -18,5 +18,5 @@ namespace java.io {
     public partial struct Serializable {
         public partial interface __Interface { }
     }
-    public partial class UnsupportedEncodingException : global::System.Exception { }
+    public partial class UnsupportedEncodingException : IOException { }
 }

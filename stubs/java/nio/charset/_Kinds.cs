@@ -2,5 +2,6 @@
 #pragma warning disable
 
 namespace java.nio.charset {
+    public partial class Charset { }
     public partial class StandardCharsets { }
 }
