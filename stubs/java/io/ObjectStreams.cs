@@ -3,6 +3,7 @@
 // class chain, [NonSerialized] ones left out), later occurrences as back-references, so shared and cyclic references come
 // back as they were. Java enum constants (static fields of their own class) come back as the same constant; hash-based
 // .NET collections (Dictionary, HashSet, ConcurrentDictionary) are refilled after the graph is read, so keys are hashed anew.
+#pragma warning disable SYSLIB0050
 using System;
 using System.Collections;
 using System.Collections.Generic;
