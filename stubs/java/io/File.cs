@@ -1,6 +1,6 @@
 // Stand-in for java.io.File (Java class library), our own code on .NET paths.
 namespace java.io {
-    public partial class File : java.lang.Object, java.lang.Comparable, global::System.IComparable {
+    public partial class File : java.lang.Object, java.io.Serializable.__Interface, java.lang.Comparable, global::System.IComparable {
         private readonly string path;
 
         public File(string pathname) { path = pathname ?? throw new java.lang.NullPointerException(); }

@@ -2,7 +2,7 @@
 using N = System.Numerics.BigInteger;
 
 namespace java.math {
-    public partial class BigInteger : java.lang.Object, java.lang.Comparable, global::System.IComparable {
+    public partial class BigInteger : java.lang.Object, java.io.Serializable.__Interface, java.lang.Comparable, global::System.IComparable {
         private readonly N value;
 
         private BigInteger(N value) { this.value = value; }

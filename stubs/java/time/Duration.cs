@@ -3,7 +3,7 @@ using System;
 using java.time.temporal;
 
 namespace java.time {
-    public sealed partial class Duration : java.lang.Object, TemporalAmount, java.lang.Comparable, IComparable {
+    public sealed partial class Duration : java.lang.Object, java.io.Serializable.__Interface, TemporalAmount, java.lang.Comparable, IComparable {
         internal const long NanosPerSecond = 1_000_000_000L;
         public static readonly Duration ZERO = new Duration(0);
         internal readonly Int128 nanos;

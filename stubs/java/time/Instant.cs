@@ -3,13 +3,13 @@ using System;
 using java.time.temporal;
 
 namespace java.time {
-    public sealed partial class Instant : java.lang.Object, Temporal, java.lang.Comparable, IComparable {
+    public sealed partial class Instant : java.lang.Object, java.io.Serializable.__Interface, Temporal, java.lang.Comparable, IComparable {
         public static readonly Instant EPOCH = new Instant(0);
         internal readonly Int128 nanos;
 
         internal Instant(Int128 nanos) { this.nanos = nanos; }
 
-        public static Instant now() => ofEpochMilli(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
+        public static Instant now() => new Instant((Int128)(DateTime.UtcNow.Ticks - DateTime.UnixEpoch.Ticks) * 100);
         public static Instant ofEpochMilli(long ms) => new Instant((Int128)ms * 1_000_000);
         public static Instant ofEpochSecond(long s) => new Instant((Int128)s * Duration.NanosPerSecond);
         public static Instant ofEpochSecond(long s, long nanoAdjustment) => new Instant((Int128)s * Duration.NanosPerSecond + nanoAdjustment);

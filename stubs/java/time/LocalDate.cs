@@ -3,7 +3,7 @@ using System;
 using java.time.temporal;
 
 namespace java.time {
-    public sealed partial class LocalDate : java.lang.Object, Temporal, java.lang.Comparable, IComparable {
+    public sealed partial class LocalDate : java.lang.Object, java.io.Serializable.__Interface, Temporal, java.lang.Comparable, IComparable {
         private const long EpochDayOffset = 719162; // days from 0001-01-01 to 1970-01-01
         internal readonly DateOnly date;
 

@@ -3,7 +3,7 @@ using System;
 using java.time.temporal;
 
 namespace java.time {
-    public sealed partial class LocalDateTime : java.lang.Object, Temporal, java.lang.Comparable, IComparable {
+    public sealed partial class LocalDateTime : java.lang.Object, java.io.Serializable.__Interface, Temporal, java.lang.Comparable, IComparable {
         private readonly LocalDate date;
         private readonly LocalTime time;
 

@@ -3,7 +3,7 @@ using System;
 using java.time.temporal;
 
 namespace java.time {
-    public sealed partial class LocalTime : java.lang.Object, Temporal, java.lang.Comparable, IComparable {
+    public sealed partial class LocalTime : java.lang.Object, java.io.Serializable.__Interface, Temporal, java.lang.Comparable, IComparable {
         public static readonly LocalTime MIDNIGHT = new LocalTime(0);
         internal readonly long nanoOfDay;
 

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Concurrent;
 
 namespace java.time {
-    public partial class ZoneId : java.lang.Object {
+    public partial class ZoneId : java.lang.Object, java.io.Serializable.__Interface {
         private static readonly ConcurrentDictionary<string, ZoneId> Cache = new();
         private readonly string id;
         internal readonly int? fixedSeconds;

@@ -4,7 +4,7 @@ using System.Numerics;
 using java.time.temporal;
 
 namespace java.time {
-    public sealed partial class ZonedDateTime : java.lang.Object, Temporal, java.lang.Comparable, IComparable {
+    public sealed partial class ZonedDateTime : java.lang.Object, java.io.Serializable.__Interface, Temporal, java.lang.Comparable, IComparable {
         private readonly LocalDateTime dateTime;
         private readonly int offsetSeconds;
         private readonly ZoneId zone;
