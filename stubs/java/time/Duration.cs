@@ -37,8 +37,6 @@ namespace java.time {
         public Duration minusMillis(long ms) => plusMillis(-ms);
         public Duration multipliedBy(long k) => new Duration(nanos * k);
         public Duration dividedBy(long k) => new Duration(nanos / k);
-        public Duration negated() => new Duration(-nanos);
-        public Duration abs() => nanos < 0 ? negated() : this;
 
         public int compareTo(object o) => nanos.CompareTo(((Duration)o).nanos);
         int IComparable.CompareTo(object o) => compareTo(o);

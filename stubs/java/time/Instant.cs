@@ -4,7 +4,6 @@ using java.time.temporal;
 
 namespace java.time {
     public sealed partial class Instant : java.lang.Object, java.io.Serializable.__Interface, Temporal, java.lang.Comparable, IComparable {
-        public static readonly Instant EPOCH = new Instant(0);
         internal readonly Int128 nanos;
 
         internal Instant(Int128 nanos) { this.nanos = nanos; }
@@ -13,7 +12,6 @@ namespace java.time {
         public static Instant ofEpochMilli(long ms) => new Instant((Int128)ms * 1_000_000);
         public static Instant ofEpochSecond(long s) => new Instant((Int128)s * Duration.NanosPerSecond);
         public static Instant ofEpochSecond(long s, long nanoAdjustment) => new Instant((Int128)s * Duration.NanosPerSecond + nanoAdjustment);
-        public static Instant from(Temporal t) => Temporals.ToInstant(t);
         public static Instant parse(string text) {
             var m = Temporals.Parse(text, true, true, false);
             var ldt = Temporals.DateTimeOf(m);
@@ -25,13 +23,10 @@ namespace java.time {
         public long toEpochMilli() => checked((long)Temporals.FloorDiv(nanos, 1_000_000));
 
         public Instant plus(TemporalAmount amount) => new Instant(nanos + ((Duration)amount).nanos);
-        public Instant minus(TemporalAmount amount) => new Instant(nanos - ((Duration)amount).nanos);
-        public Instant plus(long amount, ChronoUnit unit) => new Instant(nanos + (Int128)amount * unit.nanos);
         public Instant plusSeconds(long s) => new Instant(nanos + (Int128)s * Duration.NanosPerSecond);
         public Instant plusMillis(long ms) => new Instant(nanos + (Int128)ms * 1_000_000);
         public Instant minusSeconds(long s) => plusSeconds(-s);
         public Instant minusMillis(long ms) => plusMillis(-ms);
-        public Instant truncatedTo(ChronoUnit unit) => new Instant(Temporals.FloorDiv(nanos, unit.nanos) * unit.nanos);
         public long until(Temporal end, ChronoUnit unit) => Temporals.Until(this, end, unit);
         public ZonedDateTime atZone(ZoneId zone) => ZonedDateTime.ofInstant(this, zone);
 

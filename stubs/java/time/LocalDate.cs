@@ -17,26 +17,18 @@ namespace java.time {
         public static LocalDate of(int year, Month month, int day) => of(year, month.getValue(), day);
         public static LocalDate ofEpochDay(long day) => new LocalDate(DateOnly.FromDayNumber((int)(day + EpochDayOffset)));
         public static LocalDate now() => LocalDateTime.now().toLocalDate();
-        public static LocalDate from(Temporal t) => Temporals.ToLocalDate(t);
         public static LocalDate parse(string text) => Temporals.DateOf(Temporals.Parse(text, false, false, false));
 
         public int getYear() => date.Year;
         public int getMonthValue() => date.Month;
         public Month getMonth() => Month.of(date.Month);
         public int getDayOfMonth() => date.Day;
-        public int getDayOfYear() => date.DayOfYear;
         public DayOfWeek getDayOfWeek() => DayOfWeek.of(((int)date.DayOfWeek + 6) % 7 + 1);
-        public int lengthOfMonth() => DateTime.DaysInMonth(date.Year, date.Month);
 
         public LocalDate plusDays(long n) => ofEpochDay(epochDay + n);
         public LocalDate minusDays(long n) => ofEpochDay(epochDay - n);
-        public LocalDate plusMonths(long n) => new LocalDate(date.AddMonths((int)n));
-        public LocalDate plusYears(long n) => new LocalDate(date.AddYears((int)n));
-        public LocalDate plus(long amount, ChronoUnit unit) => unit == ChronoUnit.DAYS ? plusDays(amount)
-            : throw new DateTimeException("Unsupported unit: " + unit);
         public long until(Temporal end, ChronoUnit unit) => Temporals.Until(this, end, unit);
         public LocalDateTime atStartOfDay() => new LocalDateTime(this, LocalTime.MIDNIGHT);
-        public LocalDateTime atTime(LocalTime time) => new LocalDateTime(this, time);
 
         public bool isAfter(LocalDate other) => date > other.date;
         public bool isBefore(LocalDate other) => date < other.date;

@@ -16,10 +16,8 @@ namespace java.time {
             of(year, month.getValue(), day, hour, minute, second, nano);
         public static LocalDateTime of(int year, int month, int day, int hour, int minute, int second = 0, int nano = 0) =>
             new LocalDateTime(LocalDate.of(year, month, day), LocalTime.of(hour, minute, second, nano));
-        public static LocalDateTime of(LocalDate date, LocalTime time) => new LocalDateTime(date, time);
         public static LocalDateTime ofInstant(Instant instant, ZoneId zone) => ZonedDateTime.ofInstant(instant, zone).toLocalDateTime();
         public static LocalDateTime now() => ofInstant(Instant.now(), ZoneId.systemDefault());
-        public static LocalDateTime from(Temporal t) => Temporals.ToLocalDateTime(t);
         public static LocalDateTime parse(string text) => Temporals.DateTimeOf(Temporals.Parse(text, true, false, false));
 
         public LocalDate toLocalDate() => date;
@@ -36,10 +34,7 @@ namespace java.time {
 
         public ZonedDateTime atZone(ZoneId zone) => ZonedDateTime.of(this, zone);
         public string format(java.time.format.DateTimeFormatter formatter) => formatter.format(this);
-        public LocalDateTime plus(TemporalAmount amount) => OfLocalNanos(LocalNanos + ((Duration)amount).nanos);
-        public LocalDateTime plus(long amount, ChronoUnit unit) => OfLocalNanos(LocalNanos + (Int128)amount * unit.nanos);
         public LocalDateTime plusDays(long n) => new LocalDateTime(date.plusDays(n), time);
-        public LocalDateTime minusDays(long n) => new LocalDateTime(date.minusDays(n), time);
         public LocalDateTime truncatedTo(ChronoUnit unit) => new LocalDateTime(date, time.truncatedTo(unit));
         public long until(Temporal end, ChronoUnit unit) => Temporals.Until(this, end, unit);
 

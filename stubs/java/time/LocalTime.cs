@@ -14,20 +14,14 @@ namespace java.time {
                 throw new DateTimeException("Invalid time " + hour + ":" + minute + ":" + second + "." + nano);
             return new LocalTime(((hour * 60L + minute) * 60 + second) * Duration.NanosPerSecond + nano);
         }
-        public static LocalTime ofNanoOfDay(long n) => new LocalTime(n);
-        public static LocalTime now() => LocalDateTime.now().toLocalTime();
 
         public int getHour() => (int)(nanoOfDay / (3600 * Duration.NanosPerSecond));
         public int getMinute() => (int)(nanoOfDay / (60 * Duration.NanosPerSecond) % 60);
         public int getSecond() => (int)(nanoOfDay / Duration.NanosPerSecond % 60);
         public int getNano() => (int)(nanoOfDay % Duration.NanosPerSecond);
-        public long toNanoOfDay() => nanoOfDay;
-        public int toSecondOfDay() => (int)(nanoOfDay / Duration.NanosPerSecond);
         public LocalTime truncatedTo(ChronoUnit unit) => new LocalTime(nanoOfDay / (long)unit.nanos * (long)unit.nanos);
         public long until(Temporal end, ChronoUnit unit) => Temporals.Until(this, end, unit);
 
-        public bool isAfter(LocalTime other) => nanoOfDay > other.nanoOfDay;
-        public bool isBefore(LocalTime other) => nanoOfDay < other.nanoOfDay;
         public int compareTo(object o) => nanoOfDay.CompareTo(((LocalTime)o).nanoOfDay);
         int IComparable.CompareTo(object o) => compareTo(o);
         public override bool equals(object o) => o is LocalTime t && t.nanoOfDay == nanoOfDay;

@@ -7,7 +7,6 @@ namespace java.time {
         private static readonly Month[] All = { JANUARY, FEBRUARY, MARCH, APRIL, MAY, JUNE, JULY, AUGUST, SEPTEMBER, OCTOBER, NOVEMBER, DECEMBER };
 
         private Month(string name, int ordinal) : base(name, ordinal) { }
-        public static Month[] values() => (Month[])All.Clone();
         public static Month of(int month) => month >= 1 && month <= 12 ? All[month - 1] : throw new DateTimeException("Invalid value for MonthOfYear: " + month);
         public int getValue() => ordinal() + 1;
     }
@@ -18,7 +17,6 @@ namespace java.time {
         private static readonly DayOfWeek[] All = { MONDAY, TUESDAY, WEDNESDAY, THURSDAY, FRIDAY, SATURDAY, SUNDAY };
 
         private DayOfWeek(string name, int ordinal) : base(name, ordinal) { }
-        public static DayOfWeek[] values() => (DayOfWeek[])All.Clone();
         public static DayOfWeek of(int day) => day >= 1 && day <= 7 ? All[day - 1] : throw new DateTimeException("Invalid value for DayOfWeek: " + day);
         public int getValue() => ordinal() + 1;
     }

@@ -24,10 +24,8 @@ namespace java.time {
         public static ZonedDateTime of(int year, int month, int day, int hour, int minute, int second, int nano, ZoneId zone) =>
             OfLocal(LocalDateTime.of(year, month, day, hour, minute, second, nano), zone, null);
         public static ZonedDateTime of(LocalDateTime ldt, ZoneId zone) => OfLocal(ldt, zone, null);
-        public static ZonedDateTime of(LocalDate date, LocalTime time, ZoneId zone) => OfLocal(LocalDateTime.of(date, time), zone, null);
         public static ZonedDateTime ofInstant(Instant instant, ZoneId zone) => OfEpochNanos(instant.nanos, zone);
         public static ZonedDateTime now() => ofInstant(Instant.now(), ZoneId.systemDefault());
-        public static ZonedDateTime now(ZoneId zone) => ofInstant(Instant.now(), zone);
         public static ZonedDateTime parse(string text) {
             var m = Temporals.Parse(text, true, true, true);
             var offset = ZoneId.of(m.Groups["off"].Value);
@@ -37,29 +35,19 @@ namespace java.time {
 
         public ZoneId getZone() => zone;
         public Instant toInstant() => new Instant(EpochNanos);
-        public long toEpochSecond() => (long)Temporals.FloorDiv(EpochNanos, Duration.NanosPerSecond);
         public LocalDateTime toLocalDateTime() => dateTime;
         public LocalDate toLocalDate() => dateTime.toLocalDate();
         public LocalTime toLocalTime() => dateTime.toLocalTime();
-        public int getYear() => dateTime.getYear();
-        public int getMonthValue() => dateTime.getMonthValue();
-        public int getDayOfMonth() => dateTime.getDayOfMonth();
-        public DayOfWeek getDayOfWeek() => dateTime.getDayOfWeek();
-        public int getHour() => dateTime.getHour();
 
         // Days move the local date-time (keeping the offset where still valid); durations and time units move the instant.
         public ZonedDateTime plus(TemporalAmount amount) => OfEpochNanos(EpochNanos + ((Duration)amount).nanos, zone);
         public ZonedDateTime plus(long amount, ChronoUnit unit) =>
             unit == ChronoUnit.DAYS ? OfLocal(dateTime.plusDays(amount), zone, offsetSeconds) : OfEpochNanos(EpochNanos + (Int128)amount * unit.nanos, zone);
-        public ZonedDateTime minus(TemporalAmount amount) => OfEpochNanos(EpochNanos - ((Duration)amount).nanos, zone);
-        public ZonedDateTime plusDays(long n) => plus(n, ChronoUnit.DAYS);
         public ZonedDateTime truncatedTo(ChronoUnit unit) => OfLocal(dateTime.truncatedTo(unit), zone, offsetSeconds);
-        public ZonedDateTime withZoneSameInstant(ZoneId z) => OfEpochNanos(EpochNanos, z);
         public long until(Temporal end, ChronoUnit unit) => Temporals.Until(this, end, unit);
 
         public bool isAfter(ZonedDateTime other) => EpochNanos > other.EpochNanos;
         public bool isBefore(ZonedDateTime other) => EpochNanos < other.EpochNanos;
-        public bool isEqual(ZonedDateTime other) => EpochNanos == other.EpochNanos;
         public int compareTo(object o) {
             var z = (ZonedDateTime)o;
             int c = EpochNanos.CompareTo(z.EpochNanos);

@@ -47,7 +47,6 @@ namespace java.time.format {
                         b.Append(n >= 4 ? fmt.MonthNames[v.getMonthValue() - 1] : n == 3 ? fmt.AbbreviatedMonthNames[v.getMonthValue() - 1] : Num(v.getMonthValue()));
                         break;
                     case 'd': b.Append(Num(v.getDayOfMonth())); break;
-                    case 'D': b.Append(Num(v.toLocalDate().getDayOfYear())); break;
                     case 'H': b.Append(Num(v.getHour())); break;
                     case 'k': b.Append(Num(v.getHour() == 0 ? 24 : v.getHour())); break;
                     case 'h': b.Append(Num(v.getHour() % 12 == 0 ? 12 : v.getHour() % 12)); break;

@@ -13,15 +13,10 @@ namespace java.time.temporal {
             MILLIS = new("MILLIS", 2, "Millis", 1_000_000), SECONDS = new("SECONDS", 3, "Seconds", 1_000_000_000),
             MINUTES = new("MINUTES", 4, "Minutes", 60_000_000_000), HOURS = new("HOURS", 5, "Hours", 3_600_000_000_000),
             HALF_DAYS = new("HALF_DAYS", 6, "HalfDays", 43_200_000_000_000), DAYS = new("DAYS", 7, "Days", 86_400_000_000_000);
-        private static readonly ChronoUnit[] All = { NANOS, MICROS, MILLIS, SECONDS, MINUTES, HOURS, HALF_DAYS, DAYS };
         private readonly string display;
         internal readonly long nanos;
 
         private ChronoUnit(string name, int ordinal, string display, long nanos) : base(name, ordinal) { this.display = display; this.nanos = nanos; }
-        public static ChronoUnit[] values() => (ChronoUnit[])All.Clone();
-        public Duration getDuration() => Duration.ofNanos(nanos);
-        public bool isDateBased() => this == DAYS;
-        public bool isTimeBased() => this != DAYS;
         public long between(Temporal start, Temporal end) => start.until(end, this);
         public override string toString() => display;
     }
