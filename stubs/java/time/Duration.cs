@@ -10,33 +10,23 @@ namespace java.time {
 
         internal Duration(Int128 nanos) { this.nanos = nanos; }
 
-        public static Duration ofDays(long d) => new Duration((Int128)d * 86400 * NanosPerSecond);
         public static Duration ofHours(long h) => new Duration((Int128)h * 3600 * NanosPerSecond);
         public static Duration ofMinutes(long m) => new Duration((Int128)m * 60 * NanosPerSecond);
         public static Duration ofSeconds(long s) => new Duration((Int128)s * NanosPerSecond);
         public static Duration ofSeconds(long s, long nanoAdjustment) => new Duration((Int128)s * NanosPerSecond + nanoAdjustment);
         public static Duration ofMillis(long ms) => new Duration((Int128)ms * 1_000_000);
-        public static Duration ofNanos(long n) => new Duration(n);
-        public static Duration of(long amount, ChronoUnit unit) => new Duration((Int128)amount * unit.nanos);
         public static Duration between(Temporal start, Temporal end) => new Duration(Temporals.NanosBetween(start, end));
 
         public long getSeconds() => (long)Temporals.FloorDiv(nanos, NanosPerSecond);
         public int getNano() => (int)(nanos - Temporals.FloorDiv(nanos, NanosPerSecond) * NanosPerSecond);
         public bool isNegative() => nanos < 0;
-        public bool isZero() => nanos == 0;
-        public long toDays() => (long)(nanos / (86400 * NanosPerSecond));
-        public long toHours() => (long)(nanos / (3600 * NanosPerSecond));
-        public long toMinutes() => (long)(nanos / (60 * NanosPerSecond));
+        public long toDays() => getSeconds() / 86400;
+        public long toHours() => getSeconds() / 3600;
+        public long toMinutes() => getSeconds() / 60;
         public long toMillis() => checked((long)(Temporals.FloorDiv(nanos, 1_000_000)));
-        public long toNanos() => checked((long)nanos);
 
-        public Duration plus(Duration d) => new Duration(nanos + d.nanos);
         public Duration minus(Duration d) => new Duration(nanos - d.nanos);
         public Duration plusMillis(long ms) => new Duration(nanos + (Int128)ms * 1_000_000);
-        public Duration plusSeconds(long s) => new Duration(nanos + (Int128)s * NanosPerSecond);
-        public Duration minusMillis(long ms) => plusMillis(-ms);
-        public Duration multipliedBy(long k) => new Duration(nanos * k);
-        public Duration dividedBy(long k) => new Duration(nanos / k);
 
         public int compareTo(object o) => nanos.CompareTo(((Duration)o).nanos);
         int IComparable.CompareTo(object o) => compareTo(o);
