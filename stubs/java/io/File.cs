@@ -4,17 +4,10 @@ namespace java.io {
         private readonly string path;
 
         public File(string pathname) { path = pathname ?? throw new java.lang.NullPointerException(); }
-        public File(string parent, string child) : this(parent == null ? child : global::System.IO.Path.Combine(parent, child)) { }
-        public File(File parent, string child) : this(parent?.path, child) { }
 
         public virtual string getPath() => path;
         public virtual string getName() => global::System.IO.Path.GetFileName(path);
-        public virtual string getParent() { string p = global::System.IO.Path.GetDirectoryName(path); return string.IsNullOrEmpty(p) ? null : p; }
-        public virtual string getAbsolutePath() => global::System.IO.Path.GetFullPath(path);
         public virtual bool exists() => global::System.IO.File.Exists(path) || global::System.IO.Directory.Exists(path);
-        public virtual bool isDirectory() => global::System.IO.Directory.Exists(path);
-        public virtual bool isFile() => global::System.IO.File.Exists(path);
-        public virtual long length() => isFile() ? new global::System.IO.FileInfo(path).Length : 0L;
         public virtual java.nio.file.Path toPath() => new java.nio.file.Path(path);
 
         public int compareTo(object o) => string.CompareOrdinal(path, ((File)o).path);

@@ -12,7 +12,6 @@ namespace java.io {
 
         public PrintStream(global::System.IO.TextWriter w) { this.w = w; }
         public PrintStream(OutputStream o, bool autoFlush = false) { inner = o.ToStream(); w = new global::System.IO.StreamWriter(inner, new UTF8Encoding(false), 1024, true); }
-        public PrintStream(string fileName) : this(new FileOutputStream(fileName)) { }
 
         // Like Java's, the text reaches the underlying stream at each call.
         private void Write(string s) => error |= !PrintWriter.Try(() => { w.Write(s); w.Flush(); });
@@ -47,7 +46,6 @@ namespace java.io {
 
         public PrintWriter(OutputStream o, bool autoFlush = false) : this(new global::System.IO.StreamWriter(o.ToStream(), new UTF8Encoding(false)), autoFlush) { }
         public PrintWriter(global::System.IO.TextWriter w, bool autoFlush = false) { this.w = w; this.autoFlush = autoFlush; }
-        public PrintWriter(File file) : this(new FileOutputStream(file)) { }
 
         internal static bool Try(Action a) {
             try { a(); return true; }

@@ -21,7 +21,6 @@ namespace java.io {
             for (; c != -1; c = ++i < len ? read() : -1) b[off + i] = (byte)c;
             return i == 0 ? -1 : i;
         }
-        public virtual int available() => inner != null && inner.CanSeek ? (int)Math.Min(int.MaxValue, inner.Length - inner.Position) : 0;
         public virtual void close() { if (inner != null) IO.Run(inner.Dispose); }
         void IDisposable.Dispose() => close();
         private protected int ReadByte() => IO.Call(inner.ReadByte);
@@ -103,7 +102,6 @@ namespace java.io {
 
     public partial class ByteArrayInputStream : InputStream {
         public ByteArrayInputStream(byte[] buf) { inner = new global::System.IO.MemoryStream(buf, false); }
-        public ByteArrayInputStream(byte[] buf, int offset, int length) { inner = new global::System.IO.MemoryStream(buf, offset, length, false); }
         public override int read() => ReadByte();
         public override void close() { } // closing has no effect, as in Java
     }
@@ -114,9 +112,6 @@ namespace java.io {
         public ByteArrayOutputStream(int size) { inner = buffer = new global::System.IO.MemoryStream(size); }
         public override void write(int b) => buffer.WriteByte((byte)b);
         public virtual byte[] toByteArray() => buffer.ToArray();
-        public virtual int size() => (int)buffer.Length;
-        public virtual void reset() => buffer.SetLength(0);
-        public virtual void writeTo(OutputStream o) => o.write(buffer.ToArray());
         public override string toString() => Encoding.UTF8.GetString(buffer.GetBuffer(), 0, (int)buffer.Length);
         public virtual string toString(string charsetName) =>
             java.nio.charset.Charset.ForNameChecked(charsetName).ToEncoding().GetString(buffer.GetBuffer(), 0, (int)buffer.Length);

@@ -13,8 +13,6 @@ namespace java.nio.file {
     public partial class Path : java.lang.Object {
         private readonly string path;
         internal Path(string path) { this.path = path; }
-        public virtual java.io.File toFile() => new java.io.File(path);
-        public virtual Path getFileName() => new Path(global::System.IO.Path.GetFileName(path));
         public override bool equals(object o) => o is Path p && p.path == path;
         public override int hashCode() => java.lang.Object.instancehelper_hashCode(path);
         public override string toString() => path;
