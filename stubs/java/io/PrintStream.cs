@@ -39,7 +39,7 @@ namespace java.io {
         public virtual void println(char[] a) => Write((new string(a)) + Environment.NewLine);
     }
 
-    public partial class PrintWriter : java.lang.Object, IDisposable {
+    public partial class PrintWriter : java.lang.Object {
         private readonly global::System.IO.TextWriter w;
         private readonly bool autoFlush;
         private bool error;
@@ -55,7 +55,6 @@ namespace java.io {
         public virtual void write(string s) => Write(s);
         public virtual void flush() => error |= !Try(w.Flush);
         public virtual void close() => error |= !Try(w.Dispose);
-        void IDisposable.Dispose() => close();
         public virtual bool checkError() { flush(); return error; }
         public virtual void print(string s) => Write(s ?? "null");
         public virtual void print(object o) => Write(o == null ? "null" : java.lang.Object.instancehelper_toString(o));

@@ -6,7 +6,7 @@ using System;
 using System.Text;
 
 namespace java.io {
-    public abstract partial class InputStream : java.lang.Object, IDisposable {
+    public abstract partial class InputStream : java.lang.Object {
         private protected global::System.IO.Stream inner;
 
         public static InputStream wrap(global::System.IO.Stream s) => new Wrapped(s);
@@ -22,7 +22,6 @@ namespace java.io {
             return i == 0 ? -1 : i;
         }
         public virtual void close() { if (inner != null) IO.Run(inner.Dispose); }
-        void IDisposable.Dispose() => close();
         private protected int ReadByte() => IO.Call(inner.ReadByte);
 
         private sealed class Wrapped : InputStream {
@@ -47,7 +46,7 @@ namespace java.io {
         }
     }
 
-    public abstract partial class OutputStream : java.lang.Object, IDisposable {
+    public abstract partial class OutputStream : java.lang.Object {
         private protected global::System.IO.Stream inner;
 
         public static OutputStream wrap(global::System.IO.Stream s) => new Wrapped(s);
@@ -61,7 +60,6 @@ namespace java.io {
         }
         public virtual void flush() { if (inner != null) IO.Run(inner.Flush); }
         public virtual void close() { if (inner != null) IO.Run(inner.Dispose); }
-        void IDisposable.Dispose() => close();
         private protected void WriteByte(int b) => IO.Run(() => inner.WriteByte((byte)b));
 
         private sealed class Wrapped : OutputStream {
