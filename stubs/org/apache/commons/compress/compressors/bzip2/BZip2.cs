@@ -1,0 +1,35 @@
+// Stand-in for org.apache.commons.compress.compressors.bzip2 (commons-compress): bzip2 java.io streams handing the
+// codec to SharpZipLib's ICSharpCode.SharpZipLib.BZip2; our own code on .NET.
+#pragma warning disable
+
+namespace org.apache.commons.compress.compressors.bzip2 {
+    // Decompresses from the wrapped stream; close() also closes it.
+    public partial class BZip2CompressorInputStream : java.io.InputStream {
+        private readonly ICSharpCode.SharpZipLib.BZip2.BZip2InputStream codec;
+        public BZip2CompressorInputStream(java.io.InputStream @in) {
+            if (@in == null) throw new java.lang.NullPointerException("in");
+            codec = new ICSharpCode.SharpZipLib.BZip2.BZip2InputStream(@in.ToStream()) { IsStreamOwner = true };
+        }
+        public override int read() => codec.ReadByte();
+        public override int read(byte[] b, int off, int len) {
+            if (len == 0) return 0;
+            int n = codec.Read(b, off, len);
+            return n == 0 ? -1 : n;
+        }
+        public override void close() => codec.Dispose();
+    }
+
+    // Compresses into the wrapped stream; close() writes the last block and trailer and closes it.
+    public partial class BZip2CompressorOutputStream : java.io.OutputStream {
+        private readonly ICSharpCode.SharpZipLib.BZip2.BZip2OutputStream codec;
+        private bool closed;
+        public BZip2CompressorOutputStream(java.io.OutputStream @out) {
+            if (@out == null) throw new java.lang.NullPointerException("out");
+            codec = new ICSharpCode.SharpZipLib.BZip2.BZip2OutputStream(@out.ToStream()) { IsStreamOwner = true };
+        }
+        public override void write(int b) => codec.WriteByte((byte)b);
+        public override void write(byte[] b, int off, int len) => codec.Write(b, off, len);
+        public override void flush() => codec.Flush();
+        public override void close() { if (closed) return; closed = true; codec.Dispose(); }
+    }
+}
