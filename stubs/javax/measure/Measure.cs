@@ -1,4 +1,4 @@
-// Stand-in for javax.measure (units of measurement API): Quantity, Unit, UnitConverter and the quantity kinds; our own code.
+// Stand-in for javax.measure (units of measurement API): Quantity, Unit, UnitConverter, UnconvertibleException; our own code.
 #pragma warning disable
 
 namespace javax.measure {
@@ -13,12 +13,4 @@ namespace javax.measure {
     }
     public partial interface UnitConverter { double convert(double value); }
     public partial class UnconvertibleException : global::System.Exception { public UnconvertibleException(string message) : base(message) { } }
-}
-namespace javax.measure.format {
-    public partial class ParserException : global::System.Exception { public ParserException(string message) : base(message) { } }
-}
-
-namespace javax.measure.quantity {
-    public partial interface Length : Quantity { }
-    public partial interface Speed : Quantity { }
 }
