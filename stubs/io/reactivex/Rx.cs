@@ -25,8 +25,11 @@ namespace io.reactivex {
         public Observable filter(Predicate predicate) => new Op(down => subscribe(new Relay(down, v => { if (predicate.test(v)) down.onNext(v); })));
         public Observable map(Function mapper) => new Op(down => subscribe(new Relay(down, v => down.onNext(mapper.apply(v)))));
 
-        public static Observable defer(java.util.concurrent.Callable supplier) =>
-            new Op(down => ((ObservableSource)supplier.call()).subscribe(down));
+        public static Observable defer(java.util.concurrent.Callable supplier) => new Op(down => {
+            ObservableSource source;
+            try { source = (ObservableSource)supplier.call(); } catch (System.Exception e) { down.onSubscribe(new BooleanDisposable()); down.onError(e); return; }
+            source.subscribe(down);
+        });
         public static Observable fromFuture(java.util.concurrent.Future future) => new Op(down => {
             var d = new BooleanDisposable(); down.onSubscribe(d);
             object v;
