@@ -13,10 +13,9 @@ namespace java.lang {
     public partial class Class { public virtual string getName() => null; }
     public partial class Number : Object { public virtual double doubleValue() => 0; }
     public partial class Double : Number { public static Double valueOf(double d) => null; public static string toString(double d) => null; public static int hashCode(double d) => 0; }
-    public partial class Integer : Number { }
     public partial interface Iterable { java.util.Iterator iterator(); }
     public partial struct CharSequence { public object __n419d09ce27d40ccf8a2fb2a7; }
-    public partial class IllegalArgumentException { public IllegalArgumentException() { } public IllegalArgumentException(string m) { } }
+    public partial class IllegalArgumentException { public IllegalArgumentException(string m) { } }
     public partial class IllegalStateException { public IllegalStateException(string m) { } }
     public partial class NullPointerException { public NullPointerException(string m) { } }
     public partial class UnsupportedOperationException { public UnsupportedOperationException() { } }
