@@ -26,6 +26,7 @@ namespace com.fasterxml.jackson.databind {
         internal MethodBase creator;
         internal JsonCreator.Mode.__Enum creatorMode;
         internal ConstructorInfo defaultCtor;
+        readonly Dictionary<RuntimeMethodHandle, List<MethodInfo>> ifaceMethods = new Dictionary<RuntimeMethodHandle, List<MethodInfo>>();
 
         internal static BeanModel Of(Type t) => cache.GetOrAdd(t, x => new BeanModel(x));
 
@@ -64,7 +65,16 @@ namespace com.fasterxml.jackson.databind {
             if (ip != null) { ignoreUnknown = ip.ignoreUnknown; foreach (var n in ip.Names) ignored.Add(n); }
             var vis = ClassAttr<JsonAutoDetectAttribute>(t)?.fieldVisibility ?? JsonAutoDetect.Visibility.__Enum.DEFAULT;
             var byName = new Dictionary<string, BeanProp>();
-            var seen = new HashSet<MethodInfo>();
+            var seen = new HashSet<RuntimeMethodHandle>();
+            if (!t.IsInterface)
+                foreach (var i in t.GetInterfaces()) {
+                    var map = t.GetInterfaceMap(i);
+                    for (int k = 0; k < map.TargetMethods.Length; k++) {
+                        var h = map.TargetMethods[k].MethodHandle;
+                        if (!ifaceMethods.TryGetValue(h, out var l)) ifaceMethods[h] = l = new List<MethodInfo>();
+                        l.Add(map.InterfaceMethods[k]);
+                    }
+                }
             for (var b = t; !Foreign(b); b = b.BaseType) {
                 foreach (var f in b.GetFields(Declared)) {
                     if (f.IsStatic || Hidden(f)) continue;
@@ -80,15 +90,15 @@ namespace com.fasterxml.jackson.databind {
                 }
                 foreach (var m in b.GetMethods(Declared)) {
                     if (m.IsSpecialName || Hidden(m)) continue;
-                    if (m.IsStatic || m.IsConstructor) { if (m.IsStatic) Creator(m); continue; }
-                    if (!seen.Add(m.GetBaseDefinition())) continue;
+                    if (m.IsStatic) { Creator(m); continue; }
+                    if (!seen.Add(m.GetBaseDefinition().MethodHandle)) continue;
                     var ps = m.GetParameters();
                     bool getter = ps.Length == 0 && m.ReturnType != typeof(void), setter = ps.Length == 1;
                     if (!getter && !setter) continue;
-                    var jp = Attr<JsonPropertyAttribute>(m);
+                    var jp = MethodAttr<JsonPropertyAttribute>(m);
                     string name = BeanName(m.Name, out bool bean);
                     if (!string.IsNullOrEmpty(jp?.value)) name = jp.value;
-                    if (Attr<JsonIgnoreAttribute>(m)?.Active == true) { ignored.Add(name); continue; }
+                    if (MethodAttr<JsonIgnoreAttribute>(m)?.Active == true) { ignored.Add(name); continue; }
                     if (jp == null) {
                         if (!bean) continue;
                         if (getter && !(m.IsPublic && (m.Name.StartsWith("get") || (m.Name.StartsWith("is") && m.ReturnType == typeof(bool))))) continue;
@@ -96,11 +106,18 @@ namespace com.fasterxml.jackson.databind {
                     }
                     var p = Prop(byName, name);
                     if (getter) p.getter ??= m; else p.setter ??= m;
-                    p.asString |= Attr<JsonFormatAttribute>(m)?.shape == JsonFormat.Shape.__Enum.STRING;
+                    p.asString |= MethodAttr<JsonFormatAttribute>(m)?.shape == JsonFormat.Shape.__Enum.STRING;
                 }
             }
             foreach (var c in t.GetConstructors(Declared)) { Creator(c); if (c.GetParameters().Length == 0) defaultCtor = c; }
             foreach (var n in ignored) if (byName.TryGetValue(n, out var p)) props.Remove(p);
+        }
+
+        // Annotations of a method, of the methods it overrides and of the interface methods it implements.
+        A MethodAttr<A>(MethodInfo m) where A : Attribute {
+            var a = Attr<A>(m);
+            if (a == null && ifaceMethods.TryGetValue(m.MethodHandle, out var l)) foreach (var i in l) if ((a = Attr<A>(i)) != null) break;
+            return a;
         }
 
         BeanProp Prop(Dictionary<string, BeanProp> byName, string name) {

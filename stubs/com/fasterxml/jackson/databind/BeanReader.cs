@@ -215,9 +215,11 @@ namespace com.fasterxml.jackson.databind {
             }
             if (model.creator != null) {
                 var ps = model.creator.GetParameters();
-                if (model.creatorMode == JsonCreator.Mode.__Enum.DELEGATING)
-                    return BeanModel.Call(model.creator, null, ps.Length == 0 ? new object[0]
-                        : new[] { Read(e, model.TypeOf(model.creator, 0, ps[0].ParameterType, null, jt), skip) });
+                if (model.creatorMode == JsonCreator.Mode.__Enum.DELEGATING) {
+                    if (ps.Length == 0) return BeanModel.Call(model.creator, null);
+                    var dt = model.TypeOf(model.creator, 0, ps[0].ParameterType, null, jt);
+                    return BeanModel.Call(model.creator, null, Read(e, dt.args.Length == 0 ? new JavaType(dt.raw, jt.args) : dt, skip));
+                }
                 if (e.ValueKind != JsonValueKind.Object) throw Mismatch(e, t);
                 var args = new object[ps.Length];
                 var used = new HashSet<string>();

@@ -1,5 +1,6 @@
 // Stand-in for Jackson databind's serializers (our own code): writes a value as the annotations and modules say, through Utf8JsonWriter.
 using System;
+using System.Linq;
 using System.Text.Json;
 using com.fasterxml.jackson.annotation;
 using com.fasterxml.jackson.core;
@@ -138,12 +139,14 @@ namespace com.fasterxml.jackson.databind {
         }
 
         internal static string NameOf(Type t, Type declared) {
-            var tn = (JsonTypeNameAttribute)Attribute.GetCustomAttribute(t, typeof(JsonTypeNameAttribute), false);
+            var tn = BeanModel.ClassAttr<JsonTypeNameAttribute>(t);
             if (tn != null && tn.value.Length > 0) return tn.value;
             foreach (var (type, name) in SubTypes(declared == typeof(object) ? t : declared)) if (type == t && name != null) return name;
             string j = TypeNames.JavaName(t);
             return j.Substring(j.LastIndexOf('.') + 1);
         }
+
+        static readonly System.Collections.Concurrent.ConcurrentDictionary<(Type, string), Type> named = new System.Collections.Concurrent.ConcurrentDictionary<(Type, string), Type>();
 
         internal static Type Resolve(string id, JsonTypeInfoAttribute ti, Type baseType) {
             Type hit = null;
@@ -151,6 +154,10 @@ namespace com.fasterxml.jackson.databind {
                 if (NameOf(baseType, baseType) == id && !baseType.IsAbstract) hit = baseType;
                 foreach (var (type, name) in SubTypes(baseType))
                     if (hit == null && (name ?? NameOf(type, baseType)) == id) hit = type;
+                // Not registered with @JsonSubTypes: a concrete, typed subtype of the assembly that carries this @JsonTypeName.
+                hit ??= named.GetOrAdd((baseType, id), k => typeof(TypeIds).Assembly.GetTypes().Where(x => !x.IsAbstract && baseType.IsAssignableFrom(x)
+                    && BeanModel.ClassAttr<JsonTypeNameAttribute>(x)?.value == id && BeanModel.Of(x).typeInfo?.use != JsonTypeInfo.Id.__Enum.NONE)
+                    .OrderBy(x => x.IsVisible ? 0 : 1).FirstOrDefault());
             } else hit = TypeNames.Find(id);
             if (hit == null || hit == typeof(object) || !baseType.IsAssignableFrom(hit))
                 throw new exc.MismatchedInputException("Could not resolve type id '" + id + "' as a subtype of `" + TypeNames.JavaName(baseType) + "`");

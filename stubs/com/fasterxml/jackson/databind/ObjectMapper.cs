@@ -80,6 +80,13 @@ namespace com.fasterxml.jackson.databind {
         public virtual type.TypeFactory getTypeFactory() => typeFactory;
 
         public virtual string writeValueAsString(object value) => Encoding.UTF8.GetString(Write(value));
+
+        // ESCAPE_NON_ASCII: every non-ASCII character (they only occur inside strings) as a \uXXXX escape.
+        static byte[] EscapeNonAscii(byte[] utf8) {
+            var sb = new StringBuilder();
+            foreach (char c in Encoding.UTF8.GetString(utf8)) if (c < 128) sb.Append(c); else sb.Append("\\u").Append(((int)c).ToString("X4"));
+            return Encoding.UTF8.GetBytes(sb.ToString());
+        }
         public virtual void writeValue(global::java.io.OutputStream os, object value) {
             var s = os.ToStream();
             var bytes = Write(value);
@@ -96,9 +103,9 @@ namespace com.fasterxml.jackson.databind {
 
         byte[] Write(object value) {
             var ms = new MemoryStream();
-            var options = new JsonWriterOptions { Encoder = escapeNonAscii ? JavaScriptEncoder.Default : JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
+            var options = new JsonWriterOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
             using (var w = new Utf8JsonWriter(ms, options)) new BeanWriter(this, w).Write(value, value == null ? JavaType.Object : new JavaType(value.GetType()), false);
-            return ms.ToArray();
+            return escapeNonAscii ? EscapeNonAscii(ms.ToArray()) : ms.ToArray();
         }
 
         object Read(byte[] bytes, JavaType type) {

@@ -37,7 +37,9 @@ namespace com.fasterxml.jackson.databind {
         });
         static int Shared(string a, string b) { int i = 0; while (i < a.Length && i < b.Length && a[i] == b[i]) i++; return i; }
 
-        internal static string JavaName(Type t) => t == typeof(string) ? "java.lang.String" : t.FullName.Replace('+', '$');
+        internal static string JavaName(Type t) => t == typeof(string) ? "java.lang.String" : t == typeof(object) ? "java.lang.Object"
+            : t.IsPrimitive ? (t == typeof(sbyte) ? "byte" : t.Name.ToLowerInvariant().Replace("int32", "int").Replace("int64", "long").Replace("int16", "short").Replace("single", "float"))
+            : t.FullName.Replace('+', '$');
 
         internal static string Signature(MemberInfo m) {
             if (m == null) return null;
