@@ -33,6 +33,8 @@ namespace com.fasterxml.jackson.annotation {
                 PUBLIC_ONLY = __Enum.PUBLIC_ONLY, NONE = __Enum.NONE, DEFAULT = __Enum.DEFAULT;
         }
     }
+    // Split partial declarations of one class may each repeat it.
+    [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public sealed partial class JsonAutoDetectAttribute : JacksonAnnotationBase {
         public JsonAutoDetectAttribute() { }
         public JsonAutoDetectAttribute(object[] definition) : base(definition) { }
@@ -83,6 +85,8 @@ namespace com.fasterxml.jackson.annotation {
         internal bool Active => !(Get("value") is bool b) || b;
     }
 
+    // Split partial declarations of one class may each repeat it.
+    [global::System.AttributeUsage(global::System.AttributeTargets.All, AllowMultiple = true)]
     public sealed partial class JsonIgnorePropertiesAttribute : JacksonAnnotationBase {
         public JsonIgnorePropertiesAttribute() { }
         public JsonIgnorePropertiesAttribute(object[] definition) : base(definition) { }

@@ -33,13 +33,13 @@ namespace com.fasterxml.jackson.databind {
         static bool Foreign(Type t) => t == null || t == typeof(object) || t == typeof(global::java.lang.Object) || t.Namespace == null
             || t.Namespace.StartsWith("System") || t.Namespace.StartsWith("java.") || t.Namespace.StartsWith("com.google.") || t.Namespace.StartsWith("com.fasterxml.");
 
-        internal static A Attr<A>(MemberInfo m) where A : Attribute => (A)Attribute.GetCustomAttribute(m, typeof(A), true);
-        internal static A Attr<A>(ParameterInfo p) where A : Attribute => (A)Attribute.GetCustomAttribute(p, typeof(A), true);
+        internal static A Attr<A>(MemberInfo m) where A : Attribute => (A)Attribute.GetCustomAttributes(m, typeof(A), true).FirstOrDefault();
+        internal static A Attr<A>(ParameterInfo p) where A : Attribute => (A)Attribute.GetCustomAttributes(p, typeof(A), true).FirstOrDefault();
 
         // The nearest class annotation: the type itself, its base classes, then its interfaces.
         internal static A ClassAttr<A>(Type t) where A : Attribute {
-            for (var b = t; b != null; b = b.BaseType) { var a = (A)Attribute.GetCustomAttribute(b, typeof(A), false); if (a != null) return a; }
-            foreach (var i in t.GetInterfaces()) { var a = (A)Attribute.GetCustomAttribute(i, typeof(A), false); if (a != null) return a; }
+            for (var b = t; b != null; b = b.BaseType) { var a = (A)Attribute.GetCustomAttributes(b, typeof(A), false).FirstOrDefault(); if (a != null) return a; }
+            foreach (var i in t.GetInterfaces()) { var a = (A)Attribute.GetCustomAttributes(i, typeof(A), false).FirstOrDefault(); if (a != null) return a; }
             return null;
         }
 
@@ -146,7 +146,11 @@ namespace com.fasterxml.jackson.databind {
 
         // The generic type of a property as written (getter) or read (setter), from IKVM Signature attributes;
         // a setter without one borrows the arguments of a same-named accessor or field of the hierarchy.
-        internal JavaType TypeOf(BeanProp p, bool read, JavaType owner) {
+        readonly ConcurrentDictionary<(BeanProp, bool), JavaType> plainTypes = new ConcurrentDictionary<(BeanProp, bool), JavaType>();
+        internal JavaType TypeOf(BeanProp p, bool read, JavaType owner) =>
+            owner.args.Length == 0 ? plainTypes.GetOrAdd((p, read), k => Resolve(p, read, owner)) : Resolve(p, read, owner);
+
+        JavaType Resolve(BeanProp p, bool read, JavaType owner) {
             var m = read ? p.setter : p.getter;
             var raw = m is FieldInfo f ? f.FieldType : m is MethodInfo mi ? (read ? mi.GetParameters()[0].ParameterType : mi.ReturnType) : typeof(object);
             return TypeOf(m, read && m is MethodInfo ? 0 : -1, raw, p.name, owner);

@@ -37,7 +37,6 @@ namespace com.fasterxml.jackson.databind {
                     if (o.isPresent()) Write(o.get(), declared.Arg(0), asString); else w.WriteNullValue();
                     return;
                 case global::java.util.Map m:
-                    Require(!(v is global::com.google.common.collect.ImmutableMap) || mapper.guava, t);
                     w.WriteStartObject();
                     for (var it = ((global::java.lang.Iterable)m.entrySet()).iterator(); it.hasNext();) {
                         var en = (global::java.util.Map.Entry)it.next();
@@ -48,7 +47,6 @@ namespace com.fasterxml.jackson.databind {
                     w.WriteEndObject();
                     return;
                 case global::java.util.Collection col:
-                    Require(!t.Namespace.StartsWith("com.google.") || mapper.guava, t);
                     w.WriteStartArray();
                     for (var it = col.iterator(); it.hasNext();) Write(it.next(), declared.Arg(0), false);
                     w.WriteEndArray();

@@ -104,7 +104,9 @@ namespace com.fasterxml.jackson.databind {
         byte[] Write(object value) {
             var ms = new MemoryStream();
             var options = new JsonWriterOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
-            using (var w = new Utf8JsonWriter(ms, options)) new BeanWriter(this, w).Write(value, value == null ? JavaType.Object : new JavaType(value.GetType()), false);
+            try {
+                using (var w = new Utf8JsonWriter(ms, options)) new BeanWriter(this, w).Write(value, value == null ? JavaType.Object : new JavaType(value.GetType()), false);
+            } catch (InvalidOperationException e) { throw new JsonMappingException("Infinite recursion or invalid output: " + e.Message); }
             return escapeNonAscii ? EscapeNonAscii(ms.ToArray()) : ms.ToArray();
         }
 
@@ -112,7 +114,7 @@ namespace com.fasterxml.jackson.databind {
             if (Encoding.UTF8.GetString(bytes).Trim().Length == 0)
                 throw new exc.MismatchedInputException("No content to map due to end-of-input");
             JsonDocument doc;
-            try { doc = JsonDocument.Parse(bytes); } catch (JsonException e) { throw new JsonParseException(e.Message); }
+            try { doc = JsonDocument.Parse(bytes, new JsonDocumentOptions { MaxDepth = 1000 }); } catch (JsonException e) { throw new JsonParseException(e.Message); }
             using (doc) return new BeanReader(this).Read(doc.RootElement, type, null);
         }
     }

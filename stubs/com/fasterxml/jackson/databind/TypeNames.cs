@@ -41,12 +41,12 @@ namespace com.fasterxml.jackson.databind {
             : t.IsPrimitive ? (t == typeof(sbyte) ? "byte" : t.Name.ToLowerInvariant().Replace("int32", "int").Replace("int64", "long").Replace("int16", "short").Replace("single", "float"))
             : t.FullName.Replace('+', '$');
 
-        internal static string Signature(MemberInfo m) {
-            if (m == null) return null;
-            foreach (var a in m.GetCustomAttributesData())
+        static readonly ConcurrentDictionary<MemberInfo, string> signatures = new ConcurrentDictionary<MemberInfo, string>();
+        internal static string Signature(MemberInfo m) => m == null ? null : signatures.GetOrAdd(m, x => {
+            foreach (var a in x.GetCustomAttributesData())
                 if (a.AttributeType.Name == "SignatureAttribute" && a.ConstructorArguments.Count == 1) return a.ConstructorArguments[0].Value as string;
             return null;
-        }
+        });
 
         // Names of the class's type parameters from its "<E:...>..." signature.
         internal static string[] TypeParams(Type t) => typeParams.GetOrAdd(t, x => {
