@@ -43,11 +43,13 @@ namespace com.fasterxml.jackson.core {
         internal JsonGenerator(Utf8JsonWriter w) { this.w = w; }
         public virtual void writeNull() => w.WriteNullValue();
         public virtual void writeString(string s) { if (s == null) w.WriteNullValue(); else w.WriteStringValue(s); }
-        // Java's form of a double: NaN and infinities as strings, whole values with ".0".
-        internal static void WriteDouble(Utf8JsonWriter w, double d) {
-            if (double.IsNaN(d) || double.IsInfinity(d)) { w.WriteStringValue(d.ToString(global::System.Globalization.CultureInfo.InvariantCulture)); return; }
+        // Java's form of a double: whole values with ".0"; NaN and infinities go out as strings.
+        internal static string JavaDouble(double d) {
             string s = d.ToString("R", global::System.Globalization.CultureInfo.InvariantCulture);
-            w.WriteRawValue(s.IndexOfAny(new[] { '.', 'E' }) < 0 ? s + ".0" : s, true);
+            return double.IsFinite(d) && s.IndexOfAny(new[] { '.', 'E' }) < 0 ? s + ".0" : s;
+        }
+        internal static void WriteDouble(Utf8JsonWriter w, double d) {
+            if (double.IsFinite(d)) w.WriteRawValue(JavaDouble(d), true); else w.WriteStringValue(JavaDouble(d));
         }
 
         // Java enum JsonGenerator.Feature; oue is the shaded name of ESCAPE_NON_ASCII.

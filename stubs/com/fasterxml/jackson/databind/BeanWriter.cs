@@ -25,7 +25,7 @@ namespace com.fasterxml.jackson.databind {
                 case bool b: if (asString) w.WriteStringValue(b ? "true" : "false"); else w.WriteBooleanValue(b); return;
                 case char c: w.WriteStringValue(c.ToString()); return;
                 case double d: Number(d, asString); return;
-                case float f: Number(f, asString); return;
+                case float f: Number(double.Parse(f.ToString("R", System.Globalization.CultureInfo.InvariantCulture), System.Globalization.CultureInfo.InvariantCulture), asString); return;
                 case global::java.lang.Boolean jb: Write(jb.booleanValue(), declared, asString); return;
                 case global::java.lang.Number n:
                     if (n is global::java.lang.Integer || n is global::java.lang.Long || t.Name == "Short" || t.Name == "Byte") Integral(n.longValue(), asString);
@@ -67,7 +67,7 @@ namespace com.fasterxml.jackson.databind {
         }
 
         void Number(double d, bool asString) {
-            if (asString) w.WriteStringValue(d.ToString("R", System.Globalization.CultureInfo.InvariantCulture));
+            if (asString) w.WriteStringValue(JsonGenerator.JavaDouble(d));
             else JsonGenerator.WriteDouble(w, d);
         }
         void Integral(long l, bool asString) { if (asString) w.WriteStringValue(l.ToString()); else w.WriteNumberValue(l); }
@@ -151,10 +151,10 @@ namespace com.fasterxml.jackson.databind {
             if (ti.use == JsonTypeInfo.Id.__Enum.NAME) {
                 if (NameOf(baseType, baseType) == id && !baseType.IsAbstract) hit = baseType;
                 foreach (var (type, name) in SubTypes(baseType))
-                    if (hit == null && (name ?? NameOf(type, baseType)) == id) hit = type;
-                // Not registered with @JsonSubTypes: a concrete, typed subtype of the assembly that carries this @JsonTypeName.
+                    if (hit == null && type != typeof(object) && (name ?? NameOf(type, baseType)) == id) hit = type;
+                // Not registered (or not resolvable) in @JsonSubTypes: a concrete, typed subtype of the assembly with this type id.
                 hit ??= named.GetOrAdd((baseType, id), k => typeof(TypeIds).Assembly.GetTypes().Where(x => !x.IsAbstract && baseType.IsAssignableFrom(x)
-                    && BeanModel.ClassAttr<JsonTypeNameAttribute>(x)?.value == id && BeanModel.Of(x).typeInfo?.use != JsonTypeInfo.Id.__Enum.NONE)
+                    && NameOf(x, baseType) == id && BeanModel.Of(x).typeInfo?.use != JsonTypeInfo.Id.__Enum.NONE)
                     .OrderBy(x => x.IsVisible ? 0 : 1).FirstOrDefault());
             } else hit = TypeNames.Find(id);
             if (hit == null || hit == typeof(object) || !baseType.IsAssignableFrom(hit))
