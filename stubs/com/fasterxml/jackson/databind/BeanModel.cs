@@ -9,10 +9,13 @@ using com.fasterxml.jackson.annotation;
 namespace com.fasterxml.jackson.databind {
     internal sealed class BeanProp {
         internal string name;
-        internal MemberInfo getter, setter; // FieldInfo or MethodInfo
+        internal MethodInfo getter, setter; // accessors win over the field
+        internal FieldInfo fld;
         internal bool asString;             // @JsonFormat(shape = STRING)
-        internal object Get(object o) => getter is FieldInfo f ? f.GetValue(o) : BeanModel.Call((MethodInfo)getter, o);
-        internal void Set(object o, object v) { if (setter is FieldInfo f) f.SetValue(o, v); else BeanModel.Call((MethodInfo)setter, o, v); }
+        internal MemberInfo Reader => getter != null ? getter : fld;
+        internal MemberInfo Writer => setter != null ? setter : fld;
+        internal object Get(object o) => getter != null ? BeanModel.Call(getter, o) : fld.GetValue(o);
+        internal void Set(object o, object v) { if (setter != null) BeanModel.Call(setter, o, v); else fld.SetValue(o, v); }
     }
 
     internal sealed class BeanModel {
@@ -85,7 +88,7 @@ namespace com.fasterxml.jackson.databind {
                         || ((vis == JsonAutoDetect.Visibility.__Enum.DEFAULT || vis == JsonAutoDetect.Visibility.__Enum.PUBLIC_ONLY) && f.IsPublic);
                     if (jp == null && !visible) continue;
                     var p = Prop(byName, name);
-                    p.getter ??= f; p.setter ??= f;
+                    p.fld ??= f;
                     p.asString |= Attr<JsonFormatAttribute>(f)?.shape == JsonFormat.Shape.__Enum.STRING;
                 }
                 foreach (var m in b.GetMethods(Declared)) {
@@ -151,7 +154,7 @@ namespace com.fasterxml.jackson.databind {
             owner.args.Length == 0 ? plainTypes.GetOrAdd((p, read), k => Resolve(p, read, owner)) : Resolve(p, read, owner);
 
         JavaType Resolve(BeanProp p, bool read, JavaType owner) {
-            var m = read ? p.setter : p.getter;
+            var m = read ? p.Writer : p.Reader;
             var raw = m is FieldInfo f ? f.FieldType : m is MethodInfo mi ? (read ? mi.GetParameters()[0].ParameterType : mi.ReturnType) : typeof(object);
             return TypeOf(m, read && m is MethodInfo ? 0 : -1, raw, p.name, owner);
         }

@@ -81,9 +81,11 @@ namespace com.fasterxml.jackson.databind {
             string text = e.ValueKind == JsonValueKind.String ? e.GetString().Trim()
                 : e.ValueKind == JsonValueKind.Number || e.ValueKind == JsonValueKind.True || e.ValueKind == JsonValueKind.False ? e.GetRawText() : null;
             if (text == null) throw Mismatch(e, t);
-            bool isBool = t == typeof(bool) || t == typeof(global::java.lang.Boolean);
-            if (isBool != (text == "true" || text == "false") && e.ValueKind != JsonValueKind.String || isBool && text != "true" && text != "false") throw Mismatch(e, t);
-            if (isBool) return t == typeof(bool) ? (object)(text == "true") : global::java.lang.Boolean.valueOf(text == "true");
+            if (t == typeof(bool) || t == typeof(global::java.lang.Boolean)) {
+                if (text != "true" && text != "false") throw Mismatch(e, t);
+                return t == typeof(bool) ? (object)(text == "true") : global::java.lang.Boolean.valueOf(text == "true");
+            }
+            if (e.ValueKind == JsonValueKind.True || e.ValueKind == JsonValueKind.False) throw Mismatch(e, t);
             if (t == typeof(char)) { if (text.Length != 1) throw Mismatch(e, t); return text[0]; }
             if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double d)) throw Mismatch(e, t);
             if (t == typeof(double)) return d;
@@ -249,7 +251,7 @@ namespace com.fasterxml.jackson.databind {
             foreach (var p in e.EnumerateObject()) {
                 if (p.Name == skip || used?.Contains(p.Name) == true || model.ignored.Contains(p.Name)) continue;
                 var bp = model.Find(p.Name);
-                if (bp?.setter != null) { bp.Set(o, Read(p.Value, model.TypeOf(bp, true, owner), null)); continue; }
+                if (bp?.Writer != null) { bp.Set(o, Read(p.Value, model.TypeOf(bp, true, owner), null)); continue; }
                 if (bp != null || model.ignoreUnknown) continue;
                 throw new exc.MismatchedInputException("Unrecognized field \"" + p.Name + "\" (class " + TypeNames.JavaName(model.type) + "), not marked as ignorable");
             }

@@ -100,7 +100,7 @@ namespace com.fasterxml.jackson.databind {
             w.WriteStartObject();
             if (idProp != null) w.WriteString(idProp, id);
             foreach (var p in model.props) {
-                if (p.getter == null || p.name == idProp) continue;
+                if (p.Reader == null || p.name == idProp) continue;
                 var value = p.Get(v);
                 if (Skip(value)) continue;
                 w.WritePropertyName(p.name);
