@@ -16,10 +16,8 @@ namespace com.fasterxml.jackson.databind {
         internal void Write(object v, JavaType declared, bool asString, bool typeWritten = false) {
             if (v == null) { w.WriteNullValue(); return; }
             var t = v.GetType();
-            for (var b = t; b != null; b = b.BaseType)
-                if (mapper.serializers.TryGetValue(b, out var ser)) { ser.serialize(v, new JsonGenerator(w), new SerializerProvider(mapper)); return; }
-            foreach (var i in t.GetInterfaces())
-                if (mapper.serializers.TryGetValue(i, out var ser)) { ser.serialize(v, new JsonGenerator(w), new SerializerProvider(mapper)); return; }
+            var ser = mapper.SerializerFor(t);
+            if (ser != null) { ser.serialize(v, new JsonGenerator(w), new SerializerProvider(mapper)); return; }
             switch (v) {
                 case string s: w.WriteStringValue(s); return;
                 case bool b: if (asString) w.WriteStringValue(b ? "true" : "false"); else w.WriteBooleanValue(b); return;
@@ -136,7 +134,9 @@ namespace com.fasterxml.jackson.databind {
                 foreach (JsonSubTypesAttribute s in Attribute.GetCustomAttributes(i, typeof(JsonSubTypesAttribute), false)) foreach (var x in s.Types) yield return x;
         }
 
-        internal static string NameOf(Type t, Type declared) {
+        static readonly System.Collections.Concurrent.ConcurrentDictionary<(Type, Type), string> names = new System.Collections.Concurrent.ConcurrentDictionary<(Type, Type), string>();
+        internal static string NameOf(Type t, Type declared) => names.GetOrAdd((t, declared), k => FindName(t, declared));
+        static string FindName(Type t, Type declared) {
             var tn = BeanModel.ClassAttr<JsonTypeNameAttribute>(t);
             if (tn != null && tn.value.Length > 0) return tn.value;
             foreach (var (type, name) in SubTypes(declared == typeof(object) ? t : declared)) if (type == t && name != null) return name;

@@ -65,8 +65,17 @@ namespace com.fasterxml.jackson.databind {
         internal JsonInclude.Include inclusion = JsonInclude.Include.ALWAYS;
         readonly type.TypeFactory typeFactory = new type.TypeFactory();
 
+        readonly System.Collections.Concurrent.ConcurrentDictionary<Type, JsonSerializer> serializerFor = new System.Collections.Concurrent.ConcurrentDictionary<Type, JsonSerializer>();
+
         public ObjectMapper() { }
-        public virtual ObjectMapper registerModule(Module module) { module.setupModule(this); return this; }
+        public virtual ObjectMapper registerModule(Module module) { module.setupModule(this); serializerFor.Clear(); return this; }
+
+        // The serializer registered for the type, a base class or an interface of it.
+        internal JsonSerializer SerializerFor(Type t) => serializers.Count == 0 ? null : serializerFor.GetOrAdd(t, x => {
+            for (var b = x; b != null; b = b.BaseType) if (serializers.TryGetValue(b, out var s)) return s;
+            foreach (var i in x.GetInterfaces()) if (serializers.TryGetValue(i, out var s)) return s;
+            return null;
+        });
         public virtual ObjectMapper addHandler(deser.DeserializationProblemHandler h) { handlers.Insert(0, h); return this; }
         public virtual ObjectMapper configure(SerializationFeature f, bool state) {
             if (f == SerializationFeature.WRITE_DATES_AS_TIMESTAMPS) datesAsTimestamps = state;
