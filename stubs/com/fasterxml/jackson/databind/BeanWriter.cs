@@ -11,8 +11,6 @@ namespace com.fasterxml.jackson.databind {
         readonly Utf8JsonWriter w;
         internal BeanWriter(ObjectMapper mapper, Utf8JsonWriter w) { this.mapper = mapper; this.w = w; }
 
-        static bool IsJavaTime(Type t) => t.Namespace == "java.time";
-
         internal void Write(object v, JavaType declared, bool asString, bool typeWritten = false) {
             if (v == null) { w.WriteNullValue(); return; }
             var t = v.GetType();
@@ -36,7 +34,7 @@ namespace com.fasterxml.jackson.databind {
                     return;
                 case global::java.util.Map m:
                     w.WriteStartObject();
-                    for (var it = ((global::java.lang.Iterable)m.entrySet()).iterator(); it.hasNext();) {
+                    for (var it = m.entrySet().iterator(); it.hasNext();) {
                         var en = (global::java.util.Map.Entry)it.next();
                         var k = en.getKey();
                         w.WritePropertyName(k is global::java.lang.Enum ke ? ke.name() : k?.ToString() ?? "null");
@@ -56,7 +54,7 @@ namespace com.fasterxml.jackson.databind {
                     return;
             }
             if (t.IsPrimitive) { Integral(Convert.ToInt64(v), asString); return; }
-            if (IsJavaTime(t)) { Time(v, t, asString); return; }
+            if (t.Namespace == "java.time") { Time(v, t, asString); return; }
             Bean(v, t, declared, typeWritten);
         }
 
