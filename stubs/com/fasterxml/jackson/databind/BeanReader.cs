@@ -123,14 +123,12 @@ namespace com.fasterxml.jackson.databind {
             }
             if (e.ValueKind != JsonValueKind.String) throw Mismatch(e, t);
             string s = e.GetString().Trim();
-            var cs = (global::java.lang.CharSequence)s;
             try {
-                if (t == typeof(global::java.time.Instant)) return global::java.time.Instant.parse(cs);
-                if (t == typeof(global::java.time.Duration)) return global::java.time.Duration.parse(cs);
-                if (t == typeof(global::java.time.ZonedDateTime)) return global::java.time.ZonedDateTime.parse(cs);
-                if (t == typeof(global::java.time.LocalDate)) return global::java.time.LocalDate.parse(cs);
-                if (t == typeof(global::java.time.LocalTime)) return global::java.time.LocalTime.parse(cs);
-                if (t == typeof(global::java.time.LocalDateTime)) return global::java.time.LocalDateTime.parse(cs);
+                if (t == typeof(global::java.time.Instant)) return global::java.time.Instant.parse(s);
+                if (t == typeof(global::java.time.Duration)) return global::java.time.Duration.parse(s);
+                if (t == typeof(global::java.time.ZonedDateTime)) return global::java.time.ZonedDateTime.parse(s);
+                if (t == typeof(global::java.time.LocalDate)) return global::java.time.LocalDate.parse(s);
+                if (t == typeof(global::java.time.LocalDateTime)) return global::java.time.LocalDateTime.parse(s);
                 if (t == typeof(global::java.time.ZoneId)) return global::java.time.ZoneId.of(s);
             } catch (Exception x) when (!(x is JsonProcessingException)) { return Weird(e, t, s, x.Message); }
             throw Mismatch(e, t);
@@ -140,18 +138,12 @@ namespace com.fasterxml.jackson.databind {
         object Weird(JsonElement e, Type t, string s, string msg) {
             foreach (var h in mapper.handlers) {
                 ctxt.parser = new JsonParser(e);
-                var r = h.handleWeirdStringValue(ctxt, ClassOf(t), s, msg);
+                var r = h.handleWeirdStringValue(ctxt, global::java.lang.Class.of(t), s, msg);
                 if (r == deser.DeserializationProblemHandler.NOT_HANDLED) continue;
                 if (r == null || t.IsInstanceOfType(r)) return r;
                 throw new JsonMappingException("DeserializationProblemHandler.handleWeirdStringValue() for type `" + TypeNames.JavaName(t) + "` returned value of type `" + TypeNames.JavaName(r.GetType()) + "`");
             }
             throw new exc.MismatchedInputException("Cannot deserialize value of type `" + TypeNames.JavaName(t) + "` from String \"" + s + "\": " + msg);
-        }
-
-        static global::java.lang.Class ClassOf(Type t) {
-            var lit = typeof(global::ikvm.@internal.ClassLiteral<>).MakeGenericType(t);
-            const System.Reflection.BindingFlags all = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
-            return (global::java.lang.Class)(lit.GetField("Value", all)?.GetValue(null) ?? lit.GetProperty("Value", all)?.GetValue(null));
         }
 
         object ReadCollection(JsonElement e, JavaType jt) {

@@ -103,7 +103,7 @@ namespace com.fasterxml.jackson.databind {
             s.Flush();
         }
         public virtual object readValue(string content, global::java.lang.Class valueType) =>
-            Read(Encoding.UTF8.GetBytes(content ?? ""), new JavaType(valueType.NetType));
+            Read(Encoding.UTF8.GetBytes(content ?? ""), new JavaType(valueType.type));
         public virtual object readValue(global::java.io.InputStream src, JavaType valueType) {
             var ms = new MemoryStream();
             src.ToStream().CopyTo(ms);
@@ -138,6 +138,6 @@ namespace com.fasterxml.jackson.databind.exc {
 namespace com.fasterxml.jackson.databind.type {
     public partial class TypeFactory : global::java.lang.Object {
         public virtual JavaType constructParametricType(global::java.lang.Class parametrized, global::java.lang.Class[] parameterClasses) =>
-            new JavaType(parametrized.NetType, Array.ConvertAll(parameterClasses, c => new JavaType(c.NetType)));
+            new JavaType(parametrized.type, Array.ConvertAll(parameterClasses, c => new JavaType(c.type)));
     }
 }

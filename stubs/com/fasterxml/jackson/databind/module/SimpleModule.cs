@@ -10,8 +10,8 @@ namespace com.fasterxml.jackson.databind.module {
         readonly System.Collections.Generic.Dictionary<Type, JsonDeserializer> deserializers = new System.Collections.Generic.Dictionary<Type, JsonDeserializer>();
         public SimpleModule() { }
         protected SimpleModule(SerializationInfo info, StreamingContext context) { }
-        public virtual SimpleModule addSerializer(global::java.lang.Class type, JsonSerializer ser) { serializers[type.NetType] = ser; return this; }
-        public virtual SimpleModule addDeserializer(global::java.lang.Class type, JsonDeserializer deser) { deserializers[type.NetType] = deser; return this; }
+        public virtual SimpleModule addSerializer(global::java.lang.Class type, JsonSerializer ser) { serializers[type.type] = ser; return this; }
+        public virtual SimpleModule addDeserializer(global::java.lang.Class type, JsonDeserializer deser) { deserializers[type.type] = deser; return this; }
         internal override void setupModule(ObjectMapper mapper) {
             foreach (var e in serializers) mapper.serializers[e.Key] = e.Value;
             foreach (var e in deserializers) mapper.deserializers[e.Key] = e.Value;

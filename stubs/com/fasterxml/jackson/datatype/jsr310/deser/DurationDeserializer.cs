@@ -13,7 +13,7 @@ namespace com.fasterxml.jackson.datatype.jsr310.deser {
             var e = p.current;
             if (e.ValueKind == JsonValueKind.String) {
                 string s = e.GetString().Trim();
-                try { return global::java.time.Duration.parse((global::java.lang.CharSequence)s); }
+                try { return global::java.time.Duration.parse(s); }
                 catch (Exception x) { throw new global::com.fasterxml.jackson.databind.exc.MismatchedInputException("Cannot deserialize value of type `java.time.Duration` from String \"" + s + "\": " + x.Message); }
             }
             if (e.ValueKind == JsonValueKind.Number) return global::java.time.Duration.ofMillis((long)Math.Round(e.GetDouble() * 1000));
