@@ -151,7 +151,7 @@ namespace com.fasterxml.jackson.databind {
                 foreach (var (type, name) in SubTypes(baseType))
                     if (hit == null && type != typeof(object) && (name ?? NameOf(type, baseType)) == id) hit = type;
                 // Not registered (or not resolvable) in @JsonSubTypes: a concrete, typed subtype of the assembly with this type id.
-                hit ??= named.GetOrAdd((baseType, id), k => typeof(TypeIds).Assembly.GetTypes().Where(x => !x.IsAbstract && baseType.IsAssignableFrom(x)
+                hit ??= named.GetOrAdd((baseType, id), k => baseType.Assembly.GetTypes().Where(x => !x.IsAbstract && baseType.IsAssignableFrom(x)
                     && NameOf(x, baseType) == id && BeanModel.Of(x).typeInfo?.use != JsonTypeInfo.Id.__Enum.NONE)
                     .OrderBy(x => x.IsVisible ? 0 : 1).FirstOrDefault());
             } else hit = TypeNames.Find(id);
