@@ -881,7 +881,7 @@ namespace com.draravan.jopt.config.types
             }
         }
 
-        [global::com.fasterxml.jackson.annotation.JsonTypeNameAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeName;", "value", "ZoneNumberConstraint" })]
+        [global::com.fasterxml.jackson.annotation.JsonTypeNameAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeName;", "value", "NodeColorMultiRouteConstraint" })]
         public abstract class NodeColorMultiRouteConstraintBase : java.lang.Object, global::com.draravan.jopt.config.types.ConstraintType
         {
             internal const string TYPE_NAME = "NodeColorMultiRouteConstraint";
