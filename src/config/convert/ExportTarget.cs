@@ -53,10 +53,5 @@ namespace com.draravan.jopt.config.convert
 		{
 			return optimization != null ? Optional.ofNullable(f.apply(optimization)) : Optional.empty();
 		}
-
-		public override string toString()
-		{
-			return new java.lang.StringBuilder().append("ExportTarget[").append(optimization != null ? (object)optimization : entity).append("]").toString();
-		}
 	}
 }
