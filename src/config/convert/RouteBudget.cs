@@ -5,7 +5,6 @@ using com.draravan.jopt.config.types;
 using com.draravan.jopt.config.types.ext;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.Elements;
-using com.draravan.jopt.framework.error;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.hours;
 using com.draravan.jopt.member.unit.node;

@@ -15,8 +15,6 @@ using javax.measure;
 
 namespace com.draravan.jopt.config.serialize
 {
-	[Serializable]
-	[SourceFile(null)]
 	public partial class QuantityJacksonModule : SimpleModule
 	{
 		/// <summary>

@@ -19,7 +19,7 @@ namespace com.draravan.jopt.config.serialize {
 	/// </summary>
 	[Serializable]
     [SourceFile(null)]
-    public class QuantityJacksonModule : SimpleModule {
+    public partial class QuantityJacksonModule : SimpleModule {
         [HideFromJava]
         protected QuantityJacksonModule(SerializationInfo info, StreamingContext context) : base(info, context) { }
         

@@ -6,6 +6,9 @@ using com.fasterxml.jackson.databind.annotation;
 using com.google.common.@base;
 using IKVM.Attributes;
 using System.Runtime.CompilerServices;
+using Mode_e = com.fasterxml.jackson.annotation.JsonCreator.Mode.__Enum;
+using Visibility = com.fasterxml.jackson.annotation.JsonAutoDetect.Visibility;
+using Id = com.fasterxml.jackson.annotation.JsonTypeInfo.Id;
 
 namespace com.draravan.jopt.config.types
 {

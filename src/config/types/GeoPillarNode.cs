@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
-using com.draravan.jopt.config.types.b;
+using static com.draravan.jopt.config.types.OptimizationConfigBase;
 using com.fasterxml.jackson.annotation;
 using com.fasterxml.jackson.databind.annotation;
 using com.google.common.@base;

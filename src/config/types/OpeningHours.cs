@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using com.draravan.jopt.config.types.b;
+using static com.draravan.jopt.config.types.OptimizationConfigBase;
 using com.fasterxml.jackson.annotation;
 using com.fasterxml.jackson.databind.annotation;
 using com.google.common.@base;

@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using com.draravan.jopt.config.types;
-using com.draravan.jopt.config.types.OptimizationConfigBase;
+using static com.draravan.jopt.config.types.OptimizationConfigBase;
 using com.draravan.jopt.member.unit.pnd.depot.resource;
 using com.fasterxml.jackson.annotation;
 using com.google.common.collect;
@@ -15,11 +15,6 @@ using javax.measure;
 
 namespace com.draravan.jopt.config.types
 {
-	[ParametersAreNonnullByDefault]
-	[CheckReturnValue]
-	[JsonIgnoreProperties(
-		ignoreUnknown = true
-	)]
 	public sealed partial class Resource : ResourceBase
 	{
         /// <summary>

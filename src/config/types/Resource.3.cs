@@ -14,7 +14,7 @@ namespace com.draravan.jopt.config.types
 	using Optional = java.util.Optional;
 	using Quantity = javax.measure.Quantity;
 
-	[ParametersAreNonnullByDefault, CheckReturnValue, JsonIgnoreProperties(ignoreUnknown = true)] public sealed partial class Resource : OptimizationConfigBase.ResourceBase
+	public sealed partial class Resource : OptimizationConfigBase.ResourceBase
 	{
 		/// <summary>
 		/// Replaces the stay-out policy distance. An empty Optional clears the field to null

@@ -17,9 +17,6 @@ using Double = java.lang.Double;
 namespace com.draravan.jopt.config.types
 {
     [SourceFile(null)]
-    [ParametersAreNonnullByDefault]
-    [CheckReturnValue]
-    [JsonIgnoreProperties(ignoreUnknown = true)]
     public sealed partial class Resource : OptimizationConfigBase.ResourceBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,6 +1,5 @@
 namespace com.draravan.jopt.config.types
 {
-	[global::javax.annotation.ParametersAreNonnullByDefault, javax.annotation.CheckReturnValue, com.fasterxml.jackson.annotation.JsonIgnoreProperties(ignoreUnknown=true)]
 	public sealed partial class Resource : com.draravan.jopt.config.types.OptimizationConfigBase.ResourceBase
 	{
 		internal double GetAverageSpeed()

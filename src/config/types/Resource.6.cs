@@ -13,10 +13,6 @@ using java.util;
 
 namespace com.draravan.jopt.config.types
 {
-	[SourceFile(null)]
-	[ParametersAreNonnullByDefault(new object[] { (byte) 64, "Ljavax/annotation/ParametersAreNonnullByDefault;" })]
-	[CheckReturnValue(new object[] { (byte) 64, "Ljavax/annotation/CheckReturnValue;" })]
-	[JsonIgnoreProperties(new object[] { (byte) 64, "Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;", "ignoreUnknown", true })]
 	public sealed partial class Resource : com.draravan.jopt.config.types.OptimizationConfigBase.ResourceBase
 	{
 		[SourceFile(null)]

@@ -6,21 +6,6 @@ using javax.annotation;
 
 namespace com.draravan.jopt.config.types
 {
-	[CheckReturnValue(new object[]
-	{
-		(byte)64,
-		"Ljavax/annotation/CheckReturnValue;"
-	}), ParametersAreNonnullByDefault(new object[]
-	{
-		(byte)64,
-		"Ljavax/annotation/ParametersAreNonnullByDefault;"
-	}), JsonIgnoreProperties(new object[]
-	{
-		(byte)64,
-		"Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;",
-		"ignoreUnknown",
-		true
-	})]
 	public sealed partial class Resource : OptimizationConfigBase.ResourceBase
 	{
 		internal sealed partial class DeferredValues : java.lang.Object

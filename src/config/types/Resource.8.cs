@@ -2,10 +2,6 @@ namespace com.draravan.jopt.config.types
 {
     using System;
 
-    [global::IKVM.Attributes.SourceFile(null)]
-    [global::javax.annotation.ParametersAreNonnullByDefault(new object[] {(byte)64, "Ljavax/annotation/ParametersAreNonnullByDefault;"})]
-    [global::javax.annotation.CheckReturnValue(new object[] {(byte)64, "Ljavax/annotation/CheckReturnValue;"})]
-    [global::com.fasterxml.jackson.annotation.JsonIgnoreProperties(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;", "ignoreUnknown", true})]
     public sealed partial class Resource : global::com.draravan.jopt.config.types.OptimizationConfigBase.ResourceBase
     {
         [global::IKVM.Attributes.InnerClass(null, (global::IKVM.Attributes.Modifiers)16)]

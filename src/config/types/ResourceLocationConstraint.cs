@@ -153,7 +153,7 @@ public sealed class ResourceLocationConstraint : OptimizationConfigBase.Resource
 	/// </summary>
 	public sealed override string toString() => MoreObjects.toStringHelper(TYPE_NAME).omitNullValues().add("maxRadiusDistance", radiusDistance).add("maxRadiusTime", radiusTime).toString();
 
-	[Obsolete]
+	[global::System.Obsolete]
 	[JsonCreator(mode = JsonCreator.Mode.DELEGATING)]
 	internal static ResourceLocationConstraint fromJson(ResourceLocationConstraint.ResourceLocationJson json)
 	{
@@ -270,7 +270,7 @@ public sealed class ResourceLocationConstraint : OptimizationConfigBase.Resource
 	/// Holds parsed JSON values only. Its getters throw, so it must never be passed where a
 	/// ResourceLocationConstraintBase is read, for example into copyOf or Builder.from.
 	/// </summary>
-	[Obsolete]
+	[global::System.Obsolete]
 	[JsonDeserialize]
 	[JsonTypeInfo(use = JsonTypeInfo.Id.NONE)]
 	[JsonAutoDetect(fieldVisibility = JsonAutoDetect.Visibility.NONE)]

@@ -9,7 +9,6 @@ using IKVM.Runtime;
 using java.lang;
 using java.util;
 using Modifiers = global::IKVM.Attributes.Modifiers;
-using SourceFile = global::IKVM.Attributes.SourceFileAttribute;
 using Throws = global::IKVM.Attributes.ThrowsAttribute;
 
 
@@ -140,7 +139,7 @@ using Throws = global::IKVM.Attributes.ThrowsAttribute;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [System.Obsolete]
+        [global::System.Obsolete]
         [global::java.lang.Deprecated]
         [JsonCreator(mode=global::com.fasterxml.jackson.annotation.JsonCreator.Mode.DELEGATING)]
         internal static ResourceWithPriority fromJson(ResourceJsonInput json)
@@ -269,7 +268,7 @@ using Throws = global::IKVM.Attributes.ThrowsAttribute;
             }
         }
 
-        [System.Obsolete]
+        [global::System.Obsolete]
         [SourceFile(null)]
         [global::java.lang.Deprecated]
         [global::com.fasterxml.jackson.databind.annotation.JsonDeserialize]

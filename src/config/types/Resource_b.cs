@@ -12,8 +12,6 @@ namespace com.draravan.jopt.config.types
 {
 	public sealed partial class Resource
 	{
-		[Obsolete][SourceFile(null)][JsonDeserialize][JsonAutoDetect(fieldVisibility=
-JsonAutoDetect.Visibility.NONE)]
 		internal sealed partial class ResourceBuilder : OptimizationConfigBase.ResourceBase
 		{
 			/// <summary>

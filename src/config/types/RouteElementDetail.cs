@@ -1,4 +1,4 @@
-using com.draravan.jopt.config.types.b;
+using static com.draravan.jopt.config.types.OptimizationConfigBase;
 using com.draravan.jopt.member.bucket.route.controller.detail;
 using com.fasterxml.jackson.annotation;
 using com.fasterxml.jackson.databind.annotation;

@@ -11,6 +11,7 @@ using com.google.common.collect;
 using java.lang;
 
 using java.util;
+using static com.draravan.jopt.config.types.OptimizationConfigBase;
 
 namespace com.draravan.jopt.config.types
 {

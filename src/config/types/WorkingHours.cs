@@ -10,7 +10,7 @@ namespace com.draravan.jopt.config.types
     /// </summary>
     [javax.annotation.CheckReturnValue]
     [javax.annotation.ParametersAreNonnullByDefault]
-    public sealed partial class WorkingHours : com.draravan.jopt.config.types.b.WorkingHoursBase
+    public sealed partial class WorkingHours : com.draravan.jopt.config.types.OptimizationConfigBase.WorkingHoursBase
     {
         /// <summary>
         /// Required attributes. Every constructor either rejects null for these or takes them from
@@ -883,7 +883,7 @@ namespace com.draravan.jopt.config.types
         /// </summary>
         public static new WorkingHours of(java.time.Instant begin, java.time.Instant end, java.time.ZoneId zoneId)
         {
-            return com.draravan.jopt.config.types.b.WorkingHoursBase.of(begin, end, zoneId);
+            return com.draravan.jopt.config.types.OptimizationConfigBase.WorkingHoursBase.of(begin, end, zoneId);
         }
 
         /// <summary>
@@ -2095,7 +2095,7 @@ namespace com.draravan.jopt.config.types
         /// <param name="instance"> The instance to copy</param>
         /// <returns> A copied immutable WorkingHours instance</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static WorkingHours copyOf(com.draravan.jopt.config.types.b.WorkingHoursBase instance)
+        internal static WorkingHours copyOf(com.draravan.jopt.config.types.OptimizationConfigBase.WorkingHoursBase instance)
         {
             // Instances of this class are returned unchanged. Only other WorkingHoursBase
             // implementations are copied.
@@ -2224,7 +2224,7 @@ namespace com.draravan.jopt.config.types
         [java.lang.Deprecated]
         [com.fasterxml.jackson.databind.annotation.JsonDeserialize]
         [com.fasterxml.jackson.annotation.JsonAutoDetect(fieldVisibility = com.fasterxml.jackson.annotation.JsonAutoDetect.Visibility.NONE)]
-        internal sealed class WorkingHoursJson : com.draravan.jopt.config.types.b.WorkingHoursBase
+        internal sealed class WorkingHoursJson : com.draravan.jopt.config.types.OptimizationConfigBase.WorkingHoursBase
         {
             /// <summary>
             /// Required values stay null when the property is absent. fromJson then skips them, and

@@ -33,6 +33,13 @@ using java.util.stream;
 using javax.measure;
 using org.apache.commons.lang3.tuple;
 using tec.units.ri.unit;
+using BindingResourceConstraint = com.draravan.jopt.member.unit.condition.resource.BindingResourceConstraint;
+using ExcludingResourceConstraint = com.draravan.jopt.member.unit.condition.resource.ExcludingResourceConstraint;
+using TypeConstraint = com.draravan.jopt.member.unit.condition.type.TypeConstraint;
+using TypeQualification = com.draravan.jopt.member.unit.condition.type.TypeQualification;
+using TypeWithExpertiseConstraint = com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseConstraint;
+using TypeWithExpertiseQualification = com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseQualification;
+using TypeWithExpertise = com.draravan.jopt.config.types.TypeWithExpertise;
 
 namespace com.draravan.jopt.config.convert.ConfigMapping {
     public partial class ConfigConverter : java.lang.Object {
