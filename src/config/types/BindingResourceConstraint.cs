@@ -60,7 +60,7 @@ namespace com.draravan.jopt.config.types
 
         [Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/ResourceWithPriority;>;")]
         [JsonPropertyAttribute("resources")]
-        public ImmutableList resources()
+        public override ImmutableList resources()
         {
             return resourceItems;
         }

@@ -31,7 +31,7 @@ namespace com.draravan.jopt.config.types
         }
 
         [JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "timeDefinitions" })]
-		public ImmutableList timeDefinitions()
+		public override ImmutableList timeDefinitions()
         {
             // The list is immutable, so it is handed out as is without a copy.
             return timeDefinitionsList;

@@ -32,7 +32,7 @@ namespace com.draravan.jopt.config.types
 		/// 
 		/// </summary>
 		[JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "buildCoreProperties" })]
-		public ImmutableMap buildCoreProperties()
+		public override ImmutableMap buildCoreProperties()
 		{
 			return buildCorePropertiesMap;
 		}

@@ -140,7 +140,7 @@ namespace com.draravan.jopt.config.types
 
         [Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/ResourceWithPriority;>;")]
         [JsonProperty("resources")]
-        public ImmutableList resources()
+        public override ImmutableList resources()
         {
             // Returns the stored immutable list itself, so callers cannot change this instance's
             // contents.

@@ -133,7 +133,7 @@ namespace com.draravan.jopt.config.types
 
         [Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/StringIntegerPair;>;")]
         [JsonProperty("pairs")]
-        public ImmutableList pairs()
+        public override ImmutableList pairs()
         {
             // The list is immutable and returned without copying.
             return this.pairList;

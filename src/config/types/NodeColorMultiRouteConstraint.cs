@@ -21,7 +21,7 @@ namespace com.draravan.jopt.config.types {
 
         [Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/NodeColorCapacity;>;")]
         [JsonProperty(new object[] {64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "nodeColorCapacities"})]
-        public ImmutableList nodeColorCapacities() => fpx;
+        public override ImmutableList nodeColorCapacities() => fpx;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("(Lcom/draravan/jopt/config/types/IntegerMultiConstraintHelperItem;Ljava/util/List<Lcom/draravan/jopt/config/types/NodeColorCapacity;>;)Lcom/draravan/jopt/config/types/NodeColorMultiRouteConstraint;")]

@@ -34,19 +34,19 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[JsonProperty("elementConnections")]
-		public com.google.common.collect.ImmutableList elementConnections()
+		public override com.google.common.collect.ImmutableList elementConnections()
 		{
 			return elementConnectionsValue;
 		}
 
 		[JsonProperty("nodeRelations")]
-		public com.google.common.collect.ImmutableList nodeRelations()
+		public override com.google.common.collect.ImmutableList nodeRelations()
 		{
 			return nodeRelationsValue;
 		}
 
 		[JsonProperty("nodes")]
-		public com.google.common.collect.ImmutableList nodes()
+		public override com.google.common.collect.ImmutableList nodes()
 		{
 			return nodesValue;
 		}
@@ -59,7 +59,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[JsonProperty("resources")]
-		public com.google.common.collect.ImmutableList resources()
+		public override com.google.common.collect.ImmutableList resources()
 		{
 			return resourcesValue;
 		}

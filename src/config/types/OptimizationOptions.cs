@@ -7,7 +7,7 @@ namespace com.draravan.jopt.config.types
         /// <returns>the properties map of this instance</returns>
         [global::IKVM.Attributes.SignatureAttribute("()Lcom/google/common/collect/ImmutableMap<Ljava/lang/String;Ljava/lang/String;>;")]
         [global::com.fasterxml.jackson.annotation.JsonProperty("properties")]
-        public global::com.google.common.collect.ImmutableMap properties()
+        public override global::com.google.common.collect.ImmutableMap properties()
         {
             return this.propertyMap;
         }

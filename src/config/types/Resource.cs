@@ -30,7 +30,7 @@ namespace com.draravan.jopt.config.types
 		// Capacity and initial load are both lists of doubles, one entry per load dimension.
 		[Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/Double;>;")]
 		[JsonProperty(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "capacity"})]
-		public ImmutableList capacity() => capacityList;
+		public override ImmutableList capacity() => capacityList;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[JsonProperty(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "connectionTimeEfficiencyFactor"})]
@@ -62,7 +62,7 @@ namespace com.draravan.jopt.config.types
 
 		[Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/Double;>;")]
 		[JsonProperty(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "initialLoad"})]
-		public ImmutableList initialLoad() => initialLoadList;
+		public override ImmutableList initialLoad() => initialLoadList;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[JsonProperty(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isReductionTimeIncludedInTotalWorkingTime"})]
@@ -120,7 +120,7 @@ namespace com.draravan.jopt.config.types
 		public sealed override Duration preWorkDrivingTime() => initShim?.PreWorkDrivingTime() ?? preWorkDrivingTimeValue;
 
 		[JsonProperty(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "qualifications"}), Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/Qualification;>;")]
-		public ImmutableList qualifications() => qualificationList;
+		public override ImmutableList qualifications() => qualificationList;
 
 		// Unlike the other Optional getters, this one stores the Optional itself, taken from
 		// initShim, instead of wrapping a nullable field.
@@ -167,7 +167,7 @@ namespace com.draravan.jopt.config.types
 		public sealed override global::com.draravan.jopt.config.types.ResourceType type() => resourceType;
 
 		[JsonProperty(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "workingHours"}), Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/WorkingHours;>;")]
-		public ImmutableList workingHours() => workingHoursList;
+		public override ImmutableList workingHours() => workingHoursList;
 
 		// The builder is returned as its first stage, so id must be supplied before the other
 		// settings; the null tag is the only argument the shown code passes.

@@ -23,7 +23,7 @@ namespace com.draravan.jopt.config.types
 	public sealed partial class Route : OptimizationConfigBase.RouteBase
 	{
 		[SignatureAttribute("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/RouteElementDetail;>;"), JsonProperty("elementDetails")]
-		public com.google.common.collect.ImmutableList elementDetails()
+		public override com.google.common.collect.ImmutableList elementDetails()
 		{
 			return this.elementDetailsValue;
 		}
@@ -85,25 +85,25 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[SignatureAttribute("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;"), JsonProperty("nonOptimizableElementIds")]
-		public com.google.common.collect.ImmutableList nonOptimizableElementIds()
+		public override com.google.common.collect.ImmutableList nonOptimizableElementIds()
 		{
 			return this.nonOptimizableIds;
 		}
 
 		[SignatureAttribute("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;"), JsonProperty("optimizableElementIds")]
-		public com.google.common.collect.ImmutableList optimizableElementIds()
+		public override com.google.common.collect.ImmutableList optimizableElementIds()
 		{
 			return this.optimizableIds;
 		}
 
 		[SignatureAttribute("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;"), JsonProperty("optionalOptimizableElementIds")]
-		public com.google.common.collect.ImmutableList optionalOptimizableElementIds()
+		public override com.google.common.collect.ImmutableList optionalOptimizableElementIds()
 		{
 			return this.optionalOptimizableIds;
 		}
 
 		[SignatureAttribute("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;"), JsonProperty("pillarElementIds")]
-		public com.google.common.collect.ImmutableList pillarElementIds()
+		public override com.google.common.collect.ImmutableList pillarElementIds()
 		{
 			return this.pillarIds;
 		}

@@ -155,7 +155,7 @@ namespace com.draravan.jopt.config.types
         /// A set (<seealso cref="Iterable"/> of <seealso cref="Violation"/>s for this route.
         /// </summary>
         [JsonProperty(value = "routeViolations")]
-        public ImmutableList routeViolations() => this.routeViolationsValue;
+        public override ImmutableList routeViolations() => this.routeViolationsValue;
 
         [JsonProperty(value = "cost")]
         public override double cost() => this.costValue;

@@ -21,7 +21,7 @@ namespace com.draravan.jopt.config.types
 	public sealed partial class Solution : SolutionBase
 	{
 		[com.fasterxml.jackson.annotation.JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "routes" })]
-		public ImmutableList routes()
+		public override ImmutableList routes()
 		{
 			return routeList;
 		}

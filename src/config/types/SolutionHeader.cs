@@ -85,7 +85,7 @@ namespace com.draravan.jopt.config.types
         }
 
         [JsonProperty("jobViolations")]
-        public com.google.@common.collect.ImmutableList jobViolations()
+        public override com.google.@common.collect.ImmutableList jobViolations()
         {
             return this.jobViolationList;
         }
@@ -100,7 +100,7 @@ namespace com.draravan.jopt.config.types
         }
 
         [JsonProperty("unassignedElementIds")]
-        public com.google.@common.collect.ImmutableList unassignedElementIds()
+        public override com.google.@common.collect.ImmutableList unassignedElementIds()
         {
             return this.unassignedIds;
         }

@@ -10,7 +10,7 @@ namespace com.draravan.jopt.config.types
 	{
 		[global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
 		[global::com.fasterxml.jackson.annotation.JsonProperty("value", "typeNames")]
-		public com.google.common.collect.ImmutableList typeNames()
+		public override com.google.common.collect.ImmutableList typeNames()
 		{
 			return typeNameList;
 		}

@@ -29,7 +29,7 @@ namespace com.draravan.jopt.config.types
 
         /// <returns>The value of the {@code typesWithExpertise} attribute</returns>
         [JsonProperty("typesWithExpertise")]
-        public ImmutableList typesWithExpertise()
+        public override ImmutableList typesWithExpertise()
         {
             return typesList;
         }

@@ -13,7 +13,7 @@ namespace com.draravan.jopt.config.types
         /// </summary>
         [com.fasterxml.jackson.annotation.JsonProperty("typesWithExpertise")]
         [IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/TypeWithExpertise;>;")]
-        public com.google.common.collect.ImmutableList typesWithExpertise()
+        public override com.google.common.collect.ImmutableList typesWithExpertise()
         {
             return this.typeWithExpertiseItems;
         }

@@ -13,7 +13,7 @@ namespace com.draravan.jopt.config.types
 		/// </summary>
 		[com.fasterxml.jackson.annotation.JsonProperty("zoneCodes")]
 		[IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/UKPostCode;>;")]
-		public com.google.common.collect.ImmutableList zoneCodes()
+		public override com.google.common.collect.ImmutableList zoneCodes()
 		{
 			return this.zoneCodeItems;
 		}

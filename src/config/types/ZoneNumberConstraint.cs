@@ -25,7 +25,7 @@ namespace com.draravan.jopt.config.types
             "Lcom/fasterxml/jackson/annotation/JsonProperty;",
             "value",
             "zoneCodes"})]
-        public com.google.common.collect.ImmutableList zoneCodes()
+        public override com.google.common.collect.ImmutableList zoneCodes()
         {
             return this.zoneCodesValue;
         }
