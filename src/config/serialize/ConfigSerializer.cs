@@ -22,6 +22,9 @@ namespace com.draravan.jopt.config.serialize
 	[SourceFile(null)]
 	public sealed partial class ConfigSerializer : global::java.lang.Object
 	{
+		// State the generated members read and write.
+		internal static global::com.fasterxml.jackson.databind.ObjectMapper exl;
+
 		/// <summary>
 		/// Reads JSON into an OptimizationConfig whose element type is c.
 		/// </summary>

@@ -21,6 +21,9 @@ namespace com.draravan.jopt.config.types
 	[CheckReturnValue]
 	public sealed partial class BindingResourceConstraint : OptimizationConfigBase.BindingResourceConstraintBase
 	{
+		// State the generated members read and write.
+		internal global::com.google.common.collect.ImmutableList resourceItems;
+
 		/// <summary>
 		/// List form of the factory; it forwards to the Iterable form, so it copies and validates
 		/// the same way.
@@ -216,6 +219,9 @@ namespace com.draravan.jopt.config.types
 		[SourceFile(null)]
 		public sealed partial class Builder : java.lang.Object
 		{
+			// State the generated members read and write.
+			internal global::com.google.common.collect.ImmutableList.Builder resourcesBuilder = global::com.google.common.collect.ImmutableList.builder();
+
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Modifiers(Modifiers.Synthetic)]
 			internal Builder(BuilderAccessTag al) : this()
@@ -293,6 +299,9 @@ namespace com.draravan.jopt.config.types
 		[JsonAutoDetect(fieldVisibility = JsonAutoDetect.Visibility.__Enum.NONE)]
 		internal sealed partial class JsonCarrier : OptimizationConfigBase.BindingResourceConstraintBase
 		{
+			// State the generated members read and write.
+			internal global::java.util.List resourceValues;
+
 			/// <summary>
 			/// The only way this carrier receives its data, through the JSON "resources" property.
 			/// </summary>

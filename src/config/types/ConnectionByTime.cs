@@ -22,6 +22,11 @@ namespace com.draravan.jopt.config.types
     
     public sealed partial class ConnectionByTime : OptimizationConfigBase.ConnectionByTimeBase
     {
+        // State the generated members read and write.
+        internal double[] distanceMetersArray;
+        internal global::com.google.common.collect.ImmutableList timeDefinitionsList;
+        internal long[] timeMillisArray;
+
         [MethodImpl(MethodImplOptions.NoInlining), JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "distanceMeters" })]
         public sealed override double[] distanceMeters()
         {
@@ -240,6 +245,12 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : java.lang.Object
         {
+            // State the generated members read and write.
+            internal double[] distanceMetersValues;
+            internal long initBits;
+            internal global::com.google.common.collect.ImmutableList.Builder timeDefinitionsBuilder = global::com.google.common.collect.ImmutableList.builder();
+            internal long[] timeMillisValues;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             private Builder()
             {
@@ -355,6 +366,11 @@ namespace com.draravan.jopt.config.types
         [com.fasterxml.jackson.databind.annotation.JsonDeserialize]
         internal sealed partial class ConnectionByTimeJson : OptimizationConfigBase.ConnectionByTimeBase
         {
+            // State the generated members read and write.
+            internal double[] jsonDistanceMeters;
+            internal global::java.util.List jsonTimeDefinitions;
+            internal long[] jsonTimeMillis;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
 			internal ConnectionByTimeJson()
             {

@@ -25,6 +25,9 @@ namespace com.draravan.jopt.config.types
 
 	public sealed partial class CoreBuildOptions : OptimizationConfigBase.CoreBuildPropertiesBase
 	{
+        // State the generated members read and write.
+        internal global::com.google.common.collect.ImmutableMap buildCorePropertiesMap;
+
         
         /// <summary>
 		/// <p>
@@ -187,6 +190,9 @@ namespace com.draravan.jopt.config.types
 		/// </summary>
 		public sealed partial class Builder : java.lang.Object
 		{
+            // State the generated members read and write.
+            internal global::com.google.common.collect.ImmutableMap.Builder buildCorePropertiesBuilder = global::com.google.common.collect.ImmutableMap.builder();
+
 			
             [MethodImpl(MethodImplOptions.NoInlining)]
 			public CoreBuildOptions build()
@@ -290,6 +296,9 @@ namespace com.draravan.jopt.config.types
         [com.fasterxml.jackson.databind.annotation.JsonDeserialize]
         internal sealed partial class CoreBuildOptionsJson : OptimizationConfigBase.CoreBuildPropertiesBase
         {
+            // State the generated members read and write.
+            internal global::java.util.Map jsonBuildCoreProperties;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
 			internal CoreBuildOptionsJson()
             {

@@ -18,6 +18,9 @@ namespace com.draravan.jopt.config.types
 [CheckReturnValue]
 public sealed partial class EdgeElementConnection : OptimizationConfigBase.EdgeConnectionBase
 {
+    // State the generated members read and write.
+    internal global::com.draravan.jopt.config.types.ConnectionByTime fad;
+
     [Signature("Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;")]
     [Modifiers(Modifiers.Private | Modifiers.Final)]
     private Quantity fab;
@@ -271,6 +274,9 @@ public sealed partial class EdgeElementConnection : OptimizationConfigBase.EdgeC
     [SourceFile(null)]
     public sealed partial class Builder : java.lang.Object
     {
+        // State the generated members read and write.
+        internal global::com.draravan.jopt.config.types.ConnectionByTime fag;
+
         /// <summary>
         /// One bit per required attribute; distance is the only one.
         /// </summary>

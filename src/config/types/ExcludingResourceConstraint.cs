@@ -18,9 +18,15 @@ namespace com.draravan.jopt.config.types
     [CheckReturnValue]
     public sealed partial class ExcludingResourceConstraint : OptimizationConfigBase.ExcludingResourceConstraintBase
     {
+        // State the generated members read and write.
+        internal global::com.google.common.collect.ImmutableList resourceList;
+
         [SourceFile(null)]
         public sealed partial class Builder : java.lang.Object
         {
+            // State the generated members read and write.
+            internal global::com.google.common.collect.ImmutableList.Builder resourcesBuilder = global::com.google.common.collect.ImmutableList.builder();
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             private Builder()
             {
@@ -112,6 +118,9 @@ namespace com.draravan.jopt.config.types
         [Deprecated]
         internal sealed partial class ResourcesJson : OptimizationConfigBase.ExcludingResourceConstraintBase
         {
+            // State the generated members read and write.
+            internal global::java.util.List resourcesValue;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal ResourcesJson()
             {

@@ -16,6 +16,10 @@ namespace com.draravan.jopt.config.types {
     [ParametersAreNonnullByDefault(new object[] {64, "Ljavax/annotation/ParametersAreNonnullByDefault;"})]
     [CheckReturnValue(new object[] {64, "Ljavax/annotation/CheckReturnValue;"})]
     public sealed partial class NodeColorMultiRouteConstraint : OptimizationConfigBase.NodeColorMultiRouteConstraintBase {
+        // State the generated members read and write.
+        internal global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem fpw;
+        internal global::com.google.common.collect.ImmutableList fpx;
+
         [JsonProperty(new object[] {64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "mirrorItem"})]
         public sealed override IntegerMultiConstraintHelperItem mirrorItem() => fpw;
 
@@ -187,6 +191,11 @@ namespace com.draravan.jopt.config.types {
         [SourceFile(null)]
         public sealed partial class Builder : Object
         {
+            // State the generated members read and write.
+            internal global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem fpy;
+            internal global::com.google.common.collect.ImmutableList.Builder fpz = global::com.google.common.collect.ImmutableList.builder();
+            internal long initBits;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             private Builder()
             {
@@ -300,6 +309,10 @@ namespace com.draravan.jopt.config.types {
         [JsonAutoDetect(new object[] {64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] {101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core/pg-7/4/6-shaded, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE"}})]
         internal sealed partial class NodeColorMultiRouteConstraintJson : OptimizationConfigBase.NodeColorMultiRouteConstraintBase
         {
+            // State the generated members read and write.
+            internal global::java.util.List b;
+            internal global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem fqa;
+
             // This type only holds values Jackson sets through the private setters; fromJson reads
             // its fields directly.
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -886,6 +886,8 @@ namespace com.draravan.jopt.config.types
         {
             internal const string TYPE_NAME = "NodeColorMultiRouteConstraint";
 
+            public abstract global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem mirrorItem();
+
             [global::IKVM.Attributes.SignatureAttribute("()Ljava/util/List<Lcom/draravan/jopt/config/types/NodeColorCapacity;>;")]
             public abstract global::java.util.List nodeColorCapacities();
 

@@ -4,6 +4,9 @@ namespace com.draravan.jopt.config.types
     [global::javax.annotation.ParametersAreNonnullByDefault]
     public sealed partial class OptimizationOptions : global::com.draravan.jopt.config.types.OptimizationConfigBase.PropertiesBase
     {
+        // State the generated members read and write.
+        internal global::com.google.common.collect.ImmutableMap propertyMap;
+
         /// <returns>the properties map of this instance</returns>
         [global::IKVM.Attributes.SignatureAttribute("()Lcom/google/common/collect/ImmutableMap<Ljava/lang/String;Ljava/lang/String;>;")]
         [global::com.fasterxml.jackson.annotation.JsonProperty("properties")]
@@ -184,6 +187,9 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : global::java.lang.Object
         {
+            // State the generated members read and write.
+            internal global::com.google.common.collect.ImmutableMap.Builder propertiesBuilder = global::com.google.common.collect.ImmutableMap.builder();
+
             /// <returns>
             /// An immutable instance of OptimizationOptions
             /// </returns>
@@ -302,6 +308,9 @@ namespace com.draravan.jopt.config.types
         [global::com.fasterxml.jackson.annotation.JsonAutoDetect(fieldVisibility = global::com.fasterxml.jackson.annotation.JsonAutoDetect.Visibility.NONE)]
         internal sealed partial class OptionsDto : global::com.draravan.jopt.config.types.OptimizationConfigBase.PropertiesBase
         {
+            // State the generated members read and write.
+            internal global::java.util.Map providedProperties;
+
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal OptionsDto() : base()
             {

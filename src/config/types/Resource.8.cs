@@ -8,6 +8,42 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.SourceFile(null)]
         internal sealed partial class DeferredValues : global::java.lang.Object
         {
+            // State the generated members read and write.
+            internal global::javax.measure.Quantity acceptableOverdistance;
+            internal int acceptableOverdistanceBuildStage;
+            internal int acceptableOvertimeBuildStage;
+            internal double averageSpeed;
+            internal int averageSpeedBuildStage;
+            internal double connectionTimeEfficiencyFactor;
+            internal int connectionTimeEfficiencyFactorBuildStage;
+            internal global::java.util.List constraints;
+            internal int constraintsBuildStage;
+            internal int constraintsInitStage;
+            internal global::java.util.List constraintsValue;
+            internal int durationInitStage;
+            internal global::java.time.Duration durationValue;
+            internal int fixCostBuildStage;
+            internal int hourCostBuildStage;
+            internal int isReductionTimeIncludedInTotalWorkingTimeBuildStage;
+            internal int isReductionTimeOnlyUsedForDrivingBuildStage;
+            internal int kilometerCostBuildStage;
+            internal int kilometerCostInitStage;
+            internal double kilometerCostValue;
+            internal double overallVisitDurationEfficiency;
+            internal int overallVisitDurationEfficiencyBuildStage;
+            internal global::com.draravan.jopt.config.types.Resource owner;
+            internal int preWorkDrivingTimeBuildStage;
+            internal global::java.util.Optional resourceDepot;
+            internal int resourceDepotBuildStage;
+            internal int resourceDepotInitStage;
+            internal global::java.util.Optional resourceDepotValue;
+            internal int skillEfficiencyFactorBuildStage;
+            internal global::javax.measure.Quantity strictOverdistance;
+            internal int strictOverdistanceBuildStage;
+            internal int strictOvertimeBuildStage;
+            internal global::com.google.common.collect.ImmutableMap workingHoursMap;
+            internal int workingHoursMapBuildStage;
+
             [global::IKVM.Attributes.Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;)V")]
             internal void SetAcceptableOverdistance(global::javax.measure.Quantity value)
             {

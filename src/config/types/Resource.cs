@@ -10,6 +10,51 @@ namespace com.draravan.jopt.config.types
 	[JsonIgnoreProperties(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;", "ignoreUnknown", true}), ParametersAreNonnullByDefault(new object[]{(byte)64, "Ljavax/annotation/ParametersAreNonnullByDefault;"}), CheckReturnValue(new object[]{(byte)64, "Ljavax/annotation/CheckReturnValue;"})]
 	public sealed partial class Resource : OptimizationConfigBase.ResourceBase
 	{
+		// State the generated members read and write.
+		internal global::javax.measure.Quantity acceptableOverdistanceLimit;
+		internal global::java.time.Duration acceptableOvertimeLimit;
+		internal double averageSpeedValue;
+		internal static global::ikvm.@internal.CallerID callerId;
+		internal global::com.google.common.collect.ImmutableList capacityList;
+		internal double connectionTimeEfficiencyValue;
+		internal global::java.util.List constraintList;
+		internal global::com.draravan.jopt.config.types.Position destinationPosition2;
+		internal double fixCostValue;
+		internal global::java.time.Duration flexTime2;
+		internal double hourCostValue;
+		internal global::com.google.common.collect.ImmutableList initialLoadList;
+		internal global::com.draravan.jopt.config.types.Resource.DeferredValues initShim;
+		internal double kilometerCostValue;
+		internal global::javax.measure.Quantity maxDistance2;
+		internal global::javax.measure.Quantity maxDriveDistanceFirstNode2;
+		internal global::javax.measure.Quantity maxDriveDistanceLastNode2;
+		internal global::java.time.Duration maxDriveTimeFirstNode2;
+		internal global::java.time.Duration maxDriveTimeLastNode2;
+		internal global::java.time.Duration maxPillarAfterHoursTime2;
+		internal global::java.time.Duration maxTime2;
+		internal double overallVisitEfficiencyValue;
+		internal global::com.draravan.jopt.config.types.Position position2;
+		internal global::java.time.Duration postFlexTime2;
+		internal global::java.time.Duration preWorkDrivingTimeValue;
+		internal global::com.google.common.collect.ImmutableList qualificationList;
+		internal bool reductionTimeIncludedFlag;
+		internal bool reductionTimeOnlyForDrivingFlag;
+		internal global::java.util.Optional resourceDepotValue;
+		internal string resourceId;
+		internal global::com.draravan.jopt.config.types.ResourceType resourceType;
+		internal double skillEfficiencyValue;
+		internal global::com.draravan.jopt.config.types.StartReductionTimeDefinition startReductionTimeDefinition2;
+		internal global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition startReductionTimeIncludeDefinition2;
+		internal global::com.draravan.jopt.config.types.StartReductionTimePillarDefinition startReductionTimePillarDefinition2;
+		internal global::com.draravan.jopt.config.types.StayOutCycleDefinition stayOutCycleDefinition2;
+		internal global::com.draravan.jopt.config.types.StayOutDefinition stayOutDefinition2;
+		internal global::javax.measure.Quantity stayOutPolicyDistance2;
+		internal global::java.time.Duration stayOutPolicyTime2;
+		internal global::javax.measure.Quantity strictOverdistanceLimit;
+		internal global::java.time.Duration strictOvertimeLimit;
+		internal global::com.google.common.collect.ImmutableMap workingHoursByInstant;
+		internal global::com.google.common.collect.ImmutableList workingHoursList;
+
 		// Before initShim is cleared this returns the shim's answer, which may be a default;
 		// afterwards it returns the frozen field. The same rule holds for every getter written as
 		// initShim?.X() ?? field.

@@ -12,6 +12,53 @@ namespace com.draravan.jopt.config.types
 	{
 		public sealed partial class Builder : java.lang.Object, Resource.BuildFinal, Resource.IdBuildStage, Resource.MaxDistanceBuildStage, Resource.MaxTimeBuildStage, Resource.PositionBuildStage, Resource.TypeBuildStage
 		{
+			// State the generated members read and write.
+			internal global::javax.measure.Quantity acceptableOverdistanceValue;
+			internal global::java.time.Duration acceptableOvertimeValue;
+			internal double averageSpeedValue;
+			internal global::com.google.common.collect.ImmutableList.Builder capacity = global::com.google.common.collect.ImmutableList.builder();
+			internal double connectionTimeEfficiencyFactorValue;
+			internal global::java.util.List constraintsValue;
+			internal global::com.draravan.jopt.config.types.Position destinationPositionValue;
+			internal double fixCostValue;
+			internal global::java.time.Duration flexTimeValue;
+			internal double hourCostValue;
+			internal string idValue;
+			internal long initBits;
+			internal global::com.google.common.collect.ImmutableList.Builder initialLoad = global::com.google.common.collect.ImmutableList.builder();
+			internal bool isReductionTimeIncludedInTotalWorkingTimeValue;
+			internal bool isReductionTimeOnlyUsedForDrivingValue;
+			internal double kilometerCostValue;
+			internal global::javax.measure.Quantity maxDistanceValue;
+			internal global::javax.measure.Quantity maxDriveDistanceFirstNodeValue;
+			internal global::javax.measure.Quantity maxDriveDistanceLastNodeValue;
+			internal global::java.time.Duration maxDriveTimeFirstNodeValue;
+			internal global::java.time.Duration maxDriveTimeLastNodeValue;
+			internal global::java.time.Duration maxPillarAfterHoursTimeValue;
+			internal global::java.time.Duration maxTimeValue;
+			internal long optBits;
+			internal double overallVisitDurationEfficiencyValue;
+			internal global::com.draravan.jopt.config.types.Position positionValue;
+			internal global::java.time.Duration postFlexTimeValue;
+			internal global::java.time.Duration preWorkDrivingTimeValue;
+			internal global::com.google.common.collect.ImmutableList.Builder qualifications = global::com.google.common.collect.ImmutableList.builder();
+			internal bool reductionTimeIncludedInTotalWorkingTimeValue;
+			internal bool reductionTimeOnlyUsedForDrivingValue;
+			internal global::java.util.Optional resourceDepotOptional;
+			internal global::java.util.Optional resourceDepotValue;
+			internal double skillEfficiencyFactorValue;
+			internal global::com.draravan.jopt.config.types.StartReductionTimeDefinition startReductionTimeDefinitionValue;
+			internal global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition startReductionTimeIncludeDefinitionValue;
+			internal global::com.draravan.jopt.config.types.StartReductionTimePillarDefinition startReductionTimePillarDefinitionValue;
+			internal global::com.draravan.jopt.config.types.StayOutCycleDefinition stayOutCycleDefinitionValue;
+			internal global::com.draravan.jopt.config.types.StayOutDefinition stayOutDefinitionValue;
+			internal global::javax.measure.Quantity stayOutPolicyDistanceValue;
+			internal global::java.time.Duration stayOutPolicyTimeValue;
+			internal global::javax.measure.Quantity strictOverdistanceValue;
+			internal global::java.time.Duration strictOvertimeValue;
+			internal global::com.draravan.jopt.config.types.ResourceType typeValue;
+			internal global::com.google.common.collect.ImmutableList.Builder workingHours = global::com.google.common.collect.ImmutableList.builder();
+
 			/// <summary>
 			/// Public entry points beginning with Put forward to the interface methods of the final
 			/// stage, so both routes reach the same builder state.

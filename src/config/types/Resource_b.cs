@@ -14,6 +14,50 @@ namespace com.draravan.jopt.config.types
 	{
 		internal sealed partial class ResourceBuilder : OptimizationConfigBase.ResourceBase
 		{
+			// State the generated members read and write.
+			internal bool acceptableOverdistanceIsSet;
+			internal global::javax.measure.Quantity acceptableOverdistanceValue;
+			internal bool acceptableOvertimeIsSet;
+			internal global::java.time.Duration acceptableOvertimeValue;
+			internal bool averageSpeedIsSet;
+			internal double averageSpeedValue;
+			internal bool connectionTimeEfficiencyFactorIsSet;
+			internal double connectionTimeEfficiencyFactorValue;
+			internal bool constraintsIsSet;
+			internal global::java.util.List constraintsValue;
+			internal bool destinationPositionIsSet;
+			internal bool fixCostIsSet;
+			internal bool flexTimeIsSet;
+			internal bool hourCostIsSet;
+			internal bool isReductionTimeIncludedInTotalWorkingTimeIsSet;
+			internal bool isReductionTimeOnlyUsedForDrivingIsSet;
+			internal bool kilometerCostIsSet;
+			internal bool maxDriveDistanceFirstNodeIsSet;
+			internal bool maxDriveDistanceLastNodeIsSet;
+			internal bool maxDriveTimeFirstNodeIsSet;
+			internal bool maxDriveTimeLastNodeIsSet;
+			internal bool maxPillarAfterHoursTimeIsSet;
+			internal bool overallVisitDurationEfficiencyIsSet;
+			internal double overallVisitDurationEfficiencyValue;
+			internal bool postFlexTimeIsSet;
+			internal bool preWorkDrivingTimeIsSet;
+			internal global::java.util.List qualificationsValue;
+			internal bool resourceDepotIsSet;
+			internal global::java.util.Optional resourceDepotValue;
+			internal bool skillEfficiencyFactorIsSet;
+			internal double skillEfficiencyFactorValue;
+			internal bool startReductionTimeDefinitionIsSet;
+			internal bool startReductionTimeIncludeDefinitionIsSet;
+			internal bool startReductionTimePillarDefinitionIsSet;
+			internal bool stayOutCycleDefinitionIsSet;
+			internal bool stayOutDefinitionIsSet;
+			internal bool stayOutPolicyDistanceIsSet;
+			internal bool stayOutPolicyTimeIsSet;
+			internal bool strictOverdistanceIsSet;
+			internal global::javax.measure.Quantity strictOverdistanceValue;
+			internal bool strictOvertimeIsSet;
+			internal global::java.time.Duration strictOvertimeValue;
+
 			/// <summary>
 			/// Each setter stores the value and raises its matching IsSet flag, so a property left
 			/// out of the JSON stays distinguishable from one given with a default-looking value

@@ -22,6 +22,27 @@ namespace com.draravan.jopt.config.types
 	[SourceFile(null), javax.annotation.ParametersAreNonnullByDefault, javax.annotation.CheckReturnValue]
 	public sealed partial class Route : OptimizationConfigBase.RouteBase
 	{
+		// State the generated members read and write.
+		internal global::java.util.List allElementsIdsValue;
+		internal static global::com.draravan.jopt.config.types.Route.CallerIdHolder callerIdCache;
+		internal global::com.google.common.collect.ImmutableList elementDetailsValue;
+		internal string endElementIdValue;
+		internal global::java.util.List flagsValue;
+		internal global::java.util.Optional headerValue;
+		internal int idValue;
+		internal global::com.draravan.jopt.config.types.Route.RouteLazyValues initShim;
+		internal bool isFinalizedValue;
+		internal bool isInactiveValue;
+		internal bool isLockedDownValue;
+		internal global::com.google.common.collect.ImmutableList nonOptimizableIds;
+		internal global::com.google.common.collect.ImmutableList optimizableIds;
+		internal global::com.google.common.collect.ImmutableList optionalOptimizableIds;
+		internal global::com.google.common.collect.ImmutableList pillarIds;
+		internal global::java.util.Map pillarOffsetMapValue;
+		internal string resourceIdValue;
+		internal string startElementIdValue;
+		internal global::java.time.Instant startTimeValue;
+
 		[SignatureAttribute("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/RouteElementDetail;>;"), JsonProperty("elementDetails")]
 		public override com.google.common.collect.ImmutableList elementDetails()
 		{
@@ -930,6 +951,26 @@ namespace com.draravan.jopt.config.types
 		[SourceFile(null), Implements(new string[] {"com.draravan.jopt.config.types.Route$BuildFinal", "com.draravan.jopt.config.types.Route$EndElementIdBuildStage", "com.draravan.jopt.config.types.Route$IdBuildStage", "com.draravan.jopt.config.types.Route$ResourceIdBuildStage", "com.draravan.jopt.config.types.Route$StartElementIdBuildStage", "com.draravan.jopt.config.types.Route$StartTimeBuildStage"})]
 		public sealed partial class Builder : java.lang.Object, Route.BuildFinal, Route.EndElementIdBuildStage, Route.IdBuildStage, Route.ResourceIdBuildStage, Route.StartElementIdBuildStage, Route.StartTimeBuildStage
 		{
+			// State the generated members read and write.
+			internal global::com.google.common.collect.ImmutableList.Builder elementDetails = global::com.google.common.collect.ImmutableList.builder();
+			internal string endElementIdValue;
+			internal global::java.util.List flagsValue;
+			internal global::java.util.Optional headerValue;
+			internal int idValue;
+			internal long initBits;
+			internal bool isFinalizedValue;
+			internal bool isInactiveValue;
+			internal bool isLockedDownValue;
+			internal global::com.google.common.collect.ImmutableList.Builder nonOptimizableElementIds = global::com.google.common.collect.ImmutableList.builder();
+			internal long optBits;
+			internal global::com.google.common.collect.ImmutableList.Builder optimizableElementIds = global::com.google.common.collect.ImmutableList.builder();
+			internal global::com.google.common.collect.ImmutableList.Builder optionalOptimizableElementIds = global::com.google.common.collect.ImmutableList.builder();
+			internal global::com.google.common.collect.ImmutableList.Builder pillarElementIds = global::com.google.common.collect.ImmutableList.builder();
+			internal global::java.util.Map pillarOffsetMapValue;
+			internal string resourceIdValue;
+			internal string startElementIdValue;
+			internal global::java.time.Instant startTimeValue;
+
 			// initBits starts at 31 (binary 11111), one bit per required attribute: id 1,
 			// resourceId 2, startTime 4, startElementId 8, endElementId 16. Each required setter
 			// clears its bit, and build() needs all five cleared. Example: after id and
@@ -1772,6 +1813,23 @@ namespace com.draravan.jopt.config.types
 		[InnerClass(null, Modifiers.Final), SourceFile(null)]
 		internal sealed partial class RouteLazyValues : java.lang.Object
 		{
+			// State the generated members read and write.
+			internal int allElementsIdsState;
+			internal global::java.util.List allElementsIdsValue;
+			internal int flagsState;
+			internal global::java.util.List flagsValue;
+			internal int headerState;
+			internal global::java.util.Optional headerValue;
+			internal int isFinalizedState;
+			internal bool isFinalizedValue;
+			internal int isInactiveState;
+			internal bool isInactiveValue;
+			internal int isLockedDownState;
+			internal bool isLockedDownValue;
+			internal global::com.draravan.jopt.config.types.Route owner;
+			internal int pillarOffsetMapState;
+			internal global::java.util.Map pillarOffsetMapValue;
+
 			/// <summary>
 			/// Per-construction helper that resolves derived attributes once and detects cycles.
 			/// Each state byte is 0 for not yet computed, -1 for being computed, and 1 for done or
@@ -2011,6 +2069,31 @@ namespace com.draravan.jopt.config.types
 		[Obsolete, SourceFile(null), java.lang.Deprecated, JsonDeserialize, JsonAutoDetect(fieldVisibility = Visibility.NONE)]
 		internal sealed partial class RouteJsonModel : OptimizationConfigBase.RouteBase
 		{
+			// State the generated members read and write.
+			internal global::java.util.List jsonElementDetails;
+			internal string jsonEndElementId;
+			internal global::java.util.List jsonFlags;
+			internal bool jsonFlagsSet;
+			internal global::java.util.Optional jsonHeader = global::java.util.Optional.empty();
+			internal bool jsonHeaderSet;
+			internal int jsonId;
+			internal bool jsonIdSet;
+			internal bool jsonIsFinalized;
+			internal bool jsonIsFinalizedSet;
+			internal bool jsonIsInactive;
+			internal bool jsonIsInactiveSet;
+			internal bool jsonIsLockedDown;
+			internal bool jsonIsLockedDownSet;
+			internal global::java.util.List jsonNonOptimizableIds;
+			internal global::java.util.List jsonOptimizableIds;
+			internal global::java.util.List jsonOptionalOptimizableIds;
+			internal global::java.util.List jsonPillarIds;
+			internal global::java.util.Map jsonPillarOffsetMap;
+			internal bool jsonPillarOffsetMapSet;
+			internal string jsonResourceId;
+			internal string jsonStartElementId;
+			internal global::java.time.Instant jsonStartTime;
+
 			/// <summary>
 			/// Mutable binding target used only during JSON reading. The list fields default to
 			/// empty immutable lists so missing JSON properties give empty lists.

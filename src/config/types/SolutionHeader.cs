@@ -10,6 +10,21 @@ namespace com.draravan.jopt.config.types
     [javax.annotation.CheckReturnValue]
     public sealed partial class SolutionHeader : OptimizationConfigBase.SolutionSummaryBase
     {
+        // State the generated members read and write.
+        internal int elementCount;
+        internal global::com.google.common.collect.ImmutableList jobViolationList;
+        internal int routeCount;
+        internal int scheduledRouteCount;
+        internal double totalCost;
+        internal global::javax.measure.Quantity totalDistance;
+        internal global::java.time.Duration totalIdleTime;
+        internal global::java.time.Duration totalProdTime;
+        internal global::javax.measure.Quantity totalTermiDistance;
+        internal global::java.time.Duration totalTermiTime;
+        internal global::java.time.Duration totalTime;
+        internal global::java.time.Duration totalTranTime;
+        internal global::com.google.common.collect.ImmutableList unassignedIds;
+
         public static Builder builder()
         {
             // The tag is passed as null, which is enough because the tagged constructor never
@@ -590,6 +605,22 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : java.lang.Object
         {
+            // State the generated members read and write.
+            internal double cost;
+            internal int elementCount;
+            internal long initBits;
+            internal global::com.google.common.collect.ImmutableList.Builder jobViolationBuilder = global::com.google.common.collect.ImmutableList.builder();
+            internal int routes;
+            internal int scheduledRoutes;
+            internal global::javax.measure.Quantity totalDistance;
+            internal global::java.time.Duration totalIdleTime;
+            internal global::java.time.Duration totalProdTime;
+            internal global::javax.measure.Quantity totalTermiDistance;
+            internal global::java.time.Duration totalTermiTime;
+            internal global::java.time.Duration totalTime;
+            internal global::java.time.Duration totalTranTime;
+            internal global::com.google.common.collect.ImmutableList.Builder unassignedIdBuilder = global::com.google.common.collect.ImmutableList.builder();
+
             public Builder addAllJobViolations(java.lang.Iterable i)
             {
                 this.jobViolationBuilder.addAll(i);
@@ -893,6 +924,25 @@ namespace com.draravan.jopt.config.types
         [JsonAutoDetect(fieldVisibility = JsonAutoDetect.Visibility.__Enum.NONE)]
         internal sealed partial class JsonDraft : OptimizationConfigBase.SolutionSummaryBase
         {
+            // State the generated members read and write.
+            internal bool hasNumRoutes;
+            internal bool hasNumScheduledRoutes;
+            internal bool hasTotCost;
+            internal bool hasTotElements;
+            internal global::java.util.List jobViolationsValue;
+            internal int numRoutesValue;
+            internal int numScheduledRoutesValue;
+            internal double totCostValue;
+            internal global::javax.measure.Quantity totDistanceValue;
+            internal int totElementsValue;
+            internal global::java.time.Duration totIdleTimeValue;
+            internal global::java.time.Duration totProdTimeValue;
+            internal global::javax.measure.Quantity totTermiDistanceValue;
+            internal global::java.time.Duration totTermiTimeValue;
+            internal global::java.time.Duration totTimeValue;
+            internal global::java.time.Duration totTranTimeValue;
+            internal global::java.util.List unassignedIdsValue;
+
             /// <summary>
             /// Lists default to empty so that an absent JSON array reads as no entries.
             /// </summary>

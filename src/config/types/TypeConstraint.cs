@@ -8,6 +8,9 @@ namespace com.draravan.jopt.config.types
 	[global::IKVM.Attributes.SourceFile("com/draravan/jopt/config/types/TypeConstraint.java")]
 	public sealed partial class TypeConstraint : global::com.draravan.jopt.config.types.OptimizationConfigBase.TypeConstraintBase
 	{
+		// State the generated members read and write.
+		internal global::com.google.common.collect.ImmutableList typeNameList;
+
 		[global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
 		[global::com.fasterxml.jackson.annotation.JsonProperty("value", "typeNames")]
 		public override com.google.common.collect.ImmutableList typeNames()
@@ -195,6 +198,9 @@ namespace com.draravan.jopt.config.types
 		[global::IKVM.Attributes.SourceFile("com/draravan/jopt/config/types/TypeConstraint.java")]
 		public sealed partial class Builder : global::java.lang.Object
 		{
+			// State the generated members read and write.
+			internal global::com.google.common.collect.ImmutableList.Builder typeNameBuilder = global::com.google.common.collect.ImmutableList.builder();
+
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			private Builder()
 			{
@@ -278,6 +284,9 @@ namespace com.draravan.jopt.config.types
 		[global::IKVM.Attributes.SourceFile("com/draravan/jopt/config/types/TypeConstraint.java")]
 		internal sealed partial class ConstraintJson : global::com.draravan.jopt.config.types.OptimizationConfigBase.TypeConstraintBase
 		{
+			// State the generated members read and write.
+			internal global::java.util.List typeNameValues;
+
 			/// <summary>
 			/// Jackson fills this holder through the private setter only, because automatic field
 			/// detection is switched off on the class.

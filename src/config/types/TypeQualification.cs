@@ -8,6 +8,9 @@ namespace com.draravan.jopt.config.types
 	[global::IKVM.Attributes.SourceFile("com/draravan/jopt/config/types/TypeQualification.java")]
 	public sealed partial class TypeQualification : global::com.draravan.jopt.config.types.OptimizationConfigBase.TypeQualificationBase
 	{
+		// State the generated members read and write.
+		internal global::com.google.common.collect.ImmutableList typeNameList;
+
 		[global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
 		[global::com.fasterxml.jackson.annotation.JsonProperty("value", "typeNames")]
 		public override com.google.common.collect.ImmutableList typeNames()
@@ -168,6 +171,9 @@ namespace com.draravan.jopt.config.types
 		[global::IKVM.Attributes.SourceFile("com/draravan/jopt/config/types/TypeQualification.java")]
 		public sealed partial class Builder : global::java.lang.Object
 		{
+			// State the generated members read and write.
+			internal global::com.google.common.collect.ImmutableList.Builder typeNameBuilder = global::com.google.common.collect.ImmutableList.builder();
+
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			private Builder()
 			{
@@ -252,6 +258,9 @@ namespace com.draravan.jopt.config.types
 		[global::IKVM.Attributes.SourceFile("com/draravan/jopt/config/types/TypeQualification.java")]
 		internal sealed partial class QualificationJson : global::com.draravan.jopt.config.types.OptimizationConfigBase.TypeQualificationBase
 		{
+			// State the generated members read and write.
+			internal global::java.util.List typeNameValues;
+
 			/// <summary>
 			/// This private setter is the only way Jackson writes into this holder, because field
 			/// auto-detection is disabled.

@@ -20,6 +20,10 @@ namespace com.draravan.jopt.config.types
     [CheckReturnValue]
     public sealed partial class TypeWithExpertiseConstraint : OptimizationConfigBase.TypeWithExpertiseConstraintBase
     {
+        // State the generated members read and write.
+        internal global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseConstraint.SkillWithExpertiseCostModel costModelValue;
+        internal global::com.google.common.collect.ImmutableList typesList;
+
         /// <returns>The value of the {@code costModel} attribute</returns>
         [JsonProperty("costModel")]
         public sealed override SkillWithExpertiseCostModel costModel()
@@ -305,6 +309,10 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : java.lang.Object
         {
+            // State the generated members read and write.
+            internal global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseConstraint.SkillWithExpertiseCostModel costModelValue;
+            internal global::com.google.common.collect.ImmutableList.Builder typesBuilder = global::com.google.common.collect.ImmutableList.builder();
+
             /// <summary>
             /// Adds the elements of {@code elements} to {@code typesWithExpertise} list.
             /// @param elements An iterable of typesWithExpertise elements
@@ -458,6 +466,10 @@ namespace com.draravan.jopt.config.types
         [JsonTypeInfo(use=JsonTypeInfo.Id.NONE)]
         internal sealed partial class ConstraintJson : OptimizationConfigBase.TypeWithExpertiseConstraintBase
         {
+            // State the generated members read and write.
+            internal global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseConstraint.SkillWithExpertiseCostModel pendingCostModel;
+            internal global::java.util.List pendingTypes;
+
             /// <summary>
             /// Empty by default, so JSON without typesWithExpertise yields an empty list, not null.
             /// </summary>

@@ -7,6 +7,9 @@ namespace com.draravan.jopt.config.types
     [javax.annotation.CheckReturnValue]
     public sealed partial class TypeWithExpertiseQualification : OptimizationConfigBase.TypeWithExpertiseQualificationBase
     {
+        // State the generated members read and write.
+        internal global::com.google.common.collect.ImmutableList typeWithExpertiseItems;
+
         /// <summary>
         /// The list handed out is the stored immutable list itself, so callers cannot change this
         /// object through it.
@@ -190,6 +193,9 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : java.lang.Object
         {
+            // State the generated members read and write.
+            internal global::com.google.common.collect.ImmutableList.Builder typesWithExpertiseBuilder = global::com.google.common.collect.ImmutableList.builder();
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             Builder()
             {
@@ -270,6 +276,9 @@ namespace com.draravan.jopt.config.types
         [com.fasterxml.jackson.databind.annotation.JsonDeserialize]
         internal sealed partial class TypeWithExpertiseJsonModel : OptimizationConfigBase.TypeWithExpertiseQualificationBase
         {
+            // State the generated members read and write.
+            internal global::java.util.List typesWithExpertiseValue;
+
             [IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/TypeWithExpertise;>;)V")]
             [com.fasterxml.jackson.annotation.JsonProperty("typesWithExpertise")]
             private void setTypesWithExpertise(java.util.List items)

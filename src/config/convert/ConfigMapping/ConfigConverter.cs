@@ -129,11 +129,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
 
             ((INodeConnectorItem) m).setFromOptimizationElement(
                 (IOptimizationElement)
-                j.evq.get(k.fromElementId())
+                j.Elements.get(k.fromElementId())
             );
             ((INodeConnectorItem) m).setToOptimizationElement(
                 (IOptimizationElement)
-                j.evq.get(k.toElementId())
+                j.Elements.get(k.toElementId())
             );
 
             return Result.success(m);
@@ -190,11 +190,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
 
             ((INode2NodeRelation) n2nr).setMasterNode(
                 (INode)
-                j.evo.get(k.masterNodeId())
+                j.Nodes.get(k.masterNodeId())
             );
             ((INode2NodeRelation) n2nr).setRelatedNode(
                 (INode)
-                j.evo.get(k.relatedNodeId())
+                j.Nodes.get(k.relatedNodeId())
             );
             ((INode2NodeRelation) n2nr).setRelationMode(
                 k.relationMode()
@@ -213,7 +213,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             ElementRegistry j = h;
             Route           k = m;
             // Map.get returns null for an id that is not in the registry.
-            IResource       l = (IResource) j.evp.get(k.resourceId());
+            IResource       l = (IResource) j.Resources.get(k.resourceId());
 
             return Result.map(
                 Result.fromOption(
@@ -236,7 +236,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             RouteElementDetail   m = i;
             ElementRegistry      j = h;
             RouteElementDetail   k = m;
-            IOptimizationElement l = (IOptimizationElement) j.evq.get(k.elementId());
+            IOptimizationElement l = (IOptimizationElement) j.Elements.get(k.elementId());
 
             return Result.fromOption(
                              FindHoursIndex(k.startTime(), l.getDutyHours()),
@@ -1323,8 +1323,8 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
                     );
             }
 
-            ((INodeConnectorItem) k).setFromOptimizationElement((IOptimizationElement) i.evq.get(h.fromElementId()));
-            ((INodeConnectorItem) k).setToOptimizationElement((IOptimizationElement) i.evq.get(h.toElementId()));
+            ((INodeConnectorItem) k).setFromOptimizationElement((IOptimizationElement) i.Elements.get(h.fromElementId()));
+            ((INodeConnectorItem) k).setToOptimizationElement((IOptimizationElement) i.Elements.get(h.toElementId()));
             return Result.success(k);
         }
 
@@ -1405,7 +1405,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
         }
 
         private static Result ToRoute(Route h, ElementRegistry i) {
-            IResource j = (IResource) i.evp.get(h.resourceId());
+            IResource j = (IResource) i.Resources.get(h.resourceId());
             return
                 Result.map(
                     Result.fromOption(
@@ -1424,7 +1424,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
         }
 
         private static Result ToDetailItem(RouteElementDetail h, ElementRegistry i) {
-            IOptimizationElement j = (IOptimizationElement) i.evq.get(h.elementId());
+            IOptimizationElement j = (IOptimizationElement) i.Elements.get(h.elementId());
             return
                 Result.fromOption(
                     FindHoursIndex(
@@ -1518,11 +1518,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
 
             ((INode2NodeRelation) n2nr).setMasterNode(
                 (INode)
-                i2.evo.get(h2.masterNodeId())
+                i2.Nodes.get(h2.masterNodeId())
             );
             ((INode2NodeRelation) n2nr).setRelatedNode(
                 (INode)
-                i2.evo.get(h2.relatedNodeId())
+                i2.Nodes.get(h2.relatedNodeId())
             );
             ((INode2NodeRelation) n2nr).setRelationMode(
                 h2.relationMode()
