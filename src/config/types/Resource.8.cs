@@ -8,6 +8,13 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.SourceFile(null)]
         internal sealed partial class DeferredValues : global::java.lang.Object
         {
+            private DeferredValues(global::com.draravan.jopt.config.types.Resource owner)
+            {
+                this.owner = owner;
+            }
+
+            private global::com.draravan.jopt.config.types.Resource resource => this.owner;
+
             // State the generated members read and write.
             internal global::javax.measure.Quantity acceptableOverdistance;
             internal int acceptableOverdistanceBuildStage;

@@ -11,6 +11,9 @@ namespace com.draravan.jopt.config.types
 	public sealed partial class Resource : OptimizationConfigBase.ResourceBase
 	{
 		// State the generated members read and write.
+		internal static global::IKVM.Runtime.MH<double[], global::java.util.List> asListHandle;
+		internal static global::IKVM.Runtime.MH<double, int> doubleHashHandle;
+		internal static global::IKVM.Runtime.MH<bool, int> booleanHashHandle;
 		internal global::javax.measure.Quantity acceptableOverdistanceLimit;
 		internal global::java.time.Duration acceptableOvertimeLimit;
 		internal double averageSpeedValue;
@@ -324,6 +327,13 @@ namespace com.draravan.jopt.config.types
 			// The barrier keeps the null store and all frozen fields ordered before any later read
 			// of this instance.
 			global::System.Threading.Thread.MemoryBarrier();
+		}
+
+		/// <summary>
+		/// Caller identity handed to the IKVM dynamic member lookups of this class.
+		/// </summary>
+		private sealed class ResourceCallerId : global::ikvm.@internal.CallerID
+		{
 		}
 	}
 }

@@ -12,6 +12,33 @@ namespace com.draravan.jopt.config.types
 	{
 		public sealed partial class Builder : java.lang.Object, Resource.BuildFinal, Resource.IdBuildStage, Resource.MaxDistanceBuildStage, Resource.MaxTimeBuildStage, Resource.PositionBuildStage, Resource.TypeBuildStage
 		{
+			// Bits 1 to 16 of optBits belong to destinationPosition and the stay-out attributes.
+			private const long OPT_BIT_START_REDUCTION_TIME_DEFINITION = 32L;
+			private const long OPT_BIT_START_REDUCTION_TIME_PILLAR_DEFINITION = 64L;
+			private const long OPT_BIT_START_REDUCTION_TIME_INCLUDE_DEFINITION = 128L;
+			private const long OPT_BIT_FLEX_TIME = 256L;
+			private const long OPT_BIT_POST_FLEX_TIME = 512L;
+			private const long OPT_BIT_MAX_PILLAR_AFTER_HOURS_TIME = 1024L;
+			private const long OPT_BIT_MAX_DRIVE_TIME_FIRST_NODE = 2048L;
+			private const long OPT_BIT_MAX_DRIVE_DISTANCE_FIRST_NODE = 4096L;
+			private const long OPT_BIT_MAX_DRIVE_TIME_LAST_NODE = 8192L;
+			private const long OPT_BIT_MAX_DRIVE_DISTANCE_LAST_NODE = 16384L;
+			private const long OPT_BIT_KILOMETER_COST = 32768L;
+			private const long OPT_BIT_HOUR_COST = 65536L;
+			private const long OPT_BIT_FIX_COST = 131072L;
+			private const long OPT_BIT_PRE_WORK_DRIVING_TIME = 262144L;
+			private const long OPT_BIT_IS_REDUCTION_TIME_INCLUDED_IN_TOTAL_WORKING_TIME = 524288L;
+			private const long OPT_BIT_IS_REDUCTION_TIME_ONLY_USED_FOR_DRIVING = 1048576L;
+			private const long OPT_BIT_SKILL_EFFICIENCY_FACTOR = 2097152L;
+			private const long OPT_BIT_ACCEPTABLE_OVERTIME = 4194304L;
+			private const long OPT_BIT_STRICT_OVERTIME = 8388608L;
+			private const long OPT_BIT_ACCEPTABLE_OVERDISTANCE = 16777216L;
+			private const long OPT_BIT_STRICT_OVERDISTANCE = 33554432L;
+			private const long OPT_BIT_AVERAGE_SPEED = 67108864L;
+			private const long OPT_BIT_CONSTRAINTS = 134217728L;
+			private const long OPT_BIT_CONNECTION_TIME_EFFICIENCY_FACTOR = 268435456L;
+			private const long OPT_BIT_RESOURCE_DEPOT = 536870912L;
+			private const long OPT_BIT_OVERALL_VISIT_DURATION_EFFICIENCY = 1073741824L;
 			// State the generated members read and write.
 			internal global::javax.measure.Quantity acceptableOverdistanceValue;
 			internal global::java.time.Duration acceptableOvertimeValue;
@@ -501,27 +528,27 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.BuildFinal Resource.BuildFinal.stayOutCycleDefinition(Optional optional)
 			{
-				return SetStayOutCycleDefinition(optional);
+				return stayOutCycleDefinition(optional);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.stayOutPolicyTime(Duration duration)
 			{
-				return SetStayOutPolicyTime(duration);
+				return stayOutPolicyTime(duration);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.stayOutPolicyTime(Optional optional)
 			{
-				return SetStayOutPolicyTime(optional);
+				return stayOutPolicyTime(optional);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.stayOutPolicyDistance(Quantity quantity)
 			{
-				return SetStayOutPolicyDistance(quantity);
+				return stayOutPolicyDistance(quantity);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.stayOutPolicyDistance(Optional optional)
 			{
-				return SetStayOutPolicyDistance(optional);
+				return stayOutPolicyDistance(optional);
 			}
 			
 			/// <summary>
@@ -530,132 +557,132 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.BuildFinal Resource.BuildFinal.addCapacity(double value)
 			{
-				return AddCapacity(value);
+				return addCapacity(value);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.addCapacity(double[] values)
 			{
-				return AddCapacity(values);
+				return addCapacity(values);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.addAllCapacity(java.lang.Iterable iterable)
 			{
-				return AddAllCapacity(iterable);
+				return addAllCapacity(iterable);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.addInitialLoad(double value)
 			{
-				return AddInitialLoad(value);
+				return addInitialLoad(value);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.addInitialLoad(double[] values)
 			{
-				return AddInitialLoad(values);
+				return addInitialLoad(values);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.addAllInitialLoad(java.lang.Iterable iterable)
 			{
-				return AddAllInitialLoad(iterable);
+				return addAllInitialLoad(iterable);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.startReductionTimeDefinition(StartReductionTimeDefinition definition)
 			{
-				return SetStartReductionTimeDefinition(definition);
+				return startReductionTimeDefinition(definition);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.startReductionTimeDefinition(Optional optional)
 			{
-				return SetStartReductionTimeDefinition(optional);
+				return startReductionTimeDefinition(optional);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.startReductionTimePillarDefinition(StartReductionTimePillarDefinition definition)
 			{
-				return SetStartReductionTimePillarDefinition(definition);
+				return startReductionTimePillarDefinition(definition);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.startReductionTimePillarDefinition(Optional optional)
 			{
-				return SetStartReductionTimePillarDefinition(optional);
+				return startReductionTimePillarDefinition(optional);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.startReductionTimeIncludeDefinition(StartReductionTimeIncludeDefinition definition)
 			{
-				return SetStartReductionTimeIncludeDefinition(definition);
+				return startReductionTimeIncludeDefinition(definition);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.startReductionTimeIncludeDefinition(Optional optional)
 			{
-				return SetStartReductionTimeIncludeDefinition(optional);
+				return startReductionTimeIncludeDefinition(optional);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.flexTime(Duration duration)
 			{
-				return SetFlexTime(duration);
+				return flexTime(duration);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.flexTime(Optional optional)
 			{
-				return SetFlexTime(optional);
+				return flexTime(optional);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.postFlexTime(Duration duration)
 			{
-				return SetPostFlexTime(duration);
+				return postFlexTime(duration);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.postFlexTime(Optional optional)
 			{
-				return SetPostFlexTime(optional);
+				return postFlexTime(optional);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.maxPillarAfterHoursTime(Duration duration)
 			{
-				return SetMaxPillarAfterHoursTime(duration);
+				return maxPillarAfterHoursTime(duration);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.maxPillarAfterHoursTime(Optional optional)
 			{
-				return SetMaxPillarAfterHoursTime(optional);
+				return maxPillarAfterHoursTime(optional);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.maxDriveTimeFirstNode(Duration duration)
 			{
-				return SetMaxDriveTimeFirstNode(duration);
+				return maxDriveTimeFirstNode(duration);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.maxDriveTimeFirstNode(Optional optional)
 			{
-				return SetMaxDriveTimeFirstNode(optional);
+				return maxDriveTimeFirstNode(optional);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.maxDriveDistanceFirstNode(Quantity quantity)
 			{
-				return SetMaxDriveDistanceFirstNode(quantity);
+				return maxDriveDistanceFirstNode(quantity);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.maxDriveDistanceFirstNode(Optional optional)
 			{
-				return SetMaxDriveDistanceFirstNode(optional);
+				return maxDriveDistanceFirstNode(optional);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.maxDriveTimeLastNode(Duration duration)
 			{
-				return SetMaxDriveTimeLastNode(duration);
+				return maxDriveTimeLastNode(duration);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.maxDriveTimeLastNode(Optional optional)
 			{
-				return SetMaxDriveTimeLastNode(optional);
+				return maxDriveTimeLastNode(optional);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.maxDriveDistanceLastNode(Quantity quantity)
 			{
-				return SetMaxDriveDistanceLastNode(quantity);
+				return maxDriveDistanceLastNode(quantity);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.maxDriveDistanceLastNode(Optional optional)
 			{
-				return SetMaxDriveDistanceLastNode(optional);
+				return maxDriveDistanceLastNode(optional);
 			}
 			
 			/// <summary>
@@ -664,62 +691,62 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.BuildFinal Resource.BuildFinal.kilometerCost(double value)
 			{
-				return SetKilometerCost(value);
+				return kilometerCost(value);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.hourCost(double value)
 			{
-				return SetHourCost(value);
+				return hourCost(value);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.fixCost(double value)
 			{
-				return SetFixCost(value);
+				return fixCost(value);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.preWorkDrivingTime(Duration duration)
 			{
-				return SetPreWorkDrivingTime(duration);
+				return preWorkDrivingTime(duration);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.isReductionTimeIncludedInTotalWorkingTime(bool flag)
 			{
-				return SetReductionTimeIncludedInTotalWorkingTime(flag);
+				return isReductionTimeIncludedInTotalWorkingTime(flag);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.isReductionTimeOnlyUsedForDriving(bool flag)
 			{
-				return SetReductionTimeOnlyUsedForDriving(flag);
+				return isReductionTimeOnlyUsedForDriving(flag);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.skillEfficiencyFactor(double value)
 			{
-				return SetSkillEfficiencyFactor(value);
+				return skillEfficiencyFactor(value);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.acceptableOvertime(Duration duration)
 			{
-				return SetAcceptableOvertime(duration);
+				return acceptableOvertime(duration);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.strictOvertime(Duration duration)
 			{
-				return SetStrictOvertime(duration);
+				return strictOvertime(duration);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.acceptableOverdistance(Quantity quantity)
 			{
-				return SetAcceptableOverdistance(quantity);
+				return acceptableOverdistance(quantity);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.strictOverdistance(Quantity quantity)
 			{
-				return SetStrictOverdistance(quantity);
+				return strictOverdistance(quantity);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.averageSpeed(double value)
 			{
-				return SetAverageSpeed(value);
+				return averageSpeed(value);
 			}
 			
 			/// <summary>
@@ -727,7 +754,7 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.BuildFinal Resource.BuildFinal.addQualifications(Qualification qualification)
 			{
-				return AddQualifications(qualification);
+				return addQualifications(qualification);
 			}
 			
 			Resource.BuildFinal Resource.BuildFinal.addQualifications(Qualification[] qualificationArray)

@@ -24,7 +24,8 @@ namespace com.draravan.jopt.config.types
 	{
 		// State the generated members read and write.
 		internal global::java.util.List allElementsIdsValue;
-		internal static global::com.draravan.jopt.config.types.Route.CallerIdHolder callerIdCache;
+		internal static global::ikvm.@internal.CallerID callerIdCache;
+		internal static global::IKVM.Runtime.MH<bool, int> booleanHashCodeHandle;
 		internal global::com.google.common.collect.ImmutableList elementDetailsValue;
 		internal string endElementIdValue;
 		internal global::java.util.List flagsValue;
@@ -951,6 +952,7 @@ namespace com.draravan.jopt.config.types
 		[SourceFile(null), Implements(new string[] {"com.draravan.jopt.config.types.Route$BuildFinal", "com.draravan.jopt.config.types.Route$EndElementIdBuildStage", "com.draravan.jopt.config.types.Route$IdBuildStage", "com.draravan.jopt.config.types.Route$ResourceIdBuildStage", "com.draravan.jopt.config.types.Route$StartElementIdBuildStage", "com.draravan.jopt.config.types.Route$StartTimeBuildStage"})]
 		public sealed partial class Builder : java.lang.Object, Route.BuildFinal, Route.EndElementIdBuildStage, Route.IdBuildStage, Route.ResourceIdBuildStage, Route.StartElementIdBuildStage, Route.StartTimeBuildStage
 		{
+			private const long OPT_BIT_FLAGS = 32L;
 			// State the generated members read and write.
 			internal global::com.google.common.collect.ImmutableList.Builder elementDetails = global::com.google.common.collect.ImmutableList.builder();
 			internal string endElementIdValue;
