@@ -37,7 +37,7 @@ namespace com.draravan.jopt.config.convert
             {
                 // A failed mapping yields a list of errors, and ConvertExceptionMapper wraps that
                 // list in a ConvertException.
-                return (OptimizationConfig) OptimizationConfigMapper.a(et, icem, b).orThrow(new ConvertExceptionMapper());
+                return (OptimizationConfig) OptimizationConfigMapper.ToOptimizationConfig(et, icem, b).orThrow(new ConvertExceptionMapper());
             }
             catch (IllegalConfigException ex)
             {
@@ -54,7 +54,7 @@ namespace com.draravan.jopt.config.convert
         [Signature("<O::Lcom/draravan/jopt/framework/body/IOptimization;E:Ljava/lang/Object;>(TO;Lcom/draravan/jopt/config/types/OptimizationConfig<TE;>;Lcom/draravan/jopt/config/types/ext/IConfigExtensionManifest<TO;TE;>;)V")]
         public static void ApplyConfig(IOptimization io, OptimizationConfig oc, IConfigExtensionManifest icem)
         {
-            ((Consumer) ConfigConverter.a(oc, icem).orThrow(new ConvertExceptionMapper())).accept(io);
+            ((Consumer) ConfigConverter.ToOptimizationInitializer(oc, icem).orThrow(new ConvertExceptionMapper())).accept(io);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

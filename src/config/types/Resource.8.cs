@@ -8,13 +8,6 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.SourceFile(null)]
         internal sealed partial class DeferredValues : global::java.lang.Object
         {
-            private DeferredValues(global::com.draravan.jopt.config.types.Resource owner)
-            {
-                this.owner = owner;
-            }
-
-            private global::com.draravan.jopt.config.types.Resource resource => this.owner;
-
             // State the generated members read and write.
             internal global::javax.measure.Quantity acceptableOverdistance;
             internal int acceptableOverdistanceBuildStage;
@@ -38,7 +31,8 @@ namespace com.draravan.jopt.config.types
             internal double kilometerCostValue;
             internal double overallVisitDurationEfficiency;
             internal int overallVisitDurationEfficiencyBuildStage;
-            internal global::com.draravan.jopt.config.types.Resource owner;
+            internal global::com.draravan.jopt.config.types.Resource resource;
+            private global::com.draravan.jopt.config.types.Resource owner => this.resource;
             internal int preWorkDrivingTimeBuildStage;
             internal global::java.util.Optional resourceDepot;
             internal int resourceDepotBuildStage;
@@ -520,7 +514,7 @@ namespace com.draravan.jopt.config.types
             /// setter stores it first.
             /// </summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            private DeferredValues(global::com.draravan.jopt.config.types.Resource resource)
+            internal DeferredValues(global::com.draravan.jopt.config.types.Resource resource)
             {
                 // Each resource getter is given this resource, which is why a getter that reads
                 // another deferred attribute can form a cycle.

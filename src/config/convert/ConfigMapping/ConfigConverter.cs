@@ -1072,7 +1072,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             return Result.map(
                 Result.sequence(i.nodeRelations().stream().map(new NodeRelationMapper(m))),
                 Result.sequence(i.elementConnections().stream().map(new ElementConnectionMapper(m))),
-                j.__n30c940774e636a96adbdec2c(i, m),
+                j.convertFromConfig(i, m),
                 (Result) i.solution()
                           .map(new SolutionMapper(m))
                           .orElse(Result.success(Optional.empty())),
@@ -1190,12 +1190,21 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             );
         }
 
+        /// <summary>
+        /// Copies a string map into a new Properties object.
+        /// </summary>
+        private static Properties ToProperties(Map map) {
+            Properties properties = new Properties();
+            map.forEach(new PropertiesCopier(properties));
+            return properties;
+        }
+
         private static void ApplyCoreBuildOptions(IOptimization h, CoreBuildOptions i) {
-            h.setUserEntityCoreBuildOptions(b((Map) i.buildCoreProperties()));
+            h.setUserEntityCoreBuildOptions(ToProperties((Map) i.buildCoreProperties()));
         }
 
         private static void ApplyOptimizationOptions(IOptimization h, OptimizationOptions i) {
-            h.addElement(b((Map) i.properties()));
+            h.addElement(ToProperties((Map) i.properties()));
         }
 
         private static void SetPostFlexTime(com.draravan.jopt.member.unit.hours.WorkingHours h, Duration i) {
@@ -1329,11 +1338,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
         }
 
         private static void AddOptimizationOptions(IOptimization h, OptimizationOptions i) {
-            h.addElement(b((Map) i.properties()));
+            h.addElement(ToProperties((Map) i.properties()));
         }
 
         private static void SetCoreBuildOptions(IOptimization h, CoreBuildOptions i) {
-            h.setUserEntityCoreBuildOptions(b((Map) i.buildCoreProperties()));
+            h.setUserEntityCoreBuildOptions(ToProperties((Map) i.buildCoreProperties()));
         }
 
         /// <summary>
@@ -1750,7 +1759,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.a((Qualification) h);
+                return ConfigConverter.ToQualification((Qualification) h);
             }
 
             public Function compose(Function function) {
@@ -2272,7 +2281,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.c((List) h);
+                return ConfigConverter.ToEntity((List) h);
             }
 
             public Function compose(Function function) {
@@ -2370,7 +2379,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.a(
+                return ConfigConverter.ToEntityRoute(
                     this.route,
                     this.resource,
                     this.index,
@@ -2599,7 +2608,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public void accept(object h) {
-                ConfigConverter.d(this.hours, (List) h);
+                ConfigConverter.ApplyNodeColorCapacities(this.hours, (List) h);
             }
 
             public Consumer andThen(Consumer consumer) {
@@ -2615,7 +2624,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public void accept(object h) {
-                ConfigConverter.c(this.hours, (List) h);
+                ConfigConverter.ApplyWorkingHoursConstraints(this.hours, (List) h);
             }
 
             public Consumer andThen(Consumer consumer) {
@@ -2631,7 +2640,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public void accept(object h) {
-                ConfigConverter.b(this.hours, (List) h);
+                ConfigConverter.ApplyMultiWorkingHoursConstraints(this.hours, (List) h);
             }
 
             public Consumer andThen(Consumer consumer) {
@@ -2647,7 +2656,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public void accept(object h) {
-                ConfigConverter.a(this.hours, (List) h);
+                ConfigConverter.ApplyWorkingHoursQualifications(this.hours, (List) h);
             }
 
             public Consumer andThen(Consumer consumer) {
@@ -2734,7 +2743,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.d((Constraint) h);
+                return ConfigConverter.ToWorkingHoursEvaluator((Constraint) h);
             }
 
             public Function compose(Function function) {
@@ -2857,7 +2866,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.a(this.target, this.resource, this.qualifications, (List) h);
+                return ConfigConverter.ApplyResource(this.target, this.resource, this.qualifications, (List) h);
             }
 
             public Function compose(Function function) {
@@ -3180,7 +3189,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.a((Constraint) h);
+                return ConfigConverter.ToNodeConstraint((Constraint) h);
             }
 
             public Function compose(Function function) {
@@ -3204,7 +3213,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.a(this.target, this.node, this.qualifications, (List) h);
+                return ConfigConverter.ApplyNode(this.target, this.node, this.qualifications, (List) h);
             }
 
             public Function compose(Function function) {
@@ -3719,7 +3728,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public void accept(object h) {
-                ConfigConverter.a(
+                ConfigConverter.InitializeOptimization(
                     this.nodes,
                     this.nodesById,
                     this.resourcesById,
@@ -3908,7 +3917,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.c((List) h);
+                return ConfigConverter.ToEntity((List) h);
             }
 
             public Function compose(Function function) {
@@ -4027,7 +4036,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.a((Qualification) h);
+                return ConfigConverter.ToQualification((Qualification) h);
             }
 
             public Function compose(Function function) {

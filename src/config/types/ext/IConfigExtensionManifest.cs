@@ -25,6 +25,12 @@ namespace com.draravan.jopt.config.types.ext
 		/// converted </param>
 		/// <returns> a result containing an optional of an extension data instance </returns>
 		Result convertToConfig(ExportTarget exportTarget);
+
+		/// <summary>
+		/// Reads the extension part of a configuration; the elements are already converted and
+		/// registered. The result holds a consumer that applies the extension to an optimization.
+		/// </summary>
+		Result convertFromConfig(global::com.draravan.jopt.config.types.OptimizationConfig config, global::com.draravan.jopt.config.convert.ElementRegistry registry);
 	}
 
 }

@@ -34,7 +34,7 @@ public class CoreExtensionManifest : global::java.lang.Object, global::com.drara
 
 	[Signature("(Lcom/draravan/jopt/config/types/OptimizationConfig<Lcom/draravan/jopt/config/types/CoreConfig;>;Lcom/draravan/jopt/config/convert/ElementRegistry;)Lcom/draravan/jopt/config/convert/Result<Ljava/util/function/Consumer<Lcom/draravan/jopt/framework/body/IOptimization;>;>;")]
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public virtual global::com.draravan.jopt.config.convert.Result __n30c940774e636a96adbdec2c(global::com.draravan.jopt.config.types.OptimizationConfig oc, global::com.draravan.jopt.config.convert.ElementRegistry c)
+	public virtual global::com.draravan.jopt.config.convert.Result convertFromConfig(global::com.draravan.jopt.config.types.OptimizationConfig oc, global::com.draravan.jopt.config.convert.ElementRegistry c)
 	{
 		// Always succeeds; neither the config nor the registry is read, so a null or empty core
 		// section gives the same result.

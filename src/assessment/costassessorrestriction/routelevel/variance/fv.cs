@@ -588,6 +588,29 @@ namespace com.draravan.jopt.config.convert
 		{
 		}
 
+		/// <summary>
+		/// The message lists every error, each on its own line as an indented dash item.
+		/// </summary>
+		public ConvertException(List errors) : base(Describe(errors))
+		{
+		}
+
+		private static string Describe(List errors)
+		{
+			StringBuilder message = new StringBuilder().append("Conversion failed:");
+			for (Iterator it = errors.iterator(); it.hasNext();)
+				message.append(SEPERATOR).append(it.next());
+			return message.toString();
+		}
+
+		/// <summary>
+		/// Sets the static separator again, as the class initializer does.
+		/// </summary>
+		public static void ResetStatics()
+		{
+			SEPERATOR = new StringBuilder().append(java.lang.System.lineSeparator()).append("  - ").toString();
+		}
+
 		static ConvertException()
 		{
 			// This prefix puts each message on its own line as an indented dash item.
