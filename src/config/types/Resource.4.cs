@@ -212,134 +212,134 @@ namespace com.draravan.jopt.config.types
         {
             // Only fields that appear in the input are passed on; anything absent keeps the
             // builder default.
-            Builder result = builder();
+            Builder result = (Builder) builder();
             // Required values and lists are tested against null, because an absent value reads as
             // null.
-            if (json.id != null)
-                result.id(json.id);
+            if (json.idValue != null)
+                result.id(json.idValue);
 
-            if (json.type != null)
-                result.type(json.type);
+            if (json.typeValue != null)
+                result.type(json.typeValue);
 
-            if (json.position != null)
-                result.position(json.position);
+            if (json.positionValue != null)
+                result.position(json.positionValue);
 
             // addAll appends, so the working hours from JSON are added to whatever the builder
             // already holds, which is nothing for a fresh builder.
-            if (json.workingHours != null)
-                result.addAllWorkingHours(json.workingHours);
+            if (json.workingHoursValue != null)
+                result.addAllWorkingHours(json.workingHoursValue);
 
-            if (json.maxTime != null)
-                result.maxTime(json.maxTime);
+            if (json.maxTimeValue != null)
+                result.maxTime(json.maxTimeValue);
 
-            if (json.maxDistance != null)
-                result.maxDistance(json.maxDistance);
+            if (json.maxDistanceValue != null)
+                result.maxDistance(json.maxDistanceValue);
 
             // Optional and primitive fields use an IsSet flag instead of a null test, so a value
             // given explicitly, even one equal to the default, is told apart from one left out.
             if (json.destinationPositionIsSet)
-                result.destinationPosition(json.destinationPosition);
+                result.destinationPosition(json.destinationPositionValue);
 
             if (json.stayOutDefinitionIsSet)
-                result.stayOutDefinition(json.stayOutDefinition);
+                result.stayOutDefinition(json.stayOutDefinitionValue);
 
             if (json.stayOutCycleDefinitionIsSet)
-                result.stayOutCycleDefinition(json.stayOutCycleDefinition);
+                result.stayOutCycleDefinition(json.stayOutCycleDefinitionValue);
 
             if (json.stayOutPolicyTimeIsSet)
-                result.stayOutPolicyTime(json.stayOutPolicyTime);
+                result.stayOutPolicyTime(json.stayOutPolicyTimeValue);
 
             if (json.stayOutPolicyDistanceIsSet)
-                result.stayOutPolicyDistance(json.stayOutPolicyDistance);
+                result.stayOutPolicyDistance(json.stayOutPolicyDistanceValue);
 
-            if (json.capacity != null)
-                result.addAllCapacity(json.capacity);
+            if (json.capacityValue != null)
+                result.addAllCapacity(json.capacityValue);
 
-            if (json.initialLoad != null)
-                result.addAllInitialLoad(json.initialLoad);
+            if (json.initialLoadValue != null)
+                result.addAllInitialLoad(json.initialLoadValue);
 
             if (json.startReductionTimeDefinitionIsSet)
-                result.startReductionTimeDefinition(json.startReductionTimeDefinition);
+                result.startReductionTimeDefinition(json.startReductionTimeDefinitionValue);
 
             if (json.startReductionTimePillarDefinitionIsSet)
-                result.startReductionTimePillarDefinition(json.startReductionTimePillarDefinition);
+                result.startReductionTimePillarDefinition(json.startReductionTimePillarDefinitionValue);
 
             if (json.startReductionTimeIncludeDefinitionIsSet)
-                result.startReductionTimeIncludeDefinition(json.startReductionTimeIncludeDefinition);
+                result.startReductionTimeIncludeDefinition(json.startReductionTimeIncludeDefinitionValue);
 
             if (json.flexTimeIsSet)
-                result.flexTime(json.flexTime);
+                result.flexTime(json.flexTimeValue);
 
             if (json.postFlexTimeIsSet)
-                result.postFlexTime(json.postFlexTime);
+                result.postFlexTime(json.postFlexTimeValue);
 
             if (json.maxPillarAfterHoursTimeIsSet)
-                result.maxPillarAfterHoursTime(json.maxPillarAfterHoursTime);
+                result.maxPillarAfterHoursTime(json.maxPillarAfterHoursTimeValue);
 
             if (json.maxDriveTimeFirstNodeIsSet)
-                result.maxDriveTimeFirstNode(json.maxDriveTimeFirstNode);
+                result.maxDriveTimeFirstNode(json.maxDriveTimeFirstNodeValue);
 
             if (json.maxDriveDistanceFirstNodeIsSet)
-                result.maxDriveDistanceFirstNode(json.maxDriveDistanceFirstNode);
+                result.maxDriveDistanceFirstNode(json.maxDriveDistanceFirstNodeValue);
 
             if (json.maxDriveTimeLastNodeIsSet)
-                result.maxDriveTimeLastNode(json.maxDriveTimeLastNode);
+                result.maxDriveTimeLastNode(json.maxDriveTimeLastNodeValue);
 
             if (json.maxDriveDistanceLastNodeIsSet)
-                result.maxDriveDistanceLastNode(json.maxDriveDistanceLastNode);
+                result.maxDriveDistanceLastNode(json.maxDriveDistanceLastNodeValue);
 
             if (json.kilometerCostIsSet)
-                result.kilometerCost(json.kilometerCost);
+                result.kilometerCost(json.kilometerCostValue);
 
             if (json.hourCostIsSet)
-                result.hourCost(json.hourCost);
+                result.hourCost(json.hourCostValue);
 
             if (json.fixCostIsSet)
-                result.fixCost(json.fixCost);
+                result.fixCost(json.fixCostValue);
 
             if (json.preWorkDrivingTimeIsSet)
-                result.preWorkDrivingTime(json.preWorkDrivingTime);
+                result.preWorkDrivingTime(json.preWorkDrivingTimeValue);
 
             if (json.isReductionTimeIncludedInTotalWorkingTimeIsSet)
-                result.isReductionTimeIncludedInTotalWorkingTime(json.isReductionTimeIncludedInTotalWorkingTime);
+                result.isReductionTimeIncludedInTotalWorkingTime(json.isReductionTimeIncludedInTotalWorkingTimeValue);
 
             if (json.isReductionTimeOnlyUsedForDrivingIsSet)
-                result.isReductionTimeOnlyUsedForDriving(json.isReductionTimeOnlyUsedForDriving);
+                result.isReductionTimeOnlyUsedForDriving(json.isReductionTimeOnlyUsedForDrivingValue);
 
             if (json.skillEfficiencyFactorIsSet)
-                result.skillEfficiencyFactor(json.skillEfficiencyFactor);
+                result.skillEfficiencyFactor(json.skillEfficiencyFactorValue);
 
             if (json.acceptableOvertimeIsSet)
-                result.acceptableOvertime(json.acceptableOvertime);
+                result.acceptableOvertime(json.acceptableOvertimeValue);
 
             if (json.strictOvertimeIsSet)
-                result.strictOvertime(json.strictOvertime);
+                result.strictOvertime(json.strictOvertimeValue);
 
             if (json.acceptableOverdistanceIsSet)
-                result.acceptableOverdistance(json.acceptableOverdistance);
+                result.acceptableOverdistance(json.acceptableOverdistanceValue);
 
             if (json.strictOverdistanceIsSet)
-                result.strictOverdistance(json.strictOverdistance);
+                result.strictOverdistance(json.strictOverdistanceValue);
 
             if (json.averageSpeedIsSet)
-                result.averageSpeed(json.averageSpeed);
+                result.averageSpeed(json.averageSpeedValue);
 
-            if (json.qualifications != null)
-                result.addAllQualifications(json.qualifications);
+            if (json.qualificationsValue != null)
+                result.addAllQualifications(json.qualificationsValue);
 
             // Constraints are taken whole as one list rather than appended one by one like
             // qualifications.
             if (json.constraintsIsSet)
-                result.constraints(json.constraints);
+                result.constraints(json.constraintsValue);
 
             if (json.connectionTimeEfficiencyFactorIsSet)
-                result.connectionTimeEfficiencyFactor(json.connectionTimeEfficiencyFactor);
+                result.connectionTimeEfficiencyFactor(json.connectionTimeEfficiencyFactorValue);
 
             if (json.resourceDepotIsSet)
-                result.resourceDepot(json.resourceDepot);
+                result.resourceDepot(json.resourceDepotValue);
 
             if (json.overallVisitDurationEfficiencyIsSet)
-                result.overallVisitDurationEfficiency(json.overallVisitDurationEfficiency);
+                result.overallVisitDurationEfficiency(json.overallVisitDurationEfficiencyValue);
 
             // build runs the builder's checks, so JSON missing a required field fails here rather
             // than leaving a partly filled resource.
@@ -369,7 +369,7 @@ namespace com.draravan.jopt.config.types
 
             // Derived values such as the working hours map are not copied; the builder rebuilds
             // them from the copied fields.
-            return builder().id(instance.id()).type(instance.type()).position(instance.position()).addAllWorkingHours(instance.workingHours()).maxTime(instance.maxTime()).maxDistance(instance.maxDistance()).destinationPosition(instance.destinationPosition()).stayOutDefinition(instance.stayOutDefinition()).stayOutCycleDefinition(instance.stayOutCycleDefinition()).stayOutPolicyTime(instance.stayOutPolicyTime()).stayOutPolicyDistance(instance.stayOutPolicyDistance()).addAllCapacity(instance.capacity()).addAllInitialLoad(instance.initialLoad()).startReductionTimeDefinition(instance.startReductionTimeDefinition()).startReductionTimePillarDefinition(instance.startReductionTimePillarDefinition()).startReductionTimeIncludeDefinition(instance.startReductionTimeIncludeDefinition()).flexTime(instance.flexTime()).postFlexTime(instance.postFlexTime()).maxPillarAfterHoursTime(instance.maxPillarAfterHoursTime()).maxDriveTimeFirstNode(instance.maxDriveTimeFirstNode()).maxDriveDistanceFirstNode(instance.maxDriveDistanceFirstNode()).maxDriveTimeLastNode(instance.maxDriveTimeLastNode()).maxDriveDistanceLastNode(instance.maxDriveDistanceLastNode()).kilometerCost(instance.kilometerCost()).hourCost(instance.hourCost()).fixCost(instance.fixCost()).preWorkDrivingTime(instance.preWorkDrivingTime()).isReductionTimeIncludedInTotalWorkingTime(instance.isReductionTimeIncludedInTotalWorkingTime()).isReductionTimeOnlyUsedForDriving(instance.isReductionTimeOnlyUsedForDriving()).skillEfficiencyFactor(instance.skillEfficiencyFactor()).acceptableOvertime(instance.acceptableOvertime()).strictOvertime(instance.strictOvertime()).acceptableOverdistance(instance.acceptableOverdistance()).strictOverdistance(instance.strictOverdistance()).averageSpeed(instance.averageSpeed()).addAllQualifications(instance.qualifications()).constraints(instance.constraints()).connectionTimeEfficiencyFactor(instance.connectionTimeEfficiencyFactor()).resourceDepot(instance.resourceDepot()).overallVisitDurationEfficiency(instance.overallVisitDurationEfficiency()).build();
+            return ((Builder) builder()).id(instance.id()).type(instance.type()).position(instance.position()).addAllWorkingHours(instance.workingHours()).maxTime(instance.maxTime()).maxDistance(instance.maxDistance()).destinationPosition(instance.destinationPosition()).stayOutDefinition(instance.stayOutDefinition()).stayOutCycleDefinition(instance.stayOutCycleDefinition()).stayOutPolicyTime(instance.stayOutPolicyTime()).stayOutPolicyDistance(instance.stayOutPolicyDistance()).addAllCapacity(instance.capacity()).addAllInitialLoad(instance.initialLoad()).startReductionTimeDefinition(instance.startReductionTimeDefinition()).startReductionTimePillarDefinition(instance.startReductionTimePillarDefinition()).startReductionTimeIncludeDefinition(instance.startReductionTimeIncludeDefinition()).flexTime(instance.flexTime()).postFlexTime(instance.postFlexTime()).maxPillarAfterHoursTime(instance.maxPillarAfterHoursTime()).maxDriveTimeFirstNode(instance.maxDriveTimeFirstNode()).maxDriveDistanceFirstNode(instance.maxDriveDistanceFirstNode()).maxDriveTimeLastNode(instance.maxDriveTimeLastNode()).maxDriveDistanceLastNode(instance.maxDriveDistanceLastNode()).kilometerCost(instance.kilometerCost()).hourCost(instance.hourCost()).fixCost(instance.fixCost()).preWorkDrivingTime(instance.preWorkDrivingTime()).isReductionTimeIncludedInTotalWorkingTime(instance.isReductionTimeIncludedInTotalWorkingTime()).isReductionTimeOnlyUsedForDriving(instance.isReductionTimeOnlyUsedForDriving()).skillEfficiencyFactor(instance.skillEfficiencyFactor()).acceptableOvertime(instance.acceptableOvertime()).strictOvertime(instance.strictOvertime()).acceptableOverdistance(instance.acceptableOverdistance()).strictOverdistance(instance.strictOverdistance()).averageSpeed(instance.averageSpeed()).addAllQualifications(instance.qualifications()).constraints(instance.constraints()).connectionTimeEfficiencyFactor(instance.connectionTimeEfficiencyFactor()).resourceDepot(instance.resourceDepot()).overallVisitDurationEfficiency(instance.overallVisitDurationEfficiency()).build();
         }
 
         /// <summary>

@@ -9,6 +9,14 @@ namespace com.draravan.jopt.config.types
         internal sealed partial class DeferredValues : global::java.lang.Object
         {
             // State the generated members read and write.
+            internal global::java.time.Duration acceptableOvertime;
+            internal double fixCost;
+            internal double hourCost;
+            internal bool isReductionTimeIncludedInTotalWorkingTime;
+            internal bool isReductionTimeOnlyUsedForDriving;
+            internal global::java.time.Duration preWorkDrivingTime;
+            internal double skillEfficiencyFactor;
+            internal global::java.time.Duration strictOvertime;
             internal global::javax.measure.Quantity acceptableOverdistance;
             internal int acceptableOverdistanceBuildStage;
             internal int acceptableOvertimeBuildStage;
@@ -655,25 +663,25 @@ namespace com.draravan.jopt.config.types
             {
                 // Any key left out of the JSON keeps these empty values. Unknown keys are ignored
                 // by the enclosing type's JsonIgnoreProperties setting.
-                workingHours = global::com.google.common.collect.ImmutableList.of();
-                destinationPosition = global::java.util.Optional.empty();
-                stayOutDefinition = global::java.util.Optional.empty();
-                stayOutCycleDefinition = global::java.util.Optional.empty();
-                stayOutPolicyTime = global::java.util.Optional.empty();
-                stayOutPolicyDistance = global::java.util.Optional.empty();
-                this.capacity = global::com.google.common.collect.ImmutableList.of();
-                this.initialLoad = global::com.google.common.collect.ImmutableList.of();
-                this.startReductionTimeDefinition = global::java.util.Optional.empty();
-                this.startReductionTimePillarDefinition = global::java.util.Optional.empty();
-                this.startReductionTimeIncludeDefinition = global::java.util.Optional.empty();
-                this.flexTime = global::java.util.Optional.empty();
-                this.postFlexTime = global::java.util.Optional.empty();
-                this.maxPillarAfterHoursTime = global::java.util.Optional.empty();
-                this.maxDriveTimeFirstNode = global::java.util.Optional.empty();
-                this.maxDriveDistanceFirstNode = global::java.util.Optional.empty();
-                this.maxDriveTimeLastNode = global::java.util.Optional.empty();
-                this.maxDriveDistanceLastNode = global::java.util.Optional.empty();
-                this.qualifications = global::com.google.common.collect.ImmutableList.of();
+                workingHoursValue = global::com.google.common.collect.ImmutableList.of();
+                destinationPositionValue = global::java.util.Optional.empty();
+                stayOutDefinitionValue = global::java.util.Optional.empty();
+                stayOutCycleDefinitionValue = global::java.util.Optional.empty();
+                stayOutPolicyTimeValue = global::java.util.Optional.empty();
+                stayOutPolicyDistanceValue = global::java.util.Optional.empty();
+                this.capacityValue = global::com.google.common.collect.ImmutableList.of();
+                this.initialLoadValue = global::com.google.common.collect.ImmutableList.of();
+                this.startReductionTimeDefinitionValue = global::java.util.Optional.empty();
+                this.startReductionTimePillarDefinitionValue = global::java.util.Optional.empty();
+                this.startReductionTimeIncludeDefinitionValue = global::java.util.Optional.empty();
+                this.flexTimeValue = global::java.util.Optional.empty();
+                this.postFlexTimeValue = global::java.util.Optional.empty();
+                this.maxPillarAfterHoursTimeValue = global::java.util.Optional.empty();
+                this.maxDriveTimeFirstNodeValue = global::java.util.Optional.empty();
+                this.maxDriveDistanceFirstNodeValue = global::java.util.Optional.empty();
+                this.maxDriveTimeLastNodeValue = global::java.util.Optional.empty();
+                this.maxDriveDistanceLastNodeValue = global::java.util.Optional.empty();
+                this.qualificationsValue = global::com.google.common.collect.ImmutableList.of();
             }
 
             // Plain assignment with no "is set" flag. An id absent from the JSON leaves the field
@@ -681,19 +689,19 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "id"})]
             private void SetId(string value)
             {
-                id = value;
+                idValue = value;
             }
 
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "type"})]
             private void SetType(global::com.draravan.jopt.config.types.ResourceType value)
             {
-                type = value;
+                typeValue = value;
             }
 
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "position"})]
             private void SetPosition(global::com.draravan.jopt.config.types.Position value)
             {
-                position = value;
+                positionValue = value;
             }
 
             [global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/WorkingHours;>;)V")]
@@ -702,7 +710,7 @@ namespace com.draravan.jopt.config.types
             {
                 // The list from the JSON replaces the empty default as given. It is not copied or
                 // made immutable here.
-                workingHours = value;
+                workingHoursValue = value;
             }
 
             // The STRING shape makes Jackson read and write the Duration as text rather than as a
@@ -711,14 +719,14 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "maxTime"})]
             private void SetMaxTime(global::java.time.Duration value)
             {
-                maxTime = value;
+                maxTimeValue = value;
             }
 
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "maxDistance"})]
             [global::IKVM.Attributes.Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;)V")]
             private void SetMaxDistance(global::javax.measure.Quantity value)
             {
-                maxDistance = value;
+                maxDistanceValue = value;
             }
 
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "destinationPosition"})]
@@ -727,7 +735,7 @@ namespace com.draravan.jopt.config.types
             {
                 // The flag records that the key was present. An explicit empty Optional still
                 // counts as set, which separates it from the default.
-                destinationPosition = value;
+                destinationPositionValue = value;
                 destinationPositionIsSet = true;
             }
 
@@ -735,7 +743,7 @@ namespace com.draravan.jopt.config.types
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/StayOutDefinition;>;)V")]
             private void SetStayOutDefinition(global::java.util.Optional value)
             {
-                stayOutDefinition = value;
+                stayOutDefinitionValue = value;
                 // Marks the key as present even when the value is empty.
                 stayOutDefinitionIsSet = true;
             }
@@ -744,7 +752,7 @@ namespace com.draravan.jopt.config.types
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/StayOutCycleDefinition;>;)V")]
             private void SetStayOutCycleDefinition(global::java.util.Optional value)
             {
-                stayOutCycleDefinition = value;
+                stayOutCycleDefinitionValue = value;
                 // Marks the key as present even when the value is empty.
                 stayOutCycleDefinitionIsSet = true;
             }
@@ -756,7 +764,7 @@ namespace com.draravan.jopt.config.types
             {
                 // Read in the STRING shape. The presence flag is kept apart from the Optional's
                 // content.
-                stayOutPolicyTime = value;
+                stayOutPolicyTimeValue = value;
                 stayOutPolicyTimeIsSet = true;
             }
 
@@ -764,7 +772,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "stayOutPolicyDistance"})]
             private void SetStayOutPolicyDistance(global::java.util.Optional value)
             {
-                stayOutPolicyDistance = value;
+                stayOutPolicyDistanceValue = value;
                 // Marks the key as present even when the value is empty.
                 stayOutPolicyDistanceIsSet = true;
             }
@@ -775,7 +783,7 @@ namespace com.draravan.jopt.config.types
             {
                 // Assigned as given, with no presence flag. An empty JSON array and a missing key
                 // both end up as empty lists.
-                this.capacity = value;
+                this.capacityValue = value;
             }
 
             [global::IKVM.Attributes.Signature("(Ljava/util/List<Ljava/lang/Double;>;)V")]
@@ -783,14 +791,14 @@ namespace com.draravan.jopt.config.types
             private void SetInitialLoad(global::java.util.List value)
             {
                 // Assigned as given, with no presence flag, the same as capacity.
-                this.initialLoad = value;
+                this.initialLoadValue = value;
             }
 
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "startReductionTimeDefinition"})]
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/StartReductionTimeDefinition;>;)V")]
             private void SetStartReductionTimeDefinition(global::java.util.Optional value)
             {
-                this.startReductionTimeDefinition = value;
+                this.startReductionTimeDefinitionValue = value;
                 // Records the presence of the key separately from the Optional value.
                 this.startReductionTimeDefinitionIsSet = true;
             }
@@ -799,7 +807,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "startReductionTimePillarDefinition"})]
             private void SetStartReductionTimePillarDefinition(global::java.util.Optional value)
             {
-                this.startReductionTimePillarDefinition = value;
+                this.startReductionTimePillarDefinitionValue = value;
                 // Records the presence of the key separately from the Optional value.
                 this.startReductionTimePillarDefinitionIsSet = true;
             }
@@ -808,7 +816,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "startReductionTimeIncludeDefinition"})]
             private void SetStartReductionTimeIncludeDefinition(global::java.util.Optional value)
             {
-                this.startReductionTimeIncludeDefinition = value;
+                this.startReductionTimeIncludeDefinitionValue = value;
                 // Records the presence of the key separately from the Optional value.
                 this.startReductionTimeIncludeDefinitionIsSet = true;
             }
@@ -818,7 +826,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonFormat(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonFormat;", "shape", new object[] {(byte)101, "Lcom/fasterxml/jackson/annotation/JsonFormat+Shape, jopt/core/pg-7/4/6-shaded, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "STRING"}})]
             private void SetFlexTime(global::java.util.Optional value)
             {
-                this.flexTime = value;
+                this.flexTimeValue = value;
                 // Marks flexTime as supplied, so an explicit empty value can be told apart from
                 // the default.
                 this.flexTimeIsSet = true;
@@ -829,7 +837,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonFormat(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonFormat;", "shape", new object[] {(byte)101, "Lcom/fasterxml/jackson/annotation/JsonFormat+Shape, jopt/core/pg-7/4/6-shaded, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "STRING"}})]
             private void SetPostFlexTime(global::java.util.Optional value)
             {
-                this.postFlexTime = value;
+                this.postFlexTimeValue = value;
                 // Marks postFlexTime as supplied.
                 this.postFlexTimeIsSet = true;
             }
@@ -839,7 +847,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "maxPillarAfterHoursTime"})]
             private void SetMaxPillarAfterHoursTime(global::java.util.Optional value)
             {
-                this.maxPillarAfterHoursTime = value;
+                this.maxPillarAfterHoursTimeValue = value;
                 // Marks maxPillarAfterHoursTime as supplied.
                 this.maxPillarAfterHoursTimeIsSet = true;
             }
@@ -849,7 +857,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonFormat(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonFormat;", "shape", new object[] {(byte)101, "Lcom/fasterxml/jackson/annotation/JsonFormat+Shape, jopt/core/pg-7/4/6-shaded, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "STRING"}})]
             private void SetMaxDriveTimeFirstNode(global::java.util.Optional value)
             {
-                this.maxDriveTimeFirstNode = value;
+                this.maxDriveTimeFirstNodeValue = value;
                 // Marks maxDriveTimeFirstNode as supplied.
                 this.maxDriveTimeFirstNodeIsSet = true;
             }
@@ -858,7 +866,7 @@ namespace com.draravan.jopt.config.types
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;>;)V")]
             private void SetMaxDriveDistanceFirstNode(global::java.util.Optional value)
             {
-                this.maxDriveDistanceFirstNode = value;
+                this.maxDriveDistanceFirstNodeValue = value;
                 // Marks maxDriveDistanceFirstNode as supplied.
                 this.maxDriveDistanceFirstNodeIsSet = true;
             }
@@ -868,7 +876,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonFormat(new object[] {(byte)64, "Lcom/fasterxml/jackson/annotation/JsonFormat;", "shape", new object[] {(byte)101, "Lcom/fasterxml/jackson/annotation/JsonFormat+Shape, jopt/core/pg-7/4/6-shaded, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "STRING"}})]
             private void SetMaxDriveTimeLastNode(global::java.util.Optional value)
             {
-                this.maxDriveTimeLastNode = value;
+                this.maxDriveTimeLastNodeValue = value;
                 // Marks maxDriveTimeLastNode as supplied.
                 this.maxDriveTimeLastNodeIsSet = true;
             }
@@ -877,7 +885,7 @@ namespace com.draravan.jopt.config.types
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;>;)V")]
             private void SetMaxDriveDistanceLastNode(global::java.util.Optional value)
             {
-                this.maxDriveDistanceLastNode = value;
+                this.maxDriveDistanceLastNodeValue = value;
                 // Marks maxDriveDistanceLastNode as supplied.
                 this.maxDriveDistanceLastNodeIsSet = true;
             }
@@ -887,7 +895,7 @@ namespace com.draravan.jopt.config.types
             {
                 // A double cannot signal absence, so the flag is what separates an explicit 0.0
                 // from a key that was never given.
-                this.kilometerCost = value;
+                this.kilometerCostValue = value;
                 this.kilometerCostIsSet = true;
             }
 
@@ -895,7 +903,7 @@ namespace com.draravan.jopt.config.types
             private void SetHourCostValue(double value)
             {
                 // The flag separates an explicit hourCost of 0.0 from a missing key.
-                this.hourCost = value;
+                this.hourCostValue = value;
                 this.hourCostIsSet = true;
             }
 
@@ -903,7 +911,7 @@ namespace com.draravan.jopt.config.types
             private void SetFixCostValue(double value)
             {
                 // The flag separates an explicit fixCost of 0.0 from a missing key.
-                this.fixCost = value;
+                this.fixCostValue = value;
                 this.fixCostIsSet = true;
             }
 
@@ -913,7 +921,7 @@ namespace com.draravan.jopt.config.types
             {
                 // The flag records that the JSON supplied the Duration, which is read in the
                 // STRING shape.
-                this.preWorkDrivingTime = value;
+                this.preWorkDrivingTimeValue = value;
                 this.preWorkDrivingTimeIsSet = true;
             }
 
@@ -923,7 +931,7 @@ namespace com.draravan.jopt.config.types
                 // The stored flag always equals the argument. The flag below separates an explicit
                 // false from a missing key.
                 var flag = value ? 1 : 0;
-                this.isReductionTimeIncludedInTotalWorkingTime = flag != 0;
+                this.isReductionTimeIncludedInTotalWorkingTimeValue = flag != 0;
                 this.isReductionTimeIncludedInTotalWorkingTimeIsSet = true;
             }
 
@@ -933,7 +941,7 @@ namespace com.draravan.jopt.config.types
                 // The stored flag always equals the argument. The flag below separates an explicit
                 // false from a missing key.
                 var flag = value ? 1 : 0;
-                this.isReductionTimeOnlyUsedForDriving = flag != 0;
+                this.isReductionTimeOnlyUsedForDrivingValue = flag != 0;
                 this.isReductionTimeOnlyUsedForDrivingIsSet = true;
             }
         }

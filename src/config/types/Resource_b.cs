@@ -15,6 +15,37 @@ namespace com.draravan.jopt.config.types
 		internal sealed partial class ResourceBuilder : OptimizationConfigBase.ResourceBase
 		{
 			// State the generated members read and write.
+			internal global::java.util.List capacityValue;
+			internal global::java.util.Optional destinationPositionValue;
+			internal double fixCostValue;
+			internal global::java.util.Optional flexTimeValue;
+			internal double hourCostValue;
+			internal string idValue;
+			internal global::java.util.List initialLoadValue;
+			internal bool isReductionTimeIncludedInTotalWorkingTimeValue;
+			internal bool isReductionTimeOnlyUsedForDrivingValue;
+			internal double kilometerCostValue;
+			internal global::javax.measure.Quantity maxDistanceValue;
+			internal global::java.util.Optional maxDriveDistanceFirstNodeValue;
+			internal global::java.util.Optional maxDriveDistanceLastNodeValue;
+			internal global::java.util.Optional maxDriveTimeFirstNodeValue;
+			internal global::java.util.Optional maxDriveTimeLastNodeValue;
+			internal global::java.util.Optional maxPillarAfterHoursTimeValue;
+			internal global::java.time.Duration maxTimeValue;
+			internal global::com.draravan.jopt.config.types.Position positionValue;
+			internal global::java.util.Optional postFlexTimeValue;
+			internal global::java.time.Duration preWorkDrivingTimeValue;
+			internal global::java.util.Optional startReductionTimeDefinitionValue;
+			internal global::java.util.Optional startReductionTimeIncludeDefinitionValue;
+			internal global::java.util.Optional startReductionTimePillarDefinitionValue;
+			internal global::java.util.Optional stayOutCycleDefinitionValue;
+			internal global::java.util.Optional stayOutDefinitionValue;
+			internal global::java.util.Optional stayOutPolicyDistanceValue;
+			internal global::java.util.Optional stayOutPolicyTimeValue;
+			internal global::com.draravan.jopt.config.types.ResourceType typeValue;
+			internal global::java.util.List workingHoursValue;
+
+			// State the generated members read and write.
 			internal bool acceptableOverdistanceIsSet;
 			internal global::javax.measure.Quantity acceptableOverdistanceValue;
 			internal bool acceptableOvertimeIsSet;
