@@ -452,7 +452,6 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
         }
 
         public static NodeColorLimit ToNodeColorLimit(NodeColorCapacity ncc) {
-            NodeColorLimit.InitializeLogger();
 
             return new NodeColorLimit(new com.draravan.jopt.member.unit.color.NodeColor(ncc.nodeColor()
                                                                                      .colorCode(), ncc.nodeColor()

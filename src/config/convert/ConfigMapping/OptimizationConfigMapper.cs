@@ -512,7 +512,7 @@ public partial class OptimizationConfigMapper : java.lang.Object
       if (store is BucketedProfile)
       {
         var profile = (BucketedProfile)store;
-        connectionByTime = Optional.of(Types.ConnectionByTime.of(profile.GetBucketIndex().a(), profile.GetTimes(), profile.GetDistances()));
+        connectionByTime = Optional.of(Types.ConnectionByTime.of(profile.GetBucketIndex().Buckets(), profile.GetTimes(), profile.GetDistances()));
       }
       else
       {
