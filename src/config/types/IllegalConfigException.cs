@@ -26,6 +26,21 @@ namespace com.draravan.jopt.config.types {
         {
         }
 
+        /// <summary>
+        /// The message lists every problem, each on its own line as an indented dash item.
+        /// </summary>
+        public IllegalConfigException(List errors) : base(Describe(errors))
+        {
+        }
+
+        private static string Describe(List errors)
+        {
+            StringBuilder message = new StringBuilder().append("Illegal config:");
+            for (Iterator it = errors.iterator(); it.hasNext();)
+                message.append(SEPERATOR).append(it.next());
+            return message.toString();
+        }
+
         static IllegalConfigException()
         {
             SEPERATOR = new StringBuilder().append(java.lang.System.lineSeparator()).append("  - ").toString();
