@@ -47,6 +47,10 @@ namespace com.draravan.jopt.config.serialize
 			protected QuantityJsonDeserializer(SerializationInfo b, StreamingContext c) : base(b, c)
 			{
 			}
+
+			internal QuantityJsonDeserializer() : base(ClassLiteral<Quantity>.Value)
+			{
+			}
 		}
 	}
 }

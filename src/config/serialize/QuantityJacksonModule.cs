@@ -22,6 +22,15 @@ namespace com.draravan.jopt.config.serialize {
     public partial class QuantityJacksonModule : SimpleModule {
         [HideFromJava]
         protected QuantityJacksonModule(SerializationInfo info, StreamingContext context) : base(info, context) { }
+
+        /// <summary>
+        /// Registers the quantity serializer and deserializer, so quantities are written and read
+        /// as one string holding value and unit.
+        /// </summary>
+        public QuantityJacksonModule() {
+            addSerializer(ikvm.@internal.ClassLiteral<Quantity>.Value, new QuantityJsonSerializer(this));
+            addDeserializer(ikvm.@internal.ClassLiteral<Quantity>.Value, new QuantityJsonDeserializer());
+        }
         
         const long serialVersionUID = 7601584599518016604L;
 
@@ -46,6 +55,10 @@ namespace com.draravan.jopt.config.serialize {
         internal class QuantityJsonSerializer : StdScalarSerializer {
             [HideFromJava]
             protected QuantityJsonSerializer(SerializationInfo info, StreamingContext context) : base(info, context) { }
+
+            internal QuantityJsonSerializer(QuantityJacksonModule owner) : base(ikvm.@internal.ClassLiteral<Quantity>.Value) {
+                this.owner = owner;
+            }
         	
             const long serialVersionUID = 270159109157892544L;
             [Modifiers(Modifiers.Final | Modifiers.Synthetic)]

@@ -69,6 +69,10 @@ namespace com.draravan.jopt.config.types {
             return hash + ((hash << 5) + java.lang.Object.instancehelper_hashCode(constraintType));
         }
         
+        // Builder access: forwards to the copying constructor; the tag only opens it to the builder.
+        internal Constraint(global::com.draravan.jopt.config.types.Constraint original, bool hard, global::com.draravan.jopt.config.types.ConstraintType constraintType, BindingResourceConstraint.BuilderAccessTag accessTag) : this(original, hard, constraintType) {
+        }
+
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private Constraint(global::com.draravan.jopt.config.types.Constraint original, bool hard, global::com.draravan.jopt.config.types.ConstraintType constraintType) {
             this.hardFlag = hard;

@@ -2,6 +2,7 @@ namespace com.draravan.jopt.config.types {
     using System;
     using System.Runtime.CompilerServices;
     using javax.annotation;
+    using NullableAttribute = javax.annotation.NullableAttribute;
     using java.lang;
     using java.util;
     using com.fasterxml.jackson.annotation;

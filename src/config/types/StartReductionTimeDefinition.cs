@@ -135,6 +135,12 @@ namespace com.draravan.jopt.config.types
 			reductionTimeOnlyForDriving = drivingOnly;
 		}
 
+		// Builder access: forwards to the copying constructor; the tag only opens it to the builder.
+		internal StartReductionTimeDefinition(StartReductionTimeDefinition original, global::java.time.Duration reductionTime, bool drivingOnly, BindingResourceConstraint.BuilderAccessTag accessTag)
+			: this(original, reductionTime, drivingOnly)
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private StartReductionTimeDefinition(
 			StartReductionTimeDefinition original,

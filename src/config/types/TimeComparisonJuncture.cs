@@ -44,6 +44,11 @@ namespace com.draravan.jopt.config.types
 			return new TimeComparisonJuncture(isMasterNodeWorkingStart != 0, isRelatedNodeWorkingStart != 0);
 		}
 
+		// Builder access: forwards to the private constructor; the tag only opens it to the builder.
+		internal TimeComparisonJuncture(bool b1, bool b2, BindingResourceConstraint.BuilderAccessTag accessTag) : this(b1, b2)
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private TimeComparisonJuncture(bool b1, bool b2)
 		{

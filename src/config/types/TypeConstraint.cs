@@ -153,7 +153,7 @@ namespace com.draravan.jopt.config.types
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Obsolete]
-		[global::com.fasterxml.jackson.annotation.JsonCreator("DELEGATING")]
+		[global::com.fasterxml.jackson.annotation.JsonCreator(mode = global::com.fasterxml.jackson.annotation.JsonCreator.Mode.__Enum.DELEGATING)]
 		[global::java.lang.Deprecated]
 		internal static global::com.draravan.jopt.config.types.TypeConstraint fromJson(global::com.draravan.jopt.config.types.TypeConstraint.ConstraintJson al)
 		{

@@ -44,6 +44,11 @@ namespace com.draravan.jopt.config.types
             return new global::com.draravan.jopt.config.types.TypeWithExpertise(str, d, b);
         }
 
+        // Builder access: forwards to the copying constructor; the tag only opens it to the builder.
+        internal TypeWithExpertise(global::com.draravan.jopt.config.types.TypeWithExpertise original, string type, double level, bool isMin, global::com.draravan.jopt.config.types.BindingResourceConstraint.BuilderAccessTag accessTag) : this(original, type, level, isMin)
+        {
+        }
+
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private TypeWithExpertise(global::com.draravan.jopt.config.types.TypeWithExpertise original, string type, double level, bool isMin)
         {

@@ -164,9 +164,9 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             resource.stayOutPolicyTime().ifPresent(new StayOutReturnTimeApplier(target));
             resource.stayOutPolicyDistance().ifPresent(new StayOutReturnDistanceApplier(target));
             if (!resource.capacity().isEmpty())
-                target.setCapacity(resource.capacity().stream().mapToDouble(new DoubleValueExtractor()).toArray());
+                target.setCapacity(ToDoubleArray(resource.capacity(), new DoubleValueExtractor()));
             if (!resource.initialLoad().isEmpty())
-                target.setInitialLoad(resource.initialLoad().stream().mapToDouble(new DoubleValueExtractorAlt()).toArray());
+                target.setInitialLoad(ToDoubleArray(resource.initialLoad(), new DoubleValueExtractorAlt()));
             resource.startReductionTimeDefinition().ifPresent(new ResourceStartReductionApplier(target));
             resource.startReductionTimePillarDefinition().ifPresent(new ResourceStartReductionPillarApplier(target));
             resource.startReductionTimeIncludeDefinition().ifPresent(new ResourceStartReductionIncludeApplier(target));
@@ -203,7 +203,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             node.lockdownTime().ifPresent(new LockdownTimeApplier(target));
             node.nodeDepot().ifPresent(new NodeDepotApplier(target));
             if (!node.load().isEmpty())
-                target.setLoad(node.load().stream().mapToDouble(new DoubleValueExtractorCost()).toArray());
+                target.setLoad(ToDoubleArray(node.load(), new DoubleValueExtractorCost()));
             target.setFixCost(node.fixCost().doubleValue());
             target.setIsCausingIdleTimeCost(node.isCausingIdleTimeCost());
             target.setIsDutyHoursIncludesVisitDuration(node.isOpeningHoursIncludesDuration());
@@ -245,6 +245,13 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             result.setEffectivePillarLatestArrivalOffsetMap(route.pillarLatestEffectiveArrivalOffsetMap());
             route.flags().forEach(new RouteFlagAdder(result));
             details.forEach(new RouteDetailSetter(result));
+            return result;
+        }
+
+        private static double[] ToDoubleArray(List values, ToDoubleFunction extractor) {
+            double[] result = new double[values.size()];
+            for (int i = 0; i < result.Length; i++)
+                result[i] = extractor.applyAsDouble(values.get(i));
             return result;
         }
 
