@@ -15,8 +15,6 @@ using javax.measure;
 
 namespace com.draravan.jopt.config.serialize
 {
-	[Serializable]
-	[SourceFile(null)]
 	public partial class QuantityJacksonModule : SimpleModule
 	{
 		/// <summary>
@@ -47,6 +45,10 @@ namespace com.draravan.jopt.config.serialize
 
 			[HideFromJava]
 			protected QuantityJsonDeserializer(SerializationInfo b, StreamingContext c) : base(b, c)
+			{
+			}
+
+			internal QuantityJsonDeserializer() : base(ClassLiteral<Quantity>.Value)
 			{
 			}
 		}

@@ -18,9 +18,15 @@ namespace com.draravan.jopt.config.types
     [CheckReturnValue]
     public sealed partial class ExcludingResourceConstraint : OptimizationConfigBase.ExcludingResourceConstraintBase
     {
+        // State the generated members read and write.
+        internal global::com.google.common.collect.ImmutableList resourceList;
+
         [SourceFile(null)]
         public sealed partial class Builder : java.lang.Object
         {
+            // State the generated members read and write.
+            internal global::com.google.common.collect.ImmutableList.Builder resourcesBuilder = global::com.google.common.collect.ImmutableList.builder();
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             private Builder()
             {
@@ -112,6 +118,9 @@ namespace com.draravan.jopt.config.types
         [Deprecated]
         internal sealed partial class ResourcesJson : OptimizationConfigBase.ExcludingResourceConstraintBase
         {
+            // State the generated members read and write.
+            internal global::java.util.List resourcesValue;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal ResourcesJson()
             {
@@ -140,7 +149,7 @@ namespace com.draravan.jopt.config.types
 
         [Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/ResourceWithPriority;>;")]
         [JsonProperty("resources")]
-        public ImmutableList resources()
+        public override ImmutableList resources()
         {
             // Returns the stored immutable list itself, so callers cannot change this instance's
             // contents.

@@ -881,10 +881,12 @@ namespace com.draravan.jopt.config.types
             }
         }
 
-        [global::com.fasterxml.jackson.annotation.JsonTypeNameAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeName;", "value", "ZoneNumberConstraint" })]
+        [global::com.fasterxml.jackson.annotation.JsonTypeNameAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeName;", "value", "NodeColorMultiRouteConstraint" })]
         public abstract class NodeColorMultiRouteConstraintBase : java.lang.Object, global::com.draravan.jopt.config.types.ConstraintType
         {
             internal const string TYPE_NAME = "NodeColorMultiRouteConstraint";
+
+            public abstract global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem mirrorItem();
 
             [global::IKVM.Attributes.SignatureAttribute("()Ljava/util/List<Lcom/draravan/jopt/config/types/NodeColorCapacity;>;")]
             public abstract global::java.util.List nodeColorCapacities();

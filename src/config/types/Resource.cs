@@ -10,6 +10,54 @@ namespace com.draravan.jopt.config.types
 	[JsonIgnoreProperties(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;", "ignoreUnknown", true}), ParametersAreNonnullByDefault(new object[]{(byte)64, "Ljavax/annotation/ParametersAreNonnullByDefault;"}), CheckReturnValue(new object[]{(byte)64, "Ljavax/annotation/CheckReturnValue;"})]
 	public sealed partial class Resource : OptimizationConfigBase.ResourceBase
 	{
+		// State the generated members read and write.
+		internal static global::IKVM.Runtime.MH<double[], global::java.util.List> asListHandle;
+		internal static global::IKVM.Runtime.MH<double, int> doubleHashHandle;
+		internal static global::IKVM.Runtime.MH<bool, int> booleanHashHandle;
+		internal global::javax.measure.Quantity acceptableOverdistanceLimit;
+		internal global::java.time.Duration acceptableOvertimeLimit;
+		internal double averageSpeedValue;
+		internal static global::ikvm.@internal.CallerID callerId;
+		internal global::com.google.common.collect.ImmutableList capacityList;
+		internal double connectionTimeEfficiencyValue;
+		internal global::java.util.List constraintList;
+		internal global::com.draravan.jopt.config.types.Position destinationPosition2;
+		internal double fixCostValue;
+		internal global::java.time.Duration flexTime2;
+		internal double hourCostValue;
+		internal global::com.google.common.collect.ImmutableList initialLoadList;
+		internal global::com.draravan.jopt.config.types.Resource.DeferredValues initShim;
+		internal double kilometerCostValue;
+		internal global::javax.measure.Quantity maxDistance2;
+		internal global::javax.measure.Quantity maxDriveDistanceFirstNode2;
+		internal global::javax.measure.Quantity maxDriveDistanceLastNode2;
+		internal global::java.time.Duration maxDriveTimeFirstNode2;
+		internal global::java.time.Duration maxDriveTimeLastNode2;
+		internal global::java.time.Duration maxPillarAfterHoursTime2;
+		internal global::java.time.Duration maxTime2;
+		internal double overallVisitEfficiencyValue;
+		internal global::com.draravan.jopt.config.types.Position position2;
+		internal global::java.time.Duration postFlexTime2;
+		internal global::java.time.Duration preWorkDrivingTimeValue;
+		internal global::com.google.common.collect.ImmutableList qualificationList;
+		internal bool reductionTimeIncludedFlag;
+		internal bool reductionTimeOnlyForDrivingFlag;
+		internal global::java.util.Optional resourceDepotValue;
+		internal string resourceId;
+		internal global::com.draravan.jopt.config.types.ResourceType resourceType;
+		internal double skillEfficiencyValue;
+		internal global::com.draravan.jopt.config.types.StartReductionTimeDefinition startReductionTimeDefinition2;
+		internal global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition startReductionTimeIncludeDefinition2;
+		internal global::com.draravan.jopt.config.types.StartReductionTimePillarDefinition startReductionTimePillarDefinition2;
+		internal global::com.draravan.jopt.config.types.StayOutCycleDefinition stayOutCycleDefinition2;
+		internal global::com.draravan.jopt.config.types.StayOutDefinition stayOutDefinition2;
+		internal global::javax.measure.Quantity stayOutPolicyDistance2;
+		internal global::java.time.Duration stayOutPolicyTime2;
+		internal global::javax.measure.Quantity strictOverdistanceLimit;
+		internal global::java.time.Duration strictOvertimeLimit;
+		internal global::com.google.common.collect.ImmutableMap workingHoursByInstant;
+		internal global::com.google.common.collect.ImmutableList workingHoursList;
+
 		// Before initShim is cleared this returns the shim's answer, which may be a default;
 		// afterwards it returns the frozen field. The same rule holds for every getter written as
 		// initShim?.X() ?? field.
@@ -30,7 +78,7 @@ namespace com.draravan.jopt.config.types
 		// Capacity and initial load are both lists of doubles, one entry per load dimension.
 		[Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/Double;>;")]
 		[JsonProperty(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "capacity"})]
-		public ImmutableList capacity() => capacityList;
+		public override ImmutableList capacity() => capacityList;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[JsonProperty(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "connectionTimeEfficiencyFactor"})]
@@ -62,7 +110,7 @@ namespace com.draravan.jopt.config.types
 
 		[Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/Double;>;")]
 		[JsonProperty(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "initialLoad"})]
-		public ImmutableList initialLoad() => initialLoadList;
+		public override ImmutableList initialLoad() => initialLoadList;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[JsonProperty(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isReductionTimeIncludedInTotalWorkingTime"})]
@@ -120,7 +168,7 @@ namespace com.draravan.jopt.config.types
 		public sealed override Duration preWorkDrivingTime() => initShim?.PreWorkDrivingTime() ?? preWorkDrivingTimeValue;
 
 		[JsonProperty(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "qualifications"}), Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/Qualification;>;")]
-		public ImmutableList qualifications() => qualificationList;
+		public override ImmutableList qualifications() => qualificationList;
 
 		// Unlike the other Optional getters, this one stores the Optional itself, taken from
 		// initShim, instead of wrapping a nullable field.
@@ -167,7 +215,7 @@ namespace com.draravan.jopt.config.types
 		public sealed override global::com.draravan.jopt.config.types.ResourceType type() => resourceType;
 
 		[JsonProperty(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "workingHours"}), Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/WorkingHours;>;")]
-		public ImmutableList workingHours() => workingHoursList;
+		public override ImmutableList workingHours() => workingHoursList;
 
 		// The builder is returned as its first stage, so id must be supplied before the other
 		// settings; the null tag is the only argument the shown code passes.
@@ -279,6 +327,13 @@ namespace com.draravan.jopt.config.types
 			// The barrier keeps the null store and all frozen fields ordered before any later read
 			// of this instance.
 			global::System.Threading.Thread.MemoryBarrier();
+		}
+
+		/// <summary>
+		/// Caller identity handed to the IKVM dynamic member lookups of this class.
+		/// </summary>
+		private sealed class ResourceCallerId : global::ikvm.@internal.CallerID
+		{
 		}
 	}
 }

@@ -12,10 +12,83 @@ namespace com.draravan.jopt.config.types
 {
 	public sealed partial class Resource
 	{
-		[Obsolete][SourceFile(null)][JsonDeserialize][JsonAutoDetect(fieldVisibility=
-JsonAutoDetect.Visibility.NONE)]
 		internal sealed partial class ResourceBuilder : OptimizationConfigBase.ResourceBase
 		{
+			// State the generated members read and write.
+			internal global::java.util.List capacityValue;
+			internal global::java.util.Optional destinationPositionValue;
+			internal double fixCostValue;
+			internal global::java.util.Optional flexTimeValue;
+			internal double hourCostValue;
+			internal string idValue;
+			internal global::java.util.List initialLoadValue;
+			internal bool isReductionTimeIncludedInTotalWorkingTimeValue;
+			internal bool isReductionTimeOnlyUsedForDrivingValue;
+			internal double kilometerCostValue;
+			internal global::javax.measure.Quantity maxDistanceValue;
+			internal global::java.util.Optional maxDriveDistanceFirstNodeValue;
+			internal global::java.util.Optional maxDriveDistanceLastNodeValue;
+			internal global::java.util.Optional maxDriveTimeFirstNodeValue;
+			internal global::java.util.Optional maxDriveTimeLastNodeValue;
+			internal global::java.util.Optional maxPillarAfterHoursTimeValue;
+			internal global::java.time.Duration maxTimeValue;
+			internal global::com.draravan.jopt.config.types.Position positionValue;
+			internal global::java.util.Optional postFlexTimeValue;
+			internal global::java.time.Duration preWorkDrivingTimeValue;
+			internal global::java.util.Optional startReductionTimeDefinitionValue;
+			internal global::java.util.Optional startReductionTimeIncludeDefinitionValue;
+			internal global::java.util.Optional startReductionTimePillarDefinitionValue;
+			internal global::java.util.Optional stayOutCycleDefinitionValue;
+			internal global::java.util.Optional stayOutDefinitionValue;
+			internal global::java.util.Optional stayOutPolicyDistanceValue;
+			internal global::java.util.Optional stayOutPolicyTimeValue;
+			internal global::com.draravan.jopt.config.types.ResourceType typeValue;
+			internal global::java.util.List workingHoursValue;
+
+			// State the generated members read and write.
+			internal bool acceptableOverdistanceIsSet;
+			internal global::javax.measure.Quantity acceptableOverdistanceValue;
+			internal bool acceptableOvertimeIsSet;
+			internal global::java.time.Duration acceptableOvertimeValue;
+			internal bool averageSpeedIsSet;
+			internal double averageSpeedValue;
+			internal bool connectionTimeEfficiencyFactorIsSet;
+			internal double connectionTimeEfficiencyFactorValue;
+			internal bool constraintsIsSet;
+			internal global::java.util.List constraintsValue;
+			internal bool destinationPositionIsSet;
+			internal bool fixCostIsSet;
+			internal bool flexTimeIsSet;
+			internal bool hourCostIsSet;
+			internal bool isReductionTimeIncludedInTotalWorkingTimeIsSet;
+			internal bool isReductionTimeOnlyUsedForDrivingIsSet;
+			internal bool kilometerCostIsSet;
+			internal bool maxDriveDistanceFirstNodeIsSet;
+			internal bool maxDriveDistanceLastNodeIsSet;
+			internal bool maxDriveTimeFirstNodeIsSet;
+			internal bool maxDriveTimeLastNodeIsSet;
+			internal bool maxPillarAfterHoursTimeIsSet;
+			internal bool overallVisitDurationEfficiencyIsSet;
+			internal double overallVisitDurationEfficiencyValue;
+			internal bool postFlexTimeIsSet;
+			internal bool preWorkDrivingTimeIsSet;
+			internal global::java.util.List qualificationsValue;
+			internal bool resourceDepotIsSet;
+			internal global::java.util.Optional resourceDepotValue;
+			internal bool skillEfficiencyFactorIsSet;
+			internal double skillEfficiencyFactorValue;
+			internal bool startReductionTimeDefinitionIsSet;
+			internal bool startReductionTimeIncludeDefinitionIsSet;
+			internal bool startReductionTimePillarDefinitionIsSet;
+			internal bool stayOutCycleDefinitionIsSet;
+			internal bool stayOutDefinitionIsSet;
+			internal bool stayOutPolicyDistanceIsSet;
+			internal bool stayOutPolicyTimeIsSet;
+			internal bool strictOverdistanceIsSet;
+			internal global::javax.measure.Quantity strictOverdistanceValue;
+			internal bool strictOvertimeIsSet;
+			internal global::java.time.Duration strictOvertimeValue;
+
 			/// <summary>
 			/// Each setter stores the value and raises its matching IsSet flag, so a property left
 			/// out of the JSON stays distinguishable from one given with a default-looking value

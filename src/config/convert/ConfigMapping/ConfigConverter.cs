@@ -33,6 +33,13 @@ using java.util.stream;
 using javax.measure;
 using org.apache.commons.lang3.tuple;
 using tec.units.ri.unit;
+using BindingResourceConstraint = com.draravan.jopt.member.unit.condition.resource.BindingResourceConstraint;
+using ExcludingResourceConstraint = com.draravan.jopt.member.unit.condition.resource.ExcludingResourceConstraint;
+using TypeConstraint = com.draravan.jopt.member.unit.condition.type.TypeConstraint;
+using TypeQualification = com.draravan.jopt.member.unit.condition.type.TypeQualification;
+using TypeWithExpertiseConstraint = com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseConstraint;
+using TypeWithExpertiseQualification = com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseQualification;
+using TypeWithExpertise = com.draravan.jopt.config.types.TypeWithExpertise;
 
 namespace com.draravan.jopt.config.convert.ConfigMapping {
     public partial class ConfigConverter : java.lang.Object {
@@ -122,11 +129,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
 
             ((INodeConnectorItem) m).setFromOptimizationElement(
                 (IOptimizationElement)
-                j.evq.get(k.fromElementId())
+                j.Elements.get(k.fromElementId())
             );
             ((INodeConnectorItem) m).setToOptimizationElement(
                 (IOptimizationElement)
-                j.evq.get(k.toElementId())
+                j.Elements.get(k.toElementId())
             );
 
             return Result.success(m);
@@ -183,11 +190,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
 
             ((INode2NodeRelation) n2nr).setMasterNode(
                 (INode)
-                j.evo.get(k.masterNodeId())
+                j.Nodes.get(k.masterNodeId())
             );
             ((INode2NodeRelation) n2nr).setRelatedNode(
                 (INode)
-                j.evo.get(k.relatedNodeId())
+                j.Nodes.get(k.relatedNodeId())
             );
             ((INode2NodeRelation) n2nr).setRelationMode(
                 k.relationMode()
@@ -206,7 +213,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             ElementRegistry j = h;
             Route           k = m;
             // Map.get returns null for an id that is not in the registry.
-            IResource       l = (IResource) j.evp.get(k.resourceId());
+            IResource       l = (IResource) j.Resources.get(k.resourceId());
 
             return Result.map(
                 Result.fromOption(
@@ -229,7 +236,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             RouteElementDetail   m = i;
             ElementRegistry      j = h;
             RouteElementDetail   k = m;
-            IOptimizationElement l = (IOptimizationElement) j.evq.get(k.elementId());
+            IOptimizationElement l = (IOptimizationElement) j.Elements.get(k.elementId());
 
             return Result.fromOption(
                              FindHoursIndex(k.startTime(), l.getDutyHours()),
@@ -445,7 +452,6 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
         }
 
         public static NodeColorLimit ToNodeColorLimit(NodeColorCapacity ncc) {
-            NodeColorLimit.InitializeLogger();
 
             return new NodeColorLimit(new com.draravan.jopt.member.unit.color.NodeColor(ncc.nodeColor()
                                                                                      .colorCode(), ncc.nodeColor()
@@ -1065,7 +1071,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             return Result.map(
                 Result.sequence(i.nodeRelations().stream().map(new NodeRelationMapper(m))),
                 Result.sequence(i.elementConnections().stream().map(new ElementConnectionMapper(m))),
-                j.__n30c940774e636a96adbdec2c(i, m),
+                j.convertFromConfig(i, m),
                 (Result) i.solution()
                           .map(new SolutionMapper(m))
                           .orElse(Result.success(Optional.empty())),
@@ -1183,12 +1189,21 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             );
         }
 
+        /// <summary>
+        /// Copies a string map into a new Properties object.
+        /// </summary>
+        private static Properties ToProperties(Map map) {
+            Properties properties = new Properties();
+            map.forEach(new PropertiesCopier(properties));
+            return properties;
+        }
+
         private static void ApplyCoreBuildOptions(IOptimization h, CoreBuildOptions i) {
-            h.setUserEntityCoreBuildOptions(b((Map) i.buildCoreProperties()));
+            h.setUserEntityCoreBuildOptions(ToProperties((Map) i.buildCoreProperties()));
         }
 
         private static void ApplyOptimizationOptions(IOptimization h, OptimizationOptions i) {
-            h.addElement(b((Map) i.properties()));
+            h.addElement(ToProperties((Map) i.properties()));
         }
 
         private static void SetPostFlexTime(com.draravan.jopt.member.unit.hours.WorkingHours h, Duration i) {
@@ -1316,17 +1331,17 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
                     );
             }
 
-            ((INodeConnectorItem) k).setFromOptimizationElement((IOptimizationElement) i.evq.get(h.fromElementId()));
-            ((INodeConnectorItem) k).setToOptimizationElement((IOptimizationElement) i.evq.get(h.toElementId()));
+            ((INodeConnectorItem) k).setFromOptimizationElement((IOptimizationElement) i.Elements.get(h.fromElementId()));
+            ((INodeConnectorItem) k).setToOptimizationElement((IOptimizationElement) i.Elements.get(h.toElementId()));
             return Result.success(k);
         }
 
         private static void AddOptimizationOptions(IOptimization h, OptimizationOptions i) {
-            h.addElement(b((Map) i.properties()));
+            h.addElement(ToProperties((Map) i.properties()));
         }
 
         private static void SetCoreBuildOptions(IOptimization h, CoreBuildOptions i) {
-            h.setUserEntityCoreBuildOptions(b((Map) i.buildCoreProperties()));
+            h.setUserEntityCoreBuildOptions(ToProperties((Map) i.buildCoreProperties()));
         }
 
         /// <summary>
@@ -1398,7 +1413,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
         }
 
         private static Result ToRoute(Route h, ElementRegistry i) {
-            IResource j = (IResource) i.evp.get(h.resourceId());
+            IResource j = (IResource) i.Resources.get(h.resourceId());
             return
                 Result.map(
                     Result.fromOption(
@@ -1417,7 +1432,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
         }
 
         private static Result ToDetailItem(RouteElementDetail h, ElementRegistry i) {
-            IOptimizationElement j = (IOptimizationElement) i.evq.get(h.elementId());
+            IOptimizationElement j = (IOptimizationElement) i.Elements.get(h.elementId());
             return
                 Result.fromOption(
                     FindHoursIndex(
@@ -1511,11 +1526,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
 
             ((INode2NodeRelation) n2nr).setMasterNode(
                 (INode)
-                i2.evo.get(h2.masterNodeId())
+                i2.Nodes.get(h2.masterNodeId())
             );
             ((INode2NodeRelation) n2nr).setRelatedNode(
                 (INode)
-                i2.evo.get(h2.relatedNodeId())
+                i2.Nodes.get(h2.relatedNodeId())
             );
             ((INode2NodeRelation) n2nr).setRelationMode(
                 h2.relationMode()
@@ -1743,7 +1758,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.a((Qualification) h);
+                return ConfigConverter.ToQualification((Qualification) h);
             }
 
             public Function compose(Function function) {
@@ -2265,7 +2280,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.c((List) h);
+                return ConfigConverter.ToEntity((List) h);
             }
 
             public Function compose(Function function) {
@@ -2363,7 +2378,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.a(
+                return ConfigConverter.ToEntityRoute(
                     this.route,
                     this.resource,
                     this.index,
@@ -2592,7 +2607,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public void accept(object h) {
-                ConfigConverter.d(this.hours, (List) h);
+                ConfigConverter.ApplyNodeColorCapacities(this.hours, (List) h);
             }
 
             public Consumer andThen(Consumer consumer) {
@@ -2608,7 +2623,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public void accept(object h) {
-                ConfigConverter.c(this.hours, (List) h);
+                ConfigConverter.ApplyWorkingHoursConstraints(this.hours, (List) h);
             }
 
             public Consumer andThen(Consumer consumer) {
@@ -2624,7 +2639,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public void accept(object h) {
-                ConfigConverter.b(this.hours, (List) h);
+                ConfigConverter.ApplyMultiWorkingHoursConstraints(this.hours, (List) h);
             }
 
             public Consumer andThen(Consumer consumer) {
@@ -2640,7 +2655,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public void accept(object h) {
-                ConfigConverter.a(this.hours, (List) h);
+                ConfigConverter.ApplyWorkingHoursQualifications(this.hours, (List) h);
             }
 
             public Consumer andThen(Consumer consumer) {
@@ -2727,7 +2742,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.d((Constraint) h);
+                return ConfigConverter.ToWorkingHoursEvaluator((Constraint) h);
             }
 
             public Function compose(Function function) {
@@ -2850,7 +2865,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.a(this.target, this.resource, this.qualifications, (List) h);
+                return ConfigConverter.ApplyResource(this.target, this.resource, this.qualifications, (List) h);
             }
 
             public Function compose(Function function) {
@@ -3173,7 +3188,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.a((Constraint) h);
+                return ConfigConverter.ToNodeConstraint((Constraint) h);
             }
 
             public Function compose(Function function) {
@@ -3197,7 +3212,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.a(this.target, this.node, this.qualifications, (List) h);
+                return ConfigConverter.ApplyNode(this.target, this.node, this.qualifications, (List) h);
             }
 
             public Function compose(Function function) {
@@ -3712,7 +3727,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public void accept(object h) {
-                ConfigConverter.a(
+                ConfigConverter.InitializeOptimization(
                     this.nodes,
                     this.nodesById,
                     this.resourcesById,
@@ -3901,7 +3916,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.c((List) h);
+                return ConfigConverter.ToEntity((List) h);
             }
 
             public Function compose(Function function) {
@@ -4020,7 +4035,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public object apply(object h) {
-                return ConfigConverter.a((Qualification) h);
+                return ConfigConverter.ToQualification((Qualification) h);
             }
 
             public Function compose(Function function) {
