@@ -7,7 +7,7 @@ namespace com.draravan.jopt.framework.Caching
 	public class LicenseProvider : java.lang.Object, com.draravan.jopt.framework.licensing.ILicenseResolver
 	{
 		
-		private com.draravan.jopt.framework.body.@event.LicenseValidator licenseValidator;
+		private com.draravan.jopt.framework.licensing.LicenseValidator licenseValidator;
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;Ljava/util/List<Lcom/draravan/jopt/member/unit/resource/IResource;>;Lcom/draravan/jopt/member/unit/node/INode;)Ljava/util/List<Lcom/draravan/jopt/member/unit/resource/IResource;>;")]
@@ -150,7 +150,7 @@ namespace com.draravan.jopt.framework.Caching
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public LicenseProvider(global::com.draravan.jopt.framework.body.@event.LicenseValidator validator)
+		public LicenseProvider(global::com.draravan.jopt.framework.licensing.LicenseValidator validator)
 		{
 			licenseValidator = validator;
 		}

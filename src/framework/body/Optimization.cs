@@ -1014,6 +1014,18 @@ namespace com.draravan.jopt.framework.body
 			return userReassignResources;
 		}
 
+		/// <seealso cref= IOptimization#addReassignNodes(List) </seealso>
+		public virtual void addReassignNodes(List l)
+		{
+			userReassignNodes.addAll(l);
+		}
+
+		/// <seealso cref= IOptimization#addReassignResources(List) </seealso>
+		public virtual void addReassignResources(List l)
+		{
+			userReassignResources.addAll(l);
+		}
+
 		/// <summary>
 		///  Adds any user properties.
 		///  

@@ -27,7 +27,7 @@ namespace com.draravan.jopt.framework.licensing
         [System.Obsolete]
         void ImportLicense(string str);
 
-        bool IsValid();
+        bool IsLicensed();
 
         LocalDate GetExpiryDate();
 
