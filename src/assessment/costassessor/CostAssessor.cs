@@ -156,7 +156,7 @@ namespace com.draravan.jopt.assessment.costassessor
                 this.routeRestrictions.@add(new ColorCapacityRouteRestriction(ipp));
                 this.routeRestrictions.@add(new ResourceDepotRestriction(ipp));
                 this.routeRestrictions.@add(new DistancePatternRestriction(ipp));
-                this.routeRestrictions.@add(new com.draravan.jopt.assessment.costassessorrestriction.routelevel.a.RouteNestedRestriction(ipp));
+                this.routeRestrictions.@add(new com.draravan.jopt.assessment.costassessorrestriction.routelevel.RouteNestedRestriction(ipp));
             }
             if (o4.isPresent())
             {

@@ -4,7 +4,7 @@ using Optional = java.util.Optional;
 using IOptimizationElement = com.draravan.jopt.member.unit.IOptimizationElement;
 using IElementConstraint = com.draravan.jopt.framework.Caching.IElementConstraint;
 using RingCentroid = com.draravan.jopt.framework.Geometry.RingCentroid;
-using Saving = com.draravan.jopt.revision.algorithm.a.a.c.Saving;
+using Saving = com.draravan.jopt.revision.algorithm.Connections.Saving;
 
 
 

@@ -105,7 +105,7 @@ namespace com.draravan.jopt.framework.Elements
 			return this.elements;
 		}
 
-		public void AddRevision(com.draravan.jopt.revision.algorithm.a.a.c.Saving revision)
+		public void AddRevision(com.draravan.jopt.revision.algorithm.Connections.Saving revision)
 		{
 			this.revisions.add(revision);
 		}

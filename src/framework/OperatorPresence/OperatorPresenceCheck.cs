@@ -17,7 +17,7 @@ namespace com.draravan.jopt.framework.OperatorPresence
     /// test and helper is static and holds no state, so a single set of instances serves all
     /// checks.
     /// </summary>
-    public sealed class OperatorPresenceCheck : OperatorCheckBase
+    public sealed class OperatorPresenceCheck : ElementSelector
     {
         [Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
         private static INode ToJointVisitNode(IOptimizationElement element)
@@ -355,27 +355,27 @@ namespace com.draravan.jopt.framework.OperatorPresence
         {
             // Each call pairs one operator class with the feature test that decides whether that
             // operator is needed.
-            base.a(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.c.b.ImportanceExchangeOperator>.Value, importantNodeTest);
-            base.a(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.c.StayOutMutationOperator>.Value, stayNodeTest);
-            base.a(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.c.OptionalElementMutator>.Value, optionalNodeTest);
+            base.RegisterPredicate(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.c.b.ImportanceExchangeOperator>.Value, importantNodeTest);
+            base.RegisterPredicate(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.c.StayOutMutationOperator>.Value, stayNodeTest);
+            base.RegisterPredicate(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.c.OptionalElementMutator>.Value, optionalNodeTest);
             // PillarSwapOperator and ProbabilityAssigner share the same pillar-node test. Both
             // therefore depend on the presence of pillar nodes.
-            base.a(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.e.PillarSwapOperator>.Value, pillarNodeTest);
-            base.a(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.e.ProbabilityAssigner>.Value, pillarNodeTest);
-            base.a(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.c.TimeWindowOperator>.Value, relationNodeTest);
-            base.a(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.c.LoadTransferMutator>.Value, flexLoadNodeTest);
+            base.RegisterPredicate(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.e.PillarSwapOperator>.Value, pillarNodeTest);
+            base.RegisterPredicate(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.e.ProbabilityAssigner>.Value, pillarNodeTest);
+            base.RegisterPredicate(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.c.TimeWindowOperator>.Value, relationNodeTest);
+            base.RegisterPredicate(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.c.LoadTransferMutator>.Value, flexLoadNodeTest);
             // Both conditions must hold: the cluster 2-opt setting and at least one joint-visit
             // node. BiPredicate.and short-circuits, so the element scan runs only when the setting
             // is on.
-            base.a(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.b.ReversalOperator>.Value, cluster2OptTest.and(jointVisitNodeTest));
+            base.RegisterPredicate(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.b.ReversalOperator>.Value, cluster2OptTest.and(jointVisitNodeTest));
             // Both conditions must hold: the cluster insertion setting and at least one
             // joint-visit node. As above, the element scan is skipped when the setting is off.
-            base.a(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.b.ExchangeOperator>.Value, clusterInsertionTest.and(jointVisitNodeTest));
+            base.RegisterPredicate(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.b.ExchangeOperator>.Value, clusterInsertionTest.and(jointVisitNodeTest));
         }
         
         /// <summary>Gets the missing-operator-class-failure message.</summary>
         /// <returns>the message</returns>
-        public sealed override string MissingOperatorMessage()
+        public sealed override string GetTitle()
         {
             // Ends with a colon and a space, unlike the "no missing" message, so that further text
             // can follow it.
@@ -384,14 +384,14 @@ namespace com.draravan.jopt.framework.OperatorPresence
         
         /// <summary>Gets the no-missing-operator-class-failure message.</summary>
         /// <returns>the message</returns>
-        public sealed override string NoMissingOperatorMessage()
+        public sealed override string GetEmptyListMessage()
         {
             return "Found no missing operator in algorithm.";
         }
         
         /// <summary>Gets the pointless-operator-class-failure message.</summary>
         /// <returns>the message</returns>
-        public sealed override string PointlessOperatorMessage()
+        public sealed override string GetCategory()
         {
             // Ends with a colon and a space, unlike the "no pointless" message, so that further
             // text can follow it.
@@ -400,7 +400,7 @@ namespace com.draravan.jopt.framework.OperatorPresence
         
         /// <summary>Gets the no-pointless-operator-class-failure message.</summary>
         /// <returns>the message</returns>
-        public sealed override string NoPointlessOperatorMessage()
+        public sealed override string GetLegend()
         {
             return "Found no pointless operator in algorithm.";
         }

@@ -183,7 +183,7 @@ namespace com.draravan.jopt.framework.body
 		/// <summary>
 		///  Wrapper for legacy distance and time matrices.
 		/// </summary>
-		internal com.draravan.jopt.member.unit.a.a.IEntityLinker myMatrixLegacyWrapper = new com.draravan.jopt.member.unit.a.a.LegacyMatrixWrapperImpl();
+		internal com.draravan.jopt.member.unit.Connectivity.IEntityLinker myMatrixLegacyWrapper = new com.draravan.jopt.member.unit.Connectivity.LegacyMatrixWrapperImpl();
 
 		/// <summary>
 		///  Licensing manager.

@@ -263,7 +263,7 @@ namespace com.draravan.jopt.framework.body
 				((List)arrayList).add((object)new com.draravan.jopt.assessment.costassessorrestriction.routelevel.ColorCapacityRouteRestriction(ipp));
 				((List)arrayList).add((object)new com.draravan.jopt.assessment.costassessorrestriction.routelevel.ResourceDepotRestriction(ipp));
 				((List)arrayList).add((object)new com.draravan.jopt.assessment.costassessorrestriction.routelevel.variance.DistancePatternRestriction(ipp));
-				((List)arrayList).add((object)new com.draravan.jopt.assessment.costassessorrestriction.routelevel.a.RouteNestedRestriction(ipp));
+				((List)arrayList).add((object)new com.draravan.jopt.assessment.costassessorrestriction.routelevel.RouteNestedRestriction(ipp));
 				return Optional.of((object)(List)(object)arrayList);
 			}
 
@@ -553,8 +553,8 @@ namespace com.draravan.jopt.framework.body
 				}
 				else
 				{
-					com.draravan.jopt.revision.algorithm.a.a.ClusteredSequentialSpaceSavingsAlgorithm.InitializeStatics();
-					com.draravan.jopt.revision.algorithm.a.a.ClusteredSequentialSpaceSavingsAlgorithm dVar = new com.draravan.jopt.revision.algorithm.a.a.ClusteredSequentialSpaceSavingsAlgorithm(getCostAssessor(), getOptimization());
+					com.draravan.jopt.revision.algorithm.Savings.ClusteredSequentialSpaceSavingsAlgorithm.InitializeStatics();
+					com.draravan.jopt.revision.algorithm.Savings.ClusteredSequentialSpaceSavingsAlgorithm dVar = new com.draravan.jopt.revision.algorithm.Savings.ClusteredSequentialSpaceSavingsAlgorithm(getCostAssessor(), getOptimization());
 					((IOptimizationAlgorithm)dVar).init();
 					((List)arrayList).add((object)dVar);
 				}

@@ -36,11 +36,9 @@ namespace com.draravan.jopt.framework.inputplausibility
 
     using global::com.draravan.jopt.member.unit.unassign;
 
-    using global::com.draravan.jopt.util.aselements;
 
     using global::com.draravan.jopt.util.Scheduling;
 
-    using global::com.draravan.utility;
 
     using global::IKVM.Attributes;
 

@@ -144,7 +144,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 		return iq / ir;
 	}
 
-	private static bool IsAssessedBy(IEntityCostAssessor entityCostAssessor, RevisionOperatorBase revisionOperator)
+	private static bool IsAssessedBy(IEntityCostAssessor entityCostAssessor, RevisionOperatorCore revisionOperator)
 	{
 		// Compares references, not equality, so an equal but distinct assessor does not match.
 		if ((object)revisionOperator.GetAssessor() == (object)entityCostAssessor)
@@ -154,9 +154,9 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 		return false;
 	}
 
-	private static RevisionOperatorBase ToRevisionOperator(IOperator o)
+	private static RevisionOperatorCore ToRevisionOperator(IOperator o)
 	{
-		return (RevisionOperatorBase)o;
+		return (RevisionOperatorCore)o;
 	}
 
 	/// <summary>
@@ -236,7 +236,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 
 	private static bool IsRevisionOperator(IOperator o)
 	{
-		return o is RevisionOperatorBase;
+		return o is RevisionOperatorCore;
 	}
 
 	private void StreamProgressIfRequested(int step, int numSteps)
@@ -773,7 +773,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 
 	public static bool AllOperatorsMatch(List list, IEntityCostAssessor entityCostAssessor)
 	{
-		// Only RevisionOperatorBase instances are checked, so other operator types never cause a
+		// Only RevisionOperatorCore instances are checked, so other operator types never cause a
 		// mismatch. An empty or fully filtered list yields true.
 		return ((Collection)list).stream().filter(new AdaptiveOperatorFilter()).map(new AdaptiveOperatorCast()).allMatch(new AssessorMatchPredicate(entityCostAssessor));
 	}
@@ -894,7 +894,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 
 		public bool test(object o)
 		{
-			return IsAssessedBy(assessor, (RevisionOperatorBase)o);
+			return IsAssessedBy(assessor, (RevisionOperatorCore)o);
 		}
 
 		public Predicate @and(Predicate other)

@@ -13,7 +13,7 @@ namespace com.draravan.jopt.revision.@operator
 	/// Base for revision operators: request wraps invoke so each entity records its joined cost
 	/// before the change and the operator that changed it.
 	/// </summary>
-	public abstract class RevisionOperatorBase : Object, IInvocableOperator, IOperator
+	public abstract class RevisionOperatorBase : Object, IOperator
 	{
 		private int probabilityScore;
 		private IEntityCostAssessor costAssessor;

@@ -13,7 +13,7 @@ namespace com.draravan.jopt.revision.@operator
 	/// Same contract as RevisionOperatorBase: request records the pre-change joined cost, invokes,
 	/// then marks returned entities with this operator.
 	/// </summary>
-	public abstract class RevisionOperatorCore : Object, IInvocableOperator, IOperator
+	public abstract class RevisionOperatorCore : Object, IOperator
 	{
 		private int probabilityScore;
 		private IEntityCostAssessor costAssessor;

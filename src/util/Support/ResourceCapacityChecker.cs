@@ -9,7 +9,7 @@ using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.nodeedge;
 using com.draravan.jopt.member.unit.resource;
 using com.draravan.jopt.framework.codedefinition;
-using com.draravan.jopt.util.Warnings;
+using com.draravan.jopt.util.Scheduling.Warnings;
 namespace com.draravan.jopt.util.Support
 {
     internal sealed partial class ResourceCapacityChecker : java.lang.Object

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.codedefinition;
-using com.draravan.jopt.framework.costconverger;
 using com.draravan.jopt.framework.outcomewrapper;
 using ikvm.@internal;
 using IKVM.Attributes;

@@ -326,7 +326,7 @@ namespace com.draravan.jopt.util.spawn
 			}
 		}
 
-		private sealed class ProgressRequestHandler : io.reactivex.functions.Consumer
+		private sealed class ProgressRequestHandler : global::io.reactivex.functions.Consumer
 		{
 			private readonly IOptimization optimization;
 
@@ -533,7 +533,7 @@ namespace com.draravan.jopt.util.spawn
 			}
 		}
 
-		private sealed class ProgressRequester : io.reactivex.functions.Consumer
+		private sealed class ProgressRequester : global::io.reactivex.functions.Consumer
 		{
 			private readonly IOptimization optimization;
 
@@ -548,7 +548,7 @@ namespace com.draravan.jopt.util.spawn
 			}
 		}
 
-		private sealed class ResultProgressCombiner : io.reactivex.functions.BiFunction
+		private sealed class ResultProgressCombiner : global::io.reactivex.functions.BiFunction
 		{
 			internal ResultProgressCombiner()
 			{
@@ -560,7 +560,7 @@ namespace com.draravan.jopt.util.spawn
 			}
 		}
 
-		private sealed class ResultLogger : io.reactivex.functions.Consumer
+		private sealed class ResultLogger : global::io.reactivex.functions.Consumer
 		{
 			internal ResultLogger()
 			{
@@ -614,7 +614,7 @@ namespace com.draravan.jopt.util.spawn
 			}
 		}
 
-		private sealed class ProgressSubscriber : io.reactivex.functions.Consumer
+		private sealed class ProgressSubscriber : global::io.reactivex.functions.Consumer
 		{
 			private readonly Optimization optimization;
 

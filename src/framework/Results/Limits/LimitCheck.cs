@@ -12,7 +12,7 @@ namespace com.draravan.jopt.framework.Results.Limits
                     "lture=neutral, PublicKeyToken=null;", "CLASS"}, "include", new object[] {
                 ((byte)101), "Lcom/fasterxml/jackson/annotation/JsonTypeInfo+As, jopt/core/pg-7/4/6-shaded, Version=0/0/0/0, C" +
                     "ulture=neutral, PublicKeyToken=null;", "WRAPPER_ARRAY"}})]
-    public abstract class LimitCheck : java.lang.Object, ILimit
+    public abstract class LimitCheck : java.lang.Object, global::com.draravan.jopt.framework.Checks.IOptimizationMapper
     {
         public abstract int GetLimit();
         
@@ -22,7 +22,7 @@ namespace com.draravan.jopt.framework.Results.Limits
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public global::com.draravan.jopt.framework.Checks.ValidationResult CheckOptimization(com.draravan.jopt.framework.body.IOptimization io)
+        public global::com.draravan.jopt.framework.Checks.ValidationResult MapOptimization(com.draravan.jopt.framework.body.IOptimization io)
         {
             // A null optimization gives severity 4 with no message, and no counting is attempted.
             if (io == null)

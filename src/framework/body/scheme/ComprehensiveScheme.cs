@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using com.draravan.jopt.assessment.costassessor;
 using com.draravan.jopt.member.unit.unassign;
 using com.draravan.jopt.revision.algorithm;
-using com.draravan.jopt.revision.algorithm.a.a;
+using com.draravan.jopt.revision.algorithm.Savings;
 using com.draravan.jopt.revision.algorithm.Annealing;
 using com.draravan.jopt.revision.algorithm.Genetic;
 using com.draravan.jopt.revision.algorithm.OperatorTuning;
@@ -109,7 +109,7 @@ namespace com.draravan.jopt.framework.body.scheme
             ((IOperator) segmentMutation).setProbabilityScore(10);
             DynamicHybridOperator segmentHybrid = new DynamicHybridOperator(costAss, ClassLiteral<SegmentMutation>.Value);
             // The wrapper's third argument is 6 here but 3 for the element-swap wrapper below.
-            OperatorWrapper segmentWrapper = new OperatorWrapper(costAss, (IInvocableOperator) segmentHybrid, 6);
+            OperatorWrapper segmentWrapper = new OperatorWrapper(costAss, (IOperator) segmentHybrid, 6);
             ((IOperator) segmentWrapper).setProbabilityScore(10);
             SegmentSwapOperator segmentSwap = new SegmentSwapOperator(costAss);
             ((IOperator) segmentSwap).setProbabilityScore(10);
@@ -120,7 +120,7 @@ namespace com.draravan.jopt.framework.body.scheme
             ElementSwapOperator elementSwap = new ElementSwapOperator(costAss);
             ((IOperator) elementSwap).setProbabilityScore(5);
             DynamicHybridOperator elementSwapHybrid = new DynamicHybridOperator(costAss, ClassLiteral<ElementSwapOperator>.Value);
-            OperatorWrapper elementSwapWrapper = new OperatorWrapper(costAss, (IInvocableOperator) elementSwapHybrid, 3);
+            OperatorWrapper elementSwapWrapper = new OperatorWrapper(costAss, (IOperator) elementSwapHybrid, 3);
             ((IOperator) elementSwapWrapper).setProbabilityScore(5);
             RelocationOperator relocation = new RelocationOperator(costAss);
             ((IOperator) relocation).setProbabilityScore(10);
@@ -154,9 +154,9 @@ namespace com.draravan.jopt.framework.body.scheme
         private static ImmutableList getSharedOperatorsForAlgorithmTwo(IEntityCostAssessor costAss)
         {
             DynamicHybridOperator segmentHybrid = new DynamicHybridOperator(costAss, ClassLiteral<SegmentMutation>.Value);
-            ((IOperator) new OperatorWrapper(costAss, (IInvocableOperator) segmentHybrid, 3)).setProbabilityScore(10);
+            ((IOperator) new OperatorWrapper(costAss, (IOperator) segmentHybrid, 3)).setProbabilityScore(10);
             DynamicHybridOperator elementSwapHybrid = new DynamicHybridOperator(costAss, ClassLiteral<ElementSwapOperator>.Value);
-            ((IOperator) new OperatorWrapper(costAss, (IInvocableOperator) elementSwapHybrid, 2)).setProbabilityScore(5);
+            ((IOperator) new OperatorWrapper(costAss, (IOperator) elementSwapHybrid, 2)).setProbabilityScore(5);
             // Seventeen operators in all: twelve fixed arguments plus the five in the trailing
             // array.
             return ImmutableList.of(

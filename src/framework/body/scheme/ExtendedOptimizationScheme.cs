@@ -1,11 +1,11 @@
 using System.Runtime.CompilerServices;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.revision.algorithm;
-using com.draravan.jopt.revision.algorithm.a.a;
+using com.draravan.jopt.revision.algorithm.Savings;
 using com.draravan.jopt.revision.algorithm.Genetic;
 using com.draravan.jopt.revision.algorithm.Annealing;
 using com.draravan.jopt.revision.algorithm.Objectives;
-using com.draravan.jopt.revision.algorithm.Objectives.b;
+using com.draravan.jopt.revision.algorithm.c.d.b;
 using com.draravan.jopt.member.unit.filter.auto;
 using com.draravan.jopt.member.unit.unassign;
 using IKVM.Attributes;

@@ -5,7 +5,6 @@ namespace com.draravan.jopt.framework.stream.info
 	using System.Runtime.CompilerServices;
 	using DebuggableAttribute = global::System.Diagnostics.DebuggableAttribute;
 
-	using Debug = com.draravan.jopt.framework.Debug;
 	using IKVM.Attributes;
 	using ikvm.@internal;
 	using SerializationInfo = global::System.Runtime.Serialization.SerializationInfo;

@@ -4,7 +4,6 @@ namespace com.draravan.jopt.framework.stream.progress
 	using System.Diagnostics;
 	using System.Runtime.CompilerServices;
 	using DebuggableAttribute = global::System.Diagnostics.DebuggableAttribute;
-	using Debug = com.draravan.jopt.framework.Debug;
 	using OptimizationProgress = com.draravan.jopt.framework.outcomewrapper.OptimizationProgress;
 	using IEntity = com.draravan.jopt.member.bucket.entity.IEntity;
 	using IOptimizationAlgorithm = com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm;

@@ -4,7 +4,6 @@ namespace com.draravan.jopt.framework.stream.result
 	using System.Runtime.CompilerServices;
 	using DebuggableAttribute = global::System.Diagnostics.DebuggableAttribute;
 
-	using Debug = com.draravan.jopt.framework.Debug;
 	using OptimizationResult = com.draravan.jopt.framework.outcomewrapper.OptimizationResult;
 	using IEntity = com.draravan.jopt.member.bucket.entity.IEntity;
 	using IOptimizationAlgorithm = com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm;

@@ -38,7 +38,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			this.duration = dur;
 		}
 
-		public LocalDateTime GetStartTime()
+		public LocalDateTime GetTimestamp()
 		{
 			return this.startTime;
 		}

@@ -103,7 +103,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Modifiers(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Synthetic)]
-		private static void AddEventToGroup(com.draravan.jopt.framework.body.@event.OptimizationEvents.ValidationResult result, com.draravan.jopt.framework.Checks.OptimizationValidator group)
+		private static void AddEventToGroup(com.draravan.jopt.member.unit.nodeedge.DistanceSample result, com.draravan.jopt.framework.Checks.OptimizationValidator group)
 		{
 			// Only the time of day of the timestamp is kept. The date serves only to pick the
 			// group, so events from different days fall into the same hours.
@@ -238,7 +238,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Modifiers(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Synthetic)]
-		private static void AssignEventToGroup(java.util.List groups, com.draravan.jopt.framework.body.@event.OptimizationEvents.ValidationResult result)
+		private static void AssignEventToGroup(java.util.List groups, com.draravan.jopt.member.unit.nodeedge.DistanceSample result)
 		{
 			((java.util.Collection) groups).stream().filter((java.util.function.Predicate) new com.draravan.jopt.member.unit.nodeedge.NodeEdge.EventGroupMatcher(result)).findFirst().ifPresent((java.util.function.Consumer) new com.draravan.jopt.member.unit.nodeedge.NodeEdge.EventGroupHandler(result));
 		}
@@ -263,7 +263,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Modifiers(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Synthetic)]
-		private static bool Matches(com.draravan.jopt.framework.body.@event.OptimizationEvents.ValidationResult result, com.draravan.jopt.framework.Checks.OptimizationValidator group)
+		private static bool Matches(com.draravan.jopt.member.unit.nodeedge.DistanceSample result, com.draravan.jopt.framework.Checks.OptimizationValidator group)
 		{
 			return group.GetGraph().MatchesDate(result.GetTimestamp());
 		}
@@ -376,7 +376,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			
 			public void accept(object i)
 			{
-				com.draravan.jopt.member.unit.nodeedge.NodeEdge.AssignEventToGroup(groups, (com.draravan.jopt.framework.body.@event.OptimizationEvents.ValidationResult) i);
+				com.draravan.jopt.member.unit.nodeedge.NodeEdge.AssignEventToGroup(groups, (com.draravan.jopt.member.unit.nodeedge.DistanceSample) i);
 			}
 
 			public java.util.function.Consumer andThen(java.util.function.Consumer i)
@@ -534,7 +534,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			
 			public void accept(object i)
 			{
-				com.draravan.jopt.member.unit.nodeedge.NodeEdge.AssignEventToGroup(groups, (com.draravan.jopt.framework.body.@event.OptimizationEvents.ValidationResult) i);
+				com.draravan.jopt.member.unit.nodeedge.NodeEdge.AssignEventToGroup(groups, (com.draravan.jopt.member.unit.nodeedge.DistanceSample) i);
 			}
 			
 			public java.util.function.Consumer andThen(java.util.function.Consumer i)
@@ -572,8 +572,8 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		/// </summary>
 		private sealed class EventGroupMatcher : java.util.function.Predicate
 		{
-			private readonly com.draravan.jopt.framework.body.@event.OptimizationEvents.ValidationResult result;
-			internal EventGroupMatcher(com.draravan.jopt.framework.body.@event.OptimizationEvents.ValidationResult i)
+			private readonly com.draravan.jopt.member.unit.nodeedge.DistanceSample result;
+			internal EventGroupMatcher(com.draravan.jopt.member.unit.nodeedge.DistanceSample i)
 			{
 				result = i;
 			}
@@ -601,8 +601,8 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		
 		private sealed class EventGroupHandler : java.util.function.Consumer
 		{
-			private readonly com.draravan.jopt.framework.body.@event.OptimizationEvents.ValidationResult result;
-			internal EventGroupHandler(com.draravan.jopt.framework.body.@event.OptimizationEvents.ValidationResult i)
+			private readonly com.draravan.jopt.member.unit.nodeedge.DistanceSample result;
+			internal EventGroupHandler(com.draravan.jopt.member.unit.nodeedge.DistanceSample i)
 			{
 				result = i;
 			}

@@ -10,7 +10,7 @@ using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.nodeedge;
 using com.draravan.jopt.member.unit.unassign;
-using com.draravan.jopt.util.Warnings;
+using com.draravan.jopt.util.Scheduling.Warnings;
 using com.draravan.jopt.util.e;
 using com.google.common.collect;
 using ikvm.@internal;

@@ -272,11 +272,11 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
             return stream;
         }
 
-        private static global::com.draravan.jopt.util.Warnings.ActionRequired ToActionRequired(global::org.apache.commons.lang3.tuple.Pair violation)
+        private static global::com.draravan.jopt.util.Scheduling.Warnings.ActionRequired ToActionRequired(global::org.apache.commons.lang3.tuple.Pair violation)
         {
             // The key must be an INode and the value an IConstraint, as built in
             // FindViolatedConstraint. Any other pair makes the casts throw.
-            return new global::com.draravan.jopt.util.Warnings.ActionRequired((global::com.draravan.jopt.member.unit.node.INode)violation.getKey(), (global::com.draravan.jopt.member.unit.condition.IConstraint)violation.getValue());
+            return new global::com.draravan.jopt.util.Scheduling.Warnings.ActionRequired((global::com.draravan.jopt.member.unit.node.INode)violation.getKey(), (global::com.draravan.jopt.member.unit.condition.IConstraint)violation.getValue());
         }
 
         private static bool IsNode(global::com.draravan.jopt.member.unit.IOptimizationElement element)

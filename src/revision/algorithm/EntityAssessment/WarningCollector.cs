@@ -11,7 +11,7 @@ using com.draravan.jopt.member.bucket.route.controller.detail;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.violation;
-using com.draravan.jopt.util.Warnings;
+using com.draravan.jopt.util.Scheduling.Warnings;
 namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 {
 	/// <summary>

@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
-using java = global::java;
 using javax = global::javax;
 using sun = global::sun;
-using com = global::com;
 namespace com.draravan.jopt.revision.algorithm.Genetic
 {
     /// <summary>

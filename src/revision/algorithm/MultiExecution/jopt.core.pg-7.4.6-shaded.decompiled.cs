@@ -34,7 +34,7 @@ namespace com.draravan.jopt.revision.algorithm.MultiExecution
 			// The cap of 100 is passed here as a literal, so the maxIterations argument does not
 			// change it. The return value counts the improvements made; zero is the signal that
 			// performSingleStep uses to stop calling this rule.
-			var improved = com.draravan.jopt.revision.algorithm.a.a.ClusteredSequentialSpaceSavingsAlgorithm.RouteImprover.ily(entity, rule, 100);
+			var improved = com.draravan.jopt.revision.algorithm.TwoOpt.RouteImprover.ily(entity, rule, 100);
 			logger.debug(new java.lang.StringBuilder("Improved routes ").append(improved).append(" by ").append((global::System.Object)java.lang.Object.instancehelper_getClass((global::System.Object)rule)).toString());
 			return improved;
 		}
@@ -106,7 +106,7 @@ namespace com.draravan.jopt.revision.algorithm.MultiExecution
 			currentEntity = (com.draravan.jopt.member.bucket.entity.IEntity)entities.@get(0);
 			// When the property check fails, the secondary operator is marked exhausted from the
 			// start, so performSingleStep never runs it for this entity.
-			secondaryOperatorExhausted = !global::com.draravan.jopt.framework.OperatorPresence.OperatorPresenceCheck.ElementPropertyChecker.test((global::System.Object)currentEntity.getAllEntityElements(), (global::System.Object)getAssessor().getPropertyProvider());
+			secondaryOperatorExhausted = !global::com.draravan.jopt.framework.OperatorPresence.OperatorPresenceCheck.JointVisitNodeTest.test((global::System.Object)currentEntity.getAllEntityElements(), (global::System.Object)getAssessor().getPropertyProvider());
 			this.primaryOperator = new com.draravan.jopt.revision.@operator.a.ReversalOperator(getAssessor());
 			this.secondaryOperator = new com.draravan.jopt.revision.@operator.a.b.ReversalOperator(getAssessor());
 		}

@@ -1,7 +1,6 @@
 using com.draravan.jopt.assessment.costassessor;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.inputplausibility.properties;
-using com.draravan.jopt.framework.plugin;
 using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.revision.algorithm.Hooks;

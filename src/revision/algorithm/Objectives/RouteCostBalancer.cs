@@ -19,7 +19,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
     /// This algorithm adjusts cost-term weights so that each term's share of the total cost moves
     /// toward its desired share.
     /// </summary>
-    public class RouteCostBalancer : ProgressReportingAlgorithm
+    public class RouteCostBalancer : com.draravan.jopt.revision.algorithm.Hooks.ProgressReportingAlgorithm
     {
         public static void Initialize()
         {

@@ -1,10 +1,8 @@
 using System;
 using System.Collections;
 using System.Runtime.CompilerServices;
-using java = global::java;
 using javax = global::javax;
 using sun = global::sun;
-using com = global::com;
 namespace com.draravan.jopt.revision.algorithm.Roulette
 {
     /// <summary>

@@ -14,12 +14,12 @@ using com.draravan.jopt.framework.firstentitycreation.reassign;
 using com.draravan.jopt.framework.inputplausibility.properties;
 
 using com.draravan.jopt.assessment.costassessor;
-using com.draravan.jopt.revision.algorithm.Savings.d;
+using com.draravan.jopt.revision.algorithm.TwoOpt;
 using com.draravan.jopt.framework.Assessment;
 using com.draravan.jopt.framework.body;
 
-using com.draravan.jopt.revision.algorithm.Savings.b;
-using com.draravan.jopt.revision.algorithm.Savings.c;
+using com.draravan.jopt.revision.algorithm.Feasibility;
+using com.draravan.jopt.revision.algorithm.Connections;
 using com.draravan.jopt.revision.@operator.a;
 using com.draravan.jopt.framework.Elements;
 using com.draravan.jopt.revision.algorithm.Roulette;

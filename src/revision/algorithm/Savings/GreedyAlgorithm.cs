@@ -18,7 +18,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 	/// </summary>
 	public sealed class GreedyAlgorithm : OptimizationAlgorithmBase
 	{
-		private com.draravan.jopt.revision.algorithm.a.a.b.IRouteChecker routeChecker;
+		private com.draravan.jopt.revision.algorithm.Feasibility.IRouteChecker routeChecker;
 
 		private const string AlgorithmTitle = "SimultaneousSavings";
 
@@ -32,7 +32,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 
 		private List savings;
 
-		private com.draravan.jopt.revision.algorithm.a.a.c.ISavingsCalculator savingsCalculator;
+		private com.draravan.jopt.revision.algorithm.Connections.ISavingsCalculator savingsCalculator;
 
 		private ArrayList routes;
 
@@ -49,11 +49,11 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public GreedyAlgorithm(IEntityCostAssessor ieca, IOptimization io) : base(ieca, io)
 		{
-			routeChecker = new com.draravan.jopt.revision.algorithm.a.a.b.DefaultRouteValidator();
+			routeChecker = new com.draravan.jopt.revision.algorithm.Feasibility.DefaultRouteValidator();
 			routeByElement = new HashMap();
 			conditionArranger = new EntityConditionArranger();
 			nodeConnector = ieca.getNodeConnector();
-			savingsCalculator = new com.draravan.jopt.revision.algorithm.a.a.c.ConnectedPairEvaluator(ieca, nodeConnector);
+			savingsCalculator = new com.draravan.jopt.revision.algorithm.Connections.ConnectedPairEvaluator(ieca, nodeConnector);
 			savings = new ArrayList();
 		}
 
@@ -203,7 +203,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			totalIterations = savings.size();
 		}
 
-		private com.draravan.jopt.revision.algorithm.a.a.c.ISavingsCalculator GetSavingsCalculator()
+		private com.draravan.jopt.revision.algorithm.Connections.ISavingsCalculator GetSavingsCalculator()
 		{
 			return savingsCalculator;
 		}
@@ -243,7 +243,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 		{
 			if (savings.size() > getCurrentProcessStep())
 			{
-				com.draravan.jopt.revision.algorithm.a.a.c.Saving saving = (com.draravan.jopt.revision.algorithm.a.a.c.Saving)savings.get(getCurrentProcessStep());
+				com.draravan.jopt.revision.algorithm.Connections.Saving saving = (com.draravan.jopt.revision.algorithm.Connections.Saving)savings.get(getCurrentProcessStep());
 				IOptimizationElement fromElement = saving.b();
 				IOptimizationElement toElement = saving.c();
 				// Savings below 0.1 are skipped, so pairs that gain little or nothing are never
@@ -314,7 +314,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			{
 				return;
 			}
-			com.draravan.jopt.revision.algorithm.a.a.c.Saving saving = (com.draravan.jopt.revision.algorithm.a.a.c.Saving)savings.get(getCurrentProcessStep());
+			com.draravan.jopt.revision.algorithm.Connections.Saving saving = (com.draravan.jopt.revision.algorithm.Connections.Saving)savings.get(getCurrentProcessStep());
 			IOptimizationElement fromElement = saving.b();
 			IOptimizationElement toElement = saving.c();
 			if (fromElement != toElement)

@@ -4,7 +4,7 @@ using com.draravan.jopt.revision.algorithm.Connections;
 using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.unit.nodeedge;
-using com.draravan.jopt.revision.algorithm.a.a.d;
+using com.draravan.jopt.revision.algorithm.TwoOpt;
 using com.draravan.jopt.revision.algorithm.Feasibility;
 using com.draravan.jopt.framework.firstentitycreation.reassign;
 using com.draravan.jopt.revision.algorithm.Roulette;

@@ -14,7 +14,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
         private java.util.Set optimizableElementsF;
         private IResource firstResourceF;
         private java.util.List validCoordsF;
-        private ClusteredSequentialReassignmentAlgorithm.ISavingsCalculator entityRoutingModifierF;
+        private com.draravan.jopt.revision.algorithm.Connections.ISavingsCalculator entityRoutingModifierF;
         private java.util.ArrayList availableRouteListF;
         private java.util.HashMap triedNodeRouteAdditionCombinationF;
         private IEntity entityF;
@@ -137,7 +137,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
             }
         }
 
-        private ClusteredSequentialReassignmentAlgorithm.ISavingsCalculator getEntityRoutingModifier()
+        private com.draravan.jopt.revision.algorithm.Connections.ISavingsCalculator getEntityRoutingModifier()
         {
             return entityRoutingModifierF;
         }

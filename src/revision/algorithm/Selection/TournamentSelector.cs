@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
-using java = global::java;
 using javax = global::javax;
 using sun = global::sun;
-using com = global::com;
 namespace com.draravan.jopt.revision.algorithm.Selection
 {
     /// <summary>

@@ -12,7 +12,7 @@ namespace com.draravan.jopt.revision.@operator.a
 	/// late, tries moving it to the front of its route on a copy. The copy is kept only if late
 	/// arrivals on the route go down.
 	/// </summary>
-	public sealed class RouteLateRepairOperator : OperatorBase
+	public sealed class RouteLateRepairOperator : RevisionOperatorCore
 	{
 		/// <summary>
 		/// Starts at 10000 and can be changed later through setMaxAssignableProbabilityScore.

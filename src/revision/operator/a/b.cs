@@ -9,7 +9,7 @@ using java.util.stream;
 namespace com.draravan.jopt.revision.@operator.a
 {
 	[SourceFile(null)]
-	public sealed class RouteExchangeOperator : OperatorBase
+	public sealed class RouteExchangeOperator : RevisionOperatorCore
 	{
 		private int maxAssignableProbabilityScore;
 
@@ -178,7 +178,7 @@ namespace com.draravan.jopt.revision.@operator.a
 
 	[SourceFile(null)]
 	[Implements(new string[] { "com.draravan.jopt.revision.operator.a.a" })]
-	public sealed class ReversalOperator : OperatorBase, IOperatorRule
+	public sealed class ReversalOperator : RevisionOperatorCore, IOperatorRule
 	{
 		private int maxSegmentLength;
 
@@ -379,7 +379,7 @@ namespace com.draravan.jopt.revision.@operator.a
 	}
 
 	[SourceFile(null)]
-	public sealed class RelocationOperator : OperatorBase
+	public sealed class RelocationOperator : RevisionOperatorCore
 	{
 		private int maxAssignableProbabilityScore;
 

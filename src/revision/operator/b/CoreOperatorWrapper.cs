@@ -27,7 +27,7 @@ namespace com.draravan.jopt.revision.@operator.b
 		private static CallerID callerId;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private CoreOperatorWrapper(IEntityCostAssessor e, IInvocableOperator invocableOperator, int i) : base(e)
+		private CoreOperatorWrapper(IEntityCostAssessor e, IOperator invocableOperator, int i) : base(e)
 		{
 			wrappedOperator = invocableOperator;
 			this.numRequiredEntities = wrappedOperator.getNumRequiredEntites();

@@ -13,7 +13,7 @@ namespace com.draravan.jopt.revision.@operator.b
 	/// <summary>
 	/// Runs another operator several times in a row, feeding each result into the next call.
 	/// </summary>
-	public sealed class OperatorWrapper : RevisionOperatorBase
+	public sealed class OperatorWrapper : RevisionOperatorCore
 	{
 		private IOperator wrappedOperator;
 
@@ -26,7 +26,7 @@ namespace com.draravan.jopt.revision.@operator.b
 		private static CallerID callerId;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public OperatorWrapper(IEntityCostAssessor ieca, IInvocableOperator invocableOperator, int i) : base(ieca)
+		public OperatorWrapper(IEntityCostAssessor ieca, IOperator invocableOperator, int i) : base(ieca)
 		{
 			// The required entity count is taken from the wrapped operator so callers supply the
 			// right number of entities.

@@ -12,7 +12,7 @@ namespace com.draravan.jopt.revision.@operator.d;
 /// input entity.
 /// </summary>
 [SourceFile(null)]
-public sealed class DynamicHybridOperator : RevisionOperatorBase
+public sealed class DynamicHybridOperator : RevisionOperatorCore
 {
 	private IOperator baseOperator;
 

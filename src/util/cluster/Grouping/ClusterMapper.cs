@@ -12,6 +12,7 @@ using com.draravan.jopt.util.cluster.Aggregation;
 using com.draravan.jopt.util.cluster.clustering;
 using IKVM.Attributes;
 using org.apache.commons.lang3.tuple;
+using Pair = org.apache.commons.lang3.tuple.Pair;
 using System.Runtime.CompilerServices;
 using tec.units.ri.quantity;
 using tec.units.ri.unit;

@@ -28,33 +28,33 @@ namespace com.draravan.jopt.framework.body.scheme.helper
 			// distinct enum constants at most one matches.
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.SimultaneousSpaceSavingsValue))
 			{
-				com.draravan.jopt.revision.algorithm.a.a.GreedyAlgorithm.ilr();
-				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.a.a.GreedyAlgorithm(ios.getCostAssessor(), ios.getOptimization());
+				com.draravan.jopt.revision.algorithm.Savings.GreedyAlgorithm.ilr();
+				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.Savings.GreedyAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.PickySimultaneousSpaceSavingsValue))
 			{
-				com.draravan.jopt.revision.algorithm.a.a.PickySimultaneousSpaceSavingsAlgorithm.ikf();
-				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.a.a.PickySimultaneousSpaceSavingsAlgorithm(ios.getCostAssessor(), ios.getOptimization());
+				com.draravan.jopt.revision.algorithm.Savings.PickySimultaneousSpaceSavingsAlgorithm.ikf();
+				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.Savings.PickySimultaneousSpaceSavingsAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.SequentialSpaceSavingsValue))
 			{
-				com.draravan.jopt.revision.algorithm.a.a.SequentialSavingsAlgorithm.ilf();
-				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.a.a.SequentialSavingsAlgorithm(ios.getCostAssessor(), ios.getOptimization());
+				com.draravan.jopt.revision.algorithm.Savings.SequentialSavingsAlgorithm.ilf();
+				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.Savings.SequentialSavingsAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.ClusteredSequentialSpaceSavingsValue))
 			{
-				com.draravan.jopt.revision.algorithm.a.a.ClusteredSequentialSpaceSavingsAlgorithm.ijj();
-				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.a.a.ClusteredSequentialSpaceSavingsAlgorithm(ios.getCostAssessor(), ios.getOptimization());
+				com.draravan.jopt.revision.algorithm.Savings.ClusteredSequentialSpaceSavingsAlgorithm.ijj();
+				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.Savings.ClusteredSequentialSpaceSavingsAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.ClusteredSequentialReassignmentValue))
 			{
-				com.draravan.jopt.revision.algorithm.a.a.ClusteredSequentialReassignmentAlgorithm.iiy();
-				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.a.a.ClusteredSequentialReassignmentAlgorithm(ios.getCostAssessor(), ios.getOptimization());
+				com.draravan.jopt.revision.algorithm.Savings.ClusteredSequentialReassignmentAlgorithm.iiy();
+				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.Savings.ClusteredSequentialReassignmentAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.FullAssignmentBasedValue))
 			{
-				com.draravan.jopt.revision.algorithm.a.a.ForwardAssignmentAlgorithm.iik();
-				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.a.a.ForwardAssignmentAlgorithm(ios.getCostAssessor(), ios.getOptimization());
+				com.draravan.jopt.revision.algorithm.Savings.ForwardAssignmentAlgorithm.iik();
+				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.Savings.ForwardAssignmentAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			// The caller must still call init on the result, unlike the scheme classes, which do
 			// that themselves.

@@ -19,7 +19,7 @@ using org.apache.commons.math3.util;
 
 namespace com.draravan.jopt.member.unit.filter.auto
 {
-    public sealed class AutoFilterOptimizer : OptimizationAlgorithmBase, IAutoFilterRunner, IAlgorithmHooks
+    public sealed class AutoFilterOptimizer : com.draravan.jopt.revision.algorithm.Hooks.OptimizationAlgorithmBase, IAutoFilterRunner, IAlgorithmHooks
     {
         private bool isFirstExecution;
         private bool isAutoFilterDisabled;

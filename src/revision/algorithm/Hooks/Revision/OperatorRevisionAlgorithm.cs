@@ -16,9 +16,9 @@ namespace com.draravan.jopt.revision.algorithm.Hooks.Revision
 	/// </summary>
 	public sealed class OperatorRevisionAlgorithm : ObservableAlgorithm
 	{
-		private readonly IInvocableOperator revisionOperator;
+		private readonly IOperator revisionOperator;
 
-		private OperatorRevisionAlgorithm(IEntityCostAssessor ieca, IOptimization ioo, IInvocableOperator operatorToApply)
+		private OperatorRevisionAlgorithm(IEntityCostAssessor ieca, IOptimization ioo, IOperator operatorToApply)
 			: base(ieca, ioo, ioo.getOptimizationEvents().progressSubject())
 		{
 			revisionOperator = operatorToApply;
@@ -28,7 +28,7 @@ namespace com.draravan.jopt.revision.algorithm.Hooks.Revision
 		/// The predicate narrows which progress events reach Apply; without it every progress event
 		/// triggers a revision.
 		/// </summary>
-		private OperatorRevisionAlgorithm(IEntityCostAssessor ieca, IOptimization ioo, IInvocableOperator operatorToApply, Predicate progressFilter)
+		private OperatorRevisionAlgorithm(IEntityCostAssessor ieca, IOptimization ioo, IOperator operatorToApply, Predicate progressFilter)
 			: base(ieca, ioo, OptimizationEvents.createBoundSubject(ioo.getOptimizationEvents().progressSubject(), progressFilter))
 		{
 			revisionOperator = operatorToApply;

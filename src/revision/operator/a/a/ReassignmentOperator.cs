@@ -11,7 +11,7 @@ using java.util.stream;
 
 namespace com.draravan.jopt.revision.@operator.a.a
 {
-    public sealed class ReassignmentOperator : OperatorBase
+    public sealed class ReassignmentOperator : RevisionOperatorCore
     {
         private IConditionWatchdog conditionWatchdog;
 

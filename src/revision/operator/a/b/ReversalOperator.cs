@@ -14,7 +14,7 @@ namespace com.draravan.jopt.revision.@operator.a.b
 	/// joined cost does not rise.
 	/// </summary>
 	[Implements(new string[] { "com.draravan.jopt.revision.operator.a.a" })]
-	public class ReversalOperator : CostOperatorBase, global::com.draravan.jopt.revision.@operator.a.IOperatorRule
+	public class ReversalOperator : RevisionOperatorCore, global::com.draravan.jopt.revision.@operator.a.IOperatorRule
 	{
 		private int maxWindowGroups;
 

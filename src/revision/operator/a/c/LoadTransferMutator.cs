@@ -16,7 +16,7 @@ namespace com.draravan.jopt.revision.@operator.a.c
     /// Mutation step that picks one flexible load on a random open route and moves its amount up or
     /// down by one, returning a changed copy or the input entity unchanged.
     /// </summary>
-    public class LoadTransferMutator : AbstractEntityOperator
+    public class LoadTransferMutator : RevisionOperatorCore
     {
         /// <summary>
         /// Adapter so the stream map in invoke can call transferLoad on each entity.

@@ -16,7 +16,7 @@ namespace com.draravan.jopt.revision.@operator.a.c
     /// Mutation step that puts an optional element into a random open route or takes an optional
     /// node out of one, returning a changed copy or the input entity unchanged.
     /// </summary>
-    public class OptionalElementMutator : AbstractEntityOperator
+    public class OptionalElementMutator : RevisionOperatorCore
     {
         private sealed class OptionalElementMapper : Function
         {

@@ -24,7 +24,7 @@ namespace com.draravan.jopt.revision.@operator.a.c
 	/// the route's pillars, or back at the resource itself. Each result is a partial copy, so the
 	/// input entity is never changed.
 	/// </summary>
-	public class StayOutMutationOperator : AbstractEntityOperator
+	public class StayOutMutationOperator : RevisionOperatorCore
 	{
 		
 		private int maxAssignableProbabilityScore;

@@ -12,7 +12,7 @@ namespace com.draravan.jopt.revision.@operator.a.c
 	/// of three things: inserts an induced idle event, shrinks one, or removes one. Any change is
 	/// made on a partial copy, so input entities are never modified.
 	/// </summary>
-	public class TimeWindowOperator : AbstractEntityOperator
+	public class TimeWindowOperator : RevisionOperatorCore
 	{
 		private int maxAssignableProbabilityScore;
 

@@ -11,7 +11,7 @@ namespace com.draravan.jopt.revision.@operator.a.d
 	/// Holds an entity together with a list of indices; both references are kept as passed, with no
 	/// copy or null check.
 	/// </summary>
-	public sealed class EntityIndexPair : Object
+	public sealed class EntityIndexPair : java.lang.Object
 	{
 		private IEntity entity;
 

@@ -14,7 +14,7 @@ using tec.units.ri.unit;
 
 namespace com.draravan.jopt.revision.@operator.a.d
 {
-    public class EntityRouteOptimizer : OperatorBase
+    public class EntityRouteOptimizer : RevisionOperatorCore
     {
         private int maxAssignableProbabilityScore;
 

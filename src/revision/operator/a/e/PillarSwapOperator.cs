@@ -20,7 +20,7 @@ namespace com.draravan.jopt.revision.@operator.a.e {
 	using Collectors = java.util.stream.Collectors;
 	using IllegalArgumentException = java.lang.IllegalArgumentException;
 
-	public class PillarSwapOperator : OperatorBase {
+	public class PillarSwapOperator : RevisionOperatorCore {
 		private int maxProbabilityScore;
 		private IConditionWatchdog conditionWatchdog;
 

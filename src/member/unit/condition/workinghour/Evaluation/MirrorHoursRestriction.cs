@@ -63,7 +63,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         com.draravan.jopt.member.bucket.route.ILogicEntityRoute route;
         // A route matches only when its current visiting resource has the owner id held in the
         // pair and its duty hours match the stored hours.
-        if (java.lang.String.instancehelper_equals(((com.draravan.jopt.member.model.IOptimizationElement)(route = (com.draravan.jopt.member.bucket.route.ILogicEntityRoute)(object)entity.getRoutes().@get(index)).getCurrentVisitingResource()).getId(), pair.getLeft()))
+        if (java.lang.String.instancehelper_equals(((com.draravan.jopt.member.unit.IOptimizationElement)(route = (com.draravan.jopt.member.bucket.route.ILogicEntityRoute)(object)entity.getRoutes().@get(index)).getCurrentVisitingResource()).getId(), pair.getLeft()))
         {
           return hoursMatcher.test(pair.getRight(), (object)(com.draravan.jopt.member.unit.hours.IWorkingHours)(object)route.getRouteDutyHours());
         }
@@ -201,7 +201,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         if (entity.getRoutes().size() > ((java.lang.Integer)pair.getRight()).intValue())
         {
           com.draravan.jopt.member.bucket.route.ILogicEntityRoute candidate;
-          if (java.lang.String.instancehelper_equals(((com.draravan.jopt.member.model.IOptimizationElement)(candidate = (com.draravan.jopt.member.bucket.route.ILogicEntityRoute)(object)entity.getRoutes().@get(((java.lang.Integer)pair.getRight()).intValue())).getCurrentVisitingResource()).getId(), pair.getLeft()))
+          if (java.lang.String.instancehelper_equals(((com.draravan.jopt.member.unit.IOptimizationElement)(candidate = (com.draravan.jopt.member.bucket.route.ILogicEntityRoute)(object)entity.getRoutes().@get(((java.lang.Integer)pair.getRight()).intValue())).getCurrentVisitingResource()).getId(), pair.getLeft()))
           {
             route = Optional.of((object)candidate);
           }

@@ -7,14 +7,14 @@ namespace com.draravan.jopt.member.unit.filter.auto.reason {
 
 		private double quotient;
 
-		private global::com.draravan.jopt.member.component.IOptimizationElement node;
+		private global::com.draravan.jopt.member.unit.IOptimizationElement node;
 
 		private bool protectedNode;
 
 		private global::System.String extraInfo;
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public NodeFilterReason(global::System.String str, global::com.draravan.jopt.member.component.IOptimizationElement ioe) : base() {
+		public NodeFilterReason(global::System.String str, global::com.draravan.jopt.member.unit.IOptimizationElement ioe) : base() {
 			// Defaults so toString never sees a null extra note. The description default is
 			// overwritten right after by the argument, which may itself be null.
 			description = "";
@@ -32,7 +32,7 @@ namespace com.draravan.jopt.member.unit.filter.auto.reason {
 			this.extraInfo = str;
 		}
 
-		public global::com.draravan.jopt.member.component.IOptimizationElement getNode() {
+		public global::com.draravan.jopt.member.unit.IOptimizationElement getNode() {
 			return this.node;
 		}
 

@@ -7,7 +7,6 @@ using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.member.bucket.route.controller.detail;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.node;
-using com.draravan.jopt.member.unit.node.autofilter;
 using com.draravan.jopt.member.unit.relation.node2node;
 using com.draravan.jopt.member.unit.violation;
 using ikvm.@internal;
