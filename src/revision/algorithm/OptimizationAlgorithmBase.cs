@@ -23,6 +23,9 @@ namespace com.draravan.jopt.revision.algorithm;
 /// </summary>
 public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizationAlgorithm, Runnable
 {
+	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+	public static void RunStaticInitializer() { }
+
 	private static Logger logger;
 
 	private bool finished;

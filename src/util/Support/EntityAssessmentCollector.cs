@@ -21,6 +21,9 @@ namespace com.draravan.jopt.util.Support
     /// </summary>
     public class EntityAssessmentCollector : java.lang.Object
     {
+    	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+    	public static void jdf() { }
+
         private static Logger logger;
 
         private LinkedList warnings;

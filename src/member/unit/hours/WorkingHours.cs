@@ -20,6 +20,9 @@ namespace com.draravan.jopt.member.unit.hours
 	[System.Serializable]
 	public partial class WorkingHours : AbstractDutyHours, IWorkingHours, IDutyHours, java.io.Serializable.__Interface, Comparable
 	{
+		// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+		public static void Noop() { }
+
 		IDutyHours IDutyHours.copy()
 		{
 			return GetDutyHoursBase();

@@ -34,7 +34,7 @@ namespace com.draravan.jopt.revision.algorithm.MultiExecution
 			// The cap of 100 is passed here as a literal, so the maxIterations argument does not
 			// change it. The return value counts the improvements made; zero is the signal that
 			// performSingleStep uses to stop calling this rule.
-			var improved = com.draravan.jopt.revision.algorithm.TwoOpt.RouteImprover.ily(entity, rule, 100);
+			var improved = com.draravan.jopt.revision.algorithm.TwoOpt.RouteImprover.ImproveAllRoutes(entity, rule, 100);
 			logger.debug(new java.lang.StringBuilder("Improved routes ").append(improved).append(" by ").append((global::System.Object)java.lang.Object.instancehelper_getClass((global::System.Object)rule)).toString());
 			return improved;
 		}

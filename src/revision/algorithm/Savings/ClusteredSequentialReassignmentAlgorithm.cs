@@ -28,6 +28,9 @@ using com.draravan.jopt.revision.algorithm.Roulette;
 
 namespace com.draravan.jopt.revision.algorithm.Savings {
     public class ClusteredSequentialReassignmentAlgorithm : OptimizationAlgorithmBase {
+    	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+    	public static void iiy() { }
+
         IEntity _entityTotal, _entityBestCurrent;
         List<IOptimizationElement> nodes, _resources;
         List<IPillarNode> _pillars;

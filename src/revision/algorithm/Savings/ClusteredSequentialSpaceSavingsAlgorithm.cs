@@ -25,6 +25,10 @@ using org.apache.logging.log4j;
 
 namespace com.draravan.jopt.revision.algorithm.Savings {
 public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgorithmBase {
+	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+	public static void ijj() { }
+	public static void InitializeStatics() { }
+
     
     private static string algorithmTitle;
     

@@ -9,6 +9,9 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 {
     public sealed class ForwardAssignmentAlgorithm : OptimizationAlgorithmBase
     {
+    	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+    	public static void iik() { }
+
         private static string TITLE_STRING;
         private java.util.Set resourcesSetF;
         private java.util.Set nodesSetF;

@@ -18,6 +18,10 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 	/// </summary>
 	public sealed class GreedyAlgorithm : OptimizationAlgorithmBase
 	{
+		// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+		public static void ilr() { }
+		public static void InitializeStatics() { }
+
 		private com.draravan.jopt.revision.algorithm.Feasibility.IRouteChecker routeChecker;
 
 		private const string AlgorithmTitle = "SimultaneousSavings";

@@ -21,6 +21,9 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
 	/// second begins with the other.
 	/// </summary>
 	public sealed class PickySimultaneousSpaceSavingsAlgorithm : OptimizationAlgorithmBase {
+		// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+		public static void ikf() { }
+
 		
 		private IRouteChecker routeChecker;
 		
@@ -220,8 +223,8 @@ public sealed override void settleRun() {
 				routeIndex++;
 				
 			}
-			RouteImprover.Improve(getAssessor(), entity, 100);
-			RouteImprover.Improve(getAssessor(), entity, 100);
+			RouteImprover.ily(getAssessor(), entity, 100);
+			RouteImprover.ily(getAssessor(), entity, 100);
 			java.util.Set assignedElements = routeByElement.keySet();
 			bool isLargeProblem = true;
 			// Fewer than 200 assigned stops counts as a small problem for the reassign step.
@@ -229,15 +232,15 @@ public sealed override void settleRun() {
 				isLargeProblem = false;
 			}
 			IOptimization optimization = getOptimization();
-			RouteImprover.Improve(entity, getAssessor(), optimization != null ? optimization.getUnassignNodeManager() : null, reassignPointFinder, assignedElements, isLargeProblem);
+			RouteImprover.ily(entity, getAssessor(), optimization != null ? optimization.getUnassignNodeManager() : null, reassignPointFinder, assignedElements, isLargeProblem);
 			if (getOptimization() != null) {
 				conditionArranger.arrangeConditions(entity, getAssessor(), getOptimization().getUnassignNodeManager(), getOptimization().getPropertyProvider());
 			}
 			else {
 				conditionArranger.arrangeConditions(entity, getAssessor(), null, null);
 			}
-			RouteImprover.Improve(getAssessor(), entity, 100);
-			RouteImprover.Improve(getAssessor(), entity, 100);
+			RouteImprover.ily(getAssessor(), entity, 100);
+			RouteImprover.ily(getAssessor(), entity, 100);
 			
 		}
 		

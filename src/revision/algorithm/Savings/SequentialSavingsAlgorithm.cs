@@ -22,6 +22,9 @@ namespace com.draravan.jopt.revision.algorithm.Savings
     /// </summary>
     public sealed class SequentialSavingsAlgorithm : OptimizationAlgorithmBase
     {
+    	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+    	public static void ilf() { }
+
         private IRouteChecker routeChecker;
 
         private static string title = "SequentialSavings";

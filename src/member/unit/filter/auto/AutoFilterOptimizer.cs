@@ -21,6 +21,9 @@ namespace com.draravan.jopt.member.unit.filter.auto
 {
     public sealed class AutoFilterOptimizer : com.draravan.jopt.revision.algorithm.Hooks.OptimizationAlgorithmBase, IAutoFilterRunner, IAlgorithmHooks
     {
+    	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+    	public static void InitializeStatics() { }
+
         private bool isFirstExecution;
         private bool isAutoFilterDisabled;
         private List executionSchedule;
