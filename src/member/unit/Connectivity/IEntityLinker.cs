@@ -15,20 +15,20 @@ namespace com.draravan.jopt.member.unit.Connectivity {
 public interface IEntityLinker
 
 {
-    nodeedge.INodeEdgeConnector GetNodeEdgeConnector();
+    nodeedge.INodeEdgeConnector GetNodeConnector();
 
-    void SetEntityArranger(IEntityArranger entityArranger);
+    void CreateNodeConnector(IEntityArranger entityArranger);
 
-    void LinkEntity(IEntity entity);
+    void CreateNodeConnector(IEntity entity);
 
-    void SetPrimaryMatrix(double[][] matrix);
+    void AddDistanceMatrix(double[][] matrix);
 
     /// <summary>
     /// Reports whether linking has happened; callers check this before relying on linked state.
     /// </summary>
-    bool IsLinked();
+    bool HasMatrix();
 
-    void SetSecondaryMatrix(double[][] matrix);
+    void AddTimeMatrix(double[][] matrix);
 
 }
 

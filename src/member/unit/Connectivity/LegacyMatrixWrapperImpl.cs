@@ -127,28 +127,28 @@ namespace com.draravan.jopt.member.unit.Connectivity
 			return matrix[row][column];
 		}
 
-		public INodeEdgeConnector a()
+		public INodeEdgeConnector GetNodeConnector()
 		{
 			return this.nodeEdgeConnector;
 		}
 
-		public void a(double[][] f)
+		public void AddDistanceMatrix(double[][] f)
 		{
 			this.distanceMatrix = f;
 		}
 
-		public bool b()
+		public bool HasMatrix()
 		{
 			return this.distanceMatrix != null;
 		}
 
-		public void b(double[][] f)
+		public void AddTimeMatrix(double[][] f)
 		{
 			this.timeMatrix = f;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void a(IEntityArranger iea)
+		public void CreateNodeConnector(IEntityArranger iea)
 		{
 			ArrayList arrayList = new ArrayList((Collection)iea.getResourcesSet());
 			ArrayList arrayList2 = new ArrayList((Collection)iea.getNodesSet());
@@ -161,7 +161,7 @@ namespace com.draravan.jopt.member.unit.Connectivity
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void a(IEntity ie)
+		public void CreateNodeConnector(IEntity ie)
 		{
 			int num = 0;
 			if (this.distanceMatrix != null)
