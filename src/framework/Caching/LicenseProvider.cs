@@ -156,7 +156,7 @@ namespace com.draravan.jopt.framework.Caching
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual global::com.draravan.jopt.framework.licensing.IRapotLicense GetLicense(string str)
+		public virtual global::com.draravan.jopt.framework.licensing.IRapotLicense fromILFile(string str)
 		{
 			string text = str;
 			java.util.HashMap obj;

@@ -338,6 +338,8 @@ namespace com.draravan.jopt.framework.Checks
 			[javax.annotation.Nullable]
 			private string key;
 
+			private com.google.common.collect.ImmutableList.Builder k;
+
 			[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 			private Builder2()
 			{

@@ -16,7 +16,7 @@ namespace com.draravan.jopt.framework.licensing
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public global::com.draravan.jopt.framework.licensing.IRapotLicense Resolve(string str)
+        public global::com.draravan.jopt.framework.licensing.IRapotLicense fromILFile(string str)
         {
             java.util.Map customerKeys = new java.util.HashMap();
             customerKeys.put((object)"LICENSE-KEY-CUSTOMER-01", (object)"customer-one.example");

@@ -82,7 +82,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public sealed override void Run(IOptimizationAlgorithm optimizationAlgorithm)
+    protected internal sealed override void ReportProgress(IOptimizationAlgorithm optimizationAlgorithm)
     {
       // Nothing is rebalanced without an optimization, without a best entity, or when that entity
       // has no routes. In those cases no shares are computed and the bootstrap flag stays set for

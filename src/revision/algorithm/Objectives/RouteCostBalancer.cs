@@ -266,7 +266,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
         /// Rebalancing needs a current best entity with at least one route; otherwise the weights
         /// and working list are left untouched.
         /// </summary>
-        protected internal sealed override void Apply(IOptimizationAlgorithm algorithm)
+        protected internal sealed override void ReportProgress(IOptimizationAlgorithm algorithm)
         {
             if (GetOptimization() == null || algorithm.getCurrentBestEntity() == null || algorithm.getCurrentBestEntity().getRoutes().isEmpty())
             {
