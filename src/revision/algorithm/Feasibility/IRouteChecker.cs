@@ -7,6 +7,6 @@ namespace com.draravan.jopt.revision.algorithm.Feasibility
 	[global::IKVM.Attributes.SourceFile("")]
 	public interface IRouteChecker
 	{
-		bool Check(global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute iler);
+		bool IsFeasible(global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute iler);
 	}
 }

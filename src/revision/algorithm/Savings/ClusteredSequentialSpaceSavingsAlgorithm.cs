@@ -177,7 +177,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
                             // toRoute, which was given this shift just above.
                             fromRoute = MergeRoutes(fromRoute, toRoute, true);
                             getAssessor().assessRouteIgnoreEntity(fromRoute);
-                            bool feasible = routeChecker.a(fromRoute);
+                            bool feasible = routeChecker.IsFeasible(fromRoute);
                             // The flag is set after the check so the assessment done only for
                             // checking is not treated as current later.
                             fromRoute.setIsUnassessed(true);
@@ -499,7 +499,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
                             fromRoute.setCurrentVisitingResource(resource, workingHoursIndex);
                             ILogicEntityRoute merged = MergeRoutes(fromRoute, route, false);
                             getAssessor().assessRouteIgnoreEntity(merged);
-                            if (routeChecker.a(merged)) {
+                            if (routeChecker.IsFeasible(merged)) {
                                 usedSavings.add(saving);
                                 CopyRouteElements(merged, route, true);
                                 // Removing the element from the map marks it as routed; keys left
@@ -511,7 +511,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
                             toRoute.setCurrentVisitingResource(resource, workingHoursIndex);
                             ILogicEntityRoute merged = MergeRoutes(route, toRoute, true);
                             getAssessor().assessRouteIgnoreEntity(merged);
-                            bool feasible = routeChecker.a(merged);
+                            bool feasible = routeChecker.IsFeasible(merged);
                             merged.setIsUnassessed(true);
                             if (feasible) {
                                 usedSavings.add(saving);

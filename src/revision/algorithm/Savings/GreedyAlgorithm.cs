@@ -278,7 +278,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 							// The route is assessed before the checker runs, because the checker
 							// judges the assessed candidate.
 							getAssessor().assessRouteIgnoreEntity(candidate);
-							bool accepted = routeChecker.a(candidate);
+							bool accepted = routeChecker.IsFeasible(candidate);
 							// The candidate is flagged unassessed after the check, whether it
 							// passes or not.
 							candidate.setIsUnassessed(true);
@@ -337,7 +337,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 					{
 						ILogicEntityRoute merged = MergeRoutes(fromRoute, toRoute);
 						getAssessor().assessRouteIgnoreEntity(merged);
-						bool accepted = routeChecker.a(merged);
+						bool accepted = routeChecker.IsFeasible(merged);
 						merged.setIsUnassessed(true);
 						if (accepted)
 						{

@@ -114,7 +114,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 							{
 								fromRoute = ParallelMultiDimensionalHybridSavingsAlgorithm.MergeRoutes(fromRoute, toRoute, true);
 								this.getAssessor().assessRouteIgnoreEntity(fromRoute);
-								bool feasible = this.routeChecker.a(fromRoute);
+								bool feasible = this.routeChecker.IsFeasible(fromRoute);
 								// The merged route is flagged unassessed after the check, so a
 								// later assessment recomputes it instead of reusing the values set
 								// just above.
@@ -409,7 +409,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 							fromRoute.setCurrentVisitingResource(resource, workingHoursIndex);
 							ILogicEntityRoute mergedRoute = ParallelMultiDimensionalHybridSavingsAlgorithm.MergeRoutes(fromRoute, resourceRoute, false);
 							this.getAssessor().assessRouteIgnoreEntity(mergedRoute);
-							if (this.routeChecker.a(mergedRoute))
+							if (this.routeChecker.IsFeasible(mergedRoute))
 							{
 								mergedSavings.add(saving);
 								ParallelMultiDimensionalHybridSavingsAlgorithm.CopyElements(mergedRoute, resourceRoute, true);
@@ -421,7 +421,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 							toRoute.setCurrentVisitingResource(resource, workingHoursIndex);
 							ILogicEntityRoute mergedRoute = ParallelMultiDimensionalHybridSavingsAlgorithm.MergeRoutes(resourceRoute, toRoute, true);
 							this.getAssessor().assessRouteIgnoreEntity(mergedRoute);
-							bool feasible = this.routeChecker.a(mergedRoute);
+							bool feasible = this.routeChecker.IsFeasible(mergedRoute);
 							mergedRoute.setIsUnassessed(true);
 							if (feasible)
 							{

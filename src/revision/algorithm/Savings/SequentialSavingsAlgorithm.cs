@@ -124,7 +124,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
                 }
                 ILogicEntityRoute candidate = SequentialSavingsAlgorithm.MergeRoutes(fromRoute, toRoute);
                 base.getAssessor().assessRouteIgnoreEntity(candidate);
-                bool isValid = this.routeChecker.a(candidate);
+                bool isValid = this.routeChecker.IsFeasible(candidate);
                 // The route is marked unassessed after the check, so the stored assessment is not
                 // relied on later.
                 candidate.setIsUnassessed(true);
@@ -312,7 +312,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
                         fromRoute.setCurrentVisitingResource(this.currentResource, this.workingHoursIndex);
                         ILogicEntityRoute candidate = SequentialSavingsAlgorithm.MergeRoutes(fromRoute, currentRoute);
                         base.getAssessor().assessRouteIgnoreEntity(candidate);
-                        if (!this.routeChecker.a(candidate))
+                        if (!this.routeChecker.IsFeasible(candidate))
                         {
                             continue;
                         }
@@ -329,7 +329,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
                         toRoute.setCurrentVisitingResource(this.currentResource, this.workingHoursIndex);
                         ILogicEntityRoute candidate = SequentialSavingsAlgorithm.MergeRoutes(currentRoute, toRoute);
                         base.getAssessor().assessRouteIgnoreEntity(candidate);
-                        bool isValid = this.routeChecker.a(candidate);
+                        bool isValid = this.routeChecker.IsFeasible(candidate);
                         candidate.setIsUnassessed(true);
                         if (!isValid)
                         {
