@@ -38,8 +38,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
         /// </summary>
         private void processNodeBatch(java.util.List nodeBatch)
         {
-            ClusteredSequentialSpaceSavingsAlgorithm.RouteImprover.improveRoutes(this.entityF, getAssessor(), getOptimization().getUnassignNodeManager(), this.reassignmentHandlerF, new java.util.HashSet(nodeBatch), nodeBatch.size() > 100);
-            ClusteredSequentialSpaceSavingsAlgorithm.RouteImprover.improveRoutes(getAssessor(), this.entityF, 100);
+            com.draravan.jopt.revision.algorithm.TwoOpt.RouteImprover.ily(this.entityF, getAssessor(), getOptimization().getUnassignNodeManager(), this.reassignmentHandlerF, new java.util.HashSet(nodeBatch), nodeBatch.size() > 100);
+            com.draravan.jopt.revision.algorithm.TwoOpt.RouteImprover.ily(getAssessor(), this.entityF, 100);
         }
 
         public sealed override java.util.List getDistinctEntityWorkingList()
@@ -124,9 +124,9 @@ namespace com.draravan.jopt.revision.algorithm.Savings
         {
             // Two bounded improvement passes run before the final reassignment pass over the whole
             // entity.
-            ClusteredSequentialSpaceSavingsAlgorithm.RouteImprover.improveRoutes(getAssessor(), this.entityF, 100);
-            ClusteredSequentialSpaceSavingsAlgorithm.RouteImprover.improveRoutes(getAssessor(), this.entityF, 100);
-            ClusteredSequentialSpaceSavingsAlgorithm.RouteImprover.improveRoutes(this.entityF, getAssessor(), getOptimization().getUnassignNodeManager(), this.reassignmentHandlerF);
+            com.draravan.jopt.revision.algorithm.TwoOpt.RouteImprover.ily(getAssessor(), this.entityF, 100);
+            com.draravan.jopt.revision.algorithm.TwoOpt.RouteImprover.ily(getAssessor(), this.entityF, 100);
+            com.draravan.jopt.revision.algorithm.TwoOpt.RouteImprover.ily(this.entityF, getAssessor(), getOptimization().getUnassignNodeManager(), this.reassignmentHandlerF);
         }
 
         public sealed override string getTitle()
