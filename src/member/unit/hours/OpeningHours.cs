@@ -12,9 +12,16 @@ namespace com.draravan.jopt.member.unit.hours
 		public static void TouchStatics()
 		{
 		}
+
+		private bool soloAccessHour;
+
+		[global::IKVM.Attributes.Signature("Ljava/util/List<Lorg/apache/commons/lang3/tuple/Pair<Ljava/lang/Long;Ljava/lang/Long;>;>;")]
+		private global::java.util.List serviceHoursOffsets;
 		[global::System.Runtime.CompilerServices.SpecialName]
 		private sealed partial class OffsetFunction : java.util.function.Function
 		{
+			private readonly TimeWindow accessWindow;
+
 			internal OffsetFunction(TimeWindow accessWindow)
 			{
 				this.accessWindow = accessWindow;

@@ -23,6 +23,44 @@ namespace com.draravan.jopt.member.unit.hours
 		// Static-initializer trigger of the Java original (.NET runs static constructors itself).
 		public static void Noop() { }
 
+		private bool isAvailableForStay;
+
+		private double maxHours;
+
+		private double maxDistance;
+
+		private bool hwe;
+
+		private Duration localStayCycleOptional;
+
+		private LocalDate localStayCycleStartOptional;
+
+		private Duration localMaxStartReductionTime;
+
+		private Duration localMaxStartReductionTimePillar;
+
+		private bool isReductionTimeIncludedInTotalWorkingTime;
+
+		private bool isOnlyUsedForDriving;
+
+		private bool isOnlyUsedForDrivingPillar;
+
+		private Duration idleTimeReductionTime;
+
+		private Duration maxPillarEndOverTime;
+
+		private Duration postTimeReductionTime;
+
+		private List wohConstraints;
+
+		private List wohMultiConstraints;
+
+		private Map nodeColorCapacityMap;
+
+		private Map qualifications;
+
+		private IResourceDepot depot;
+
 		IDutyHours IDutyHours.copy()
 		{
 			return GetDutyHoursBase();
