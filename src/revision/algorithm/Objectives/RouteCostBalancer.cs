@@ -6,6 +6,7 @@ using java.time;
 using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.revision.algorithm.RouteValidation;
+using com.draravan.jopt.revision.algorithm.Hooks;
 using com.draravan.jopt.revision.@operator.a;
 using java.util;
 using java.util.@function;
@@ -19,7 +20,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
     /// This algorithm adjusts cost-term weights so that each term's share of the total cost moves
     /// toward its desired share.
     /// </summary>
-    public class RouteCostBalancer : com.draravan.jopt.revision.algorithm.Hooks.ProgressReportingAlgorithm
+    public class RouteCostBalancer : ProgressReportingAlgorithm
     {
         public static void Initialize()
         {
@@ -299,7 +300,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
             IEntity currentBestEntity = algorithm.getCurrentBestEntity();
             // The best entity is passed through the reassignment operator alone. Its results join
             // the working list, which is re-sorted so they are ranked under the new weights.
-            List collection = new IOperatorRule.ReassignmentOperator(GetCostAssessor()).invoke(Collections.singletonList(currentBestEntity));
+            List collection = new com.draravan.jopt.revision.@operator.a.a.ReassignmentOperator(GetCostAssessor()).invoke(Collections.singletonList(currentBestEntity));
             algorithm.getEntityWorkingList().addAll(collection);
             algorithm.forceResortEntityWorkingList();
         }
@@ -330,7 +331,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
         private void ReassignBestEntity(IOptimizationAlgorithm algorithm)
         {
             IEntity currentBestEntity = algorithm.getCurrentBestEntity();
-            List collection = new IOperatorRule.ReassignmentOperator(GetCostAssessor()).invoke(Collections.singletonList(currentBestEntity));
+            List collection = new com.draravan.jopt.revision.@operator.a.a.ReassignmentOperator(GetCostAssessor()).invoke(Collections.singletonList(currentBestEntity));
             algorithm.getEntityWorkingList().addAll(collection);
             algorithm.forceResortEntityWorkingList();
         }
