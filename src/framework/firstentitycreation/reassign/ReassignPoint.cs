@@ -16,6 +16,7 @@ using java.time;
 using java.util;
 using Object = java.lang.Object;
 using String = System.String;
+using ObsoleteAttribute = System.ObsoleteAttribute;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Security.Permissions;

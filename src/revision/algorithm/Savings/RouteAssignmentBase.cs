@@ -24,7 +24,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
         {
             triedNodeRouteAdditionCombinationF = new java.util.HashMap();
             nodeConnectorF = assessor.getNodeConnector();
-            entityRoutingModifierF = new ClusteredSequentialReassignmentAlgorithm.ConnectedPairEvaluator(assessor, nodeConnectorF);
+            entityRoutingModifierF = new com.draravan.jopt.revision.algorithm.Connections.ConnectedPairEvaluator(assessor, nodeConnectorF);
             validCoordsF = new java.util.ArrayList();
         }
 
