@@ -8,15 +8,15 @@ namespace com.draravan.jopt.revision.algorithm.Connections
 	[global::IKVM.Attributes.SourceFile("")]
 	public interface ISavingsCalculator
 	{
-		global::com.draravan.jopt.revision.algorithm.Connections.Saving CreateSaving(global::com.draravan.jopt.member.unit.IOptimizationElement ioe1, global::com.draravan.jopt.member.unit.IOptimizationElement ioe2, global::com.draravan.jopt.member.unit.resource.IResource ir);
+		global::com.draravan.jopt.revision.algorithm.Connections.Saving CalculateSaving(global::com.draravan.jopt.member.unit.IOptimizationElement ioe1, global::com.draravan.jopt.member.unit.IOptimizationElement ioe2, global::com.draravan.jopt.member.unit.resource.IResource ir);
 
-		global::com.draravan.jopt.revision.algorithm.Connections.Saving GetSaving();
+		global::com.draravan.jopt.revision.algorithm.Connections.Saving GetLastSaving();
 
-		global::com.draravan.jopt.member.unit.nodeedge.INodeEdgeConnector GetConnector();
+		global::com.draravan.jopt.member.unit.nodeedge.INodeEdgeConnector GetNodeConnector();
 
 		global::com.draravan.jopt.revision.algorithm.Connections.Saving CreateSaving(global::com.draravan.jopt.member.unit.nodeedge.INodeConnectorItem inci1, global::com.draravan.jopt.member.unit.nodeedge.INodeConnectorItem inci2, global::com.draravan.jopt.member.unit.nodeedge.INodeConnectorItem inci3);
 
-		void AddSaving(global::com.draravan.jopt.revision.algorithm.Connections.Saving s);
+		void SetLastSaving(global::com.draravan.jopt.revision.algorithm.Connections.Saving s);
 
 		global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor GetCostAssessor();
 	}

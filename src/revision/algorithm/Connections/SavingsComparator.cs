@@ -34,7 +34,7 @@ namespace com.draravan.jopt.revision.algorithm.Connections
         {
             // Arguments are swapped so larger savings sort first. Double.compare also orders NaN
             // and the signed zeros consistently, which the natural order does not.
-            return java.lang.Double.compare(second.a(), first.a());
+            return java.lang.Double.compare(second.GetValue(), first.GetValue());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -52,53 +52,53 @@ namespace com.draravan.jopt.revision.algorithm.Connections
         {
             // This is the natural order used by Collections.sort: larger savings come first, and
             // equal values return 0. A NaN value compares equal to everything here.
-            if (this.savings < other.a())
+            if (this.savings < other.GetValue())
             {
                 return 1;
             }
-            if (this.savings > other.a())
+            if (this.savings > other.GetValue())
             {
                 return -1;
             }
             return 0;
         }
 
-        public IOptimizationElement b()
+        public IOptimizationElement GetFirst()
         {
             return this.fromElement;
         }
 
-        public void a(IOptimizationElement ioe)
+        public void SetFirst(IOptimizationElement ioe)
         {
             this.fromElement = ioe;
         }
 
-        public IOptimizationElement c()
+        public IOptimizationElement GetSecond()
         {
             return this.toElement;
         }
 
-        public void b(IOptimizationElement ioe)
+        public void SetSecond(IOptimizationElement ioe)
         {
             this.toElement = ioe;
         }
 
-        public double a()
+        public double GetValue()
         {
             return this.savings;
         }
 
-        public void a(double d)
+        public void SetValue(double d)
         {
             this.savings = d;
         }
 
-        public void b(double d)
+        public void SetAdjustedValue(double d)
         {
             this.distance = d;
         }
 
-        public double j()
+        public double GetAdjustedValue()
         {
             return this.distance;
         }
@@ -111,7 +111,7 @@ namespace com.draravan.jopt.revision.algorithm.Connections
             return new java.lang.StringBuilder().append(this.fromElement.getId()).append(" => ").append(this.toElement.getId()).append(" savings: ").append(this.savings).toString();
         }
 
-        public void d()
+        public void Compute()
         {
             this.usageCount++;
         }
@@ -119,42 +119,42 @@ namespace com.draravan.jopt.revision.algorithm.Connections
         /// <summary>
         /// Returns the count before incrementing it, so a first call yields 0 and then leaves 1.
         /// </summary>
-        public int e()
+        public int GetRank()
         {
             return this.usageCount++;
         }
 
-        public void f()
+        public void Clear()
         {
             this.usageCount = 0;
         }
 
-        public void a(Saving other)
+        public void SetLinked(Saving other)
         {
             this.linkedSaving = other;
         }
 
-        public Saving g()
+        public Saving GetLinked()
         {
             return this.linkedSaving;
         }
 
-        public bool h()
+        public bool IsUsed()
         {
             return this.firstFlag;
         }
 
-        public bool i()
+        public bool IsValid()
         {
             return this.secondFlag;
         }
 
-        public void a(bool value)
+        public void SetUsed(bool value)
         {
             this.firstFlag = value;
         }
 
-        public void b(bool value)
+        public void SetValid(bool value)
         {
             this.secondFlag = value;
         }

@@ -133,8 +133,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             Saving prevCost = null;
             foreach(Saving cost in cluster.GetRevisions()) {
                 Saving _cost = prevCost = cost;
-                IOptimizationElement pred = _cost.b();
-                IOptimizationElement succ = _cost.c();
+                IOptimizationElement pred = _cost.GetFirst();
+                IOptimizationElement succ = _cost.GetSecond();
                 if(pred != succ) {
                     ILogicEntityRoute shuttle1 = c29_routeOf(cluster, pred);
                     ILogicEntityRoute shuttle2 = c29_routeOf(cluster, succ);
@@ -153,7 +153,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                                 // The merged route is assessed so its times are known before the
                                 // check. It is then flagged unassessed, so the later whole-entity
                                 // assessment recalculates it.
-                                int b = checkNewEntityRouteTimes.a(shuttle1) ? 1 : 0;
+                                int b = checkNewEntityRouteTimes.IsFeasible(shuttle1) ? 1 : 0;
                                 shuttle1.setIsUnassessed(true);
                                 if(b != 0) {
                                     cluster.GetElementRouteMap().Remove(pred);
@@ -178,7 +178,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
 
         private static void c29_removeCost(IAssignmentResult cluster, Saving cost) {
             cluster.GetRevisions().Remove(cost);
-            if((cost = cost.g()) != null) {
+            if((cost = cost.GetLinked()) != null) {
                 cluster.GetRevisions().Remove(cost);
             }
         }
@@ -213,20 +213,20 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             Saving c1 = null;
             Saving c2 = null;
             if(cond_innerCostCalculationPredSucc(dElem, nextElem, cluster)) {
-                if((c1 = c36_fastInjection.a(dElem, nextElem, cluster.GetConstraint().b())).a() > 0) {
+                if((c1 = c36_fastInjection.CalculateSaving(dElem, nextElem, cluster.GetConstraint().b())).GetValue() > 0) {
                     cluster.AddRevision(c1);
                     predSucc = 1;
                 }
             }
             if(cond_innerCostCalculationPredSucc(nextElem, dElem, cluster)) {
-                if((c2 = c36_fastInjection.a(nextElem, dElem, cluster.GetConstraint().b())).a() > 0) {
+                if((c2 = c36_fastInjection.CalculateSaving(nextElem, dElem, cluster.GetConstraint().b())).GetValue() > 0) {
                     succPred = 1;
                     cluster.AddRevision(c2);
                 }
             }
             if(predSucc != 0 && succPred != 0) {
-                c1.a(c2);
-                c2.a(c1);
+                c1.SetLinked(c2);
+                c2.SetLinked(c1);
             }
         }
 
@@ -375,8 +375,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             if(newRoute.getRouteOptimizableElementCount() > 0) {
                 foreach(Saving cost in cluster.GetRevisions()) {
                     Saving g = cost;
-                    IOptimizationElement src = g.b();
-                    IOptimizationElement dest = g.c();
+                    IOptimizationElement src = g.GetFirst();
+                    IOptimizationElement dest = g.GetSecond();
                     if(src != dest) {
                         ILogicEntityRoute pred = c29_routeOf(cluster, src);
                         ILogicEntityRoute destRoute = c29_routeOf(cluster, dest);
@@ -387,7 +387,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                             pred.setCurrentVisitingResource(resource2, resWorkInd);
                             pred = c28_createMergedShuttle(pred, newRoute, false);
                             getAssessor().assessRouteIgnoreEntity(pred);
-                            if(checkNewEntityRouteTimes.a(pred)) {
+                            if(checkNewEntityRouteTimes.IsFeasible(pred)) {
                                 loops.Add(g);
                                 c28_putFreestandingShuttle(pred, newRoute, true);
                                 cluster.GetElementRouteMap().Remove(src);
@@ -402,7 +402,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                         destRoute.setCurrentVisitingResource(resource2, resWorkInd);
                         pred = c28_createMergedShuttle(newRoute, destRoute, true);
                         getAssessor().assessRouteIgnoreEntity(pred);
-                        int c29_iVS = checkNewEntityRouteTimes.a(pred) ? 1 : 0;
+                        int c29_iVS = checkNewEntityRouteTimes.IsFeasible(pred) ? 1 : 0;
                         pred.setIsUnassessed(true);
                         if(c29_iVS != 0) {
                             loops.Add(g);

@@ -111,7 +111,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private static void BoostSaving(int size, int factor, Saving saving) {
-        saving.a(saving.a() + size * factor);
+        saving.a(saving.GetValue() + size * factor);
     }
     
     /// <summary>
@@ -159,8 +159,8 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         Iterator iterator = cluster.GetRevisions().iterator();
         while (iterator.hasNext()) {
             saving = (Saving)iterator.next();
-            IOptimizationElement from = saving.b();
-            IOptimizationElement to = saving.c();
+            IOptimizationElement from = saving.GetFirst();
+            IOptimizationElement to = saving.GetSecond();
             if ((object)from != (object)to) {
                 ILogicEntityRoute fromRoute = (ILogicEntityRoute)cluster.GetElementRouteMap().get(from);
                 ILogicEntityRoute toRoute = (ILogicEntityRoute)cluster.GetElementRouteMap().get(to);
@@ -208,7 +208,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         cluster.GetRevisions().remove(saving);
         Saving partner;
         // A saving without a partner removes only itself.
-        if ((partner = saving.g()) != null) {
+        if ((partner = saving.GetLinked()) != null) {
             cluster.GetRevisions().remove(partner);
         }
     }
@@ -242,13 +242,13 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         if (LikelyConnectionAnalyzer.iio(first, second, cluster)) {
             // Only strictly positive savings are kept; a zero or negative saving never enters the
             // list.
-            if ((forwardSaving = savingsCalculator.a(first, second, cluster.GetConstraint().b())).a() > 0f) {
+            if ((forwardSaving = savingsCalculator.CalculateSaving(first, second, cluster.GetConstraint().b())).GetValue() > 0f) {
                 cluster.AddRevision(forwardSaving);
                 forwardAdded = true;
             }
         }
         if (LikelyConnectionAnalyzer.iio(second, first, cluster)) {
-            if ((backwardSaving = savingsCalculator.a(second, first, cluster.GetConstraint().b())).a() > 0f) {
+            if ((backwardSaving = savingsCalculator.CalculateSaving(second, first, cluster.GetConstraint().b())).GetValue() > 0f) {
                 backwardAdded = true;
                 cluster.AddRevision(backwardSaving);
             }
@@ -256,8 +256,8 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         // When both directions were kept they point at each other, so RemoveSaving drops the
         // partner once either one is used.
         if (forwardAdded && backwardAdded) {
-            forwardSaving.a(backwardSaving);
-            backwardSaving.a(forwardSaving);
+            forwardSaving.SetLinked(backwardSaving);
+            backwardSaving.SetLinked(forwardSaving);
         }
     }
     
@@ -295,7 +295,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private static bool ContainsNode(INode node, Saving saving) {
-        if ((object)saving.b() == (object)node || (object)saving.c() == (object)node) {
+        if ((object)saving.GetFirst() == (object)node || (object)saving.GetSecond() == (object)node) {
             return true;
         }
         return false;
@@ -320,7 +320,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private static bool IsJointVisitPair(Saving saving) {
-        if (((INode)saving.b()).isUseJointVisitDuration() && ((INode)saving.c()).isUseJointVisitDuration()) {
+        if (((INode)saving.GetFirst()).isUseJointVisitDuration() && ((INode)saving.GetSecond()).isUseJointVisitDuration()) {
             return true;
         }
         return false;
@@ -353,8 +353,8 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private void ExpandJointVisitSavings(List collected, List candidates, Saving saving) {
-        CollectJointVisitSavings((INode)saving.b(), collected, candidates);
-        CollectJointVisitSavings((INode)saving.c(), collected, candidates);
+        CollectJointVisitSavings((INode)saving.GetFirst(), collected, candidates);
+        CollectJointVisitSavings((INode)saving.GetSecond(), collected, candidates);
     }
     
     private static void CollectLeftoverNodes(Set leftovers, IAssignmentResult cluster) {
@@ -414,7 +414,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private static bool IsNodePair(Saving saving) {
-        if (saving.b() is INode && saving.c() is INode) {
+        if (saving.GetFirst() is INode && saving.GetSecond() is INode) {
             return true;
         }
         return false;
@@ -437,7 +437,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
             if (remaining.contains(saving)) {
                 ArrayList collected = new ArrayList();
                 INode node;
-                if ((node = (INode)saving.b()).isUseJointVisitDuration()) {
+                if ((node = (INode)saving.GetFirst()).isUseJointVisitDuration()) {
                     // Each group is taken out of remaining, so a saving joins at most one group
                     // and a later seed cannot pull it into a second one.
                     List group = CollectJointVisitSavings(node, collected, remaining);
@@ -476,8 +476,8 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
             Iterator iterator = cluster.GetRevisions().iterator();
             while (iterator.hasNext()) {
                 Saving saving = (Saving)iterator.next();
-                IOptimizationElement from = saving.b();
-                IOptimizationElement to = saving.c();
+                IOptimizationElement from = saving.GetFirst();
+                IOptimizationElement to = saving.GetSecond();
                 bool applicable = true;
                 // While joint visits are present, only savings between two joint visit nodes are
                 // applied. performSingleStep clears the flag after the first round, so later
@@ -539,7 +539,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     private bool IsBelowJointVisitRadius(Saving saving) {
         // The radius is in metres and the comparison is strict: a value equal to the radius is
         // excluded.
-        if (saving.j() < jointVisitMaxRadius) {
+        if (saving.GetAdjustedValue() < jointVisitMaxRadius) {
             return true;
         }
         return false;

@@ -123,8 +123,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 					{
 						// The calculator keeps state. The result of the call for this pair is read
 						// back through c() before the next pair is evaluated.
-						savingsCalculator.a(current2, current4, resource);
-						savings.add(savingsCalculator.c());
+						savingsCalculator.CalculateSaving(current2, current4, resource);
+						savings.add(savingsCalculator.GetLastSaving());
 					}
 				}
 			}
@@ -248,11 +248,11 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			if (savings.size() > getCurrentProcessStep())
 			{
 				com.draravan.jopt.revision.algorithm.Connections.Saving saving = (com.draravan.jopt.revision.algorithm.Connections.Saving)savings.get(getCurrentProcessStep());
-				IOptimizationElement fromElement = saving.b();
-				IOptimizationElement toElement = saving.c();
+				IOptimizationElement fromElement = saving.GetFirst();
+				IOptimizationElement toElement = saving.GetSecond();
 				// Savings below 0.1 are skipped, so pairs that gain little or nothing are never
 				// joined.
-				if (fromElement != toElement && !(saving.a() < 0.1))
+				if (fromElement != toElement && !(saving.GetValue() < 0.1))
 				{
 					// Every node was put into routeByElement when the single-element routes were
 					// built, and each accepted join re-points the joined nodes, so this lookup
@@ -319,11 +319,11 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 				return;
 			}
 			com.draravan.jopt.revision.algorithm.Connections.Saving saving = (com.draravan.jopt.revision.algorithm.Connections.Saving)savings.get(getCurrentProcessStep());
-			IOptimizationElement fromElement = saving.b();
-			IOptimizationElement toElement = saving.c();
+			IOptimizationElement fromElement = saving.GetFirst();
+			IOptimizationElement toElement = saving.GetSecond();
 			if (fromElement != toElement)
 			{
-				if (saving.a() < 0.1)
+				if (saving.GetValue() < 0.1)
 				{
 					return;
 				}

@@ -94,8 +94,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			foreach (Saving saving in cluster.GetRevisions())
 			{
 				lastSaving = saving;
-				IOptimizationElement from = saving.b();
-				IOptimizationElement to = saving.c();
+				IOptimizationElement from = saving.GetFirst();
+				IOptimizationElement to = saving.GetSecond();
 				if (from != to)
 				{
 					ILogicEntityRoute fromRoute = (ILogicEntityRoute)cluster.GetElementRouteMap().get(from);
@@ -149,7 +149,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			cluster.GetRevisions().remove(saving);
 			// The twin saving for the reversed direction, linked in CalculateSavingPair, is
 			// removed too, so a pair already used cannot be merged again the other way round.
-			if ((saving = saving.g()) != null)
+			if ((saving = saving.GetLinked()) != null)
 			{
 				cluster.GetRevisions().remove(saving);
 			}
@@ -190,7 +190,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			{
 				// Only savings above zero are kept. A pair that saves no time in a direction adds
 				// no revision for it.
-				if ((forward = this.savingsCalculator.a(first, second, cluster.GetConstraint().b())).a() > 0.0f)
+				if ((forward = this.savingsCalculator.CalculateSaving(first, second, cluster.GetConstraint().b())).GetValue() > 0.0f)
 				{
 					cluster.AddRevision(forward);
 					forwardAdded = true;
@@ -198,7 +198,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			}
 			if (ParallelMultiDimensionalHybridSavingsAlgorithm.IsSavingCandidate(second, first, cluster))
 			{
-				if ((backward = this.savingsCalculator.a(second, first, cluster.GetConstraint().b())).a() > 0.0f)
+				if ((backward = this.savingsCalculator.CalculateSaving(second, first, cluster.GetConstraint().b())).GetValue() > 0.0f)
 				{
 					backwardAdded = true;
 					cluster.AddRevision(backward);
@@ -208,8 +208,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			// one also removes the other.
 			if (forwardAdded && backwardAdded)
 			{
-				forward.a(backward);
-				backward.a(forward);
+				forward.SetLinked(backward);
+				backward.SetLinked(forward);
 			}
 		}
 
@@ -395,8 +395,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			{
 				foreach (Saving saving in cluster.GetRevisions())
 				{
-					IOptimizationElement from = saving.b();
-					IOptimizationElement to = saving.c();
+					IOptimizationElement from = saving.GetFirst();
+					IOptimizationElement to = saving.GetSecond();
 					if (from != to)
 					{
 						ILogicEntityRoute fromRoute = (ILogicEntityRoute)cluster.GetElementRouteMap().get(from);

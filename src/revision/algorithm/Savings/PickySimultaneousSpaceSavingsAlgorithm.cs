@@ -170,8 +170,8 @@ public sealed override void performSingleStep() {
 			// nothing.
 			if (savings.size() <= getCurrentProcessStep()) return;
 			Saving saving = (Saving)savings.get(getCurrentProcessStep());
-			IOptimizationElement firstElement = saving.GetFrom();
-			IOptimizationElement secondElement = saving.GetTo();
+			IOptimizationElement firstElement = saving.GetFirst();
+			IOptimizationElement secondElement = saving.GetSecond();
 			if ((object)firstElement != (object)secondElement) {
 				// Savings below 0.1 are skipped as too small to justify joining.
 				if (saving.GetValue() < 0.1) return;

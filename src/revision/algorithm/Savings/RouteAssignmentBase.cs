@@ -74,10 +74,10 @@ namespace com.draravan.jopt.revision.algorithm.Savings
                 while (inner.hasNext())
                 {
                     IOptimizationElement other = (IOptimizationElement)inner.next();
-                    entityRoutingModifierF.initRoutesForCoordinate(current, other, resource);
+                    entityRoutingModifierF.CalculateSaving(current, other, resource);
                     // The list is never cleared here, so calling this again for another resource
                     // adds to the coordinates already collected.
-                    validCoordsF.add(entityRoutingModifierF.getCurrentCoordinate());
+                    validCoordsF.add(entityRoutingModifierF.GetLastSaving());
                 }
             }
             java.util.Collections.sort(validCoordsF);

@@ -96,8 +96,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
             {
                 Saving saving = (Saving)iterator.next();
                 usedSaving = saving;
-                IOptimizationElement fromElement = saving.b();
-                IOptimizationElement toElement = saving.c();
+                IOptimizationElement fromElement = saving.GetFirst();
+                IOptimizationElement toElement = saving.GetSecond();
                 if (fromElement == toElement)
                 {
                     continue;
@@ -163,8 +163,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
                     {
                         continue;
                     }
-                    this.savingsCalculator.a(fromElement, toElement, resource);
-                    this.savings.add(this.savingsCalculator.c());
+                    this.savingsCalculator.CalculateSaving(fromElement, toElement, resource);
+                    this.savings.add(this.savingsCalculator.GetLastSaving());
                 }
             }
             // Sorting relies on SavingsComparator's natural order, which puts the largest saving
@@ -297,8 +297,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
                 while (iterator.hasNext())
                 {
                     Saving saving = (Saving)iterator.next();
-                    IOptimizationElement fromElement = saving.b();
-                    IOptimizationElement toElement = saving.c();
+                    IOptimizationElement fromElement = saving.GetFirst();
+                    IOptimizationElement toElement = saving.GetSecond();
                     if (fromElement == toElement)
                     {
                         continue;
