@@ -14,15 +14,15 @@ namespace com.draravan.jopt.framework.Caching
 	/// </summary>
 	public interface IElementConstraint
 	{
-		bool isRemovableOptimizationElement(IEntityCostAssessor ieca, ElementEdge edge);
+		bool TryAssign(IEntityCostAssessor ieca, ElementEdge edge);
 		/// <summary>
 		/// The resourceReduction flag widens the check to removals that reduce resources. The
 		/// two-argument overload leaves this flag out.
 		/// </summary>
-		bool isRemovableOptimizationElement(IEntityCostAssessor ieca, ElementEdge edge, bool resourceReduction);
-		double DesireRankForRemove(ElementEdge edge);
+		bool TryAssign(IEntityCostAssessor ieca, ElementEdge edge, bool resourceReduction);
+		double GetCandidateCost(ElementEdge edge);
 		bool IsViolated(ElementEdge edge);
-		IAssignmentResult GetAssignmentResult();
+		IAssignmentResult GetContext();
 		IResource GetResource();
 		/// <summary>
 		/// Members marked Obsolete give compiler warnings wherever they are used.

@@ -83,7 +83,7 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 		{
 			// The constraint's b() goes first, followed by the resources in the order GetResources
 			// yields them.
-			resources.@add(result.GetConstraint().b());
+			resources.@add(result.GetConstraint().GetResource());
 			((global::java.lang.Iterable)result.GetResources()).forEach(new global::com.draravan.jopt.revision.algorithm.LikelyConnections.LikelyConnectionAnalyzer.ResourceCollector(resources));
 		}
 
@@ -104,8 +104,8 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 				// The key b() of the cluster's constraint gathers every element that ends a link.
 				// An element ending several links appears once per link, so duplicates are
 				// expected.
-				connections.computeIfPresent(result.GetConstraint().b(), new global::com.draravan.jopt.revision.algorithm.LikelyConnections.LikelyConnectionAnalyzer.MergeTargetBiFunction(target));
-				connections.computeIfAbsent(result.GetConstraint().b(), new global::com.draravan.jopt.revision.algorithm.LikelyConnections.LikelyConnectionAnalyzer.TargetListFunction(target));
+				connections.computeIfPresent(result.GetConstraint().GetResource(), new global::com.draravan.jopt.revision.algorithm.LikelyConnections.LikelyConnectionAnalyzer.MergeTargetBiFunction(target));
+				connections.computeIfAbsent(result.GetConstraint().GetResource(), new global::com.draravan.jopt.revision.algorithm.LikelyConnections.LikelyConnectionAnalyzer.TargetListFunction(target));
 			}
 			if (global::com.draravan.jopt.revision.algorithm.LikelyConnections.LikelyConnectionAnalyzer.IsLikelyConnected(target, source, result))
 			{
@@ -113,8 +113,8 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 				// present, then create if absent.
 				connections.computeIfPresent(target, new global::com.draravan.jopt.revision.algorithm.LikelyConnections.LikelyConnectionAnalyzer.MergePairBiFunction(source));
 				connections.computeIfAbsent(target, new global::com.draravan.jopt.revision.algorithm.LikelyConnections.LikelyConnectionAnalyzer.PairListFunction(source));
-				connections.computeIfPresent(result.GetConstraint().b(), new global::com.draravan.jopt.revision.algorithm.LikelyConnections.LikelyConnectionAnalyzer.AppendPairBiFunction(source));
-				connections.computeIfAbsent(result.GetConstraint().b(), new global::com.draravan.jopt.revision.algorithm.LikelyConnections.LikelyConnectionAnalyzer.AppendPairFunction(source));
+				connections.computeIfPresent(result.GetConstraint().GetResource(), new global::com.draravan.jopt.revision.algorithm.LikelyConnections.LikelyConnectionAnalyzer.AppendPairBiFunction(source));
+				connections.computeIfAbsent(result.GetConstraint().GetResource(), new global::com.draravan.jopt.revision.algorithm.LikelyConnections.LikelyConnectionAnalyzer.AppendPairFunction(source));
 			}
 		}
 

@@ -66,8 +66,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         void c29_takeUnvisitedNodesInfo(IAssignmentResult cluster) {
             foreach(IOptimizationElement iOE in cluster.GetElements()) {
                 LogicEntityRoute shuttle = new LogicEntityRoute();
-                shuttle.setRouteStart(cluster.GetConstraint().b());
-                shuttle.setRouteTermination(cluster.GetConstraint().b());
+                shuttle.setRouteStart(cluster.GetConstraint().GetResource());
+                shuttle.setRouteTermination(cluster.GetConstraint().GetResource());
                 shuttle.addOptimizableElement(iOE);
                 cluster.GetElementRouteMap()[iOE] = shuttle;
             }
@@ -213,13 +213,13 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             Saving c1 = null;
             Saving c2 = null;
             if(cond_innerCostCalculationPredSucc(dElem, nextElem, cluster)) {
-                if((c1 = c36_fastInjection.CalculateSaving(dElem, nextElem, cluster.GetConstraint().b())).GetValue() > 0) {
+                if((c1 = c36_fastInjection.CalculateSaving(dElem, nextElem, cluster.GetConstraint().GetResource())).GetValue() > 0) {
                     cluster.AddRevision(c1);
                     predSucc = 1;
                 }
             }
             if(cond_innerCostCalculationPredSucc(nextElem, dElem, cluster)) {
-                if((c2 = c36_fastInjection.CalculateSaving(nextElem, dElem, cluster.GetConstraint().b())).GetValue() > 0) {
+                if((c2 = c36_fastInjection.CalculateSaving(nextElem, dElem, cluster.GetConstraint().GetResource())).GetValue() > 0) {
                     succPred = 1;
                     cluster.AddRevision(c2);
                 }
@@ -349,14 +349,14 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         }
 
         bool performSingleStep0(IAssignmentResult cluster) {
-            if(!cluster.GetConstraint().e())
+            if(!cluster.GetConstraint().IsEmpty())
                 return false;
             ReversalOperator twoOpt = new ReversalOperator(getAssessor());
             List<Saving> loops = new List<Saving>();
             // A cluster whose constraint e() is false does no work this round and reports false;
             // performSingleStep counts a round as finished only when every cluster reports false.
-            IResource resource2 = cluster.GetConstraint().f();
-            int resWorkInd = cluster.GetConstraint().g();
+            IResource resource2 = cluster.GetConstraint().GetAlternateResource();
+            int resWorkInd = cluster.GetConstraint().GetIndex();
             // Routes were added to the entity per resource, one per duty-hours entry, so the first
             // route index of the resource plus the working-hours index picks the route for this
             // shift. For example, a resource mapped to 3 with working-hours index 2 uses route 5.
@@ -442,7 +442,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         }
 
         private static void c28_finalizeCluster(IAssignmentResult cluster) {
-            cluster.GetConstraint().j();
+            cluster.GetConstraint().Commit();
         }
 
         private static void c28_logSemiSituation(IAssignmentResult cluster) {
@@ -542,7 +542,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             logger.debug("Define number of iterations..");
             foreach(IAssignmentResult c30 in prep._clusters) {
                 int numIterations;
-                if((numIterations = c30.GetConstraint().h()) > iterations) {
+                if((numIterations = c30.GetConstraint().GetCount()) > iterations) {
                     iterations = numIterations;
                 }
             }

@@ -133,8 +133,8 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         while (iterator.hasNext()) {
             IOptimizationElement element = (IOptimizationElement)iterator.next();
             ILogicEntityRoute route = new LogicEntityRoute();
-            route.setRouteStart(cluster.GetConstraint().b());
-            route.setRouteTermination(cluster.GetConstraint().b());
+            route.setRouteStart(cluster.GetConstraint().GetResource());
+            route.setRouteTermination(cluster.GetConstraint().GetResource());
             route.addOptimizableElement(element);
             cluster.GetElementRouteMap().put(element, route);
         }
@@ -242,13 +242,13 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         if (LikelyConnectionAnalyzer.iio(first, second, cluster)) {
             // Only strictly positive savings are kept; a zero or negative saving never enters the
             // list.
-            if ((forwardSaving = savingsCalculator.CalculateSaving(first, second, cluster.GetConstraint().b())).GetValue() > 0f) {
+            if ((forwardSaving = savingsCalculator.CalculateSaving(first, second, cluster.GetConstraint().GetResource())).GetValue() > 0f) {
                 cluster.AddRevision(forwardSaving);
                 forwardAdded = true;
             }
         }
         if (LikelyConnectionAnalyzer.iio(second, first, cluster)) {
-            if ((backwardSaving = savingsCalculator.CalculateSaving(second, first, cluster.GetConstraint().b())).GetValue() > 0f) {
+            if ((backwardSaving = savingsCalculator.CalculateSaving(second, first, cluster.GetConstraint().GetResource())).GetValue() > 0f) {
                 backwardAdded = true;
                 cluster.AddRevision(backwardSaving);
             }
@@ -452,13 +452,13 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private bool ExtendClusterRoute(IAssignmentResult cluster) {
-        if (!cluster.GetConstraint().e()) {
+        if (!cluster.GetConstraint().IsEmpty()) {
             return false;
         }
         ReversalOperator reversal = new ReversalOperator(getAssessor());
         ArrayList usedSavings = new ArrayList();
-        IResource resource = cluster.GetConstraint().f();
-        int workingHoursIndex = cluster.GetConstraint().g();
+        IResource resource = cluster.GetConstraint().GetAlternateResource();
+        int workingHoursIndex = cluster.GetConstraint().GetIndex();
         // resourceRouteOffsets maps a resource to the index of its first route in the working
         // entity; CreateDutyRoutes makes one route per duty hour, so adding the working hours
         // index selects the route of this shift.
@@ -554,7 +554,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private static void ReleaseCluster(IAssignmentResult cluster) {
-        cluster.GetConstraint().j();
+        cluster.GetConstraint().Commit();
     }
     
     private static INode AsNode(IOptimizationElement element) {
@@ -693,7 +693,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         Iterator iterator = clusters.iterator();
         while (iterator.hasNext()) {
             int iterations;
-            if ((iterations = ((IAssignmentResult)iterator.next()).GetConstraint().h()) > totalIterations) {
+            if ((iterations = ((IAssignmentResult)iterator.next()).GetConstraint().GetCount()) > totalIterations) {
                 totalIterations = iterations;
             }
         }

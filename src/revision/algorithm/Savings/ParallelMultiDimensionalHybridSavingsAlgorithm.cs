@@ -70,8 +70,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			foreach (IOptimizationElement element in cluster.GetElements())
 			{
 				LogicEntityRoute route;
-				((ILogicEntityRoute)(route = new LogicEntityRoute())).setRouteStart(cluster.GetConstraint().b());
-				route.setRouteTermination(cluster.GetConstraint().b());
+				((ILogicEntityRoute)(route = new LogicEntityRoute())).setRouteStart(cluster.GetConstraint().GetResource());
+				route.setRouteTermination(cluster.GetConstraint().GetResource());
 				route.addOptimizableElement(element);
 				cluster.GetElementRouteMap().put(element, route);
 			}
@@ -190,7 +190,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			{
 				// Only savings above zero are kept. A pair that saves no time in a direction adds
 				// no revision for it.
-				if ((forward = this.savingsCalculator.CalculateSaving(first, second, cluster.GetConstraint().b())).GetValue() > 0.0f)
+				if ((forward = this.savingsCalculator.CalculateSaving(first, second, cluster.GetConstraint().GetResource())).GetValue() > 0.0f)
 				{
 					cluster.AddRevision(forward);
 					forwardAdded = true;
@@ -198,7 +198,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			}
 			if (ParallelMultiDimensionalHybridSavingsAlgorithm.IsSavingCandidate(second, first, cluster))
 			{
-				if ((backward = this.savingsCalculator.CalculateSaving(second, first, cluster.GetConstraint().b())).GetValue() > 0.0f)
+				if ((backward = this.savingsCalculator.CalculateSaving(second, first, cluster.GetConstraint().GetResource())).GetValue() > 0.0f)
 				{
 					backwardAdded = true;
 					cluster.AddRevision(backward);
@@ -377,14 +377,14 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 		{
 			// A cluster whose constraint check fails reports false, which counts as finished in
 			// performSingleStep.
-			if (!cluster.GetConstraint().e())
+			if (!cluster.GetConstraint().IsEmpty())
 			{
 				return false;
 			}
 			ReversalOperator reversal = new ReversalOperator(this.getAssessor());
 			ArrayList mergedSavings = new ArrayList();
-			IResource resource = cluster.GetConstraint().f();
-			int workingHoursIndex = cluster.GetConstraint().g();
+			IResource resource = cluster.GetConstraint().GetAlternateResource();
+			int workingHoursIndex = cluster.GetConstraint().GetIndex();
 			// The resource's first route index comes from resourceRouteIndex, and one route exists
 			// per duty-hours entry, so adding workingHoursIndex selects the route for that shift.
 			// Example: if the resource's routes start at index 4, shift 2 maps to route 6. A
@@ -574,7 +574,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 				int iterations;
 				// The loop finds the largest iteration count among the clusters, but the fixed
 				// value below always replaces it.
-				if ((iterations = ((IAssignmentResult)iterator.next()).GetConstraint().h()) > this.totalIterations)
+				if ((iterations = ((IAssignmentResult)iterator.next()).GetConstraint().GetCount()) > this.totalIterations)
 				{
 					this.totalIterations = iterations;
 				}
