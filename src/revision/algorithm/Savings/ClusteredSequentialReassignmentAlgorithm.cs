@@ -308,7 +308,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                 elements.GetRange(savings, n - savings).ForEach(_elem => c29_calculateCosts(node1, cluster, _elem));
                 savings++;
             }
-            cluster.GetRevisions().Sort(SavingsComparator.iks);
+            cluster.GetRevisions().Sort(SavingsComparator.BySavingsDescending);
             logger.debug("Done calculate individual cluster savings...");
         }
 
@@ -505,10 +505,10 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             _clusters.ForEach(cluster => c28_logSemiSituation(cluster));
             // Elements the picker could not put in any cluster bypass the savings and are
             // reassigned in settleRun.
-            if(picker.GetAssessmentEngine().a().Count > 0) {
+            if(picker.GetAssessmentEngine().GetElements().Count > 0) {
                 logger
-                    .debug($"Picker found {picker.GetAssessmentEngine().a().Count} elements that were not assigned. This elemets will be added to unassigner.");
-                unscheduableNodes = picker.GetAssessmentEngine().a();
+                    .debug($"Picker found {picker.GetAssessmentEngine().GetElements().Count} elements that were not assigned. This elemets will be added to unassigner.");
+                unscheduableNodes = picker.GetAssessmentEngine().GetElements();
             }
 
             logger.debug("Creating entity...");

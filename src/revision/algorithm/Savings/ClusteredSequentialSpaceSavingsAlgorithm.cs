@@ -111,7 +111,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private static void BoostSaving(int size, int factor, Saving saving) {
-        saving.a(saving.GetValue() + size * factor);
+        saving.SetValue(saving.GetValue() + size * factor);
     }
     
     /// <summary>
@@ -239,7 +239,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         // Both directions are scored separately, because the saving of going first to second can
         // differ from second to first, and each direction is first gated by the connection
         // analyzer.
-        if (LikelyConnectionAnalyzer.iio(first, second, cluster)) {
+        if (LikelyConnectionAnalyzer.IsLikelyConnected(first, second, cluster)) {
             // Only strictly positive savings are kept; a zero or negative saving never enters the
             // list.
             if ((forwardSaving = savingsCalculator.CalculateSaving(first, second, cluster.GetConstraint().GetResource())).GetValue() > 0f) {
@@ -247,7 +247,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
                 forwardAdded = true;
             }
         }
-        if (LikelyConnectionAnalyzer.iio(second, first, cluster)) {
+        if (LikelyConnectionAnalyzer.IsLikelyConnected(second, first, cluster)) {
             if ((backwardSaving = savingsCalculator.CalculateSaving(second, first, cluster.GetConstraint().GetResource())).GetValue() > 0f) {
                 backwardAdded = true;
                 cluster.AddRevision(backwardSaving);
@@ -380,7 +380,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         if (hasJointVisits) {
             BoostJointVisitSavings(cluster.GetRevisions());
         }
-        Collections.sort(cluster.GetRevisions(), SavingsComparator.iks);
+        Collections.sort(cluster.GetRevisions(), SavingsComparator.BySavingsDescending);
         logger.debug("Done calculate individual cluster savings...");
     }
     
@@ -649,11 +649,11 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         clusters = planner.BuildAssignments(getAssessor(), sourceEntity);
         logger.debug(new StringBuilder("Picker found ").append(clusters.size()).append(" clusters").toString());
         ((Iterable)clusters).forEach(new ClusterCountLogger());
-        if (!planner.GetAssessmentEngine().a().isEmpty()) {
-            logger.debug(new StringBuilder("Picker found ").append(planner.GetAssessmentEngine().a().size()).append(" elements that were not assigned. This elemets will be added to unassigner.").toString());
+        if (!planner.GetAssessmentEngine().GetElements().isEmpty()) {
+            logger.debug(new StringBuilder("Picker found ").append(planner.GetAssessmentEngine().GetElements().size()).append(" elements that were not assigned. This elemets will be added to unassigner.").toString());
             // Elements the cluster builder could not place are kept and joined with the savings
             // leftovers in settleRun.
-            unassignedElements = planner.GetAssessmentEngine().a();
+            unassignedElements = planner.GetAssessmentEngine().GetElements();
         }
         logger.debug("Creating entity...");
         ArrayList elements = new ArrayList((Collection)sourceEntity.getEntityArranger().getNodesSet());

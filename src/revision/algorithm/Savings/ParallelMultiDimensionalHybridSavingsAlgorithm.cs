@@ -330,7 +330,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			}
 			// Sorting savings by the comparator sets the order in which merges are attempted in
 			// both SeedResourceRoute and MergeClusterSavings.
-			Collections.sort(cluster.GetRevisions(), SavingsComparator.iks);
+			Collections.sort(cluster.GetRevisions(), SavingsComparator.BySavingsDescending);
 			ParallelMultiDimensionalHybridSavingsAlgorithm.logger.debug("Done calculate individual cluster savings...");
 		}
 
@@ -534,10 +534,10 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			this.clusters = placementAssessor.BuildAssignments(this.getAssessor(), this.sourceEntity);
 			ParallelMultiDimensionalHybridSavingsAlgorithm.logger.debug("Picker found " + Integer.toString(this.clusters.size()) + " clusters");
 			this.clusters.forEach(new ClusterLogger());
-			if (!placementAssessor.GetAssessmentEngine().a().isEmpty())
+			if (!placementAssessor.GetAssessmentEngine().GetElements().isEmpty())
 			{
-				ParallelMultiDimensionalHybridSavingsAlgorithm.logger.debug("Picker found " + Integer.toString(placementAssessor.GetAssessmentEngine().a().size()) + " elements that were not assigned. This elemets will be added to unassigner.");
-				this.unassignedElements = placementAssessor.GetAssessmentEngine().a();
+				ParallelMultiDimensionalHybridSavingsAlgorithm.logger.debug("Picker found " + Integer.toString(placementAssessor.GetAssessmentEngine().GetElements().size()) + " elements that were not assigned. This elemets will be added to unassigner.");
+				this.unassignedElements = placementAssessor.GetAssessmentEngine().GetElements();
 			}
 			ParallelMultiDimensionalHybridSavingsAlgorithm.logger.debug("Creating entity...");
 			ArrayList elements = new ArrayList(this.sourceEntity.getEntityArranger().getNodesSet());
