@@ -432,7 +432,7 @@ namespace com.draravan.jopt.assessment.costassessor
             // Invalid nodes are forwarded even when no details are requested.
             if (this.getPropertyProvider().getInvalidNodeBucket() != null)
             {
-                this.getPropertyProvider().getInvalidNodeBucket().a(result.getInvalidNodes());
+                this.getPropertyProvider().getInvalidNodeBucket().AddNodes(result.getInvalidNodes());
             }
             if (b2 || b3)
             {
@@ -915,7 +915,7 @@ namespace com.draravan.jopt.assessment.costassessor
             List restrictions = this.GetAllRestrictions();
             List pointlessRestrictions = this.elementRanker.RankEntityElements(this, ie, restrictions);
             restrictions.removeAll((Collection)pointlessRestrictions);
-            List missingRestrictions = this.elementRanker.b(this, ie, restrictions);
+            List missingRestrictions = this.elementRanker.CollectEntityElements(this, ie, restrictions);
             restrictions.addAll((Collection)missingRestrictions);
             this.DistributeRestrictions(restrictions);
         }
@@ -926,7 +926,7 @@ namespace com.draravan.jopt.assessment.costassessor
         public virtual void addMissingRestrictions(List l)
         {
             List restrictions = this.GetAllRestrictions();
-            l = this.elementRanker.b(this, l, restrictions);
+            l = this.elementRanker.CreateMissingElements(this, l, restrictions);
             restrictions.addAll((Collection)l);
             this.DistributeRestrictions(restrictions);
         }

@@ -16,14 +16,14 @@ namespace com.draravan.jopt.framework.Ranking
 		global::java.util.List RankEntityElements(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ieca, global::com.draravan.jopt.member.bucket.entity.IEntity ie, global::java.util.List l);
 
 		[global::IKVM.Attributes.Signature("(Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;Lcom/draravan/jopt/member/bucket/entity/IEntity;Ljava/util/List<TT;>;)Ljava/util/List<TT;>;")]
-		global::java.util.List SortEntityElements(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ieca, global::com.draravan.jopt.member.bucket.entity.IEntity ie, global::java.util.List l);
+		global::java.util.List CollectEntityElements(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ieca, global::com.draravan.jopt.member.bucket.entity.IEntity ie, global::java.util.List l);
 
 		/// <summary>
 		/// The first list holds IOptimizationElement values used as context; the second is the list
 		/// of T that gets ordered and returned.
 		/// </summary>
 		[global::IKVM.Attributes.Signature("(Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;Ljava/util/List<TT;>;)Ljava/util/List<TT;>;")]
-		global::java.util.List SortElements(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ieca, global::java.util.List l1, global::java.util.List l2);
+		global::java.util.List CreateMissingElements(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ieca, global::java.util.List l1, global::java.util.List l2);
 
 		[global::IKVM.Attributes.Signature("(Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;Ljava/util/List<TT;>;)Ljava/util/List<TT;>;")]
 		global::java.util.List RankElements(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ieca, global::java.util.List l1, global::java.util.List l2);
@@ -33,7 +33,7 @@ namespace com.draravan.jopt.framework.Ranking
 		/// </summary>
 		string GetTitle();
 
-		string GetDescription();
+		string GetEmptyListMessage();
 
 		string GetCategory();
 

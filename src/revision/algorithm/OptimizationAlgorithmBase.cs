@@ -492,7 +492,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 		{
 			List o = getOperatorSelector().GetOperators();
 			((Collection)operatorRanker.RankEntityElements(getAssessor(), sample, o)).stream().forEach(new ZeroProbabilityConsumer());
-			((Collection)operatorRanker.b(getAssessor(), sample, o)).stream().forEach(new BoostProbabilityConsumer());
+			((Collection)operatorRanker.CollectEntityElements(getAssessor(), sample, o)).stream().forEach(new BoostProbabilityConsumer());
 			// Resets the selector after the scores change so it picks them up.
 			getOperatorSelector().Reset();
 		}
@@ -583,7 +583,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 		if (getOperatorSelector() != null)
 		{
 			List o = getOperatorSelector().GetOperators();
-			((Collection)operatorRanker.b(getAssessor(), sample, o)).stream().forEach(new ResetProbabilityConsumer());
+			((Collection)operatorRanker.CreateMissingElements(getAssessor(), sample, o)).stream().forEach(new ResetProbabilityConsumer());
 			getOperatorSelector().Reset();
 		}
 	}

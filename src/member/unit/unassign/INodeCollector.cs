@@ -8,6 +8,6 @@ namespace com.draravan.jopt.member.unit.unassign
 	public interface INodeCollector
 	{
 		[global::IKVM.Attributes.Signature("(Ljava/util/Collection<Lcom/draravan/jopt/member/unit/node/INode;>;)V")]
-		void Collect(global::java.util.Collection c);
+		void AddNodes(global::java.util.Collection c);
 	}
 }

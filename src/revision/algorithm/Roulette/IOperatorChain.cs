@@ -12,7 +12,7 @@ namespace com.draravan.jopt.revision.algorithm.Roulette
 
 		void Reset();
 
-		global::com.draravan.jopt.revision.@operator.IOperator Next();
+		global::com.draravan.jopt.revision.@operator.IOperator SelectOperator();
 
 		[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/revision/operator/IOperator;>;)V")]
 		void SetOperators(global::java.util.List l);
