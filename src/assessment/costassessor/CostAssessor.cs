@@ -231,7 +231,7 @@ namespace com.draravan.jopt.assessment.costassessor
             Iterator iterator = this.multiRouteRestrictions.iterator();
             while (iterator.hasNext())
             {
-                List violations = ((IGenericEntityRestriction)iterator.next()).a(entity, withDetails);
+                List violations = ((IGenericEntityRestriction)iterator.next()).invokeRestriction(entity, withDetails);
                 if (withDetails)
                 {
                     ((Collection)violations).stream().forEach(new ViolationMerger(entityRestrictionResult));

@@ -115,7 +115,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.Generic
 		// costAdjuster and propertyProvider.
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
 		[Signature("(Lcom/draravan/jopt/member/bucket/entity/IEntity;Z)Ljava/util/List<Lcom/draravan/jopt/assessment/costassessorrestriction/restrictionresult/IEntityRestrictionResult;>;")]
-		public List a(IEntity ie, bool b)
+		public List invokeRestriction(IEntity ie, bool b)
 		{
 			int c = (b ? 1 : 0);
 			// Routes without multi-constraints are dropped before any pairs are built. Pairs whose
@@ -151,7 +151,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.Generic
 			return new KeyDistinctFilter(java.util.concurrent.ConcurrentHashMap.newKeySet(), c);
 		}
 
-		public void a()
+		public void update()
 		{
 		}
 

@@ -376,7 +376,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 			ArrayList violations = new ArrayList();
 			// Called before any cost is taken. The route's cluster controller sees every assessed
 			// node.
-			iler.getRouteClusterController().a(@in, endh, this.propertyProvider);
+			iler.getRouteClusterController().Accumulate(@in, endh, this.propertyProvider);
 			bool isJointVisit = false;
 			// A joint visit needs the flag and a transition distance within the configured radius.
 			// Joint visits skip the route-stop overtime cost at the end.
@@ -567,7 +567,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 			ArrayList violations = new ArrayList();
 			// Called before any cost is taken, so the route's cluster controller sees every
 			// assessed node.
-			route.getRouteClusterController().a(node, nodeData, this.propertyProvider);
+			route.getRouteClusterController().Accumulate(node, nodeData, this.propertyProvider);
 			bool isJointVisit = false;
 			if (node.isUseJointVisitDuration() && nodeData.getTransitionDistance() <= this.propertyProvider.getPropertyProviderHelper().getJointVisitDurationMaxRadiusMeter())
 			{

@@ -37,7 +37,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 
 		public virtual IEntityRestrictionResult invokeRestriction(Optional o, ILogicEntityRoute iler, IEntityCostAssessor ieca, bool b)
 		{
-			double num = iler.getRouteClusterController().a(this.propertyProvider);
+			double num = iler.getRouteClusterController().CalculateBonusCost(this.propertyProvider);
 			// The same amount goes into the total cost and the misc cost, so both must be updated
 			// together to stay consistent.
 			iler.getRouteCostAndViolationController().addCost(num);

@@ -11,14 +11,14 @@ namespace com.draravan.jopt.member.bucket.route.controller.Cluster{
 public interface IRouteCluster
 {
 
-void AddNode(INode @in, EvaluatedNodeDataHolder endh, IPropertyProvider ipp);
+void Accumulate(INode @in, EvaluatedNodeDataHolder endh, IPropertyProvider ipp);
 
-double GetCost(IPropertyProvider ipp);
+double CalculateBonusCost(IPropertyProvider ipp);
 
 /// <summary>
 /// Returns another IRouteCluster, so clusters can be chained.
 /// </summary>
-IRouteCluster GetPrimary();
+IRouteCluster CreateCopy();
 
 IRouteCluster GetSecondary();
 
