@@ -724,6 +724,16 @@ namespace com.draravan.jopt.member.bucket.route {
 			return optimizableElements.addAll(elements);
 		}
 
+		// The counterpart of addAllToOptimizableElements.
+		public virtual bool removeAllFromOptimizableElements(global::java.util.List elements) {
+			return optimizableElements.removeAll(elements);
+		}
+
+		// The counterpart of addRoutePillars; the order of the remaining pillars is kept.
+		public virtual void removeRoutePillars(global::java.util.List pillars) {
+			routePillars.removeAll(pillars);
+		}
+
 		[Signature("(Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;)Z")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual bool addAllToNoneOptimizableElements(global::java.util.List elements) {
