@@ -129,7 +129,7 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
             global::com.draravan.jopt.member.unit.unassign.INodeUnassigner nodeUnassigner,
             IOptimizationElement element)
         {
-            reassignPointFinder.a(entity, (global::com.draravan.jopt.member.unit.node.INode)element, costAssessor, nodeUnassigner, false);
+            reassignPointFinder.ReassignNode(entity, (global::com.draravan.jopt.member.unit.node.INode)element, costAssessor, nodeUnassigner, false);
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
             global::com.draravan.jopt.member.unit.unassign.INodeUnassigner nodeUnassigner,
             IOptimizationElement element)
         {
-            reassignPointFinder.a(entity, (global::com.draravan.jopt.member.unit.node.INode)element, costAssessor, nodeUnassigner, true);
+            reassignPointFinder.ReassignNode(entity, (global::com.draravan.jopt.member.unit.node.INode)element, costAssessor, nodeUnassigner, true);
         }
 
         private static bool IsNodeB(IOptimizationElement element) => element is global::com.draravan.jopt.member.unit.node.INode;
