@@ -514,8 +514,8 @@ namespace com.draravan.jopt.framework.inputplausibility
             StringBuilder builder,
             ILogicEntityRoute route)
         {
-            INode routeStart = route.getRouteStart();
-            INode routeTermination = route.getRouteTermination();
+            IOptimizationElement routeStart = route.getRouteStart();
+            IOptimizationElement routeTermination = route.getRouteTermination();
             // Needs a non-null start and termination on the route. The ids are appended as
             // "\nStart: x Termination: y".
             builder.append(new StringBuilder("\nStart: ").append(routeStart.getId()).append(" Termination: ").append(routeTermination.getId()).toString());
