@@ -226,7 +226,7 @@ Signature: ()Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;*
         {
         }
         
-        public override sealed double getProgressOutputPercentage()
+        public override sealed double GetScalingFactor()
         {
             return progressOutputPercentage;
         }
