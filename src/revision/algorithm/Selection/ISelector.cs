@@ -8,6 +8,6 @@ namespace com.draravan.jopt.revision.algorithm.Selection
 	public interface ISelector
 	{
 		[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;I)Lcom/draravan/jopt/member/bucket/entity/IEntity;")]
-		global::com.draravan.jopt.member.bucket.entity.IEntity Select(global::java.util.List l, int i);
+		global::com.draravan.jopt.member.bucket.entity.IEntity SelectBestOfRandomSample(global::java.util.List l, int i);
 	}
 }

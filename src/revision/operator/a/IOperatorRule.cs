@@ -9,7 +9,5 @@ namespace com.draravan.jopt.revision.@operator.a
 	public interface IOperatorRule
 	{
 		bool CanRemove(global::com.draravan.jopt.member.bucket.entity.IEntity ie, int i1, int i2);
-
-		bool CanInsert(global::com.draravan.jopt.member.bucket.entity.IEntity ie, int i1, int i2);
 	}
 }

@@ -68,7 +68,7 @@ namespace com.draravan.jopt.revision.algorithm.Adaptive.Scaling
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     [return: Signature("(Lcom/draravan/jopt/revision/algorithm/IOptimizationAlgorithm;Ljava/util/List<Ljava/lang/Double;>;)Ljava/util/function/Function<Ljava/lang/Double;Ljava/lang/Double;>;")]
-    public Function CreateGeometricScaler(IOptimizationAlgorithm optimizationAlgorithm, java.util.List factors)
+    public Function CreateScaler(IOptimizationAlgorithm optimizationAlgorithm, java.util.List factors)
     {
       // Geometric mean of the factors. Example: 2 and 8 give sqrt(16) = 4. An empty list gives
       // 1.0^(1/0) = 1.0. A negative product with an even count yields NaN.

@@ -9,7 +9,7 @@ namespace com.draravan.jopt.revision.algorithm.Adaptive.Scaling
 	public interface IScalingFactory
 	{
 		[global::IKVM.Attributes.Signature("(Lcom/draravan/jopt/revision/algorithm/IOptimizationAlgorithm;Ljava/util/List<Ljava/lang/Double;>;)Ljava/util/function/Function<Ljava/lang/Double;Ljava/lang/Double;>;")]
-		global::java.util.function.Function CreateFactor(global::com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm ioa, global::java.util.List l);
+		global::java.util.function.Function CreateScaler(global::com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm ioa, global::java.util.List l);
 
 		[global::IKVM.Attributes.Signature("(Lcom/draravan/jopt/revision/algorithm/IOptimizationAlgorithm;Ljava/util/List<Ljava/lang/Double;>;)Ljava/util/function/Function<Ljava/lang/Double;Ljava/lang/Double;>;")]
 		global::java.util.function.Function CreateOffset(global::com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm ioa, global::java.util.List l);

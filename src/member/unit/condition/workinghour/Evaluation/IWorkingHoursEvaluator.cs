@@ -45,7 +45,7 @@ public interface IWorkingHoursEvaluator
     [Signature(@"(Lcom/draravan/jopt/member/bucket/entity/IEntity;)Ljava/util/Optional<Lcom/draravan/jopt/member/unit/condition/workinghour/a/b<Lcom/draravan/jopt/member/unit/hours/IWorkingHours;>;>;")]
     Optional GetHoursForEntity(IEntity entity);
 
-    bool IsActive();
+    bool IsApplicable();
 
     string GetDescription();
 
