@@ -9,6 +9,6 @@ namespace com.draravan.jopt.util.Descriptors
 	{
 		int Id();
 
-		string Label();
+		string GetName();
 	}
 }

@@ -12,7 +12,7 @@ namespace com.draravan.jopt.util.cluster.Aggregation
 		void Store(object obj);
 
 		[global::IKVM.Attributes.Signature("()TE;")]
-		object GetElement();
+		object GetKey();
 
 		[global::IKVM.Attributes.Signature("()TR;")]
 		object GetValue();

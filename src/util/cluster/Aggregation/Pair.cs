@@ -31,7 +31,7 @@ namespace com.draravan.jopt.util.cluster.Aggregation
             return value;
         }
 
-        public object GetFirst()
+        public object GetKey()
         {
             return first;
         }

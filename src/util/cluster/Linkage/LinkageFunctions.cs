@@ -183,8 +183,8 @@ public sealed class LinkageFunctions : java.lang.Object
         IClusterAccumulator first,
         IClusterAccumulator second)
     {
-        java.util.List firstHours = ((IOptimizationElement)first.GetFirst()).getDutyHours();
-        java.util.List secondHours = ((IOptimizationElement)second.GetFirst()).getDutyHours();
+        java.util.List firstHours = ((IOptimizationElement)first.GetKey()).getDutyHours();
+        java.util.List secondHours = ((IOptimizationElement)second.GetKey()).getDutyHours();
         // Reads index 0 and size()-1 without a size check, so an element with an empty duty-hour
         // list throws here.
         IDutyHours firstStart = (IDutyHours)firstHours.get(0);
@@ -299,7 +299,7 @@ public sealed class LinkageFunctions : java.lang.Object
     {
         // Uses only the first item stored in each accumulator; the value gathered through Store
         // plays no part.
-        double distance = com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarth(((IOptimizationElement)first.GetFirst()).getLongitude(), ((IOptimizationElement)first.GetFirst()).getLatitude(), ((IOptimizationElement)second.GetFirst()).getLongitude(), ((IOptimizationElement)second.GetFirst()).getLatitude());
+        double distance = com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarth(((IOptimizationElement)first.GetKey()).getLongitude(), ((IOptimizationElement)first.GetKey()).getLatitude(), ((IOptimizationElement)second.GetKey()).getLongitude(), ((IOptimizationElement)second.GetKey()).getLatitude());
         // The raw double is wrapped in the unit qsu unchanged, and IsNotAfter later converts it to
         // the kilo form of that unit.
         return tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(distance), tec.units.ri.unit.Units.qsu);
