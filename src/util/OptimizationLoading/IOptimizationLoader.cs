@@ -25,6 +25,6 @@ namespace com.draravan.jopt.util.OptimizationLoading
         /// </summary>
         IOptimizationScheme CreateScheme(IOptimization io);
 
-        IOptimization CopyOptimization(IOptimization io);
+        IOptimization WrapOptimization(IOptimization io);
     }
 }

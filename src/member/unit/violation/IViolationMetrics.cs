@@ -8,7 +8,7 @@ namespace com.draravan.jopt.member.unit.violation
 		/// Numeric measures of a violation. The actor counts relate to the actor and actor route
 		/// lists of a violation.
 		/// </summary>
-		int ActorCount();
+		int GetNumViolations();
 
 		int ActorRouteCount();
 
