@@ -21,7 +21,7 @@ namespace com.draravan.jopt.framework.Assessment
 	
 		java.util.List BuildAssignments(IEntityCostAssessor ieca, IEntity referenceEntity);
 	
-		ICandidateGenerator GetGenerator();
+		ICandidateGenerator GetAssessmentEngine();
 	
 		java.util.List GetResourceList();
 	
