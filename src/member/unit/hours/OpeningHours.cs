@@ -89,7 +89,7 @@ namespace com.draravan.jopt.member.unit.hours
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public virtual global::com.draravan.jopt.member.unit.hours.IOpeningHours copy()
+		public override global::com.draravan.jopt.member.unit.hours.IOpeningHours copy()
 		{
 			// The copy takes its bounds and zone from this window, and takeOverProperties then
 			// carries over the offsets and the solo flag.

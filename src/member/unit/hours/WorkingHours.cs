@@ -335,7 +335,7 @@ namespace com.draravan.jopt.member.unit.hours
 		/// A new instance built from the same window; takeOverProperties copies the remaining
 		/// settings onto it.
 		/// </summary>
-		public virtual IWorkingHours copy()
+		public override IWorkingHours copy()
 		{
 			WorkingHours workingHours = new WorkingHours(getTimeWindow().getBegin(), getTimeWindow().getEnd(), getTimeWindow().getZoneId());
 			takeOverProperties(this, workingHours);
