@@ -835,6 +835,16 @@ namespace com.draravan.jopt.member.unit.hours
 			return Optional.ofNullable(this.nodeColorCapacityMap.get(Integer.valueOf(i)));
 		}
 
+		// Mirrors AbstractNode.addQualification: one qualification per concrete class, a later one replaces it.
+		public virtual void addQualification(global::com.draravan.jopt.member.unit.condition.IQualification iq)
+		{
+			if (iq == null)
+			{
+				return;
+			}
+			this.qualifications.put(global::java.lang.Object.instancehelper_getClass(iq), iq);
+		}
+
 		public virtual Map getQualifications()
 		{
 			return this.qualifications;

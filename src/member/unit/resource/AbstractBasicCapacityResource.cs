@@ -465,6 +465,16 @@ namespace com.draravan.jopt.member.unit.resource
             return emptyAtEndOfRoute;
         }
 
+        // Mirrors AbstractNode.addQualification: one qualification per concrete class, a later one replaces it.
+        public virtual void addQualification(global::com.draravan.jopt.member.unit.condition.IQualification iq)
+        {
+            if (iq == null)
+            {
+                return;
+            }
+            this.qualifications.put(global::java.lang.Object.instancehelper_getClass(iq), iq);
+        }
+
         [global::IKVM.Attributes.Signature("()Ljava/util/Map<Ljava/lang/Class<+Lcom/draravan/jopt/member/unit/condition/IQualificat" +
             "ion;>;Lcom/draravan/jopt/member/unit/condition/IQualification;>;")]
         public virtual global::java.util.Map getQualifications()
