@@ -74,6 +74,8 @@
                 return builder.toString();
             }
             
+            public abstract string Name();
+
             public abstract double BaseKpi();
             
             public abstract int KpiUnitIndex();
