@@ -219,9 +219,9 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
             // This static call is made before the collector is built for every entity.
             global::com.draravan.jopt.util.Support.EntityAssessmentCollector.jdf();
             global::com.draravan.jopt.util.Support.EntityAssessmentCollector collector;
-            (collector = new global::com.draravan.jopt.util.Support.EntityAssessmentCollector(entity, propertyProvider, global::java.util.Optional.of((object)costAssessor))).b().forEach((global::java.util.function.BiConsumer)(object)new TimestampLogger());
+            (collector = new global::com.draravan.jopt.util.Support.EntityAssessmentCollector(entity, propertyProvider, global::java.util.Optional.of((object)costAssessor))).CollectDayHints().forEach((global::java.util.function.BiConsumer)(object)new TimestampLogger());
             global::java.util.List warnings;
-            ((global::java.lang.Iterable)(warnings = collector.a())).forEach((global::java.util.function.Consumer)(object)new WarningLogger());
+            ((global::java.lang.Iterable)(warnings = collector.GetWarnings())).forEach((global::java.util.function.Consumer)(object)new WarningLogger());
             return global::org.apache.commons.lang3.tuple.Pair.of(entity, warnings);
         }
 

@@ -25,7 +25,7 @@ public class CapacityWarning : Object, com.draravan.jopt.framework.codedefinitio
     {
         // The timestamp goes through EntityAssessmentCollector.a. The resource and capacity are
         // appended as objects, so a null one prints as "null" and does not throw.
-        return new StringBuilder("CapacityWarning: on ").append(EntityAssessmentCollector.a(this.timestamp)).append(" looks like hotspot: capacity for ").append((object) this.resource).append(" is negative: ").append((object) this.capacity).toString();
+        return new StringBuilder("CapacityWarning: on ").append(EntityAssessmentCollector.FormatDay(this.timestamp)).append(" looks like hotspot: capacity for ").append((object) this.resource).append(" is negative: ").append((object) this.capacity).toString();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -19,7 +19,7 @@ public sealed class NegativeIntersection : CapacityWarning
     {
         // Builds its own text instead of calling base.toString(). A change to the base message
         // format must be repeated here. Throws if node is null.
-        return new StringBuilder("NegativeIntersection: with node ").append(this.node.getId()).append(", ").append(EntityAssessmentCollector.a(this.timestamp)).append(" looks like hotspot: capacity for ").append((object) this.resource).append(" is negative: ").append((object) this.capacity).toString();
+        return new StringBuilder("NegativeIntersection: with node ").append(this.node.getId()).append(", ").append(EntityAssessmentCollector.FormatDay(this.timestamp)).append(" looks like hotspot: capacity for ").append((object) this.resource).append(" is negative: ").append((object) this.capacity).toString();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
