@@ -47,11 +47,6 @@ namespace com.draravan.jopt.framework.licensing
 			license = imported;
 		}
 
-		public virtual IRapotLicense GetLicense()
-		{
-			return license;
-		}
-
 		public virtual bool IsLicensed()
 		{
 			return false;
