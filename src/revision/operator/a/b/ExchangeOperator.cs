@@ -42,7 +42,7 @@ namespace com.draravan.jopt.revision.@operator.a.b
 				return entity;
 			}
 			ILogicEntityRoute sourceRoute = entity.getRoute(sourceIndex);
-			if (sourceRoute.getRouteClusterController().d() == 0)
+			if (sourceRoute.getRouteClusterController().GetCount() == 0)
 			{
 				return entity;
 			}
@@ -54,7 +54,7 @@ namespace com.draravan.jopt.revision.@operator.a.b
 			{
 				return entity;
 			}
-			if (targetRoute.getRouteClusterController().d() == 0)
+			if (targetRoute.getRouteClusterController().GetCount() == 0)
 			{
 				return entity;
 			}
