@@ -857,6 +857,11 @@ namespace com.draravan.jopt.util.Descriptors
             [Signature("<V:Ljava/lang/Object;>(Ljava/util/function/Function<-TR;+TV;>;)Lcom/draravan/jopt/util/d/a/b$a<TA;TB;TC;TD;TV;>;")]
             IFunction4 Then(Function mapper);
 
+            // The default-method bodies of Then, as IKVM keeps them: apply, then map the result.
+            static object jjp(IFunction4 source, Function mapper, object a0, object a1, object a2, object a3) => mapper.apply(source.apply(a0, a1, a2, a3));
+
+            static IFunction4 jjq(IFunction4 source, Function mapper) => new ComposedFunction4(source, mapper);
+
             [SpecialName]
             internal sealed class ComposedFunction4 : IFunction4
             {
@@ -1775,6 +1780,11 @@ namespace com.draravan.jopt.util.Descriptors
             [Signature("<V:Ljava/lang/Object;>(Ljava/util/function/Function<-TR;+TV;>;)Lcom/draravan/jopt/util/d/a/b$b<TA;TB;TC;TD;TE;TV;>;")]
             IFunction5 Then(Function mapper);
 
+            // The default-method bodies of Then, as IKVM keeps them: apply, then map the result.
+            static object jjr(IFunction5 source, Function mapper, object a0, object a1, object a2, object a3, object a4) => mapper.apply(source.apply(a0, a1, a2, a3, a4));
+
+            static IFunction5 jjs(IFunction5 source, Function mapper) => new ComposedFunction5(source, mapper);
+
             [SpecialName]
             internal sealed class ComposedFunction5 : IFunction5
             {
@@ -1811,6 +1821,11 @@ namespace com.draravan.jopt.util.Descriptors
             [Modifiers(Modifiers.Public)]
             [Signature("<V:Ljava/lang/Object;>(Ljava/util/function/Function<-TR;+TV;>;)Lcom/draravan/jopt/util/d/a/b$c<TA;TB;TC;TV;>;")]
             IFunction3 Then(Function mapper);
+
+            // The default-method bodies of Then, as IKVM keeps them: apply, then map the result.
+            static object jjt(IFunction3 source, Function mapper, object a0, object a1, object a2) => mapper.apply(source.apply(a0, a1, a2));
+
+            static IFunction3 jju(IFunction3 source, Function mapper) => new ComposedFunction3(source, mapper);
 
             [SpecialName]
             internal sealed class ComposedFunction3 : IFunction3
