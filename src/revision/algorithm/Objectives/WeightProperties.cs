@@ -310,25 +310,25 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 		{
 			// Each key string is the name this weight is known by. Keys must stay distinct, and
 			// renaming one changes what callers looking it up by name will find.
-			TimeWindowDescriptor = WeightItem.NewBuilder().b("timeWindow").b(new TimeWindowGetter()).b(new TimeWindowSetter()).a();
-			TotalDistanceDescriptor = WeightItem.NewBuilder().b("totalDistance").b(new TotalDistanceGetter()).b(new TotalDistanceSetter()).a();
-			ResourceActiveDescriptor = WeightItem.NewBuilder().b("resourceActive").b(new ResourceActiveGetter()).b(new ResourceActiveSetter()).a();
-			RouteDistanceDescriptor = WeightItem.NewBuilder().b("routeDistance").b(new RouteDistanceGetter()).b(new RouteDistanceSetter()).a();
-			RouteDistanceExceededDescriptor = WeightItem.NewBuilder().b("routeDistanceExceeded").b(new RouteDistanceExceededGetter()).b(new RouteDistanceExceededSetter()).a();
-			RouteTimeDescriptor = WeightItem.NewBuilder().b("routeTime").b(new RouteTimeGetter()).b(new RouteTimeSetter()).a();
-			RouteTimeExceededDescriptor = WeightItem.NewBuilder().b("routeTimeExceeded").b(new RouteTimeExceededGetter()).b(new RouteTimeExceededSetter()).a();
-			WorkingTimeDescriptor = WeightItem.NewBuilder().b("workingTime").b(new WorkingTimeGetter()).b(new WorkingTimeSetter()).a();
-			TotalTimeDescriptor = WeightItem.NewBuilder().b("totalTime").b(new TotalTimeGetter()).b(new TotalTimeSetter()).a();
-			LateArrivalDescriptor = WeightItem.NewBuilder().b("lateArrival").b(new LateArrivalGetter()).b(new LateArrivalSetter()).a();
-			ServiceHoursDescriptor = WeightItem.NewBuilder().b("serviceHours").b(new ServiceHoursGetter()).b(new ServiceHoursSetter()).a();
-			EarlyArrivalDescriptor = WeightItem.NewBuilder().b("earlyArrival").b(new EarlyArrivalGetter()).b(new EarlyArrivalSetter()).a();
-			EarlyArrivalFirstNodeDescriptor = WeightItem.NewBuilder().b("earlyArrivalFirstNode").b(new EarlyArrivalFirstNodeGetter()).b(new EarlyArrivalFirstNodeSetter()).a();
-			CompactAtBeginningDescriptor = WeightItem.NewBuilder().b("compactAtBeginning").b(new CompactAtBeginningGetter()).b(new CompactAtBeginningSetter()).a();
-			NodeCompactAtBeginningDescriptor = WeightItem.NewBuilder().b("nodeCompactAtBeginning").b(new NodeCompactAtBeginningGetter()).b(new NodeCompactAtBeginningSetter()).a();
-			NodeRelationshipsDescriptor = WeightItem.NewBuilder().b("nodeRelationships").b(new NodeRelationshipsGetter()).b(new NodeRelationshipsSetter()).a();
-			NodeTypeDescriptor = WeightItem.NewBuilder().b("nodeType").b(new NodeTypeGetter()).b(new NodeTypeSetter()).a();
-			PreferableResourceDescriptor = WeightItem.NewBuilder().b("preferableResource").b(new PreferableResourceGetter()).b(new PreferableResourceSetter()).a();
-			UnPreferableResourceDescriptor = WeightItem.NewBuilder().b("unPreferableResource").b(new UnPreferableResourceGetter()).b(new UnPreferableResourceSetter()).a();
+			TimeWindowDescriptor = WeightItem.NewBuilder().WithName("timeWindow").WithGetter(new TimeWindowGetter()).WithSetter(new TimeWindowSetter()).Build();
+			TotalDistanceDescriptor = WeightItem.NewBuilder().WithName("totalDistance").WithGetter(new TotalDistanceGetter()).WithSetter(new TotalDistanceSetter()).Build();
+			ResourceActiveDescriptor = WeightItem.NewBuilder().WithName("resourceActive").WithGetter(new ResourceActiveGetter()).WithSetter(new ResourceActiveSetter()).Build();
+			RouteDistanceDescriptor = WeightItem.NewBuilder().WithName("routeDistance").WithGetter(new RouteDistanceGetter()).WithSetter(new RouteDistanceSetter()).Build();
+			RouteDistanceExceededDescriptor = WeightItem.NewBuilder().WithName("routeDistanceExceeded").WithGetter(new RouteDistanceExceededGetter()).WithSetter(new RouteDistanceExceededSetter()).Build();
+			RouteTimeDescriptor = WeightItem.NewBuilder().WithName("routeTime").WithGetter(new RouteTimeGetter()).WithSetter(new RouteTimeSetter()).Build();
+			RouteTimeExceededDescriptor = WeightItem.NewBuilder().WithName("routeTimeExceeded").WithGetter(new RouteTimeExceededGetter()).WithSetter(new RouteTimeExceededSetter()).Build();
+			WorkingTimeDescriptor = WeightItem.NewBuilder().WithName("workingTime").WithGetter(new WorkingTimeGetter()).WithSetter(new WorkingTimeSetter()).Build();
+			TotalTimeDescriptor = WeightItem.NewBuilder().WithName("totalTime").WithGetter(new TotalTimeGetter()).WithSetter(new TotalTimeSetter()).Build();
+			LateArrivalDescriptor = WeightItem.NewBuilder().WithName("lateArrival").WithGetter(new LateArrivalGetter()).WithSetter(new LateArrivalSetter()).Build();
+			ServiceHoursDescriptor = WeightItem.NewBuilder().WithName("serviceHours").WithGetter(new ServiceHoursGetter()).WithSetter(new ServiceHoursSetter()).Build();
+			EarlyArrivalDescriptor = WeightItem.NewBuilder().WithName("earlyArrival").WithGetter(new EarlyArrivalGetter()).WithSetter(new EarlyArrivalSetter()).Build();
+			EarlyArrivalFirstNodeDescriptor = WeightItem.NewBuilder().WithName("earlyArrivalFirstNode").WithGetter(new EarlyArrivalFirstNodeGetter()).WithSetter(new EarlyArrivalFirstNodeSetter()).Build();
+			CompactAtBeginningDescriptor = WeightItem.NewBuilder().WithName("compactAtBeginning").WithGetter(new CompactAtBeginningGetter()).WithSetter(new CompactAtBeginningSetter()).Build();
+			NodeCompactAtBeginningDescriptor = WeightItem.NewBuilder().WithName("nodeCompactAtBeginning").WithGetter(new NodeCompactAtBeginningGetter()).WithSetter(new NodeCompactAtBeginningSetter()).Build();
+			NodeRelationshipsDescriptor = WeightItem.NewBuilder().WithName("nodeRelationships").WithGetter(new NodeRelationshipsGetter()).WithSetter(new NodeRelationshipsSetter()).Build();
+			NodeTypeDescriptor = WeightItem.NewBuilder().WithName("nodeType").WithGetter(new NodeTypeGetter()).WithSetter(new NodeTypeSetter()).Build();
+			PreferableResourceDescriptor = WeightItem.NewBuilder().WithName("preferableResource").WithGetter(new PreferableResourceGetter()).WithSetter(new PreferableResourceSetter()).Build();
+			UnPreferableResourceDescriptor = WeightItem.NewBuilder().WithName("unPreferableResource").WithGetter(new UnPreferableResourceGetter()).WithSetter(new UnPreferableResourceSetter()).Build();
 			// Guava's of takes twelve fixed elements and then a varargs tail, so the array is only
 			// the overflow. List order is the order written here, not the field order, and it
 			// holds eighteen entries.

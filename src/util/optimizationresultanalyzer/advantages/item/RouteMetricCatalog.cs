@@ -26,136 +26,136 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
         /// getCode(). Both the controller and route providers are empty, consistent with
         /// ElementViolationExtraction.
         /// </summary>
-        private static CostComparisonAdvantageItem LateItem = CostComparisonAdvantageItem.CreateBuilder().b("late").d(new LateValueGetter()).b(new LateElementViolationsCollector(5)).e(new LateEmptyControllerMapper()).f(new LateEmptyRouteMapper()).b(ValueExtractionMode.ElementViolationExtraction).b(1).a();
+        private static CostComparisonAdvantageItem LateItem = CostComparisonAdvantageItem.CreateBuilder().SetName("late").SetCostGetterFunction(new LateValueGetter()).SetRouteElementsViolationExtractorFunction(new LateElementViolationsCollector(5)).SetRouteViolationExtractorFunction(new LateEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new LateEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.ElementViolationExtraction).SetValueUnitIdent(1).Build();
 
         /// <summary>
         /// Same shape as the "late" entry but filtered by a different violation code. The value
         /// reader uses Distance() rather than Cost().
         /// </summary>
-        private static CostComparisonAdvantageItem EarlyItem = CostComparisonAdvantageItem.CreateBuilder().b("early").d(new EarlyValueGetter()).b(new EarlyElementViolationsCollector(6)).e(new EarlyEmptyControllerMapper()).f(new EarlyEmptyRouteMapper()).b(ValueExtractionMode.ElementViolationExtraction).b(1).a();
+        private static CostComparisonAdvantageItem EarlyItem = CostComparisonAdvantageItem.CreateBuilder().SetName("early").SetCostGetterFunction(new EarlyValueGetter()).SetRouteElementsViolationExtractorFunction(new EarlyElementViolationsCollector(6)).SetRouteViolationExtractorFunction(new EarlyEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new EarlyEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.ElementViolationExtraction).SetValueUnitIdent(1).Build();
 
         /// <summary>
         /// The key is "ServiceHour" with a capital S, unlike the other keys. Keys are compared as
         /// given, so a consumer looking it up must use the same casing.
         /// </summary>
-        private static CostComparisonAdvantageItem ServiceHourItem = CostComparisonAdvantageItem.CreateBuilder().b("ServiceHour").d(new ServiceHourValueGetter()).b(new ServiceHourElementViolationsCollector(200)).e(new ServiceHourEmptyControllerMapper()).f(new ServiceHourEmptyRouteMapper()).b(ValueExtractionMode.ElementViolationExtraction).b(1).a();
+        private static CostComparisonAdvantageItem ServiceHourItem = CostComparisonAdvantageItem.CreateBuilder().SetName("ServiceHour").SetCostGetterFunction(new ServiceHourValueGetter()).SetRouteElementsViolationExtractorFunction(new ServiceHourElementViolationsCollector(200)).SetRouteViolationExtractorFunction(new ServiceHourEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new ServiceHourEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.ElementViolationExtraction).SetValueUnitIdent(1).Build();
 
         /// <summary>
         /// Per-stop metric. Its trailing integer differs from the sibling radius entry, so the two
         /// metrics do not land in the same display slot.
         /// </summary>
-        private static CostComparisonAdvantageItem MaxRouteDistanceRadiusItem = CostComparisonAdvantageItem.CreateBuilder().b("maxRouteDistanceRadius").d(new MaxRouteDistanceRadiusValueGetter()).b(new MaxRouteDistanceRadiusElementViolationsCollector(2111)).e(new MaxRouteDistanceRadiusEmptyControllerMapper()).f(new MaxRouteDistanceRadiusEmptyRouteMapper()).b(ValueExtractionMode.ElementViolationExtraction).b(7).a();
+        private static CostComparisonAdvantageItem MaxRouteDistanceRadiusItem = CostComparisonAdvantageItem.CreateBuilder().SetName("maxRouteDistanceRadius").SetCostGetterFunction(new MaxRouteDistanceRadiusValueGetter()).SetRouteElementsViolationExtractorFunction(new MaxRouteDistanceRadiusElementViolationsCollector(2111)).SetRouteViolationExtractorFunction(new MaxRouteDistanceRadiusEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new MaxRouteDistanceRadiusEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.ElementViolationExtraction).SetValueUnitIdent(7).Build();
 
         /// <summary>
         /// The value reader uses Load(), the same reader as the two max-route-time entries. Only
         /// the violation code and the extraction mode tell these metrics apart.
         /// </summary>
-        private static CostComparisonAdvantageItem MaxRouteTimeRadiusItem = CostComparisonAdvantageItem.CreateBuilder().b("maxRouteTimeRadius").d(new MaxRouteTimeRadiusValueGetter()).b(new MaxRouteTimeRadiusElementViolationsCollector(1111)).e(new MaxRouteTimeRadiusEmptyControllerMapper()).f(new MaxRouteTimeRadiusEmptyRouteMapper()).b(ValueExtractionMode.ElementViolationExtraction).b(1).a();
+        private static CostComparisonAdvantageItem MaxRouteTimeRadiusItem = CostComparisonAdvantageItem.CreateBuilder().SetName("maxRouteTimeRadius").SetCostGetterFunction(new MaxRouteTimeRadiusValueGetter()).SetRouteElementsViolationExtractorFunction(new MaxRouteTimeRadiusElementViolationsCollector(1111)).SetRouteViolationExtractorFunction(new MaxRouteTimeRadiusEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new MaxRouteTimeRadiusEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.ElementViolationExtraction).SetValueUnitIdent(1).Build();
 
         /// <summary>
         /// Read directly from the route, in minutes, through RouteTimeRouteMinutesMapper. No
         /// violations are gathered, so the element and controller providers are empty.
         /// </summary>
-        private static CostComparisonAdvantageItem RouteTimeItem = CostComparisonAdvantageItem.CreateBuilder().b("routeTime").d(new RouteTimeValueGetter()).b(new RouteTimeEmptyElementsCollector()).e(new RouteTimeEmptyControllerMapper()).f(new RouteTimeRouteMinutesMapper()).b(ValueExtractionMode.DirectRouteExtraction).b(1).a();
+        private static CostComparisonAdvantageItem RouteTimeItem = CostComparisonAdvantageItem.CreateBuilder().SetName("routeTime").SetCostGetterFunction(new RouteTimeValueGetter()).SetRouteElementsViolationExtractorFunction(new RouteTimeEmptyElementsCollector()).SetRouteViolationExtractorFunction(new RouteTimeEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new RouteTimeRouteMinutesMapper()).SetValueExtractionMode(ValueExtractionMode.DirectRouteExtraction).SetValueUnitIdent(1).Build();
 
         /// <summary>
         /// Route-level metric. The controller provider keeps only route violations whose code
         /// equals the given integer, and the element collector stays empty.
         /// </summary>
-        private static CostComparisonAdvantageItem MaxRouteTimeItem = CostComparisonAdvantageItem.CreateBuilder().b("maxRouteTime").d(new MaxRouteTimeValueGetter()).b(new MaxRouteTimeEmptyElementsCollector()).e(new MaxRouteTimeCodeViolationsCollector(1)).f(new MaxRouteTimeEmptyRouteMapper()).b(ValueExtractionMode.RouteViolationExtraction).b(6).a();
+        private static CostComparisonAdvantageItem MaxRouteTimeItem = CostComparisonAdvantageItem.CreateBuilder().SetName("maxRouteTime").SetCostGetterFunction(new MaxRouteTimeValueGetter()).SetRouteElementsViolationExtractorFunction(new MaxRouteTimeEmptyElementsCollector()).SetRouteViolationExtractorFunction(new MaxRouteTimeCodeViolationsCollector(1)).SetDirectRouteValueExtractorFunction(new MaxRouteTimeEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.RouteViolationExtraction).SetValueUnitIdent(6).Build();
 
         /// <summary>
         /// Uses the same value reader result, Load(), as "maxRouteTime", but filters a different
         /// route-violation code.
         /// </summary>
-        private static CostComparisonAdvantageItem MaxRouteTimeDueEndAnchorItem = CostComparisonAdvantageItem.CreateBuilder().b("maxRouteTimeDueEndAnchor").d(new MaxRouteTimeDueEndAnchorValueGetter()).b(new MaxRouteTimeDueEndAnchorEmptyElementsCollector()).e(new MaxRouteTimeDueEndAnchorCodeViolationsCollector(11101)).f(new MaxRouteTimeDueEndAnchorEmptyRouteMapper()).b(ValueExtractionMode.RouteViolationExtraction).b(6).a();
+        private static CostComparisonAdvantageItem MaxRouteTimeDueEndAnchorItem = CostComparisonAdvantageItem.CreateBuilder().SetName("maxRouteTimeDueEndAnchor").SetCostGetterFunction(new MaxRouteTimeDueEndAnchorValueGetter()).SetRouteElementsViolationExtractorFunction(new MaxRouteTimeDueEndAnchorEmptyElementsCollector()).SetRouteViolationExtractorFunction(new MaxRouteTimeDueEndAnchorCodeViolationsCollector(11101)).SetDirectRouteValueExtractorFunction(new MaxRouteTimeDueEndAnchorEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.RouteViolationExtraction).SetValueUnitIdent(6).Build();
 
         /// <summary>
         /// Read directly from getTotalRouteDistanceMeter. The value stays in meters with no unit
         /// conversion, unlike route time, which is converted to minutes.
         /// </summary>
-        private static CostComparisonAdvantageItem RouteDistanceItem = CostComparisonAdvantageItem.CreateBuilder().b("routeDistance").d(new RouteDistanceValueGetter()).b(new RouteDistanceEmptyElementsCollector()).e(new RouteDistanceEmptyControllerMapper()).f(new RouteDistanceRouteDistanceMapper()).b(ValueExtractionMode.DirectRouteExtraction).b(2).a();
+        private static CostComparisonAdvantageItem RouteDistanceItem = CostComparisonAdvantageItem.CreateBuilder().SetName("routeDistance").SetCostGetterFunction(new RouteDistanceValueGetter()).SetRouteElementsViolationExtractorFunction(new RouteDistanceEmptyElementsCollector()).SetRouteViolationExtractorFunction(new RouteDistanceEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new RouteDistanceRouteDistanceMapper()).SetValueExtractionMode(ValueExtractionMode.DirectRouteExtraction).SetValueUnitIdent(2).Build();
 
         /// <summary>
         /// Uses the same route-distance mapper as "routeDistance". The route-level value of the two
         /// metrics is therefore identical, and only the value reader, Minimum() versus Score(),
         /// differs.
         /// </summary>
-        private static CostComparisonAdvantageItem RoutePatternDistanceItem = CostComparisonAdvantageItem.CreateBuilder().b("routePatternDistance").d(new RoutePatternDistanceValueGetter()).b(new RoutePatternDistanceEmptyElementsCollector()).e(new RoutePatternDistanceEmptyControllerMapper()).f(new RoutePatternDistanceRouteDistanceMapper()).b(ValueExtractionMode.DirectRouteExtraction).b(2).a();
+        private static CostComparisonAdvantageItem RoutePatternDistanceItem = CostComparisonAdvantageItem.CreateBuilder().SetName("routePatternDistance").SetCostGetterFunction(new RoutePatternDistanceValueGetter()).SetRouteElementsViolationExtractorFunction(new RoutePatternDistanceEmptyElementsCollector()).SetRouteViolationExtractorFunction(new RoutePatternDistanceEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new RoutePatternDistanceRouteDistanceMapper()).SetValueExtractionMode(ValueExtractionMode.DirectRouteExtraction).SetValueUnitIdent(2).Build();
 
         /// <summary>
         /// Route-level metric filtered by a route-violation code. The value reader, Quality(), is
         /// shared with "maxRouteDistanceRadius".
         /// </summary>
-        private static CostComparisonAdvantageItem MaxRouteDistanceItem = CostComparisonAdvantageItem.CreateBuilder().b("maxRouteDistance").d(new MaxRouteDistanceValueGetter()).b(new MaxRouteDistanceEmptyElementsCollector()).e(new MaxRouteDistanceCodeViolationsCollector(2)).f(new MaxRouteDistanceEmptyRouteMapper()).b(ValueExtractionMode.RouteViolationExtraction).b(7).a();
+        private static CostComparisonAdvantageItem MaxRouteDistanceItem = CostComparisonAdvantageItem.CreateBuilder().SetName("maxRouteDistance").SetCostGetterFunction(new MaxRouteDistanceValueGetter()).SetRouteElementsViolationExtractorFunction(new MaxRouteDistanceEmptyElementsCollector()).SetRouteViolationExtractorFunction(new MaxRouteDistanceCodeViolationsCollector(2)).SetDirectRouteValueExtractorFunction(new MaxRouteDistanceEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.RouteViolationExtraction).SetValueUnitIdent(7).Build();
 
         /// <summary>
         /// AbstractCostEquality entry. All three providers return empty, so no violations or route
         /// value are produced here. Whatever the report shows comes from the mode and the value
         /// reader alone.
         /// </summary>
-        private static CostComparisonAdvantageItem TimeCompactnessItem = CostComparisonAdvantageItem.CreateBuilder().b("timeCompactness").d(new TimeCompactnessValueGetter()).b(new TimeCompactnessEmptyElementsCollector()).e(new TimeCompactnessEmptyControllerMapper()).f(new TimeCompactnessEmptyRouteMapper()).b(ValueExtractionMode.AbstractCostEquality).b(5).a();
+        private static CostComparisonAdvantageItem TimeCompactnessItem = CostComparisonAdvantageItem.CreateBuilder().SetName("timeCompactness").SetCostGetterFunction(new TimeCompactnessValueGetter()).SetRouteElementsViolationExtractorFunction(new TimeCompactnessEmptyElementsCollector()).SetRouteViolationExtractorFunction(new TimeCompactnessEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new TimeCompactnessEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.AbstractCostEquality).SetValueUnitIdent(5).Build();
 
         /// <summary>
         /// Same all-empty provider pattern as "timeCompactness".
         /// </summary>
-        private static CostComparisonAdvantageItem NodeTypeItem = CostComparisonAdvantageItem.CreateBuilder().b("nodeType").d(new NodeTypeValueGetter()).b(new NodeTypeEmptyElementsCollector()).e(new NodeTypeEmptyControllerMapper()).f(new NodeTypeEmptyRouteMapper()).b(ValueExtractionMode.AbstractCostEquality).b(5).a();
+        private static CostComparisonAdvantageItem NodeTypeItem = CostComparisonAdvantageItem.CreateBuilder().SetName("nodeType").SetCostGetterFunction(new NodeTypeValueGetter()).SetRouteElementsViolationExtractorFunction(new NodeTypeEmptyElementsCollector()).SetRouteViolationExtractorFunction(new NodeTypeEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new NodeTypeEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.AbstractCostEquality).SetValueUnitIdent(5).Build();
 
         /// <summary>
         /// Same all-empty provider pattern as "timeCompactness".
         /// </summary>
-        private static CostComparisonAdvantageItem PreferredResourceItem = CostComparisonAdvantageItem.CreateBuilder().b("preferredResource").d(new PreferredResourceValueGetter()).b(new PreferredResourceEmptyElementsCollector()).e(new PreferredResourceEmptyControllerMapper()).f(new PreferredResourceEmptyRouteMapper()).b(ValueExtractionMode.AbstractCostEquality).b(5).a();
+        private static CostComparisonAdvantageItem PreferredResourceItem = CostComparisonAdvantageItem.CreateBuilder().SetName("preferredResource").SetCostGetterFunction(new PreferredResourceValueGetter()).SetRouteElementsViolationExtractorFunction(new PreferredResourceEmptyElementsCollector()).SetRouteViolationExtractorFunction(new PreferredResourceEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new PreferredResourceEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.AbstractCostEquality).SetValueUnitIdent(5).Build();
 
         /// <summary>
         /// Same all-empty provider pattern as "timeCompactness".
         /// </summary>
-        private static CostComparisonAdvantageItem UnPreferredResourceItem = CostComparisonAdvantageItem.CreateBuilder().b("unPreferredResource").d(new UnPreferredResourceValueGetter()).b(new UnPreferredResourceEmptyElementsCollector()).e(new UnPreferredResourceEmptyControllerMapper()).f(new UnPreferredResourceEmptyRouteMapper()).b(ValueExtractionMode.AbstractCostEquality).b(5).a();
+        private static CostComparisonAdvantageItem UnPreferredResourceItem = CostComparisonAdvantageItem.CreateBuilder().SetName("unPreferredResource").SetCostGetterFunction(new UnPreferredResourceValueGetter()).SetRouteElementsViolationExtractorFunction(new UnPreferredResourceEmptyElementsCollector()).SetRouteViolationExtractorFunction(new UnPreferredResourceEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new UnPreferredResourceEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.AbstractCostEquality).SetValueUnitIdent(5).Build();
 
         /// <summary>
         /// Same all-empty provider pattern as "timeCompactness".
         /// </summary>
-        private static CostComparisonAdvantageItem MandatoryResourceItem = CostComparisonAdvantageItem.CreateBuilder().b("mandatoryResource").d(new MandatoryResourceValueGetter()).b(new MandatoryResourceEmptyElementsCollector()).e(new MandatoryResourceEmptyControllerMapper()).f(new MandatoryResourceEmptyRouteMapper()).b(ValueExtractionMode.AbstractCostEquality).b(5).a();
+        private static CostComparisonAdvantageItem MandatoryResourceItem = CostComparisonAdvantageItem.CreateBuilder().SetName("mandatoryResource").SetCostGetterFunction(new MandatoryResourceValueGetter()).SetRouteElementsViolationExtractorFunction(new MandatoryResourceEmptyElementsCollector()).SetRouteViolationExtractorFunction(new MandatoryResourceEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new MandatoryResourceEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.AbstractCostEquality).SetValueUnitIdent(5).Build();
 
         /// <summary>
         /// Same all-empty provider pattern as "timeCompactness".
         /// </summary>
-        private static CostComparisonAdvantageItem BannedResourceItem = CostComparisonAdvantageItem.CreateBuilder().b("bannedResource").d(new BannedResourceValueGetter()).b(new BannedResourceEmptyElementsCollector()).e(new BannedResourceEmptyControllerMapper()).f(new BannedResourceEmptyRouteMapper()).b(ValueExtractionMode.AbstractCostEquality).b(5).a();
+        private static CostComparisonAdvantageItem BannedResourceItem = CostComparisonAdvantageItem.CreateBuilder().SetName("bannedResource").SetCostGetterFunction(new BannedResourceValueGetter()).SetRouteElementsViolationExtractorFunction(new BannedResourceEmptyElementsCollector()).SetRouteViolationExtractorFunction(new BannedResourceEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new BannedResourceEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.AbstractCostEquality).SetValueUnitIdent(5).Build();
 
         /// <summary>
         /// Same all-empty provider pattern as "timeCompactness".
         /// </summary>
-        private static CostComparisonAdvantageItem RelationshipItem = CostComparisonAdvantageItem.CreateBuilder().b("relationship").d(new RelationshipValueGetter()).b(new RelationshipEmptyElementsCollector()).e(new RelationshipEmptyControllerMapper()).f(new RelationshipEmptyRouteMapper()).b(ValueExtractionMode.AbstractCostEquality).b(5).a();
+        private static CostComparisonAdvantageItem RelationshipItem = CostComparisonAdvantageItem.CreateBuilder().SetName("relationship").SetCostGetterFunction(new RelationshipValueGetter()).SetRouteElementsViolationExtractorFunction(new RelationshipEmptyElementsCollector()).SetRouteViolationExtractorFunction(new RelationshipEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new RelationshipEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.AbstractCostEquality).SetValueUnitIdent(5).Build();
 
         /// <summary>
         /// Same all-empty provider pattern as "timeCompactness".
         /// </summary>
-        private static CostComparisonAdvantageItem ResourceFixCostItem = CostComparisonAdvantageItem.CreateBuilder().b("resourceFixCost").d(new ResourceFixCostValueGetter()).b(new ResourceFixCostEmptyElementsCollector()).e(new ResourceFixCostEmptyControllerMapper()).f(new ResourceFixCostEmptyRouteMapper()).b(ValueExtractionMode.AbstractCostEquality).b(5).a();
+        private static CostComparisonAdvantageItem ResourceFixCostItem = CostComparisonAdvantageItem.CreateBuilder().SetName("resourceFixCost").SetCostGetterFunction(new ResourceFixCostValueGetter()).SetRouteElementsViolationExtractorFunction(new ResourceFixCostEmptyElementsCollector()).SetRouteViolationExtractorFunction(new ResourceFixCostEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new ResourceFixCostEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.AbstractCostEquality).SetValueUnitIdent(5).Build();
 
         /// <summary>
         /// Same all-empty provider pattern as "timeCompactness".
         /// </summary>
-        private static CostComparisonAdvantageItem StayOutFixCostItem = CostComparisonAdvantageItem.CreateBuilder().b("stayOutFixCost").d(new StayOutFixCostValueGetter()).b(new StayOutFixCostEmptyElementsCollector()).e(new StayOutFixCostEmptyControllerMapper()).f(new StayOutFixCostEmptyRouteMapper()).b(ValueExtractionMode.AbstractCostEquality).b(5).a();
+        private static CostComparisonAdvantageItem StayOutFixCostItem = CostComparisonAdvantageItem.CreateBuilder().SetName("stayOutFixCost").SetCostGetterFunction(new StayOutFixCostValueGetter()).SetRouteElementsViolationExtractorFunction(new StayOutFixCostEmptyElementsCollector()).SetRouteViolationExtractorFunction(new StayOutFixCostEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new StayOutFixCostEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.AbstractCostEquality).SetValueUnitIdent(5).Build();
 
         /// <summary>
         /// Same all-empty provider pattern as "timeCompactness".
         /// </summary>
-        private static CostComparisonAdvantageItem NodeFixCostItem = CostComparisonAdvantageItem.CreateBuilder().b("nodeFixCost").d(new NodeFixCostValueGetter()).b(new NodeFixCostEmptyElementsCollector()).e(new NodeFixCostEmptyControllerMapper()).f(new NodeFixCostEmptyRouteMapper()).b(ValueExtractionMode.AbstractCostEquality).b(5).a();
+        private static CostComparisonAdvantageItem NodeFixCostItem = CostComparisonAdvantageItem.CreateBuilder().SetName("nodeFixCost").SetCostGetterFunction(new NodeFixCostValueGetter()).SetRouteElementsViolationExtractorFunction(new NodeFixCostEmptyElementsCollector()).SetRouteViolationExtractorFunction(new NodeFixCostEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new NodeFixCostEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.AbstractCostEquality).SetValueUnitIdent(5).Build();
 
         /// <summary>
         /// Same all-empty provider pattern as "timeCompactness".
         /// </summary>
-        private static CostComparisonAdvantageItem ResourceCapacityItem = CostComparisonAdvantageItem.CreateBuilder().b("resourceCapacity").d(new ResourceCapacityValueGetter()).b(new ResourceCapacityEmptyElementsCollector()).e(new ResourceCapacityEmptyControllerMapper()).f(new ResourceCapacityEmptyRouteMapper()).b(ValueExtractionMode.AbstractCostEquality).b(5).a();
+        private static CostComparisonAdvantageItem ResourceCapacityItem = CostComparisonAdvantageItem.CreateBuilder().SetName("resourceCapacity").SetCostGetterFunction(new ResourceCapacityValueGetter()).SetRouteElementsViolationExtractorFunction(new ResourceCapacityEmptyElementsCollector()).SetRouteViolationExtractorFunction(new ResourceCapacityEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new ResourceCapacityEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.AbstractCostEquality).SetValueUnitIdent(5).Build();
 
         /// <summary>
         /// Same all-empty provider pattern as "timeCompactness".
         /// </summary>
-        private static CostComparisonAdvantageItem InjectedRestrictionItem = CostComparisonAdvantageItem.CreateBuilder().b("injectedRestriction").d(new InjectedRestrictionValueGetter()).b(new InjectedRestrictionEmptyElementsCollector()).e(new InjectedRestrictionEmptyControllerMapper()).f(new InjectedRestrictionEmptyRouteMapper()).b(ValueExtractionMode.AbstractCostEquality).b(5).a();
+        private static CostComparisonAdvantageItem InjectedRestrictionItem = CostComparisonAdvantageItem.CreateBuilder().SetName("injectedRestriction").SetCostGetterFunction(new InjectedRestrictionValueGetter()).SetRouteElementsViolationExtractorFunction(new InjectedRestrictionEmptyElementsCollector()).SetRouteViolationExtractorFunction(new InjectedRestrictionEmptyControllerMapper()).SetDirectRouteValueExtractorFunction(new InjectedRestrictionEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.AbstractCostEquality).SetValueUnitIdent(5).Build();
 
         /// <summary>
         /// The only RouteViolationExtraction entry whose trailing integer matches the per-stop
         /// entries rather than the other route-violation entries.
         /// </summary>
-        private static CostComparisonAdvantageItem ColorCapacityItem = CostComparisonAdvantageItem.CreateBuilder().b("colorCapacity").d(new ColorCapacityValueGetter()).b(new ColorCapacityEmptyElementsCollector()).e(new ColorCapacityCodeViolationsCollector(102)).f(new ColorCapacityEmptyRouteMapper()).b(ValueExtractionMode.RouteViolationExtraction).b(1).a();
+        private static CostComparisonAdvantageItem ColorCapacityItem = CostComparisonAdvantageItem.CreateBuilder().SetName("colorCapacity").SetCostGetterFunction(new ColorCapacityValueGetter()).SetRouteElementsViolationExtractorFunction(new ColorCapacityEmptyElementsCollector()).SetRouteViolationExtractorFunction(new ColorCapacityCodeViolationsCollector(102)).SetDirectRouteValueExtractorFunction(new ColorCapacityEmptyRouteMapper()).SetValueExtractionMode(ValueExtractionMode.RouteViolationExtraction).SetValueUnitIdent(1).Build();
 
         /// <summary>
         /// This list order is the order the report sees, and it differs from the declaration order:

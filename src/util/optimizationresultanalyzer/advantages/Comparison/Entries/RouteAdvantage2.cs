@@ -116,13 +116,13 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Compariso
 		{
 			// Abstract cost mode compares the summary costs directly, so the summary values fill
 			// both the compared and the summary slots of the builder.
-			return RouteSingleAdvantageResult.NewBuilder().b(item.Name()).b(baseValue).g(compareValue)
-				.a(baseRoute)
-				.d(compareRoute)
-				.a(baseValue)
-				.h(compareValue)
-				.b(item.GetDisplayOrder())
-				.a();
+			return RouteSingleAdvantageResult.NewBuilder().WithName(item.Name()).WithBaseKpiValue(baseValue).WithCompareKpiValue(compareValue)
+				.WithBaseRoute(baseRoute)
+				.WithCompareRoute(compareRoute)
+				.WithBaseCost(baseValue)
+				.WithCompareCost(compareValue)
+				.WithUnitIdent(item.GetDisplayOrder())
+				.Build();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -154,13 +154,13 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Compariso
 					.sum();
 				// The summed route violations are the compared values, while the summary costs
 				// taken in the constructor are still passed alongside them.
-				return RouteSingleAdvantageResult.NewBuilder().b(item.Name()).b(n).g(n2)
-					.a(baseRoute)
-					.d(compareRoute)
-					.a(baseValue)
-					.h(compareValue)
-					.b(item.GetDisplayOrder())
-					.a();
+				return RouteSingleAdvantageResult.NewBuilder().WithName(item.Name()).WithBaseKpiValue(n).WithCompareKpiValue(n2)
+					.WithBaseRoute(baseRoute)
+					.WithCompareRoute(compareRoute)
+					.WithBaseCost(baseValue)
+					.WithCompareCost(compareValue)
+					.WithUnitIdent(item.GetDisplayOrder())
+					.Build();
 			}
 			string q = "Extractor definition is not matching!!";
 			throw new IllegalStateException(q);
@@ -185,13 +185,13 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Compariso
 					.sum();
 				double n2 = ((Collection)compareElementViolations.get()).stream().map(new MeasureItemMapperAlt()).mapToDouble(new DoubleUnboxer())
 					.sum();
-				return RouteSingleAdvantageResult.NewBuilder().b(item.Name()).b(n).g(n2)
-					.a(baseRoute)
-					.d(compareRoute)
-					.a(baseValue)
-					.h(compareValue)
-					.b(item.GetDisplayOrder())
-					.a();
+				return RouteSingleAdvantageResult.NewBuilder().WithName(item.Name()).WithBaseKpiValue(n).WithCompareKpiValue(n2)
+					.WithBaseRoute(baseRoute)
+					.WithCompareRoute(compareRoute)
+					.WithBaseCost(baseValue)
+					.WithCompareCost(compareValue)
+					.WithUnitIdent(item.GetDisplayOrder())
+					.Build();
 			}
 			string q = "Extractor definition is not matching!!";
 			throw new IllegalStateException(q);
@@ -213,13 +213,13 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Compariso
 			{
 				// Both routes must yield a value; if either Optional is empty the item's route
 				// value function does not fit this mode and an IllegalStateException is thrown.
-				return RouteSingleAdvantageResult.NewBuilder().b(item.Name()).b(((Double)optional.get()).doubleValue()).g(((Double)optional2.get()).doubleValue())
-					.a(baseRoute)
-					.d(compareRoute)
-					.a(baseValue)
-					.h(compareValue)
-					.b(item.GetDisplayOrder())
-					.a();
+				return RouteSingleAdvantageResult.NewBuilder().WithName(item.Name()).WithBaseKpiValue(((Double)optional.get()).doubleValue()).WithCompareKpiValue(((Double)optional2.get()).doubleValue())
+					.WithBaseRoute(baseRoute)
+					.WithCompareRoute(compareRoute)
+					.WithBaseCost(baseValue)
+					.WithCompareCost(compareValue)
+					.WithUnitIdent(item.GetDisplayOrder())
+					.Build();
 			}
 			string o = "Extractor definition is not matching!!";
 			throw new IllegalStateException(o);

@@ -53,7 +53,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Costs.Com
 				// The first element seeds the running total; each later element adds its base and
 				// compare costs onto it. Elements are cast to RoutesSingleAdvantageResult, so any
 				// other element type throws an InvalidCastException.
-				JobAdvantageResult a = JobAdvantageResult.NewBuilder().a(((RoutesSingleAdvantageResult)(object)l.get(0)).BaseCost()).d(((RoutesSingleAdvantageResult)(object)l.get(0)).CompareCost()).b(5).a();
+				JobAdvantageResult a = JobAdvantageResult.NewBuilder().SetBaseCost(((RoutesSingleAdvantageResult)(object)l.get(0)).BaseCost()).SetCompareCost(((RoutesSingleAdvantageResult)(object)l.get(0)).CompareCost()).SetUnitIdent(5).a();
 				for (int i = 1; i < l.size(); i++)
 				{
 					a = Merge(a, (RoutesSingleAdvantageResult)(object)l.get(i));
@@ -74,7 +74,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Costs.Com
 			}
 			// Costs are summed field by field, e.g. bases 10 and 4 with compares 12 and 3 give
 			// base 14 and compare 15.
-			return JobAdvantageResult.NewBuilder().a(A_0.BaseCost() + A_1.BaseCost()).d(A_0.CompareCost() + A_1.CompareCost()).b(5).a();
+			return JobAdvantageResult.NewBuilder().SetBaseCost(A_0.BaseCost() + A_1.BaseCost()).SetCompareCost(A_0.CompareCost() + A_1.CompareCost()).SetUnitIdent(5).a();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string toString()
