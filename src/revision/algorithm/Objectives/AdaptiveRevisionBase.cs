@@ -72,7 +72,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
       // then the weight list. Keep them in the order of the format specifiers.
       log.debug(java.lang.String.format("%-15s cost: %9.4g fraction: %9.4g (should be %9.4g relError: %9.4g) %s", new object[6]
       {
-        (object) contribution.Key().a(),
+        (object) contribution.Key().Name(),
         (object) java.lang.Double.valueOf((double) contribution.Upper()),
         (object) java.lang.Double.valueOf((double) contribution.Step()),
         (object) java.lang.Double.valueOf((double) contribution.Lower()),
@@ -144,7 +144,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
       double scaleCriterium = (double) (contribution.Lower() / contribution.Step());
       // Every weight item of the contribution is paired with the same ratio, so items are later
       // grouped and collect one ratio per contribution that contains them.
-      return contribution.Key().b().stream().map((Function) new AdaptiveRevisionBase.ScaleRoutesFunction(scaleCriterium));
+      return contribution.Key().Items().stream().map((Function) new AdaptiveRevisionBase.ScaleRoutesFunction(scaleCriterium));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

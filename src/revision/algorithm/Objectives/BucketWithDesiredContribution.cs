@@ -671,6 +671,8 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
         )]
         public sealed partial class CostBucketBuilder : Object, ICostBucketItemsStep, ICostBucketFunctionStep, ICostBucketNameStep
         {
+            private com.google.common.collect.ImmutableList.Builder iti;
+
             // The name and the function are required bits. Weight items have no bit, so a bucket
             // with no items at all is valid.
             private const long InitBitName = 1L;

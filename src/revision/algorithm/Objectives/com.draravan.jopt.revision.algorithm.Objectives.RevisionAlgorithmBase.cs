@@ -72,7 +72,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 		    		"%-15s cost: %9.4g fraction: %9.4g (should be %9.4g relError: %9.4g) %s", 
 		    		new object[]
 		    		{
-		    			contribution.Key().a(), global::java.lang.Double.valueOf(contribution.Upper()), global::java.lang.Double.valueOf(contribution.Step()), global::java.lang.Double.valueOf(contribution.Lower()), 
+		    			contribution.Key().Name(), global::java.lang.Double.valueOf(contribution.Upper()), global::java.lang.Double.valueOf(contribution.Step()), global::java.lang.Double.valueOf(contribution.Lower()), 
 		    			global::java.lang.Double.valueOf(relativeError), weights
 		    		}
 		    	)
@@ -118,7 +118,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 		    double scale = contribution.Lower() / contribution.Step();
 		    // Every weight item of the contribution is paired with the same scale, so one
 		    // contribution yields as many pairs as it has items.
-		    return contribution.Key().b().stream().map(new global::com.draravan.jopt.revision.algorithm.Objectives.RevisionAlgorithmBase.CostPairMapper(scale));
+		    return contribution.Key().Items().stream().map(new global::com.draravan.jopt.revision.algorithm.Objectives.RevisionAlgorithmBase.CostPairMapper(scale));
 		}
 
 		private static string FormatWeight(global::com.draravan.jopt.revision.algorithm.Objectives.WeightAssignment assignment)
