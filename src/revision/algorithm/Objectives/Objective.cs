@@ -77,6 +77,8 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
         public sealed partial class ObjectiveBuilder : java.lang.Object
         {
+            private com.google.common.collect.ImmutableList.Builder iul;
+
             internal ObjectiveBuilder()
             {
                 this.iul = com.google.common.collect.ImmutableList.builder();
