@@ -504,6 +504,8 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Costs.Com
 		[InnerClass(null, Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public partial class Builder2 : java.lang.Object, JobAdvantageResult.IBaseCostStep, JobAdvantageResult.IResultBuilder, JobAdvantageResult.ICompareCostStep, JobAdvantageResult.IUnitIdentStep
 		{
+			private com.google.common.collect.ImmutableList.Builder n;
+
 			// Init bits mark required attributes that are still missing. A set bit means not yet
 			// given.
 			private const long InitBitBaseCost = 1L;
