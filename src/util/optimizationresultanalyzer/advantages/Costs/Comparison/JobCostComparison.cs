@@ -74,7 +74,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Costs.Com
 			}
 			// Costs are summed field by field, e.g. bases 10 and 4 with compares 12 and 3 give
 			// base 14 and compare 15.
-			return JobAdvantageResult.NewBuilder().SetBaseCost(A_0.BaseCost() + A_1.BaseCost()).SetCompareCost(A_0.CompareCost() + A_1.CompareCost()).SetUnitIdent(5).a();
+			return JobAdvantageResult.NewBuilder().SetBaseCost(A_0.BaseCost() + A_1.BaseCost()).SetCompareCost(A_0.CompareCost() + A_1.CompareCost()).SetUnitIdent(5).Build();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string toString()
