@@ -35,9 +35,9 @@ namespace com.draravan.jopt.member.unit.nodeedge.TimeIndexing
 
         // Listed so implementations define value equality; matchers with equal settings should
         // compare equal.
-        bool equals(object obj);
+        bool equals(object obj) => Equals(obj);
 
         // Must agree with equals, or hash-based collections of matchers misbehave.
-        int hashCode();
+        int hashCode() => GetHashCode();
     }
 }
