@@ -785,6 +785,12 @@ namespace com.draravan.jopt.member.unit.node.geo
 			setImportance(i2);
 		}
 
+		// The single-window form the pillar nodes call: the window becomes a one-element list.
+		public TimeWindowGeoNode(string str, double d1, double d2, com.draravan.jopt.member.unit.hours.IOpeningHours ioh, java.time.Duration d3, int i)
+			: this(str, d1, d2, (java.util.List)new java.util.ArrayList((java.util.Collection)java.util.Collections.singletonList(ioh)), d3, i)
+		{
+		}
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public TimeWindowGeoNode()
 		{
