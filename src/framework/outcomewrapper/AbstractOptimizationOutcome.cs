@@ -59,7 +59,7 @@ namespace com.draravan.jopt.framework.outcomewrapper
 
 		protected AbstractOptimizationOutcome(SerializationInfo info, StreamingContext context)
 		{
-			// .NET deserialization fills the fields itself.
+			// The base of OptimizationResult's serialization constructor; field-wise .NET serialization sets the fields.
 		}
 
 		private static int Seconds(long millis)
