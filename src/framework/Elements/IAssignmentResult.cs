@@ -32,7 +32,7 @@ namespace com.draravan.jopt.framework.Elements
 
 		void SetCandidate(RingCentroid candidate);
 
-		RingCentroid GetCandidate();
+		RingCentroid MaxBound();
 
 		IElementConstraint GetConstraint();
 
