@@ -102,7 +102,7 @@ namespace com.draravan.jopt.framework.Elements
 			return this.connector.distanceMeters;
 		}
 
-		public com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.DistanceAngle Connector()
+		public com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.DistanceAngle GetDistanceAngle()
 		{
 			return this.connector;
 		}
