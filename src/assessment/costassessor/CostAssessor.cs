@@ -156,7 +156,7 @@ namespace com.draravan.jopt.assessment.costassessor
                 this.routeRestrictions.@add(new ColorCapacityRouteRestriction(ipp));
                 this.routeRestrictions.@add(new ResourceDepotRestriction(ipp));
                 this.routeRestrictions.@add(new DistancePatternRestriction(ipp));
-                this.routeRestrictions.@add(new com.draravan.jopt.assessment.costassessorrestriction.routelevel.a.RouteNestedRestriction(ipp));
+                this.routeRestrictions.@add(new com.draravan.jopt.assessment.costassessorrestriction.routelevel.RouteNestedRestriction(ipp));
             }
             if (o4.isPresent())
             {
@@ -231,7 +231,7 @@ namespace com.draravan.jopt.assessment.costassessor
             Iterator iterator = this.multiRouteRestrictions.iterator();
             while (iterator.hasNext())
             {
-                List violations = ((IGenericEntityRestriction)iterator.next()).a(entity, withDetails);
+                List violations = ((IGenericEntityRestriction)iterator.next()).invokeRestriction(entity, withDetails);
                 if (withDetails)
                 {
                     ((Collection)violations).stream().forEach(new ViolationMerger(entityRestrictionResult));
@@ -432,7 +432,7 @@ namespace com.draravan.jopt.assessment.costassessor
             // Invalid nodes are forwarded even when no details are requested.
             if (this.getPropertyProvider().getInvalidNodeBucket() != null)
             {
-                this.getPropertyProvider().getInvalidNodeBucket().a(result.getInvalidNodes());
+                this.getPropertyProvider().getInvalidNodeBucket().AddNodes(result.getInvalidNodes());
             }
             if (b2 || b3)
             {
@@ -915,7 +915,7 @@ namespace com.draravan.jopt.assessment.costassessor
             List restrictions = this.GetAllRestrictions();
             List pointlessRestrictions = this.elementRanker.RankEntityElements(this, ie, restrictions);
             restrictions.removeAll((Collection)pointlessRestrictions);
-            List missingRestrictions = this.elementRanker.b(this, ie, restrictions);
+            List missingRestrictions = this.elementRanker.CollectEntityElements(this, ie, restrictions);
             restrictions.addAll((Collection)missingRestrictions);
             this.DistributeRestrictions(restrictions);
         }
@@ -926,7 +926,7 @@ namespace com.draravan.jopt.assessment.costassessor
         public virtual void addMissingRestrictions(List l)
         {
             List restrictions = this.GetAllRestrictions();
-            l = this.elementRanker.b(this, l, restrictions);
+            l = this.elementRanker.CreateMissingElements(this, l, restrictions);
             restrictions.addAll((Collection)l);
             this.DistributeRestrictions(restrictions);
         }

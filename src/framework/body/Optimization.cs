@@ -183,7 +183,7 @@ namespace com.draravan.jopt.framework.body
 		/// <summary>
 		///  Wrapper for legacy distance and time matrices.
 		/// </summary>
-		internal com.draravan.jopt.member.unit.a.a.IEntityLinker myMatrixLegacyWrapper = new com.draravan.jopt.member.unit.a.a.LegacyMatrixWrapperImpl();
+		internal com.draravan.jopt.member.unit.Connectivity.IEntityLinker myMatrixLegacyWrapper = new com.draravan.jopt.member.unit.Connectivity.LegacyMatrixWrapperImpl();
 
 		/// <summary>
 		///  Licensing manager.
@@ -1012,6 +1012,18 @@ namespace com.draravan.jopt.framework.body
 		public virtual List getReassignResources()
 		{
 			return userReassignResources;
+		}
+
+		/// <seealso cref= IOptimization#addReassignNodes(List) </seealso>
+		public virtual void addReassignNodes(List l)
+		{
+			userReassignNodes.addAll(l);
+		}
+
+		/// <seealso cref= IOptimization#addReassignResources(List) </seealso>
+		public virtual void addReassignResources(List l)
+		{
+			userReassignResources.addAll(l);
 		}
 
 		/// <summary>

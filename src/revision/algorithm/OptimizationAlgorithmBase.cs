@@ -23,6 +23,9 @@ namespace com.draravan.jopt.revision.algorithm;
 /// </summary>
 public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizationAlgorithm, Runnable
 {
+	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+	public static void RunStaticInitializer() { }
+
 	private static Logger logger;
 
 	private bool finished;
@@ -144,7 +147,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 		return iq / ir;
 	}
 
-	private static bool IsAssessedBy(IEntityCostAssessor entityCostAssessor, RevisionOperatorBase revisionOperator)
+	private static bool IsAssessedBy(IEntityCostAssessor entityCostAssessor, RevisionOperatorCore revisionOperator)
 	{
 		// Compares references, not equality, so an equal but distinct assessor does not match.
 		if ((object)revisionOperator.GetAssessor() == (object)entityCostAssessor)
@@ -154,9 +157,9 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 		return false;
 	}
 
-	private static RevisionOperatorBase ToRevisionOperator(IOperator o)
+	private static RevisionOperatorCore ToRevisionOperator(IOperator o)
 	{
-		return (RevisionOperatorBase)o;
+		return (RevisionOperatorCore)o;
 	}
 
 	/// <summary>
@@ -236,7 +239,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 
 	private static bool IsRevisionOperator(IOperator o)
 	{
-		return o is RevisionOperatorBase;
+		return o is RevisionOperatorCore;
 	}
 
 	private void StreamProgressIfRequested(int step, int numSteps)
@@ -489,7 +492,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 		{
 			List o = getOperatorSelector().GetOperators();
 			((Collection)operatorRanker.RankEntityElements(getAssessor(), sample, o)).stream().forEach(new ZeroProbabilityConsumer());
-			((Collection)operatorRanker.b(getAssessor(), sample, o)).stream().forEach(new BoostProbabilityConsumer());
+			((Collection)operatorRanker.CollectEntityElements(getAssessor(), sample, o)).stream().forEach(new BoostProbabilityConsumer());
 			// Resets the selector after the scores change so it picks them up.
 			getOperatorSelector().Reset();
 		}
@@ -580,7 +583,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 		if (getOperatorSelector() != null)
 		{
 			List o = getOperatorSelector().GetOperators();
-			((Collection)operatorRanker.b(getAssessor(), sample, o)).stream().forEach(new ResetProbabilityConsumer());
+			((Collection)operatorRanker.CreateMissingElements(getAssessor(), sample, o)).stream().forEach(new ResetProbabilityConsumer());
 			getOperatorSelector().Reset();
 		}
 	}
@@ -773,7 +776,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 
 	public static bool AllOperatorsMatch(List list, IEntityCostAssessor entityCostAssessor)
 	{
-		// Only RevisionOperatorBase instances are checked, so other operator types never cause a
+		// Only RevisionOperatorCore instances are checked, so other operator types never cause a
 		// mismatch. An empty or fully filtered list yields true.
 		return ((Collection)list).stream().filter(new AdaptiveOperatorFilter()).map(new AdaptiveOperatorCast()).allMatch(new AssessorMatchPredicate(entityCostAssessor));
 	}
@@ -894,7 +897,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 
 		public bool test(object o)
 		{
-			return IsAssessedBy(assessor, (RevisionOperatorBase)o);
+			return IsAssessedBy(assessor, (RevisionOperatorCore)o);
 		}
 
 		public Predicate @and(Predicate other)

@@ -20,6 +20,47 @@ namespace com.draravan.jopt.member.unit.hours
 	[System.Serializable]
 	public partial class WorkingHours : AbstractDutyHours, IWorkingHours, IDutyHours, java.io.Serializable.__Interface, Comparable
 	{
+		// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+		public static void Noop() { }
+
+		private bool isAvailableForStay;
+
+		private double maxHours;
+
+		private double maxDistance;
+
+		private bool hwe;
+
+		private Duration localStayCycleOptional;
+
+		private LocalDate localStayCycleStartOptional;
+
+		private Duration localMaxStartReductionTime;
+
+		private Duration localMaxStartReductionTimePillar;
+
+		private bool isReductionTimeIncludedInTotalWorkingTime;
+
+		private bool isOnlyUsedForDriving;
+
+		private bool isOnlyUsedForDrivingPillar;
+
+		private Duration idleTimeReductionTime;
+
+		private Duration maxPillarEndOverTime;
+
+		private Duration postTimeReductionTime;
+
+		private List wohConstraints;
+
+		private List wohMultiConstraints;
+
+		private Map nodeColorCapacityMap;
+
+		private Map qualifications;
+
+		private IResourceDepot depot;
+
 		IDutyHours IDutyHours.copy()
 		{
 			return GetDutyHoursBase();
@@ -294,7 +335,7 @@ namespace com.draravan.jopt.member.unit.hours
 		/// A new instance built from the same window; takeOverProperties copies the remaining
 		/// settings onto it.
 		/// </summary>
-		public virtual IWorkingHours copy()
+		public override IWorkingHours copy()
 		{
 			WorkingHours workingHours = new WorkingHours(getTimeWindow().getBegin(), getTimeWindow().getEnd(), getTimeWindow().getZoneId());
 			takeOverProperties(this, workingHours);
@@ -792,6 +833,16 @@ namespace com.draravan.jopt.member.unit.hours
 		public virtual Optional getColorCapacityItemByColorCode(int i)
 		{
 			return Optional.ofNullable(this.nodeColorCapacityMap.get(Integer.valueOf(i)));
+		}
+
+		// Mirrors AbstractNode.addQualification: one qualification per concrete class, a later one replaces it.
+		public virtual void addQualification(global::com.draravan.jopt.member.unit.condition.IQualification iq)
+		{
+			if (iq == null)
+			{
+				return;
+			}
+			this.qualifications.put(global::java.lang.Object.instancehelper_getClass(iq), iq);
 		}
 
 		public virtual Map getQualifications()

@@ -219,9 +219,9 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
             // This static call is made before the collector is built for every entity.
             global::com.draravan.jopt.util.Support.EntityAssessmentCollector.jdf();
             global::com.draravan.jopt.util.Support.EntityAssessmentCollector collector;
-            (collector = new global::com.draravan.jopt.util.Support.EntityAssessmentCollector(entity, propertyProvider, global::java.util.Optional.of((object)costAssessor))).b().forEach((global::java.util.function.BiConsumer)(object)new TimestampLogger());
+            (collector = new global::com.draravan.jopt.util.Support.EntityAssessmentCollector(entity, propertyProvider, global::java.util.Optional.of((object)costAssessor))).CollectDayHints().forEach((global::java.util.function.BiConsumer)(object)new TimestampLogger());
             global::java.util.List warnings;
-            ((global::java.lang.Iterable)(warnings = collector.a())).forEach((global::java.util.function.Consumer)(object)new WarningLogger());
+            ((global::java.lang.Iterable)(warnings = collector.GetWarnings())).forEach((global::java.util.function.Consumer)(object)new WarningLogger());
             return global::org.apache.commons.lang3.tuple.Pair.of(entity, warnings);
         }
 
@@ -272,11 +272,11 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
             return stream;
         }
 
-        private static global::com.draravan.jopt.util.Warnings.ActionRequired ToActionRequired(global::org.apache.commons.lang3.tuple.Pair violation)
+        private static global::com.draravan.jopt.util.Scheduling.Warnings.ActionRequired ToActionRequired(global::org.apache.commons.lang3.tuple.Pair violation)
         {
             // The key must be an INode and the value an IConstraint, as built in
             // FindViolatedConstraint. Any other pair makes the casts throw.
-            return new global::com.draravan.jopt.util.Warnings.ActionRequired((global::com.draravan.jopt.member.unit.node.INode)violation.getKey(), (global::com.draravan.jopt.member.unit.condition.IConstraint)violation.getValue());
+            return new global::com.draravan.jopt.util.Scheduling.Warnings.ActionRequired((global::com.draravan.jopt.member.unit.node.INode)violation.getKey(), (global::com.draravan.jopt.member.unit.condition.IConstraint)violation.getValue());
         }
 
         private static bool IsNode(global::com.draravan.jopt.member.unit.IOptimizationElement element)

@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
-using java = global::java;
 using javax = global::javax;
 using sun = global::sun;
-using com = global::com;
 namespace com.draravan.jopt.revision.algorithm.Genetic
 {
     /// <summary>
@@ -228,7 +226,7 @@ Signature: ()Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;*
         {
         }
         
-        public override sealed double getProgressOutputPercentage()
+        public override sealed double GetScalingFactor()
         {
             return progressOutputPercentage;
         }

@@ -6,6 +6,7 @@ using java.time;
 using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.revision.algorithm.RouteValidation;
+using com.draravan.jopt.revision.algorithm.Hooks;
 using com.draravan.jopt.revision.@operator.a;
 using java.util;
 using java.util.@function;
@@ -266,7 +267,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
         /// Rebalancing needs a current best entity with at least one route; otherwise the weights
         /// and working list are left untouched.
         /// </summary>
-        protected internal sealed override void Apply(IOptimizationAlgorithm algorithm)
+        protected internal sealed override void ReportProgress(IOptimizationAlgorithm algorithm)
         {
             if (GetOptimization() == null || algorithm.getCurrentBestEntity() == null || algorithm.getCurrentBestEntity().getRoutes().isEmpty())
             {
@@ -299,7 +300,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
             IEntity currentBestEntity = algorithm.getCurrentBestEntity();
             // The best entity is passed through the reassignment operator alone. Its results join
             // the working list, which is re-sorted so they are ranked under the new weights.
-            List collection = new IOperatorRule.ReassignmentOperator(GetCostAssessor()).invoke(Collections.singletonList(currentBestEntity));
+            List collection = new com.draravan.jopt.revision.@operator.a.a.ReassignmentOperator(GetCostAssessor()).invoke(Collections.singletonList(currentBestEntity));
             algorithm.getEntityWorkingList().addAll(collection);
             algorithm.forceResortEntityWorkingList();
         }
@@ -330,7 +331,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
         private void ReassignBestEntity(IOptimizationAlgorithm algorithm)
         {
             IEntity currentBestEntity = algorithm.getCurrentBestEntity();
-            List collection = new IOperatorRule.ReassignmentOperator(GetCostAssessor()).invoke(Collections.singletonList(currentBestEntity));
+            List collection = new com.draravan.jopt.revision.@operator.a.a.ReassignmentOperator(GetCostAssessor()).invoke(Collections.singletonList(currentBestEntity));
             algorithm.getEntityWorkingList().addAll(collection);
             algorithm.forceResortEntityWorkingList();
         }

@@ -14,12 +14,12 @@ using com.draravan.jopt.framework.firstentitycreation.reassign;
 using com.draravan.jopt.framework.inputplausibility.properties;
 
 using com.draravan.jopt.assessment.costassessor;
-using com.draravan.jopt.revision.algorithm.Savings.d;
+using com.draravan.jopt.revision.algorithm.TwoOpt;
 using com.draravan.jopt.framework.Assessment;
 using com.draravan.jopt.framework.body;
 
-using com.draravan.jopt.revision.algorithm.Savings.b;
-using com.draravan.jopt.revision.algorithm.Savings.c;
+using com.draravan.jopt.revision.algorithm.Feasibility;
+using com.draravan.jopt.revision.algorithm.Connections;
 using com.draravan.jopt.revision.@operator.a;
 using com.draravan.jopt.framework.Elements;
 using com.draravan.jopt.revision.algorithm.Roulette;
@@ -28,6 +28,9 @@ using com.draravan.jopt.revision.algorithm.Roulette;
 
 namespace com.draravan.jopt.revision.algorithm.Savings {
     public class ClusteredSequentialReassignmentAlgorithm : OptimizationAlgorithmBase {
+    	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+    	public static void iiy() { }
+
         IEntity _entityTotal, _entityBestCurrent;
         List<IOptimizationElement> nodes, _resources;
         List<IPillarNode> _pillars;
@@ -63,8 +66,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         void c29_takeUnvisitedNodesInfo(IAssignmentResult cluster) {
             foreach(IOptimizationElement iOE in cluster.GetElements()) {
                 LogicEntityRoute shuttle = new LogicEntityRoute();
-                shuttle.setRouteStart(cluster.GetConstraint().b());
-                shuttle.setRouteTermination(cluster.GetConstraint().b());
+                shuttle.setRouteStart(cluster.GetConstraint().GetResource());
+                shuttle.setRouteTermination(cluster.GetConstraint().GetResource());
                 shuttle.addOptimizableElement(iOE);
                 cluster.GetElementRouteMap()[iOE] = shuttle;
             }
@@ -130,8 +133,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             Saving prevCost = null;
             foreach(Saving cost in cluster.GetRevisions()) {
                 Saving _cost = prevCost = cost;
-                IOptimizationElement pred = _cost.b();
-                IOptimizationElement succ = _cost.c();
+                IOptimizationElement pred = _cost.GetFirst();
+                IOptimizationElement succ = _cost.GetSecond();
                 if(pred != succ) {
                     ILogicEntityRoute shuttle1 = c29_routeOf(cluster, pred);
                     ILogicEntityRoute shuttle2 = c29_routeOf(cluster, succ);
@@ -150,7 +153,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                                 // The merged route is assessed so its times are known before the
                                 // check. It is then flagged unassessed, so the later whole-entity
                                 // assessment recalculates it.
-                                int b = checkNewEntityRouteTimes.a(shuttle1) ? 1 : 0;
+                                int b = checkNewEntityRouteTimes.IsFeasible(shuttle1) ? 1 : 0;
                                 shuttle1.setIsUnassessed(true);
                                 if(b != 0) {
                                     cluster.GetElementRouteMap().Remove(pred);
@@ -175,7 +178,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
 
         private static void c29_removeCost(IAssignmentResult cluster, Saving cost) {
             cluster.GetRevisions().Remove(cost);
-            if((cost = cost.g()) != null) {
+            if((cost = cost.GetLinked()) != null) {
                 cluster.GetRevisions().Remove(cost);
             }
         }
@@ -210,20 +213,20 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             Saving c1 = null;
             Saving c2 = null;
             if(cond_innerCostCalculationPredSucc(dElem, nextElem, cluster)) {
-                if((c1 = c36_fastInjection.a(dElem, nextElem, cluster.GetConstraint().b())).a() > 0) {
+                if((c1 = c36_fastInjection.CalculateSaving(dElem, nextElem, cluster.GetConstraint().GetResource())).GetValue() > 0) {
                     cluster.AddRevision(c1);
                     predSucc = 1;
                 }
             }
             if(cond_innerCostCalculationPredSucc(nextElem, dElem, cluster)) {
-                if((c2 = c36_fastInjection.a(nextElem, dElem, cluster.GetConstraint().b())).a() > 0) {
+                if((c2 = c36_fastInjection.CalculateSaving(nextElem, dElem, cluster.GetConstraint().GetResource())).GetValue() > 0) {
                     succPred = 1;
                     cluster.AddRevision(c2);
                 }
             }
             if(predSucc != 0 && succPred != 0) {
-                c1.a(c2);
-                c2.a(c1);
+                c1.SetLinked(c2);
+                c2.SetLinked(c1);
             }
         }
 
@@ -305,7 +308,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                 elements.GetRange(savings, n - savings).ForEach(_elem => c29_calculateCosts(node1, cluster, _elem));
                 savings++;
             }
-            cluster.GetRevisions().Sort(SavingsComparator.iks);
+            cluster.GetRevisions().Sort(SavingsComparator.BySavingsDescending);
             logger.debug("Done calculate individual cluster savings...");
         }
 
@@ -346,14 +349,14 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         }
 
         bool performSingleStep0(IAssignmentResult cluster) {
-            if(!cluster.GetConstraint().e())
+            if(!cluster.GetConstraint().IsEmpty())
                 return false;
             ReversalOperator twoOpt = new ReversalOperator(getAssessor());
             List<Saving> loops = new List<Saving>();
             // A cluster whose constraint e() is false does no work this round and reports false;
             // performSingleStep counts a round as finished only when every cluster reports false.
-            IResource resource2 = cluster.GetConstraint().f();
-            int resWorkInd = cluster.GetConstraint().g();
+            IResource resource2 = cluster.GetConstraint().GetAlternateResource();
+            int resWorkInd = cluster.GetConstraint().GetIndex();
             // Routes were added to the entity per resource, one per duty-hours entry, so the first
             // route index of the resource plus the working-hours index picks the route for this
             // shift. For example, a resource mapped to 3 with working-hours index 2 uses route 5.
@@ -372,8 +375,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             if(newRoute.getRouteOptimizableElementCount() > 0) {
                 foreach(Saving cost in cluster.GetRevisions()) {
                     Saving g = cost;
-                    IOptimizationElement src = g.b();
-                    IOptimizationElement dest = g.c();
+                    IOptimizationElement src = g.GetFirst();
+                    IOptimizationElement dest = g.GetSecond();
                     if(src != dest) {
                         ILogicEntityRoute pred = c29_routeOf(cluster, src);
                         ILogicEntityRoute destRoute = c29_routeOf(cluster, dest);
@@ -384,7 +387,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                             pred.setCurrentVisitingResource(resource2, resWorkInd);
                             pred = c28_createMergedShuttle(pred, newRoute, false);
                             getAssessor().assessRouteIgnoreEntity(pred);
-                            if(checkNewEntityRouteTimes.a(pred)) {
+                            if(checkNewEntityRouteTimes.IsFeasible(pred)) {
                                 loops.Add(g);
                                 c28_putFreestandingShuttle(pred, newRoute, true);
                                 cluster.GetElementRouteMap().Remove(src);
@@ -399,7 +402,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                         destRoute.setCurrentVisitingResource(resource2, resWorkInd);
                         pred = c28_createMergedShuttle(newRoute, destRoute, true);
                         getAssessor().assessRouteIgnoreEntity(pred);
-                        int c29_iVS = checkNewEntityRouteTimes.a(pred) ? 1 : 0;
+                        int c29_iVS = checkNewEntityRouteTimes.IsFeasible(pred) ? 1 : 0;
                         pred.setIsUnassessed(true);
                         if(c29_iVS != 0) {
                             loops.Add(g);
@@ -439,7 +442,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         }
 
         private static void c28_finalizeCluster(IAssignmentResult cluster) {
-            cluster.GetConstraint().j();
+            cluster.GetConstraint().Commit();
         }
 
         private static void c28_logSemiSituation(IAssignmentResult cluster) {
@@ -502,10 +505,10 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             _clusters.ForEach(cluster => c28_logSemiSituation(cluster));
             // Elements the picker could not put in any cluster bypass the savings and are
             // reassigned in settleRun.
-            if(picker.GetAssessmentEngine().a().Count > 0) {
+            if(picker.GetAssessmentEngine().GetElements().Count > 0) {
                 logger
-                    .debug($"Picker found {picker.GetAssessmentEngine().a().Count} elements that were not assigned. This elemets will be added to unassigner.");
-                unscheduableNodes = picker.GetAssessmentEngine().a();
+                    .debug($"Picker found {picker.GetAssessmentEngine().GetElements().Count} elements that were not assigned. This elemets will be added to unassigner.");
+                unscheduableNodes = picker.GetAssessmentEngine().GetElements();
             }
 
             logger.debug("Creating entity...");
@@ -539,7 +542,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             logger.debug("Define number of iterations..");
             foreach(IAssignmentResult c30 in prep._clusters) {
                 int numIterations;
-                if((numIterations = c30.GetConstraint().h()) > iterations) {
+                if((numIterations = c30.GetConstraint().GetCount()) > iterations) {
                     iterations = numIterations;
                 }
             }

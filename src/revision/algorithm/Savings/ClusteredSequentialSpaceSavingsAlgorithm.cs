@@ -12,10 +12,10 @@ using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.resource;
 using com.draravan.jopt.member.unit.unassign;
 using com.draravan.jopt.revision.algorithm.Roulette;
-using com.draravan.jopt.revision.algorithm.Savings.a;
-using com.draravan.jopt.revision.algorithm.Savings.b;
-using com.draravan.jopt.revision.algorithm.Savings.c;
-using com.draravan.jopt.revision.algorithm.Savings.d;
+using com.draravan.jopt.revision.algorithm.LikelyConnections;
+using com.draravan.jopt.revision.algorithm.Feasibility;
+using com.draravan.jopt.revision.algorithm.Connections;
+using com.draravan.jopt.revision.algorithm.TwoOpt;
 using com.draravan.jopt.revision.@operator.a;
 using java.lang;
 using java.util;
@@ -25,6 +25,10 @@ using org.apache.logging.log4j;
 
 namespace com.draravan.jopt.revision.algorithm.Savings {
 public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgorithmBase {
+	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+	public static void ijj() { }
+	public static void InitializeStatics() { }
+
     
     private static string algorithmTitle;
     
@@ -107,7 +111,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private static void BoostSaving(int size, int factor, Saving saving) {
-        saving.a(saving.a() + size * factor);
+        saving.SetValue(saving.GetValue() + size * factor);
     }
     
     /// <summary>
@@ -129,8 +133,8 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         while (iterator.hasNext()) {
             IOptimizationElement element = (IOptimizationElement)iterator.next();
             ILogicEntityRoute route = new LogicEntityRoute();
-            route.setRouteStart(cluster.GetConstraint().b());
-            route.setRouteTermination(cluster.GetConstraint().b());
+            route.setRouteStart(cluster.GetConstraint().GetResource());
+            route.setRouteTermination(cluster.GetConstraint().GetResource());
             route.addOptimizableElement(element);
             cluster.GetElementRouteMap().put(element, route);
         }
@@ -155,8 +159,8 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         Iterator iterator = cluster.GetRevisions().iterator();
         while (iterator.hasNext()) {
             saving = (Saving)iterator.next();
-            IOptimizationElement from = saving.b();
-            IOptimizationElement to = saving.c();
+            IOptimizationElement from = saving.GetFirst();
+            IOptimizationElement to = saving.GetSecond();
             if ((object)from != (object)to) {
                 ILogicEntityRoute fromRoute = (ILogicEntityRoute)cluster.GetElementRouteMap().get(from);
                 ILogicEntityRoute toRoute = (ILogicEntityRoute)cluster.GetElementRouteMap().get(to);
@@ -173,7 +177,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
                             // toRoute, which was given this shift just above.
                             fromRoute = MergeRoutes(fromRoute, toRoute, true);
                             getAssessor().assessRouteIgnoreEntity(fromRoute);
-                            bool feasible = routeChecker.a(fromRoute);
+                            bool feasible = routeChecker.IsFeasible(fromRoute);
                             // The flag is set after the check so the assessment done only for
                             // checking is not treated as current later.
                             fromRoute.setIsUnassessed(true);
@@ -204,7 +208,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         cluster.GetRevisions().remove(saving);
         Saving partner;
         // A saving without a partner removes only itself.
-        if ((partner = saving.g()) != null) {
+        if ((partner = saving.GetLinked()) != null) {
             cluster.GetRevisions().remove(partner);
         }
     }
@@ -235,16 +239,16 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         // Both directions are scored separately, because the saving of going first to second can
         // differ from second to first, and each direction is first gated by the connection
         // analyzer.
-        if (LikelyConnectionAnalyzer.iio(first, second, cluster)) {
+        if (LikelyConnectionAnalyzer.IsLikelyConnected(first, second, cluster)) {
             // Only strictly positive savings are kept; a zero or negative saving never enters the
             // list.
-            if ((forwardSaving = savingsCalculator.a(first, second, cluster.GetConstraint().b())).a() > 0f) {
+            if ((forwardSaving = savingsCalculator.CalculateSaving(first, second, cluster.GetConstraint().GetResource())).GetValue() > 0f) {
                 cluster.AddRevision(forwardSaving);
                 forwardAdded = true;
             }
         }
-        if (LikelyConnectionAnalyzer.iio(second, first, cluster)) {
-            if ((backwardSaving = savingsCalculator.a(second, first, cluster.GetConstraint().b())).a() > 0f) {
+        if (LikelyConnectionAnalyzer.IsLikelyConnected(second, first, cluster)) {
+            if ((backwardSaving = savingsCalculator.CalculateSaving(second, first, cluster.GetConstraint().GetResource())).GetValue() > 0f) {
                 backwardAdded = true;
                 cluster.AddRevision(backwardSaving);
             }
@@ -252,8 +256,8 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         // When both directions were kept they point at each other, so RemoveSaving drops the
         // partner once either one is used.
         if (forwardAdded && backwardAdded) {
-            forwardSaving.a(backwardSaving);
-            backwardSaving.a(forwardSaving);
+            forwardSaving.SetLinked(backwardSaving);
+            backwardSaving.SetLinked(forwardSaving);
         }
     }
     
@@ -291,7 +295,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private static bool ContainsNode(INode node, Saving saving) {
-        if ((object)saving.b() == (object)node || (object)saving.c() == (object)node) {
+        if ((object)saving.GetFirst() == (object)node || (object)saving.GetSecond() == (object)node) {
             return true;
         }
         return false;
@@ -316,7 +320,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private static bool IsJointVisitPair(Saving saving) {
-        if (((INode)saving.b()).isUseJointVisitDuration() && ((INode)saving.c()).isUseJointVisitDuration()) {
+        if (((INode)saving.GetFirst()).isUseJointVisitDuration() && ((INode)saving.GetSecond()).isUseJointVisitDuration()) {
             return true;
         }
         return false;
@@ -349,8 +353,8 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private void ExpandJointVisitSavings(List collected, List candidates, Saving saving) {
-        CollectJointVisitSavings((INode)saving.b(), collected, candidates);
-        CollectJointVisitSavings((INode)saving.c(), collected, candidates);
+        CollectJointVisitSavings((INode)saving.GetFirst(), collected, candidates);
+        CollectJointVisitSavings((INode)saving.GetSecond(), collected, candidates);
     }
     
     private static void CollectLeftoverNodes(Set leftovers, IAssignmentResult cluster) {
@@ -376,7 +380,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         if (hasJointVisits) {
             BoostJointVisitSavings(cluster.GetRevisions());
         }
-        Collections.sort(cluster.GetRevisions(), SavingsComparator.iks);
+        Collections.sort(cluster.GetRevisions(), SavingsComparator.BySavingsDescending);
         logger.debug("Done calculate individual cluster savings...");
     }
     
@@ -410,7 +414,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private static bool IsNodePair(Saving saving) {
-        if (saving.b() is INode && saving.c() is INode) {
+        if (saving.GetFirst() is INode && saving.GetSecond() is INode) {
             return true;
         }
         return false;
@@ -433,7 +437,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
             if (remaining.contains(saving)) {
                 ArrayList collected = new ArrayList();
                 INode node;
-                if ((node = (INode)saving.b()).isUseJointVisitDuration()) {
+                if ((node = (INode)saving.GetFirst()).isUseJointVisitDuration()) {
                     // Each group is taken out of remaining, so a saving joins at most one group
                     // and a later seed cannot pull it into a second one.
                     List group = CollectJointVisitSavings(node, collected, remaining);
@@ -448,13 +452,13 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private bool ExtendClusterRoute(IAssignmentResult cluster) {
-        if (!cluster.GetConstraint().e()) {
+        if (!cluster.GetConstraint().IsEmpty()) {
             return false;
         }
         ReversalOperator reversal = new ReversalOperator(getAssessor());
         ArrayList usedSavings = new ArrayList();
-        IResource resource = cluster.GetConstraint().f();
-        int workingHoursIndex = cluster.GetConstraint().g();
+        IResource resource = cluster.GetConstraint().GetAlternateResource();
+        int workingHoursIndex = cluster.GetConstraint().GetIndex();
         // resourceRouteOffsets maps a resource to the index of its first route in the working
         // entity; CreateDutyRoutes makes one route per duty hour, so adding the working hours
         // index selects the route of this shift.
@@ -472,8 +476,8 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
             Iterator iterator = cluster.GetRevisions().iterator();
             while (iterator.hasNext()) {
                 Saving saving = (Saving)iterator.next();
-                IOptimizationElement from = saving.b();
-                IOptimizationElement to = saving.c();
+                IOptimizationElement from = saving.GetFirst();
+                IOptimizationElement to = saving.GetSecond();
                 bool applicable = true;
                 // While joint visits are present, only savings between two joint visit nodes are
                 // applied. performSingleStep clears the flag after the first round, so later
@@ -495,7 +499,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
                             fromRoute.setCurrentVisitingResource(resource, workingHoursIndex);
                             ILogicEntityRoute merged = MergeRoutes(fromRoute, route, false);
                             getAssessor().assessRouteIgnoreEntity(merged);
-                            if (routeChecker.a(merged)) {
+                            if (routeChecker.IsFeasible(merged)) {
                                 usedSavings.add(saving);
                                 CopyRouteElements(merged, route, true);
                                 // Removing the element from the map marks it as routed; keys left
@@ -507,7 +511,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
                             toRoute.setCurrentVisitingResource(resource, workingHoursIndex);
                             ILogicEntityRoute merged = MergeRoutes(route, toRoute, true);
                             getAssessor().assessRouteIgnoreEntity(merged);
-                            bool feasible = routeChecker.a(merged);
+                            bool feasible = routeChecker.IsFeasible(merged);
                             merged.setIsUnassessed(true);
                             if (feasible) {
                                 usedSavings.add(saving);
@@ -535,7 +539,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     private bool IsBelowJointVisitRadius(Saving saving) {
         // The radius is in metres and the comparison is strict: a value equal to the radius is
         // excluded.
-        if (saving.j() < jointVisitMaxRadius) {
+        if (saving.GetAdjustedValue() < jointVisitMaxRadius) {
             return true;
         }
         return false;
@@ -550,7 +554,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     }
     
     private static void ReleaseCluster(IAssignmentResult cluster) {
-        cluster.GetConstraint().j();
+        cluster.GetConstraint().Commit();
     }
     
     private static INode AsNode(IOptimizationElement element) {
@@ -645,11 +649,11 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         clusters = planner.BuildAssignments(getAssessor(), sourceEntity);
         logger.debug(new StringBuilder("Picker found ").append(clusters.size()).append(" clusters").toString());
         ((Iterable)clusters).forEach(new ClusterCountLogger());
-        if (!planner.GetAssessmentEngine().a().isEmpty()) {
-            logger.debug(new StringBuilder("Picker found ").append(planner.GetAssessmentEngine().a().size()).append(" elements that were not assigned. This elemets will be added to unassigner.").toString());
+        if (!planner.GetAssessmentEngine().GetElements().isEmpty()) {
+            logger.debug(new StringBuilder("Picker found ").append(planner.GetAssessmentEngine().GetElements().size()).append(" elements that were not assigned. This elemets will be added to unassigner.").toString());
             // Elements the cluster builder could not place are kept and joined with the savings
             // leftovers in settleRun.
-            unassignedElements = planner.GetAssessmentEngine().a();
+            unassignedElements = planner.GetAssessmentEngine().GetElements();
         }
         logger.debug("Creating entity...");
         ArrayList elements = new ArrayList((Collection)sourceEntity.getEntityArranger().getNodesSet());
@@ -689,7 +693,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         Iterator iterator = clusters.iterator();
         while (iterator.hasNext()) {
             int iterations;
-            if ((iterations = ((IAssignmentResult)iterator.next()).GetConstraint().h()) > totalIterations) {
+            if ((iterations = ((IAssignmentResult)iterator.next()).GetConstraint().GetCount()) > totalIterations) {
                 totalIterations = iterations;
             }
         }

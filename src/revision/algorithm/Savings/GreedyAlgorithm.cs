@@ -18,7 +18,11 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 	/// </summary>
 	public sealed class GreedyAlgorithm : OptimizationAlgorithmBase
 	{
-		private com.draravan.jopt.revision.algorithm.a.a.b.IRouteChecker routeChecker;
+		// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+		public static void ilr() { }
+		public static void InitializeStatics() { }
+
+		private com.draravan.jopt.revision.algorithm.Feasibility.IRouteChecker routeChecker;
 
 		private const string AlgorithmTitle = "SimultaneousSavings";
 
@@ -32,7 +36,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 
 		private List savings;
 
-		private com.draravan.jopt.revision.algorithm.a.a.c.ISavingsCalculator savingsCalculator;
+		private com.draravan.jopt.revision.algorithm.Connections.ISavingsCalculator savingsCalculator;
 
 		private ArrayList routes;
 
@@ -49,11 +53,11 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public GreedyAlgorithm(IEntityCostAssessor ieca, IOptimization io) : base(ieca, io)
 		{
-			routeChecker = new com.draravan.jopt.revision.algorithm.a.a.b.DefaultRouteValidator();
+			routeChecker = new com.draravan.jopt.revision.algorithm.Feasibility.DefaultRouteValidator();
 			routeByElement = new HashMap();
 			conditionArranger = new EntityConditionArranger();
 			nodeConnector = ieca.getNodeConnector();
-			savingsCalculator = new com.draravan.jopt.revision.algorithm.a.a.c.ConnectedPairEvaluator(ieca, nodeConnector);
+			savingsCalculator = new com.draravan.jopt.revision.algorithm.Connections.ConnectedPairEvaluator(ieca, nodeConnector);
 			savings = new ArrayList();
 		}
 
@@ -119,8 +123,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 					{
 						// The calculator keeps state. The result of the call for this pair is read
 						// back through c() before the next pair is evaluated.
-						savingsCalculator.a(current2, current4, resource);
-						savings.add(savingsCalculator.c());
+						savingsCalculator.CalculateSaving(current2, current4, resource);
+						savings.add(savingsCalculator.GetLastSaving());
 					}
 				}
 			}
@@ -203,7 +207,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			totalIterations = savings.size();
 		}
 
-		private com.draravan.jopt.revision.algorithm.a.a.c.ISavingsCalculator GetSavingsCalculator()
+		private com.draravan.jopt.revision.algorithm.Connections.ISavingsCalculator GetSavingsCalculator()
 		{
 			return savingsCalculator;
 		}
@@ -243,12 +247,12 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 		{
 			if (savings.size() > getCurrentProcessStep())
 			{
-				com.draravan.jopt.revision.algorithm.a.a.c.Saving saving = (com.draravan.jopt.revision.algorithm.a.a.c.Saving)savings.get(getCurrentProcessStep());
-				IOptimizationElement fromElement = saving.b();
-				IOptimizationElement toElement = saving.c();
+				com.draravan.jopt.revision.algorithm.Connections.Saving saving = (com.draravan.jopt.revision.algorithm.Connections.Saving)savings.get(getCurrentProcessStep());
+				IOptimizationElement fromElement = saving.GetFirst();
+				IOptimizationElement toElement = saving.GetSecond();
 				// Savings below 0.1 are skipped, so pairs that gain little or nothing are never
 				// joined.
-				if (fromElement != toElement && !(saving.a() < 0.1))
+				if (fromElement != toElement && !(saving.GetValue() < 0.1))
 				{
 					// Every node was put into routeByElement when the single-element routes were
 					// built, and each accepted join re-points the joined nodes, so this lookup
@@ -274,7 +278,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 							// The route is assessed before the checker runs, because the checker
 							// judges the assessed candidate.
 							getAssessor().assessRouteIgnoreEntity(candidate);
-							bool accepted = routeChecker.a(candidate);
+							bool accepted = routeChecker.IsFeasible(candidate);
 							// The candidate is flagged unassessed after the check, whether it
 							// passes or not.
 							candidate.setIsUnassessed(true);
@@ -314,12 +318,12 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			{
 				return;
 			}
-			com.draravan.jopt.revision.algorithm.a.a.c.Saving saving = (com.draravan.jopt.revision.algorithm.a.a.c.Saving)savings.get(getCurrentProcessStep());
-			IOptimizationElement fromElement = saving.b();
-			IOptimizationElement toElement = saving.c();
+			com.draravan.jopt.revision.algorithm.Connections.Saving saving = (com.draravan.jopt.revision.algorithm.Connections.Saving)savings.get(getCurrentProcessStep());
+			IOptimizationElement fromElement = saving.GetFirst();
+			IOptimizationElement toElement = saving.GetSecond();
 			if (fromElement != toElement)
 			{
-				if (saving.a() < 0.1)
+				if (saving.GetValue() < 0.1)
 				{
 					return;
 				}
@@ -333,7 +337,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 					{
 						ILogicEntityRoute merged = MergeRoutes(fromRoute, toRoute);
 						getAssessor().assessRouteIgnoreEntity(merged);
-						bool accepted = routeChecker.a(merged);
+						bool accepted = routeChecker.IsFeasible(merged);
 						merged.setIsUnassessed(true);
 						if (accepted)
 						{

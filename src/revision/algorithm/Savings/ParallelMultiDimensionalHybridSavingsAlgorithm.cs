@@ -13,8 +13,8 @@ using com.draravan.jopt.member.unit.nodeedge;
 using com.draravan.jopt.member.unit.resource;
 using com.draravan.jopt.member.unit.unassign;
 using com.draravan.jopt.revision.algorithm.Roulette;
-using com.draravan.jopt.revision.algorithm.Savings.b;
-using com.draravan.jopt.revision.algorithm.Savings.c;
+using com.draravan.jopt.revision.algorithm.Feasibility;
+using com.draravan.jopt.revision.algorithm.Connections;
 using com.draravan.jopt.revision.@operator.a;
 using ikvm.@internal;
 using ikvm.extensions;
@@ -70,8 +70,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			foreach (IOptimizationElement element in cluster.GetElements())
 			{
 				LogicEntityRoute route;
-				((ILogicEntityRoute)(route = new LogicEntityRoute())).setRouteStart(cluster.GetConstraint().b());
-				route.setRouteTermination(cluster.GetConstraint().b());
+				((ILogicEntityRoute)(route = new LogicEntityRoute())).setRouteStart(cluster.GetConstraint().GetResource());
+				route.setRouteTermination(cluster.GetConstraint().GetResource());
 				route.addOptimizableElement(element);
 				cluster.GetElementRouteMap().put(element, route);
 			}
@@ -94,8 +94,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			foreach (Saving saving in cluster.GetRevisions())
 			{
 				lastSaving = saving;
-				IOptimizationElement from = saving.b();
-				IOptimizationElement to = saving.c();
+				IOptimizationElement from = saving.GetFirst();
+				IOptimizationElement to = saving.GetSecond();
 				if (from != to)
 				{
 					ILogicEntityRoute fromRoute = (ILogicEntityRoute)cluster.GetElementRouteMap().get(from);
@@ -114,7 +114,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 							{
 								fromRoute = ParallelMultiDimensionalHybridSavingsAlgorithm.MergeRoutes(fromRoute, toRoute, true);
 								this.getAssessor().assessRouteIgnoreEntity(fromRoute);
-								bool feasible = this.routeChecker.a(fromRoute);
+								bool feasible = this.routeChecker.IsFeasible(fromRoute);
 								// The merged route is flagged unassessed after the check, so a
 								// later assessment recomputes it instead of reusing the values set
 								// just above.
@@ -149,7 +149,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			cluster.GetRevisions().remove(saving);
 			// The twin saving for the reversed direction, linked in CalculateSavingPair, is
 			// removed too, so a pair already used cannot be merged again the other way round.
-			if ((saving = saving.g()) != null)
+			if ((saving = saving.GetLinked()) != null)
 			{
 				cluster.GetRevisions().remove(saving);
 			}
@@ -190,7 +190,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			{
 				// Only savings above zero are kept. A pair that saves no time in a direction adds
 				// no revision for it.
-				if ((forward = this.savingsCalculator.a(first, second, cluster.GetConstraint().b())).a() > 0.0f)
+				if ((forward = this.savingsCalculator.CalculateSaving(first, second, cluster.GetConstraint().GetResource())).GetValue() > 0.0f)
 				{
 					cluster.AddRevision(forward);
 					forwardAdded = true;
@@ -198,7 +198,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			}
 			if (ParallelMultiDimensionalHybridSavingsAlgorithm.IsSavingCandidate(second, first, cluster))
 			{
-				if ((backward = this.savingsCalculator.a(second, first, cluster.GetConstraint().b())).a() > 0.0f)
+				if ((backward = this.savingsCalculator.CalculateSaving(second, first, cluster.GetConstraint().GetResource())).GetValue() > 0.0f)
 				{
 					backwardAdded = true;
 					cluster.AddRevision(backward);
@@ -208,8 +208,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			// one also removes the other.
 			if (forwardAdded && backwardAdded)
 			{
-				forward.a(backward);
-				backward.a(forward);
+				forward.SetLinked(backward);
+				backward.SetLinked(forward);
 			}
 		}
 
@@ -330,7 +330,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			}
 			// Sorting savings by the comparator sets the order in which merges are attempted in
 			// both SeedResourceRoute and MergeClusterSavings.
-			Collections.sort(cluster.GetRevisions(), SavingsComparator.iks);
+			Collections.sort(cluster.GetRevisions(), SavingsComparator.BySavingsDescending);
 			ParallelMultiDimensionalHybridSavingsAlgorithm.logger.debug("Done calculate individual cluster savings...");
 		}
 
@@ -377,14 +377,14 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 		{
 			// A cluster whose constraint check fails reports false, which counts as finished in
 			// performSingleStep.
-			if (!cluster.GetConstraint().e())
+			if (!cluster.GetConstraint().IsEmpty())
 			{
 				return false;
 			}
 			ReversalOperator reversal = new ReversalOperator(this.getAssessor());
 			ArrayList mergedSavings = new ArrayList();
-			IResource resource = cluster.GetConstraint().f();
-			int workingHoursIndex = cluster.GetConstraint().g();
+			IResource resource = cluster.GetConstraint().GetAlternateResource();
+			int workingHoursIndex = cluster.GetConstraint().GetIndex();
 			// The resource's first route index comes from resourceRouteIndex, and one route exists
 			// per duty-hours entry, so adding workingHoursIndex selects the route for that shift.
 			// Example: if the resource's routes start at index 4, shift 2 maps to route 6. A
@@ -395,8 +395,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			{
 				foreach (Saving saving in cluster.GetRevisions())
 				{
-					IOptimizationElement from = saving.b();
-					IOptimizationElement to = saving.c();
+					IOptimizationElement from = saving.GetFirst();
+					IOptimizationElement to = saving.GetSecond();
 					if (from != to)
 					{
 						ILogicEntityRoute fromRoute = (ILogicEntityRoute)cluster.GetElementRouteMap().get(from);
@@ -409,7 +409,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 							fromRoute.setCurrentVisitingResource(resource, workingHoursIndex);
 							ILogicEntityRoute mergedRoute = ParallelMultiDimensionalHybridSavingsAlgorithm.MergeRoutes(fromRoute, resourceRoute, false);
 							this.getAssessor().assessRouteIgnoreEntity(mergedRoute);
-							if (this.routeChecker.a(mergedRoute))
+							if (this.routeChecker.IsFeasible(mergedRoute))
 							{
 								mergedSavings.add(saving);
 								ParallelMultiDimensionalHybridSavingsAlgorithm.CopyElements(mergedRoute, resourceRoute, true);
@@ -421,7 +421,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 							toRoute.setCurrentVisitingResource(resource, workingHoursIndex);
 							ILogicEntityRoute mergedRoute = ParallelMultiDimensionalHybridSavingsAlgorithm.MergeRoutes(resourceRoute, toRoute, true);
 							this.getAssessor().assessRouteIgnoreEntity(mergedRoute);
-							bool feasible = this.routeChecker.a(mergedRoute);
+							bool feasible = this.routeChecker.IsFeasible(mergedRoute);
 							mergedRoute.setIsUnassessed(true);
 							if (feasible)
 							{
@@ -534,10 +534,10 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			this.clusters = placementAssessor.BuildAssignments(this.getAssessor(), this.sourceEntity);
 			ParallelMultiDimensionalHybridSavingsAlgorithm.logger.debug("Picker found " + Integer.toString(this.clusters.size()) + " clusters");
 			this.clusters.forEach(new ClusterLogger());
-			if (!placementAssessor.GetAssessmentEngine().a().isEmpty())
+			if (!placementAssessor.GetAssessmentEngine().GetElements().isEmpty())
 			{
-				ParallelMultiDimensionalHybridSavingsAlgorithm.logger.debug("Picker found " + Integer.toString(placementAssessor.GetAssessmentEngine().a().size()) + " elements that were not assigned. This elemets will be added to unassigner.");
-				this.unassignedElements = placementAssessor.GetAssessmentEngine().a();
+				ParallelMultiDimensionalHybridSavingsAlgorithm.logger.debug("Picker found " + Integer.toString(placementAssessor.GetAssessmentEngine().GetElements().size()) + " elements that were not assigned. This elemets will be added to unassigner.");
+				this.unassignedElements = placementAssessor.GetAssessmentEngine().GetElements();
 			}
 			ParallelMultiDimensionalHybridSavingsAlgorithm.logger.debug("Creating entity...");
 			ArrayList elements = new ArrayList(this.sourceEntity.getEntityArranger().getNodesSet());
@@ -574,7 +574,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 				int iterations;
 				// The loop finds the largest iteration count among the clusters, but the fixed
 				// value below always replaces it.
-				if ((iterations = ((IAssignmentResult)iterator.next()).GetConstraint().h()) > this.totalIterations)
+				if ((iterations = ((IAssignmentResult)iterator.next()).GetConstraint().GetCount()) > this.totalIterations)
 				{
 					this.totalIterations = iterations;
 				}

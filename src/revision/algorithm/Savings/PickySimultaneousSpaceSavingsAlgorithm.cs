@@ -4,7 +4,7 @@ using com.draravan.jopt.revision.algorithm.Connections;
 using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.unit.nodeedge;
-using com.draravan.jopt.revision.algorithm.a.a.d;
+using com.draravan.jopt.revision.algorithm.TwoOpt;
 using com.draravan.jopt.revision.algorithm.Feasibility;
 using com.draravan.jopt.framework.firstentitycreation.reassign;
 using com.draravan.jopt.revision.algorithm.Roulette;
@@ -21,6 +21,9 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
 	/// second begins with the other.
 	/// </summary>
 	public sealed class PickySimultaneousSpaceSavingsAlgorithm : OptimizationAlgorithmBase {
+		// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+		public static void ikf() { }
+
 		
 		private IRouteChecker routeChecker;
 		
@@ -167,8 +170,8 @@ public sealed override void performSingleStep() {
 			// nothing.
 			if (savings.size() <= getCurrentProcessStep()) return;
 			Saving saving = (Saving)savings.get(getCurrentProcessStep());
-			IOptimizationElement firstElement = saving.GetFrom();
-			IOptimizationElement secondElement = saving.GetTo();
+			IOptimizationElement firstElement = saving.GetFirst();
+			IOptimizationElement secondElement = saving.GetSecond();
 			if ((object)firstElement != (object)secondElement) {
 				// Savings below 0.1 are skipped as too small to justify joining.
 				if (saving.GetValue() < 0.1) return;
@@ -220,8 +223,8 @@ public sealed override void settleRun() {
 				routeIndex++;
 				
 			}
-			RouteImprover.Improve(getAssessor(), entity, 100);
-			RouteImprover.Improve(getAssessor(), entity, 100);
+			RouteImprover.ily(getAssessor(), entity, 100);
+			RouteImprover.ily(getAssessor(), entity, 100);
 			java.util.Set assignedElements = routeByElement.keySet();
 			bool isLargeProblem = true;
 			// Fewer than 200 assigned stops counts as a small problem for the reassign step.
@@ -229,15 +232,15 @@ public sealed override void settleRun() {
 				isLargeProblem = false;
 			}
 			IOptimization optimization = getOptimization();
-			RouteImprover.Improve(entity, getAssessor(), optimization != null ? optimization.getUnassignNodeManager() : null, reassignPointFinder, assignedElements, isLargeProblem);
+			RouteImprover.ily(entity, getAssessor(), optimization != null ? optimization.getUnassignNodeManager() : null, reassignPointFinder, assignedElements, isLargeProblem);
 			if (getOptimization() != null) {
 				conditionArranger.arrangeConditions(entity, getAssessor(), getOptimization().getUnassignNodeManager(), getOptimization().getPropertyProvider());
 			}
 			else {
 				conditionArranger.arrangeConditions(entity, getAssessor(), null, null);
 			}
-			RouteImprover.Improve(getAssessor(), entity, 100);
-			RouteImprover.Improve(getAssessor(), entity, 100);
+			RouteImprover.ily(getAssessor(), entity, 100);
+			RouteImprover.ily(getAssessor(), entity, 100);
 			
 		}
 		

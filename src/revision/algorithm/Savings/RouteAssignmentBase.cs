@@ -14,7 +14,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
         private java.util.Set optimizableElementsF;
         private IResource firstResourceF;
         private java.util.List validCoordsF;
-        private ClusteredSequentialReassignmentAlgorithm.ISavingsCalculator entityRoutingModifierF;
+        private com.draravan.jopt.revision.algorithm.Connections.ISavingsCalculator entityRoutingModifierF;
         private java.util.ArrayList availableRouteListF;
         private java.util.HashMap triedNodeRouteAdditionCombinationF;
         private IEntity entityF;
@@ -24,7 +24,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
         {
             triedNodeRouteAdditionCombinationF = new java.util.HashMap();
             nodeConnectorF = assessor.getNodeConnector();
-            entityRoutingModifierF = new ClusteredSequentialReassignmentAlgorithm.ConnectedPairEvaluator(assessor, nodeConnectorF);
+            entityRoutingModifierF = new com.draravan.jopt.revision.algorithm.Connections.ConnectedPairEvaluator(assessor, nodeConnectorF);
             validCoordsF = new java.util.ArrayList();
         }
 
@@ -74,10 +74,10 @@ namespace com.draravan.jopt.revision.algorithm.Savings
                 while (inner.hasNext())
                 {
                     IOptimizationElement other = (IOptimizationElement)inner.next();
-                    entityRoutingModifierF.initRoutesForCoordinate(current, other, resource);
+                    entityRoutingModifierF.CalculateSaving(current, other, resource);
                     // The list is never cleared here, so calling this again for another resource
                     // adds to the coordinates already collected.
-                    validCoordsF.add(entityRoutingModifierF.getCurrentCoordinate());
+                    validCoordsF.add(entityRoutingModifierF.GetLastSaving());
                 }
             }
             java.util.Collections.sort(validCoordsF);
@@ -137,7 +137,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
             }
         }
 
-        private ClusteredSequentialReassignmentAlgorithm.ISavingsCalculator getEntityRoutingModifier()
+        private com.draravan.jopt.revision.algorithm.Connections.ISavingsCalculator getEntityRoutingModifier()
         {
             return entityRoutingModifierF;
         }

@@ -8,8 +8,8 @@ using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.nodeedge;
 using com.draravan.jopt.member.unit.resource;
-using com.draravan.jopt.revision.algorithm.a.a.b;
-using com.draravan.jopt.revision.algorithm.a.a.d;
+using com.draravan.jopt.revision.algorithm.Feasibility;
+using com.draravan.jopt.revision.algorithm.TwoOpt;
 using com.draravan.jopt.revision.algorithm.Connections;
 using com.draravan.jopt.revision.algorithm.Roulette;
 using java.util;
@@ -22,6 +22,9 @@ namespace com.draravan.jopt.revision.algorithm.Savings
     /// </summary>
     public sealed class SequentialSavingsAlgorithm : OptimizationAlgorithmBase
     {
+    	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+    	public static void ilf() { }
+
         private IRouteChecker routeChecker;
 
         private static string title = "SequentialSavings";
@@ -93,8 +96,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
             {
                 Saving saving = (Saving)iterator.next();
                 usedSaving = saving;
-                IOptimizationElement fromElement = saving.b();
-                IOptimizationElement toElement = saving.c();
+                IOptimizationElement fromElement = saving.GetFirst();
+                IOptimizationElement toElement = saving.GetSecond();
                 if (fromElement == toElement)
                 {
                     continue;
@@ -121,7 +124,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
                 }
                 ILogicEntityRoute candidate = SequentialSavingsAlgorithm.MergeRoutes(fromRoute, toRoute);
                 base.getAssessor().assessRouteIgnoreEntity(candidate);
-                bool isValid = this.routeChecker.a(candidate);
+                bool isValid = this.routeChecker.IsFeasible(candidate);
                 // The route is marked unassessed after the check, so the stored assessment is not
                 // relied on later.
                 candidate.setIsUnassessed(true);
@@ -160,8 +163,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
                     {
                         continue;
                     }
-                    this.savingsCalculator.a(fromElement, toElement, resource);
-                    this.savings.add(this.savingsCalculator.c());
+                    this.savingsCalculator.CalculateSaving(fromElement, toElement, resource);
+                    this.savings.add(this.savingsCalculator.GetLastSaving());
                 }
             }
             // Sorting relies on SavingsComparator's natural order, which puts the largest saving
@@ -294,8 +297,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings
                 while (iterator.hasNext())
                 {
                     Saving saving = (Saving)iterator.next();
-                    IOptimizationElement fromElement = saving.b();
-                    IOptimizationElement toElement = saving.c();
+                    IOptimizationElement fromElement = saving.GetFirst();
+                    IOptimizationElement toElement = saving.GetSecond();
                     if (fromElement == toElement)
                     {
                         continue;
@@ -309,7 +312,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
                         fromRoute.setCurrentVisitingResource(this.currentResource, this.workingHoursIndex);
                         ILogicEntityRoute candidate = SequentialSavingsAlgorithm.MergeRoutes(fromRoute, currentRoute);
                         base.getAssessor().assessRouteIgnoreEntity(candidate);
-                        if (!this.routeChecker.a(candidate))
+                        if (!this.routeChecker.IsFeasible(candidate))
                         {
                             continue;
                         }
@@ -326,7 +329,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
                         toRoute.setCurrentVisitingResource(this.currentResource, this.workingHoursIndex);
                         ILogicEntityRoute candidate = SequentialSavingsAlgorithm.MergeRoutes(currentRoute, toRoute);
                         base.getAssessor().assessRouteIgnoreEntity(candidate);
-                        bool isValid = this.routeChecker.a(candidate);
+                        bool isValid = this.routeChecker.IsFeasible(candidate);
                         candidate.setIsUnassessed(true);
                         if (!isValid)
                         {

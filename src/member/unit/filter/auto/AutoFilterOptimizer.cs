@@ -19,8 +19,11 @@ using org.apache.commons.math3.util;
 
 namespace com.draravan.jopt.member.unit.filter.auto
 {
-    public sealed class AutoFilterOptimizer : OptimizationAlgorithmBase, IAutoFilterRunner, IAlgorithmHooks
+    public sealed class AutoFilterOptimizer : com.draravan.jopt.revision.algorithm.Hooks.OptimizationAlgorithmBase, IAutoFilterRunner, IAlgorithmHooks
     {
+    	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
+    	public static void InitializeStatics() { }
+
         private bool isFirstExecution;
         private bool isAutoFilterDisabled;
         private List executionSchedule;
