@@ -2,7 +2,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning
 {
 	using System.Runtime.CompilerServices;
 	using CheckReturnValue = javax.annotation.CheckReturnValueAttribute;
-	using Nullable = javax.annotation.NullableAttribute;
+	using NullableAttribute = javax.annotation.NullableAttribute;
 	using ParametersAreNonnullByDefault = javax.annotation.ParametersAreNonnullByDefaultAttribute;
 	using DescriptiveStatistics = org.apache.commons.math3.stat.descriptive.DescriptiveStatistics;
 	using IKVM.Attributes;

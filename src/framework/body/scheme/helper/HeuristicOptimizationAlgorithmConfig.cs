@@ -10,6 +10,7 @@ namespace com.draravan.jopt.framework.body.scheme.helper
     using IKVM.Runtime;
     using com.google.common.@base;
     using javax.annotation;
+    using NullableAttribute = javax.annotation.NullableAttribute;
 
     /// <summary>
     /// Immutable implementation of <seealso cref="AbstractHeuristicOptimizationAlgorithmConfig"/>.

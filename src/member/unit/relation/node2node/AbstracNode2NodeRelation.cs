@@ -26,7 +26,7 @@ namespace com.draravan.jopt.member.unit.relation.node2node
 	/// </summary>
 	[Serializable]
 	[SourceFile((string)null)]
-	[Implements((string[])new string[] { "com.draravan.jopt.member.unit.relation.node2node.INode2NodeRelation" })]
+	[Implements(new string[] { "com.draravan.jopt.member.unit.relation.node2node.INode2NodeRelation" })]
 	public abstract class AbstracNode2NodeRelation : java.lang.Object, INode2NodeRelation, java.io.Serializable.__Interface, ISerializable
 	{
 		// Tells automatic stop filtering how far a broken link counts against the related node as

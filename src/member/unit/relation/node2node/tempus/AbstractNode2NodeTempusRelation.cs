@@ -26,7 +26,7 @@ namespace com.draravan.jopt.member.unit.relation.node2node.tempus
 	/// </summary>
 	[Serializable]
 	[SourceFile((string)null)]
-	[Implements((string[])new string[] { "com.draravan.jopt.member.unit.relation.node2node.tempus.INode2NodeTempusRelation" })]
+	[Implements(new string[] { "com.draravan.jopt.member.unit.relation.node2node.tempus.INode2NodeTempusRelation" })]
 	public abstract class AbstractNode2NodeTempusRelation : AbstracNode2NodeRelation, INode2NodeTempusRelation, INode2NodeRelation, java.io.Serializable.__Interface
 	{
 		private const long serialVersionUID = -537854074821864959L;
