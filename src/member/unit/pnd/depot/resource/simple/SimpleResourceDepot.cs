@@ -16,6 +16,15 @@ namespace com.draravan.jopt.member.unit.pnd.depot.resource.simple
 		{
 		}
 		
+		// A copy of this depot (id, maximal capacity, unit map) holding the given load capacities.
+		public override global::com.draravan.jopt.member.unit.pnd.depot.resource.IResourceDepot createWith(global::java.util.List load_capacities)
+		{
+			SimpleResourceDepot depot = new SimpleResourceDepot(getDepotId(), getMaximalTotalCapacity());
+			depot.setCapacityUnitMap(getCapacityUnitMap());
+			depot.@add(load_capacities);
+			return depot;
+		}
+		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static global::com.draravan.jopt.member.unit.pnd.util.DepotSearch createDepotSearch(global::com.draravan.jopt.member.unit.pnd.depot.resource.IResourceDepot ird, global::com.draravan.jopt.member.unit.pnd.depot.node.INodeDepot ind, global::java.util.List ll, global::java.util.List lc, global::java.util.List lvclxh)
 		{
