@@ -240,6 +240,28 @@ namespace com.draravan.jopt.assessment.costassessor
             return entityRestrictionResult;
         }
 
+        /// <summary>
+        /// Every job restriction is refreshed and invoked. Invalid nodes are always collected,
+        /// violations only when withDetails is set.
+        /// </summary>
+        private IEntityRestrictionResult AssessJobRestrictions(IEntity entity, bool withDetails)
+        {
+            EntityRestrictionResult entityRestrictionResult = new EntityRestrictionResult();
+            Iterator iterator = this.jobRestrictions.iterator();
+            while (iterator.hasNext())
+            {
+                IEntityCostAssessorJobRestriction restriction = (IEntityCostAssessorJobRestriction)iterator.next();
+                restriction.updateEntity(entity);
+                IEntityRestrictionResult restrictionResult = restriction.invokeRestriction(entity, withDetails);
+                ((Collection)restrictionResult.getInvalidNodes()).stream().forEach(new InvalidNodeCollector(entityRestrictionResult));
+                if (withDetails)
+                {
+                    MergeViolations(entityRestrictionResult, restrictionResult);
+                }
+            }
+            return entityRestrictionResult;
+        }
+
         private static void MarkRouteAssessed(ILogicEntityRoute route)
         {
             route.setIsUnassessed(false);

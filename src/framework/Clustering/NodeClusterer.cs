@@ -294,7 +294,7 @@ namespace com.draravan.jopt.framework.Clustering
                 AngularSector resultSector = (AngularSector)it.next();
                 // Origin and destination are set after all splitting. Parts copied earlier by
                 // NewSectorLike therefore do not carry them.
-                RingCentroid destination = m_planner.GetSelector().a(resultSector.GetElements());
+                RingCentroid destination = m_planner.GetSelector().SelectCandidate(resultSector.GetElements());
                 resultSector.SetDestination(destination);
                 resultSector.SetOrigin(origin);
             }

@@ -126,6 +126,22 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
 		global::java.util.List getInjectedNodeViolations();
 
+		// Bodies of the interface's default time accessors, which implementers delegate to.
+		public static global::java.time.Instant hhm(IReassignPoint point)
+		{
+			return global::java.time.Instant.ofEpochMilli(point.getArrivalTimeMillis());
+		}
+
+		public static global::java.time.Instant hhn(IReassignPoint point)
+		{
+			return global::java.time.Instant.ofEpochMilli(point.getDepatureTimeMillis());
+		}
+
+		public static global::com.google.common.collect.Range hho(IReassignPoint point)
+		{
+			return global::com.google.common.collect.Range.closedOpen(point.getArrivalTime(), point.getDepartureTime());
+		}
+
 		/// <summary>
 		/// Mirrors a Java enum. The ordinals 0 to 2 follow declaration order, and name() returns
 		/// the uppercase names.

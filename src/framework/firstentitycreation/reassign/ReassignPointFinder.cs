@@ -6,6 +6,7 @@ using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.hours;
 using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.resource;
+using com.draravan.jopt.member.unit.unassign;
 using com.draravan.jopt.revision.@operator.helper.condition;
 using java.lang;
 using java.util;
@@ -149,6 +150,54 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
             // constructor.
             Collections.sort(points, joinedCostComparator);
             return points;
+        }
+
+        /// <summary>
+        /// Places the node at the cheapest valid insertion point among the routes whose duty hours
+        /// fit it. Without force, routes already holding elements are tried first and empty routes
+        /// only when those give no valid point; with force (large batches) all compete at once.
+        /// Pillars go through the pillar dropper. A node left without a place goes to the
+        /// unassigner.
+        /// </summary>
+        public void ReassignNode(IEntity entity, INode node, IEntityCostAssessor costAssessor, INodeUnassigner unassigner, bool force)
+        {
+            bool placed;
+            if (node is IPillarNode)
+            {
+                placed = pillarDropper.dropPillars(entity, new ArrayList(Collections.singletonList(node)), costAssessor);
+            }
+            else
+            {
+                List candidates = FindInsertionCandidates(entity, node);
+                Optional best = Optional.empty();
+                if (!force)
+                {
+                    best = FindBestPoint(((Collection)candidates).stream().filter(new RouteHasElementsFilter()), costAssessor, node, entity);
+                }
+                if (!best.isPresent())
+                {
+                    Stream remaining = ((Collection)candidates).stream();
+                    best = FindBestPoint(force ? remaining : remaining.filter(new RouteHasElementsFilter().negate()), costAssessor, node, entity);
+                }
+                placed = best.isPresent();
+                if (placed)
+                {
+                    InsertNode(costAssessor, entity, node, (IReassignPoint)best.get());
+                }
+            }
+            if (placed)
+            {
+                unassigner.removeUnassignedNode((IOptimizationElement)node);
+            }
+            else if (!unassigner.getUnassignedNodes().contains(node))
+            {
+                unassigner.addUnassignedNodes(new ArrayList(Collections.singletonList(node)));
+            }
+        }
+
+        private Optional FindBestPoint(Stream candidates, IEntityCostAssessor costAssessor, INode node, IEntity entity)
+        {
+            return candidates.mapToInt(new CandidateIndexSelector()).mapToObj(new InsertionPointsAt(this, costAssessor, node, entity)).filter(new NonNullListFilter()).flatMap(new ListToStreamMapper()).filter(new ValidReassignPointFilter()).min(new ReassignPointComparer(joinedCostComparator));
         }
 
         private static bool IsValidPoint(IReassignPoint point)

@@ -1745,7 +1745,7 @@ namespace com.draravan.jopt.framework.inputplausibility.properties
 			setJoptAutoForceFilterRouteDistanceExceedMargin(Integer.parseInt(((PropertyItem)propertyItems.get((object)"JOpt.AutoForceFilter.RouteDistanceExceedMargin")).getValidatedPropertyValue()));
 			// The core count is parsed as a double and truncated toward zero, so a fractional
 			// entry such as "3.7" yields 3 cores and "0.5" yields 0.
-			setjOptNumCPUCores(new Double(((PropertyItem)propertyItems.get((object)"JOpt.NumCPUCores")).getValidatedPropertyValue()).intValue());
+			setjOptNumCPUCores(Double.valueOf(((PropertyItem)propertyItems.get((object)"JOpt.NumCPUCores")).getValidatedPropertyValue()).intValue());
 			setAutoCreateIdlePillar(Boolean.parseBoolean(((PropertyItem)propertyItems.get((object)"JOpt.PillarGeneration.AutoCreateIdlePillars")).getValidatedPropertyValue()));
 			// The multicore limit wins over the configured core count. The check comes after the
 			// core count is parsed so that this override is the value left in place.
