@@ -659,7 +659,7 @@ namespace com.draravan.jopt.util.Descriptors
                     // This kind passes GetFirst as the pillar ids, GetSecond as the resource id
                     // and GetPriority as the working-hours index to MovePillars. All checks and
                     // logging happen there.
-                    if ((result = MovePillars(ie, singleTask.GetFirst(), singleTask.GetSecond(), singleTask.GetPriority(), ieca, singleTask.GetTarget())).isPresent())
+                    if ((result = MovePillars(ie, java.util.Collections.singletonList(singleTask.GetFirst()), singleTask.GetSecond(), singleTask.GetPriority(), ieca, singleTask.GetTarget())).isPresent())
                     {
                         ie = (IEntity)(object)result.@get();
                     }

@@ -139,6 +139,16 @@ namespace com.draravan.jopt.util.RouteFiltering
 			optimization.getNodeConnector().cleanUp(allEntityElements, (global::java.util.List)((global::java.util.Collection)allEntityElements).stream().map(new ElementIdMapper()).collect(global::java.util.stream.Collectors.toList()));
 		}
 
+		/// <summary>
+		/// Looks up the route holding each listed element id, takes the ids of those routes'
+		/// resources and filters the routes by them as FilterRoutes does.
+		/// </summary>
+		private static global::com.draravan.jopt.member.bucket.entity.IEntity FilterRoutesByLookup(global::com.draravan.jopt.member.bucket.entity.IEntity source, global::java.util.List elementIds, bool keep)
+		{
+			global::java.util.List resourceIds = (global::java.util.List)((global::java.util.Collection)elementIds).stream().map(new RouteLookup(source)).filter(new OptionalIsPresent()).map(new OptionalUnwrapper()).map(new RouteIdMapper()).collect(global::java.util.stream.Collectors.toList());
+			return FilterRoutes(source, resourceIds, keep);
+		}
+
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
 		private static global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute CopyRoute(global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)

@@ -197,6 +197,15 @@ namespace com.draravan.jopt.util.Support
             options.put(day, dayOptions);
         }
 
+        /// <summary>
+        /// Adds the resources listed for the day that can visit the node. Called once per listed
+        /// id; the set keeps each resource once.
+        /// </summary>
+        internal void AddVisitableResources(List resourceIds, INode node, ZonedDateTime day, Set resources, string resourceId)
+        {
+            ((Collection)EntityAssessmentCollector.Resources(generator.collector)).stream().filter(new ResourceIdFilter(resourceIds)).filter(new VisitableResourceFilter(this, node, day)).forEach(new ResourceSetAdder(resources));
+        }
+
         internal static bool IsNegative(Pair capacity)
         {
             if (((Integer)capacity.getRight()).intValue() < 0)

@@ -25,7 +25,7 @@ namespace com.draravan.jopt.util.Support
         public new void accept(object s)
         {
             string resourceId = (string)s;
-            checker.a(resourceIds, node, day, resources, resourceId);
+            checker.AddVisitableResources(resourceIds, node, day, resources, resourceId);
         }
     }
 }

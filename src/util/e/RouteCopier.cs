@@ -17,7 +17,7 @@ using scheduling = com.draravan.jopt.util.Scheduling;
 
 namespace com.draravan.jopt.util.e {
 public class RouteCopier {
-	private static readonly Logger logger = LogManager.getLogger((java.lang.Class) typeof(RouteCopier));
+	private static readonly Logger logger = LogManager.getLogger(java.lang.Class.of(typeof(RouteCopier)));
 
 	private RouteCopier() {
 	}
@@ -124,7 +124,7 @@ public class RouteCopier {
 	      if ((copiedResource = mapping::OptimizationConfigMapper.ToResource(newRoute.getCurrentVisitingResource()).toOption()).isPresent()) {
 	        // The resource is copied by a round trip through its config form, so the swapped-in
 	        // resource does not share state with the original.
-	        copiedResource = mapping::ConfigConverter.FromConfig((types::Resource) copiedResource.get()).toOption();
+	        copiedResource = mapping::ConfigConverter.ToResource((types::Resource) copiedResource.get()).toOption();
 	      } else {
 	        logger.debug("Json copy resource failed.");
 	        copiedResource = util::Optional.empty();
@@ -202,7 +202,7 @@ public class RouteCopier {
 	private static util::Optional CopyResource(resource::IResource original) {
 	    util::Optional copiedResource;
 	    if ((copiedResource = mapping::OptimizationConfigMapper.ToResource(original).toOption()).isPresent()) {
-	      return mapping::ConfigConverter.FromConfig((types::Resource) copiedResource.get()).toOption();
+	      return mapping::ConfigConverter.ToResource((types::Resource) copiedResource.get()).toOption();
 	    }
 	    logger.debug("Json copy resource failed.");
 	    return util::Optional.empty();
@@ -229,7 +229,7 @@ public class RouteCopier {
 	      targetEntity.addRoute(newRoute);
 	      util::Optional copiedResource;
 	      if ((copiedResource = mapping::OptimizationConfigMapper.ToResource(newRoute.getCurrentVisitingResource()).toOption()).isPresent()) {
-	        copiedResource = mapping::ConfigConverter.FromConfig((types::Resource) copiedResource.get()).toOption();
+	        copiedResource = mapping::ConfigConverter.ToResource((types::Resource) copiedResource.get()).toOption();
 	      } else {
 	        logger.debug("Json copy resource failed.");
 	        copiedResource = util::Optional.empty();

@@ -101,6 +101,16 @@ namespace com.draravan.jopt.util.spawn
 			return entity;
 		}
 
+		/// <summary>
+		/// Adds the routes of one result's entity to the merged entity, then hands the result to
+		/// the result consumer.
+		/// </summary>
+		private static void AddResultRoutes(IEntity entity, Consumer resultConsumer, IOptimizationResult result)
+		{
+			((Iterable)result.getContainer().getEntity().getRoutes()).forEach(new RouteAdder(entity));
+			resultConsumer.accept(result);
+		}
+
 		private static void MarkUnassessed(ILogicEntityRoute route)
 		{
 			route.setIsUnassessed(true);
@@ -179,7 +189,7 @@ namespace com.draravan.jopt.util.spawn
 		private static CompletableFuture ExecuteSpawned(IOptimization optimization, EntitySpawner spawner)
 		{
 			LinkedList linkedList = new LinkedList();
-			List list = spawner.SpawnEntities(optimization, OPTIMIZATION_TYPE.Standard2, SCHEME_TYPE.Basic);
+			List list = spawner.SpawnEntities(optimization, OPTIMIZATION_TYPE.Optimization, SCHEME_TYPE.DefaultOptimizationScheme);
 			int num = 0;
 			Iterator iterator = list.iterator();
 			while (iterator.hasNext())

@@ -62,7 +62,7 @@ namespace com.draravan.jopt.util.cluster.Runners
             var rules = new EntityRouteRules(LinkageFunctions.DutyOverlap, LinkageFunctions.LongNotAfter);
             // The clusterer gets the generated Long range built above.
             var clusterer = new DbscanClusterer(MinPoints, rules, list);
-            return clusterer.a(l);
+            return clusterer.Cluster(l);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -67,7 +67,7 @@ namespace com.draravan.jopt.util.cluster.Runners
             // The parameters e and f are reused to hold the new clusters and the new noise;
             // callers' references are unaffected.
             e = (List)((global::com.draravan.jopt.util.cluster.clustering.GenericDBSCAN)(l = new global::com.draravan.jopt.util.cluster.clustering.GenericDBSCAN(g, 1, k))).Cluster(e, (Collection)j);
-            f = l.GetNoise();
+            f = l.GetNoiseCluster();
             return new global::com.draravan.jopt.util.cluster.clustering.ClusteringResult((List)e, (global::com.draravan.jopt.util.cluster.clustering.Cluster2)f);
         }
 

@@ -55,7 +55,7 @@ namespace com.draravan.jopt.util.cluster.Runners
             // element.
             l = (List)l.stream().map((Function)((Function)new DistanceClusterer.DistanceElementMapper())).collect(Collectors.toList());
             global::com.draravan.jopt.util.Scheduling.EntityRouteRules f = new global::com.draravan.jopt.util.Scheduling.EntityRouteRules(global::com.draravan.jopt.util.cluster.Linkage.LinkageFunctions.ElementDistance, global::com.draravan.jopt.util.cluster.Linkage.LinkageFunctions.QuantityNotAfter);
-            global::com.draravan.jopt.util.cluster.clustering.DbscanClusterer g = new global::com.draravan.jopt.util.cluster.clustering.DbscanClusterer(1, f, (Collection)e);
+            global::com.draravan.jopt.util.cluster.clustering.DbscanClusterer g = new global::com.draravan.jopt.util.cluster.clustering.DbscanClusterer(1, f, e);
             return g.Cluster(l);
         }
 

@@ -55,6 +55,23 @@ public sealed class DbscanClusterer : java.lang.Object
 		this.epsilons = epsilons;
 	}
 
+	/// <summary>
+	/// Starts with every item as noise and re-clusters at each threshold in list order until no
+	/// noise is left, since a run without noise changes nothing.
+	/// </summary>
+	public ClusteringResult Cluster(List items)
+	{
+		Cluster2 noise = new Cluster2();
+		((java.lang.Iterable)items).forEach(new ItemAdder(noise));
+		ClusteringResult result = new ClusteringResult(new ArrayList(), noise);
+		Iterator iterator = epsilons.iterator();
+		while (iterator.hasNext() && !result.GetNoise().GetItems().isEmpty())
+		{
+			result = Recluster(result, iterator.next());
+		}
+		return result;
+	}
+
 	private ClusteringResult Recluster(ClusteringResult result, object epsilon)
 	{
 		return ClusterWithEpsilon(result.GetClusters(), result.GetNoise(), epsilon);

@@ -126,6 +126,16 @@ public sealed class GenericDBSCAN : ClusteringAlgorithm
 		return one;
 	}
 
+	/// <summary>
+	/// Collects the elements the last Cluster call left as noise into a new cluster.
+	/// </summary>
+	public Cluster2 GetNoiseCluster()
+	{
+		Cluster2 noise = new Cluster2();
+		((Collection)statusMap.entrySet()).stream().filter(new NoiseEntryPredicate()).map(new EntryKeyFunction()).forEach(new ClusterElementAdder(noise));
+		return noise;
+	}
+
 	private static bool IsNoise(Map.Entry entry)
 	{
 		return ((ClusterElementStatus)entry.getValue()).equals(ClusterElementStatus.NoiseStatus);

@@ -53,7 +53,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Costs.Com
 				// The first element seeds the running total; each later element adds its base and
 				// compare costs onto it. Elements are cast to RoutesSingleAdvantageResult, so any
 				// other element type throws an InvalidCastException.
-				JobAdvantageResult a = JobAdvantageResult.NewBuilder().SetBaseCost(((RoutesSingleAdvantageResult)(object)l.get(0)).BaseCost()).SetCompareCost(((RoutesSingleAdvantageResult)(object)l.get(0)).CompareCost()).SetUnitIdent(5).a();
+				JobAdvantageResult a = JobAdvantageResult.NewBuilder().SetBaseCost(((RoutesSingleAdvantageResult)(object)l.get(0)).BaseCost()).SetCompareCost(((RoutesSingleAdvantageResult)(object)l.get(0)).CompareCost()).SetUnitIdent(5).Build();
 				for (int i = 1; i < l.size(); i++)
 				{
 					a = Merge(a, (RoutesSingleAdvantageResult)(object)l.get(i));
