@@ -93,6 +93,31 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 		    }
 		}
 
+		// Each due report hands the algorithm's working entities to the callbacks, then to the
+		// validation in a(List).
+		protected internal sealed override void ReportProgress(global::com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm ioa)
+		{
+			new BatchDispatcher(this).Dispatch(ioa.getEntityWorkingList());
+		}
+
+		// Checks the entities in the order of EntityPlausibilityValidator.ValidateEntity and
+		// reports each finding to the optimization's error and warning streams.
+		[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;)V")]
+		private void a(global::java.util.List entities)
+		{
+			var validator = new global::com.draravan.jopt.revision.algorithm.RouteValidation.RouteValidator(entities, GetOptimization());
+			validator.ReportErrorIfAnyMatch(global::com.draravan.jopt.framework.codedefinition.ErrorCode.EntityCorruptNullCode, new FourthEntityPredicate());
+			validator.ReportErrorIfAnyMatch(global::com.draravan.jopt.framework.codedefinition.ErrorCode.EntityCorruptRoutesNullCode, new FifthEntityPredicate());
+			validator.ReportErrorIfAnyMatch(global::com.draravan.jopt.framework.codedefinition.ErrorCode.EntityCorruptRoutesHaveNullElementCode, new SixthEntityPredicate());
+			validator.ReportWarningIfAnyMatch(global::com.draravan.jopt.framework.codedefinition.WarningCode.RouteNotUniqueElementsWarning, null, new OwnerEntityPredicateTwo(validator));
+			validator.ReportEachEntity(global::com.draravan.jopt.framework.codedefinition.ErrorCode.ResourcesWithIncorrectDutyHoursOrderCode, new NinthEntityFunction());
+			validator.ReportEachEntity(global::com.draravan.jopt.framework.codedefinition.WarningCode.OnsConnectionWarning, new TenthEntityFunction());
+			validator.ReportErrorIfAnyHasItems(global::com.draravan.jopt.framework.codedefinition.ErrorCode.EntityCorruptDutyHoursNotFittingRouteCountCode, new EleventhEntityFunction());
+			validator.ReportEachEntity(global::com.draravan.jopt.framework.codedefinition.ErrorCode.RoutesWithMismatchDutyHoursCode, new TwelfthEntityFunction());
+			validator.ReportErrorIfAnyHasItems(global::com.draravan.jopt.framework.codedefinition.ErrorCode.EntityWohMixedZoneIdsCode, new ThirteenthEntityFunction());
+			validator.StreamScores(new FourteenthEntityFunction(), new SecondOptimizationConsumer(validator));
+		}
+
 		[global::IKVM.Attributes.Signature("()V")]
 		public void Run()
 		{

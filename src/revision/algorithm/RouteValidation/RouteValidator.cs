@@ -152,6 +152,12 @@ internal class RouteValidator : java.lang.Object
 		return false;
 	}
 
+	// True when any route of the entity lists an element more than once.
+	internal bool a(IEntity entity)
+	{
+		return ((java.util.Collection)entity.getRoutes()).stream().anyMatch(new RouteDuplicatePredicate(new RouteDuplicateChecker(this)));
+	}
+
 	static RouteValidator()
 	{
 		// The logger is set in the static constructor, so it exists before any instance reports.

@@ -453,13 +453,13 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             return _entityBestCurrent;
         }
 
-        public override List<IEntity> getDistinctEntityWorkingList() {
-            List<IEntity> entities = new List<IEntity>();
+        public override java.util.List getDistinctEntityWorkingList() {
+            java.util.List entities = new java.util.ArrayList();
             if(_entityBestCurrent != null) {
-                entities.Add(_entityBestCurrent);
+                entities.add(_entityBestCurrent);
             }
             else {
-                entities.Add(_entityTotal);
+                entities.add(_entityTotal);
             }
             return entities;
         }
@@ -473,7 +473,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         /// placement, savings, single-job routes and preferred-day hours are set up in this order.
         /// Savings must exist before the single-job routes are merged.
         /// </summary>
-        public override void prepareRun(List<IEntity> l) {
+        public override void prepareRun(java.util.List jl) {
+            List<IEntity> l = jl == null ? null : jl.toArray().Cast<IEntity>().ToList();
             ClusteredSequentialReassignmentAlgorithm prep = this;
             logger.debug("Preparing run of " + this.GetType().Name);
             if(l == null || l.Count == 0) {
@@ -573,7 +574,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             return iterations;
         }
 
-        public override List<IEntity> getEntityWorkingList() {
+        public override java.util.List getEntityWorkingList() {
             return getDistinctEntityWorkingList();
         }
 
