@@ -49,7 +49,7 @@ namespace com.draravan.jopt.framework.Geometry
 			radius = value;
 		}
 
-		private double GetRadius()
+		public double GetRadius()
 		{
 			return radius;
 		}

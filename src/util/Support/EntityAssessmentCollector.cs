@@ -6,6 +6,8 @@ using java.util;
 using org.apache.logging.log4j;
 using com.google.common.collect;
 using com.draravan.jopt.member.unit;
+using com.draravan.jopt.member.bucket.entity;
+using com.draravan.jopt.framework.inputplausibility.properties;
 using com.draravan.jopt.member.unit.hours;
 using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.resource;
@@ -43,6 +45,61 @@ namespace com.draravan.jopt.util.Support
         private Map nodeHoursPerDay;
         private Map resourceHoursPerDay;
         private bool considerDistance;
+
+        /// <summary>
+        /// Splits the entity's elements into resources and nodes and finds the earliest first and
+        /// latest last duty hours among them, which bound the days the tables cover. Without a
+        /// property provider the warnings go to a default provider's streamer.
+        /// </summary>
+        public EntityAssessmentCollector(IEntity entity, Optional propertyProvider, Optional costAssessor)
+        {
+            warnings = new LinkedList();
+            resources = new ArrayList();
+            nodes = new ArrayList();
+            for (Iterator it = entity.getAllEntityElements().iterator(); it.hasNext();)
+            {
+                IOptimizationElement element = (IOptimizationElement)it.next();
+                if (IsResource(element))
+                {
+                    resources.add(element);
+                }
+                else if (IsNode(element))
+                {
+                    nodes.add(element);
+                }
+            }
+            List all = new ArrayList(resources);
+            all.addAll(nodes);
+            for (Iterator it = all.iterator(); it.hasNext();)
+            {
+                IOptimizationElement element = (IOptimizationElement)it.next();
+                IDutyHours first = DutyHoursPicker.First(element);
+                IDutyHours last = DutyHoursPicker.Last(element);
+                if (first != null && (earliestHours == null || CompareDays(StartDay(first), StartDay(earliestHours)) < 0))
+                {
+                    earliestHours = first;
+                }
+                if (last != null && (latestHours == null || CompareDays(EndDay(last), EndDay(latestHours)) > 0))
+                {
+                    latestHours = last;
+                }
+            }
+            this.costAssessor = (IEntityCostAssessor)costAssessor.orElse(null);
+            warningStreamer = ((IPropertyProvider)propertyProvider.orElse(new InputPlausibilityPropertyProvider())).getWarningStreamer();
+            nodeHoursPerDay = new TreeMap(new DayKeyComparator());
+            resourceHoursPerDay = new TreeMap(new DayKeyComparator());
+            visitDurationsPerDay = new TreeMap(new DayKeyComparator());
+            constraintCountsPerDay = new TreeMap(new DayKeyComparator());
+            overlapMinutesPerDay = new TreeMap(new DayKeyComparator());
+        }
+
+        private sealed class DayKeyComparator : Comparator
+        {
+            public int compare(object first, object second)
+            {
+                return CompareDayKeys((ZonedDateTime)first, (ZonedDateTime)second);
+            }
+        }
 
         public List GetWarnings()
         {

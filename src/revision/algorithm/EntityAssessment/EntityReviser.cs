@@ -181,6 +181,54 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
             return true;
         }
 
+        /// <summary>
+        /// Removes from elements every element whose id is in ids and returns the removed ones.
+        /// </summary>
+        private static List RemoveMatching(List ids, List elements)
+        {
+            ArrayList removed = new ArrayList();
+            for (Iterator it = elements.iterator(); it.hasNext();)
+            {
+                object element = it.next();
+                if (ContainsElementId(ids, (IOptimizationElement)element))
+                {
+                    it.remove();
+                    removed.add(element);
+                }
+            }
+            return removed;
+        }
+
+        /// <summary>
+        /// Strips the flagged ids from all four element lists of the route.
+        /// </summary>
+        private static void RemoveIdsFromRoute(List ids, ILogicEntityRoute route)
+        {
+            RemoveMatching(ids, route.getRoutePillars());
+            RemoveMatching(ids, route.getRouteOptimizableElements());
+            RemoveMatching(ids, route.getRouteNoneOptimizableElements());
+            RemoveMatching(ids, route.getRouteOptionalOptimizableElements());
+            route.setIsUnassessed(true);
+        }
+
+        /// <summary>
+        /// Moves the routes from entity into target and assesses both; the pair holds the source
+        /// and the target entity.
+        /// </summary>
+        private static Pair MoveRoutes(IEntityCostAssessor assessor, IEntity entity, IEntity target, List routes)
+        {
+            ((Iterable)routes).forEach(new RouteRemover(entity));
+            for (Iterator it = routes.iterator(); it.hasNext();)
+            {
+                target.addRoute((ILogicEntityRoute)it.next());
+            }
+            entity.setIsUnassessed(true);
+            target.setIsUnassessed(true);
+            assessor.assess(entity, true);
+            assessor.assess(target, true);
+            return Pair.of(Optional.of(entity), Optional.of(target));
+        }
+
         private static bool ContainsElementId(List ids, IOptimizationElement element)
         {
             return ids.contains(element.getId());
@@ -283,7 +331,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             ((Iterable)routes).forEach(new LimitedRouteCollector(selectedRoutes, limit));
 
-            return RouteCopier.jkn(assessor, Optional.empty(), entity, target, selectedRoutes);
+            return MoveRoutes(assessor, entity, target, selectedRoutes);
         }
 
         private sealed class ElementIdSelector : Function

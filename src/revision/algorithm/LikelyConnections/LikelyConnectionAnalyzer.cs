@@ -177,7 +177,7 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			// Elements farther apart than twice the reference value b() are not linked, and a
 			// distance exactly equal to it still passes. For example, with b() = 10, a flat-earth
 			// distance of 20 links and 20.5 does not.
-			if (global::com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarth(ioe1, ioe2) > result.GetSecondaryCandidate().b() * 2.0)
+			if (global::com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarth(ioe1, ioe2) > result.GetSecondaryCandidate().GetRadius() * 2.0)
 			{
 				return false;
 			}

@@ -252,7 +252,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             if(succNT.getTimeWindow().getHoursEndInMillis() <= predOT.getTimeWindow().getHoursBeginInMillis()) {
                 return false;
             }
-            if(NodeEdgeConnector.distancePlacePlaceFlatEarth(node1, client) > (cluster.GetSecondaryCandidate().b() * 2)) {
+            if(NodeEdgeConnector.distancePlacePlaceFlatEarth(node1, client) > (cluster.GetSecondaryCandidate().GetRadius() * 2)) {
                 return false;
             }
             return true;

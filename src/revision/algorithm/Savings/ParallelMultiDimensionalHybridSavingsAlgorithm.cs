@@ -235,7 +235,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 			}
 			// The flat-earth distance must not exceed twice the cluster's secondary-candidate
 			// value. Example: a value of 5 allows pairs up to 10 apart.
-			if (NodeEdgeConnector.distancePlacePlaceFlatEarth(first, second) > cluster.GetSecondaryCandidate().b() * 2.0)
+			if (NodeEdgeConnector.distancePlacePlaceFlatEarth(first, second) > cluster.GetSecondaryCandidate().GetRadius() * 2.0)
 			{
 				return false;
 			}
