@@ -378,6 +378,14 @@ namespace com.draravan.jopt.revision.algorithm.Genetic
 		{
 		}
 
+		// One core's share of SelectElite: offspringPerCore offspring bred with the active
+		// operator chain from tournament samples of the configured size.
+		private global::java.util.stream.Stream a(global::java.util.List population, int index)
+		{
+			return GenerateSampleStream(population, secondarySelector, GetActiveOperator(), costAssessor, offspringPerCore, selectionSampleSize);
+		}
+
+
 		[global::System.Runtime.CompilerServices.SpecialName]
 		private sealed class DistinctByKeyPredicate : global::java.util.function.Predicate
 		{

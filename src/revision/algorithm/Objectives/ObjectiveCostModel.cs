@@ -202,6 +202,34 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
             }
         }
 
+        // True when the bucket holds at least one of the missing weight items.
+        private static bool CoversMissing(ImmutableList missing, CostBucket bucket)
+        {
+            return missing.stream().anyMatch(new ItemInBucketFilter(bucket));
+        }
+
+        // The number of missing weight items the bucket leaves uncovered; 0 for a bucket that
+        // covers them all.
+        private static long MissingCoverage(ImmutableList missing, CostBucket bucket)
+        {
+            return missing.stream().filter(((Predicate)new ItemInBucketFilter(bucket)).negate()).count();
+        }
+
+        private sealed class ItemInBucketFilter : Predicate
+        {
+            private readonly CostBucket bucket;
+
+            internal ItemInBucketFilter(CostBucket bucket)
+            {
+                this.bucket = bucket;
+            }
+
+            public bool test(object value)
+            {
+                return bucket.Items().contains(value);
+            }
+        }
+
         private static double ToValue(Double value)
         {
             return value.doubleValue();

@@ -394,7 +394,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning
 				// Calling this empty static method makes sure the static constructor below has run
 				// before an instance is created.
 				OperatorTuningResultItem.TouchStatics();
-				return new OperatorTuningResultItem((OperatorTuningResultItem) null, numRuns, firstCostEvaluationPoint, lastCostEvaluationPoint, sanumIterations, doOperatorTuning, tunigProps, statsFirstCost, statsLastCost);
+				return new OperatorTuningResultItem(numRuns, firstCostEvaluationPoint, lastCostEvaluationPoint, sanumIterations, doOperatorTuning, tunigProps, statsFirstCost, statsLastCost, 0);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

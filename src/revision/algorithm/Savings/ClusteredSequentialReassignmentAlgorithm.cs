@@ -90,7 +90,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
 
                     if(((_upcastedElement = (INode)_element).getPreferredHoursInteractionController().hasPreferredDay() && __agent < _ceiling - 1)) {
                         _upcastedElement.resetDutyHoursTempActivation();
-                        List<IDutyHours> _originalDutyHours = _upcastedElement.getOriginalDutyHours();
+                        List<IDutyHours> _originalDutyHours = _upcastedElement.getOriginalDutyHours().Cast<IDutyHours>().ToList();
 
                         INode _downcastedUpcastedElement;
                         int ____agent = __agent;
@@ -106,7 +106,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                         List<int> _indexes = Enumerable.Range(0, _originalDutyHours.Count)
                             .Where(index => (_upcastedElement).getPreferredHoursInteractionController().getDeltaPreferreIndex(index) <= _ceiling)
                             .ToList();
-                        _upcastedElement.tempSetActiveDutyHours(new HashSet<int>(_indexes));
+                        _upcastedElement.tempSetActiveDutyHours(new java.util.HashSet(java.util.Arrays.asList(_indexes.Select(i => (object)java.lang.Integer.valueOf(i)).ToArray())));
                     }
                     else if(_upcastedElement.getPreferredHoursInteractionController().hasPreferredDay()) {
                         _upcastedElement.resetDutyHoursTempActivation();
@@ -290,7 +290,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         private static void c28_reportLeftoverNodesOverall(HashSet<IOptimizationElement> leftover, IAssignmentResult interest) {
             logger.debug($"Initial number of nodes in cluster: {interest.GetElements().Count}");
             logger.debug($"Number of left nodes in cluster: {interest.GetElementRouteMap().Keys.Count}");
-            leftover.UnionWith(interest.GetElementRouteMap().Keys);
+            leftover.UnionWith(interest.GetElementRouteMap().Keys.Cast<IOptimizationElement>());
         }
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         void c29_cost_calc(IAssignmentResult cluster) {
             int savings = 0;
             List<IOptimizationElement> elements;
-            int n = (elements = cluster.GetElements()).Count;
+            int n = (elements = cluster.GetElements().Cast<IOptimizationElement>().ToList()).Count;
             logger.debug($"Calculate individual cluster savings. Cluster size: {n}");
             foreach(IOptimizationElement node1 in elements) {
                 // savings here is the start offset into the list, not a count of savings.
@@ -500,7 +500,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             _entityTotal = entity;
 
             logger.debug("Analyizing problem set...");
-            List<IAssignmentResult> _clusters = picker.BuildAssignments(getAssessor(), _entityTotal);
+            List<IAssignmentResult> _clusters = picker.BuildAssignments(getAssessor(), _entityTotal).Cast<IAssignmentResult>().ToList();
             prep._clusters = _clusters;
             logger.debug($"Picker found {_clusters.Count} clusters");
             _clusters.ForEach(cluster => c28_logSemiSituation(cluster));
@@ -509,23 +509,23 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             if(picker.GetAssessmentEngine().GetElements().Count > 0) {
                 logger
                     .debug($"Picker found {picker.GetAssessmentEngine().GetElements().Count} elements that were not assigned. This elemets will be added to unassigner.");
-                unscheduableNodes = picker.GetAssessmentEngine().GetElements();
+                unscheduableNodes = picker.GetAssessmentEngine().GetElements().Cast<IOptimizationElement>().ToList();
             }
 
             logger.debug("Creating entity...");
-            new List<IOptimizationElement>(_entityTotal.getEntityArranger().getNodesSet())
+            new List<IOptimizationElement>(_entityTotal.getEntityArranger().getNodesSet().Cast<IOptimizationElement>())
                 .ForEach(_elem => prep.c29_addToNodes(_elem));
-            new List<IOptimizationElement>(picker.GetResourceList()).ForEach(_elem => prep.c29_addToResource(_elem));
-            prep._pillars = new List<IPillarNode>(_entityTotal.getEntityArranger().getPillars());
+            new List<IOptimizationElement>(picker.GetResourceList().Cast<IOptimizationElement>()).ForEach(_elem => prep.c29_addToResource(_elem));
+            prep._pillars = new List<IPillarNode>(_entityTotal.getEntityArranger().getPillars().Cast<IPillarNode>());
             _resourceToEntityMapping = new Dictionary<IResource, int>(_resources.Count);
             prep.c28_createEntity(_resources);
             if(_pillars.Count != 0) {
                 logger.debug("Dropping pillars...");
                 // Pillars are placed before any jobs, so the merged routes are checked against
                 // them. Pillars that could not be placed are unassigned at the end.
-                if(!((IPillarDropper)new PillarDroper()).dropPillars(_entityBestCurrent, _pillars, getAssessor())) {
+                if(!((IPillarDropper)new PillarDroper()).dropPillars(_entityBestCurrent, new java.util.ArrayList(java.util.Arrays.asList(_pillars.ToArray())), getAssessor())) {
                     logger.debug("Not all pillars were dropped...");
-                    unscheduablePillars = PillarDroper.getNonDroppedPillars(_entityBestCurrent, _pillars);
+                    unscheduablePillars = PillarDroper.getNonDroppedPillars(_entityBestCurrent, new java.util.ArrayList(java.util.Arrays.asList(_pillars.ToArray()))).Cast<IPillarNode>().ToList();
                     logger.debug("Non-dropped pillars: [" + string.Join(", ", unscheduablePillars) + "]");
                 }
             }
@@ -625,7 +625,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                 repetitionsLimit = 0;
             }
             // getOptimization() is dereferenced here without the null check used elsewhere.
-            RouteImprover.ily(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder, loTape, repetitionsLimit != 0);
+            RouteImprover.ily(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder, new java.util.HashSet(java.util.Arrays.asList(loTape.ToArray())), repetitionsLimit != 0);
             RouteImprover.ily(getAssessor(), getCurrentBestEntity(), 100);
             RouteImprover.ily(getAssessor(), getCurrentBestEntity(), 100);
             RouteImprover.ily(getAssessor(), getCurrentBestEntity(), 100);
@@ -633,7 +633,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             // rejected pillars stay on the list with no action.
             if(getOptimization() != null && getOptimization().getUnassignNodeManager() != null && rejectedPillars.Count != 0) {
                 logger.debug("Unassining pillars");
-                getOptimization().getUnassignNodeManager().unassignNodes(new List<IEntity> { getCurrentBestEntity() }, new List<IOptimizationElement>(rejectedPillars));
+                getOptimization().getUnassignNodeManager().unassignNodes(java.util.Arrays.asList(getCurrentBestEntity()), new java.util.ArrayList(java.util.Arrays.asList(rejectedPillars.ToArray())));
             }
             _entityBestCurrent = RouteImprover.ily(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder);
         }

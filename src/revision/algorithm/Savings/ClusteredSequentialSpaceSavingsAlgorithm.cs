@@ -680,7 +680,7 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         }
         // The connection analysis runs before savings are computed, because AddPairSavings
         // consults it for every pair.
-        LikelyConnectionAnalyzer.iio(getAssessor(), clusters);
+        LikelyConnectionAnalyzer.Analyze(getAssessor(), clusters);
         logger.debug("Trigger calculate cluster savings...");
         ((Iterable)clusters).forEach(new SavingsCalculationStep(this));
         logger.debug("Creating shuttle routes...");
@@ -844,6 +844,21 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
     
     private ISavingsCalculator GetSavingsCalculator() {
         return savingsCalculator;
+    }
+    
+    // Builds the working entity with one empty route per resource duty hours, in resource order,
+    // numbers the routes and maps each resource to the index of its first route.
+    private void BuildWorkingEntity(List resourceList) {
+        IEntity entity = new Entity();
+        resourceList.stream().map(new DutyRouteMapper()).flatMap(new ElementToStreamMapper()).forEach(new RouteAdder(entity));
+        for (int routeIndex = 0; routeIndex < entity.getRouteCount(); routeIndex++) {
+            ILogicEntityRoute route = entity.getRoute(routeIndex);
+            route.setRouteId(routeIndex);
+            if (!resourceRouteOffsets.containsKey(route.getCurrentVisitingResource())) {
+                resourceRouteOffsets.put(route.getCurrentVisitingResource(), Integer.valueOf(routeIndex));
+            }
+        }
+        workingEntity = entity;
     }
     
     private void SetWorkingEntity(IEntity entity) {

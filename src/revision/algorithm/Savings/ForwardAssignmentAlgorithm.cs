@@ -107,7 +107,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
             java.util.Collection batches;
             if (size > 10)
             {
-                batches = (java.util.Collection)PagedList.of(nodeList, 10).getPages();
+                batches = (java.util.Collection)PagedList.Create(nodeList, 10).GetPages();
             }
             else
             {

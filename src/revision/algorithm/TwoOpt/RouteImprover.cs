@@ -118,6 +118,38 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
                 ((Collection)nodes).stream().filter((Predicate)new RouteImprover.IsNodeElementC()).forEach((Consumer)new RouteImprover.AssignNodeConsumer(reassignPointFinder, ie, ieca, inu));
         }
 
+        /// <summary>
+        /// One reassignment round: the routes are scored by average cost per element, and every
+        /// route scoring at or above the average gives up its tail elements (worst route first);
+        /// the freed nodes are then placed again through the finder.
+        /// </summary>
+        private static void b(
+            global::com.draravan.jopt.member.bucket.entity.IEntity ie,
+            global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ieca,
+            global::com.draravan.jopt.member.unit.unassign.INodeUnassigner inu,
+            global::com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder reassignPointFinder)
+        {
+            ieca.assess(ie, true);
+            List scores = (List)((Collection)ie.getRoutes()).stream().map((Function)new RouteImprover.RouteToScore()).collect(Collectors.toList());
+            Collections.sort(scores, RouteImprover.descendingScoreOrder);
+            double average = ((Collection)scores).stream().mapToDouble((ToDoubleFunction)new RouteImprover.ScoreToDouble()).average().orElse(0.0);
+            LinkedHashSet freed = new LinkedHashSet();
+            for (Iterator iterator = ((List)((Collection)scores).stream().filter((Predicate)new RouteImprover.ScoreAtLeast(average)).collect(Collectors.toList())).iterator(); iterator.hasNext();)
+            {
+                RouteScore score = (RouteScore)iterator.next();
+                List tail = (List)((Collection)score.GetTailElements()).stream().filter((Predicate)new RouteImprover.IsNodeElementA()).collect(Collectors.toList());
+                if (!tail.isEmpty())
+                {
+                    score.GetRoute().removeAllFromOptimizableElements(tail);
+                    score.GetRoute().setIsUnassessed(true);
+                    freed.addAll(tail);
+                }
+            }
+            ie.setIsUnassessed(true);
+            ieca.assess(ie, true);
+            RouteImprover.ily(ie, ieca, inu, reassignPointFinder, (Set)freed, false);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool HasScoreAtLeast(double threshold, RouteScore score) => score.GetScore() >= threshold;
 

@@ -130,6 +130,12 @@ namespace com.draravan.jopt.revision.@operator.c.a
 			return route;
 		}
 
+		// True when the route holds any of the elements among its optimizable elements.
+		private static bool izb(List elements, ILogicEntityRoute route)
+		{
+			return ((Collection)route.getRouteOptimizableElements()).stream().anyMatch(new ElementFilter(elements));
+		}
+
 		private static List GetMatchingRoutes(IEntity entity, List elements)
 		{
 			return (List)((Collection)entity.getRoutes()).stream().filter(new RouteFilter(elements)).collect(java.util.stream.Collectors.toList());
