@@ -267,6 +267,21 @@ namespace com.draravan.jopt.member.unit.Placement
             targetRoute.setIsUnassessed(true);
         }
 
+        /// <summary>
+        /// True for a route other than route that holds any of the removed optimizables,
+        /// none-optimizables or pillars.
+        /// </summary>
+        private static bool NeedsRedistribution(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route, java.util.List optimizeables, java.util.List noneOptimizeables, java.util.List pillars, com.draravan.jopt.member.bucket.route.ILogicEntityRoute candidate)
+        {
+            if ((object)candidate == (object)route)
+            {
+                return false;
+            }
+            return !java.util.Collections.disjoint(candidate.getRouteOptimizableElements(), optimizeables)
+                || !java.util.Collections.disjoint(candidate.getRouteNoneOptimizableElements(), noneOptimizeables)
+                || !java.util.Collections.disjoint(candidate.getRoutePillars(), pillars);
+        }
+
         private static com.draravan.jopt.member.unit.node.INode ToNode(com.draravan.jopt.member.unit.IOptimizationElement e)
         {
             return (com.draravan.jopt.member.unit.node.INode)e;

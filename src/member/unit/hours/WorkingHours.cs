@@ -343,6 +343,51 @@ namespace com.draravan.jopt.member.unit.hours
 		}
 
 		/// <summary>
+		/// Copies every setting but the window from source onto target. Constraints, colour limits
+		/// and the depot are shared; type qualifications are copied into new ones.
+		/// </summary>
+		private static IWorkingHours takeOverProperties(WorkingHours source, WorkingHours target)
+		{
+			target.isAvailableForStay = source.isAvailableForStay;
+			target.maxHours = source.maxHours;
+			target.maxDistance = source.maxDistance;
+			target.hwe = source.hwe;
+			target.localStayCycleOptional = source.localStayCycleOptional;
+			target.localStayCycleStartOptional = source.localStayCycleStartOptional;
+			target.localMaxStartReductionTime = source.localMaxStartReductionTime;
+			target.localMaxStartReductionTimePillar = source.localMaxStartReductionTimePillar;
+			target.isReductionTimeIncludedInTotalWorkingTime = source.isReductionTimeIncludedInTotalWorkingTime;
+			target.isOnlyUsedForDriving = source.isOnlyUsedForDriving;
+			target.isOnlyUsedForDrivingPillar = source.isOnlyUsedForDrivingPillar;
+			target.idleTimeReductionTime = source.idleTimeReductionTime;
+			target.maxPillarEndOverTime = source.maxPillarEndOverTime;
+			target.postTimeReductionTime = source.postTimeReductionTime;
+			target.depot = source.depot;
+			target.wohConstraints.addAll(source.wohConstraints);
+			target.wohMultiConstraints.addAll(source.wohMultiConstraints);
+			source.nodeColorCapacityMap.values().forEach(new WorkingHours.NodeColorCapacityConsumer(target));
+			Iterator iterator = source.qualifications.values().iterator();
+			while (iterator.hasNext())
+			{
+				object q = iterator.next();
+				if (q is TypeQualification)
+				{
+					TypeQualification copied = new TypeQualification();
+					((TypeQualification)q).getTypes().forEach(new WorkingHours.AddTypeConsumer(copied));
+					q = copied;
+				}
+				else if (q is TypeWithExpertiseQualification)
+				{
+					TypeWithExpertiseQualification copied = new TypeWithExpertiseQualification();
+					((TypeWithExpertiseQualification)q).getTypes().forEach(new WorkingHours.AddExpertiseConsumer(copied));
+					q = copied;
+				}
+				target.addQualification((global::com.draravan.jopt.member.unit.condition.IQualification)q);
+			}
+			return target;
+		}
+
+		/// <summary>
 		/// Rejects negatives by throwing, so -1.0 "no cap" cannot be set through here. Zero is
 		/// accepted.
 		/// </summary>

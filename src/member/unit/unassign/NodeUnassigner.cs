@@ -60,12 +60,12 @@ namespace com.draravan.jopt.member.unit.unassign
             global::java.util.List nodesWithSlaves;
             // Both filters are needed in this order. hasSubsequentSlaveNodes casts to INode, so a
             // non-node element reaching it would throw.
-            if ((nodesWithSlaves = ((global::java.util.Collection)elements).stream().filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.IsNodeElementFilter()).filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.HasSubsequentSlaveFilter()).collect(global::java.util.stream.Collectors.toList())).isEmpty())
+            if ((nodesWithSlaves = (global::java.util.List)((global::java.util.Collection)elements).stream().filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.IsNodeElementFilter()).filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.HasSubsequentSlaveFilter()).collect(global::java.util.stream.Collectors.toList())).isEmpty())
                 return elements;
             ((global::java.util.Collection)nodesWithSlaves).stream().forEach(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.SubsequentSlaveCollector(elements));
             // A slave can also appear in the input list, or belong to several masters. distinct()
             // keeps only its first occurrence.
-            return ((global::java.util.Collection)elements).stream().distinct().collect(global::java.util.stream.Collectors.toList());
+            return (global::java.util.List)((global::java.util.Collection)elements).stream().distinct().collect(global::java.util.stream.Collectors.toList());
         }
 
         // Passes only elements that are INode, so later steps can cast safely.
@@ -172,7 +172,7 @@ namespace com.draravan.jopt.member.unit.unassign
             // Keeps the relations that name this node on either side. Each one is mapped to the
             // node on the other side, or to null when the mode forbids following it or that node
             // is already in s. The nulls are then dropped.
-            global::java.util.List list = ((global::java.util.Collection)node2NodeRelations).stream().filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.RelatedToNodeFilter(@in)).map(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.RelationOtherNodeMapper(num != 0, @in, s)).filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NonNullFilter()).distinct().collect(global::java.util.stream.Collectors.toList());
+            global::java.util.List list = (global::java.util.List)((global::java.util.Collection)node2NodeRelations).stream().filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.RelatedToNodeFilter(@in)).map(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.RelationOtherNodeMapper(num != 0, @in, s)).filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NonNullFilter()).distinct().collect(global::java.util.stream.Collectors.toList());
             // These must be added before the recursive expansion below. The expansion checks s to
             // skip nodes it has seen.
             s.addAll(list);
@@ -180,7 +180,7 @@ namespace com.draravan.jopt.member.unit.unassign
                 return s;
             // Each new node is expanded with the same shared set s. The recursive calls fill s
             // themselves, so adding their returned sets again adds nothing new.
-            s.addAll(((global::java.util.Collection)list).stream().map(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.ConnectedNodesExpander(s, num != 0)).flatMap(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.SetToStreamMapper()).distinct().collect(global::java.util.stream.Collectors.toList()));
+            s.addAll((global::java.util.Collection)((global::java.util.Collection)list).stream().map(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.ConnectedNodesExpander(s, num != 0)).flatMap(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.SetToStreamMapper()).distinct().collect(global::java.util.stream.Collectors.toList()));
             return s;
         }
 
@@ -700,7 +700,7 @@ namespace com.draravan.jopt.member.unit.unassign
             {
                 // Pillar-extendable elements are dropped from the request here, so they stay on
                 // their routes. Duplicates in the request are also removed.
-                list = ((global::java.util.Collection)l2).stream().filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NotPillarExtendableFilter()).distinct().collect(global::java.util.stream.Collectors.toList());
+                list = (global::java.util.List)((global::java.util.Collection)l2).stream().filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NotPillarExtendableFilter()).distinct().collect(global::java.util.stream.Collectors.toList());
                 // This must run before detachNodeRelations below. The search reads each node's
                 // relations, and once they are detached no linked nodes would be found. Relation
                 // modes are respected, so weak links do not pull in their partner.
@@ -711,9 +711,9 @@ namespace com.draravan.jopt.member.unit.unassign
                     this.logger.debug((global::System.Object)(new global::java.lang.StringBuilder().append("Found connected nodes: ").append((global::System.Object)((global::java.util.Collection)connectedNodes).stream().map(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NodeIdMapper()).collect(global::java.util.stream.Collectors.toList())).toString()));
                     // Reasons are created only for the linked nodes. The stops that were asked for
                     // get none.
-                    list2 = ((global::java.util.Collection)connectedNodes).stream().map(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NodeToFilterReasonMapper()).collect(global::java.util.stream.Collectors.toList());
+                    list2 = (global::java.util.List)((global::java.util.Collection)connectedNodes).stream().map(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NodeToFilterReasonMapper()).collect(global::java.util.stream.Collectors.toList());
                     // The requested elements come first, then the linked nodes, with no repeats.
-                    list = global::java.util.stream.Stream.concat(((global::java.util.Collection)list).stream(), ((global::java.util.Collection)connectedNodes).stream()).distinct().collect(global::java.util.stream.Collectors.toList());
+                    list = (global::java.util.List)global::java.util.stream.Stream.concat(((global::java.util.Collection)list).stream(), ((global::java.util.Collection)connectedNodes).stream()).distinct().collect(global::java.util.stream.Collectors.toList());
                 }
                 else
                     this.logger.debug((global::System.Object)(new global::java.lang.StringBuilder().append("No connected nodes are found for: ").append((global::System.Object)((global::java.util.Collection)list).stream().map(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.ElementIdMapper()).collect(global::java.util.stream.Collectors.toList())).toString()));
@@ -798,7 +798,7 @@ namespace com.draravan.jopt.member.unit.unassign
         public static global::java.util.List extractConnectedNodes(global::java.util.List l, bool b)
         {
             int num = (int)(b ? 1 : 0);
-            return ((global::java.util.Collection)l).stream().filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NodeTypeFilter()).map(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NodeToElementCast()).map(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NewConnectedNodesMapper(num != 0)).flatMap(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.SetToStreamMapper()).distinct().filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NotInListFilter(l)).collect(global::java.util.stream.Collectors.toList());
+            return (global::java.util.List)((global::java.util.Collection)l).stream().filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NodeTypeFilter()).map(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NodeToElementCast()).map(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NewConnectedNodesMapper(num != 0)).flatMap(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.SetToStreamMapper()).distinct().filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NotInListFilter(l)).collect(global::java.util.stream.Collectors.toList());
         }
 
         // Removes every held element that equals one in l. Returns true if the held list changed.
@@ -815,7 +815,7 @@ namespace com.draravan.jopt.member.unit.unassign
         [global::IKVM.Attributes.Signature("(Ljava/lang/String;)Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;")]
         public virtual global::java.util.List getUnassignedNodesById(string str)
         {
-            return ((global::java.util.Collection)myUnassignedNodes).stream().filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NodeIdFilter(str)).collect(global::java.util.stream.Collectors.toList());
+            return (global::java.util.List)((global::java.util.Collection)myUnassignedNodes).stream().filter(new global::com.draravan.jopt.member.unit.unassign.NodeUnassigner.NodeIdFilter(str)).collect(global::java.util.stream.Collectors.toList());
         }
 
         private sealed class FirstNodeIdFilter : global::java.util.function.Predicate

@@ -207,6 +207,23 @@ namespace com.draravan.jopt.member.unit.condition.connectedconstraint
 			return this.joinResults(null, null);
 		}
 		
+		// One result holding the invalid nodes and violations of both sub-results; a missing
+		// (null) sub-result adds nothing.
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private global::com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.IEntityRestrictionResult joinResults(global::com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.IEntityRestrictionResult first, global::com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.IEntityRestrictionResult second)
+		{
+			var result = new global::com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.EntityRestrictionResult();
+			foreach (var part in new[] { first, second })
+			{
+				if (part != null)
+				{
+					part.getInvalidNodes().forEach(new InvalidNodeConsumer(result));
+					part.getViolations().forEach(new ViolationConsumer(result));
+				}
+			}
+			return result;
+		}
+		
 		// This does not change hardness. Hardness comes from the sub-constraints, and the call
 		// only logs a debug message.
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

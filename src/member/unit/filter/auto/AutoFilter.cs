@@ -1263,6 +1263,30 @@ namespace com.draravan.jopt.member.unit.filter.auto
         }
 
         /// <summary>
+        /// Filters the elements of one route: the route's nodes that are among the elements.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static global::java.util.List FilterRouteEntry(
+            global::java.util.List l,
+            IEntityCostAssessor ieca,
+            IPropertyProvider ipp,
+            IEntity ie,
+            global::java.util.Map.Entry entry)
+        {
+            global::java.util.List routeElements = (global::java.util.List)((global::java.util.Collection)entry.getValue()).stream().filter((global::java.util.function.Predicate)new NodeListedPredicate(l)).collect((global::java.util.stream.Collector)Collectors.toList());
+            return FilterUnassessedElements(ieca, ipp, ie, (ILogicEntityRoute)entry.getKey(), routeElements);
+        }
+
+        /// <summary>
+        /// Adds the node of every item of the group to the list.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void AddGroupNodes(global::java.util.List nodes, RouteFilterSummary group)
+        {
+            ((global::java.util.Collection)group.routeItems).stream().map((global::java.util.function.Function)new ElementNodeMapper()).forEach((global::java.util.function.Consumer)new NodeCollector(nodes));
+        }
+
+        /// <summary>
         /// Removes the nodes from the single-item joint visit nodes of the groups.
         /// </summary>
         /// <param name="in">

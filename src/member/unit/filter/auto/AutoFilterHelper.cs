@@ -428,6 +428,14 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             return element is global::com.draravan.jopt.member.unit.node.INode;
         }
 
+        /// <summary>
+        /// Pairs the node with its first auto-filter constraint of the given type, empty when it
+        /// has none.
+        /// </summary>
+        private static global::org.apache.commons.math3.util.Pair FindNodeConstraint(global::java.lang.Class constraintType, global::com.draravan.jopt.member.unit.node.INode node) {
+            return global::org.apache.commons.math3.util.Pair.create(node, node.getAutoFilterViolationCollector().getAutoFilterNodeConstraints().stream().filter(new ConstraintInstancePredicate(constraintType)).findFirst());
+        }
+
         private static global::org.apache.commons.math3.util.Pair UnwrapConstraint(global::org.apache.commons.math3.util.Pair pair) {
             return global::org.apache.commons.math3.util.Pair.create(pair.getFirst(), ((global::java.util.Optional)pair.getSecond()).get());
         }
@@ -638,7 +646,7 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public object apply(object node) {
-                return AutoFilterHelper.FindNodeConstraintForReason(this.constraintType, (global::com.draravan.jopt.member.unit.node.INode)node);
+                return AutoFilterHelper.FindNodeConstraint(this.constraintType, (global::com.draravan.jopt.member.unit.node.INode)node);
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {

@@ -189,7 +189,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
         /// </summary>
         private static bool IsMaxDistanceReason(INodeFilterReason m)
         {
-            return m.getDescription().equals("MAX DISTANCE EXCEEDED");
+            return String.instancehelper_equals(m.getDescription(), "MAX DISTANCE EXCEEDED");
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 
         private static bool IsWorkingHoursReason(INodeFilterReason m)
         {
-            return m.getDescription().equals("WORKINGHOURS EXCEEDED");
+            return String.instancehelper_equals(m.getDescription(), "WORKINGHOURS EXCEEDED");
         }
 
         private static List CreateNodeList(INode m, ILogicEntityRoute n)

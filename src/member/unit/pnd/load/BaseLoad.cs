@@ -67,6 +67,13 @@ namespace com.draravan.jopt.member.unit.pnd.load
             priority = (int)i2;
         }
 
+        // For loads without a priority of their own (the flexible loads): priority one.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public BaseLoad(string str, int i, bool b1, bool b2)
+            : this(str, i, 1, b1, b2)
+        {
+        }
+
         // The default of -1 from the constructor means no index has been set yet; copies, merges
         // and visits carry it over.
         public virtual void setSearchIndex(int i)

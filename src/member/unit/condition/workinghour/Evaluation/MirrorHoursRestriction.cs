@@ -233,6 +233,15 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         routeValueGetter = tdf;
       }
       /// <summary>
+      /// Constructor starting from the mirror: pairs of owner id and route index.
+      /// </summary>
+      ///
+      public MirrorHoursRestriction(java.util.List l, ToDoubleFunction tdf, ObjDoubleConsumer odc) : this(tdf, odc)
+      {
+        mirrorItems = new UniquePairList(indexMatcher);
+        ((java.util.Collection)l).stream().forEach(new MirrorPairConsumer(mirrorItems));
+      }
+      /// <summary>
       /// {@inheritDoc} </summary>
       ///
       public com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.IEntityRestrictionResult Evaluate(com.draravan.jopt.member.bucket.entity.IEntity ie, com.draravan.jopt.member.bucket.route.ILogicEntityRoute iler, com.draravan.jopt.assessment.costadjustment.ICostAdjuster costAdjuster, com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider ipp, bool apply)
@@ -401,6 +410,26 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
       private static OptionalInt FindFirstMatchingIndex(com.draravan.jopt.member.bucket.entity.IEntity entity, Pair pair)
       {
         return IntStream.range(0, entity.getRoutes().size()).filter(new RouteMatchPredicate(entity, pair)).findFirst();
+      }
+      /// <summary>
+      /// The mirror of a master: for each owner and hours the index of the first matching route, in
+      /// index order. Empty when no route matches.
+      /// </summary>
+      private static Optional BuildMirror(com.draravan.jopt.member.bucket.entity.IEntity entity, UniquePairList master)
+      {
+        UniquePairList mirror = new UniquePairList(indexMatcher);
+        ((java.util.Collection)master.GetPairs()).stream().map(new PairRouteIndexFunction(entity)).filter(new PairIndexPresentPredicate()).map(new PairIndexValueFunction()).sorted(new PairIndexComparator()).forEach(new MirrorPairConsumer(mirror));
+        return mirror.GetPairs().isEmpty() ? Optional.empty() : Optional.of((object)mirror);
+      }
+      /// <summary>
+      /// The master of a mirror: owner and duty hours of each mirrored route that still belongs to
+      /// its owner. Empty when none does.
+      /// </summary>
+      private static Optional BuildMaster(com.draravan.jopt.member.bucket.entity.IEntity entity, UniquePairList mirror)
+      {
+        UniquePairList master = new UniquePairList(hoursMatcher);
+        ((java.util.Collection)mirror.GetPairs()).stream().map(new PairRouteLookupFunction(entity)).filter(new PairOptionalPresentPredicate()).map(new PairRouteDutyHoursFunction()).forEach(new MasterPairConsumer(master));
+        return master.GetPairs().isEmpty() ? Optional.empty() : Optional.of((object)master);
       }
       private Optional GetMasterItems()
       {

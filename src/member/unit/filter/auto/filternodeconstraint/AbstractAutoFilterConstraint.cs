@@ -20,6 +20,17 @@ namespace com.draravan.jopt.member.unit.filter.auto.filternodeconstraint
 	public abstract class AbstractAutoFilterConstraint : java.lang.Object, IAutoFilterNodeConstraint
 	{
 		private const long serialVersionUID = 5464675990032409402L;
+
+		public AbstractAutoFilterConstraint()
+		{
+		}
+
+		// .NET deserialization: the fields come back from the stored entries.
+		[global::IKVM.Attributes.HideFromJava]
+		protected AbstractAutoFilterConstraint(global::System.Runtime.Serialization.SerializationInfo A_1, global::System.Runtime.Serialization.StreamingContext A_2)
+		{
+			global::ikvm.@internal.Serialization.readObject(this, A_1);
+		}
 		 [MethodImpl(MethodImplOptions.NoInlining)]
 		 public virtual INodeFilterReason getFilterReason(INode @in)
 		 {

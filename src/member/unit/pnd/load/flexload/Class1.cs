@@ -16,6 +16,14 @@ namespace com.draravan.jopt.member.unit.pnd.load.flexload
         public const string TYPE_NAME = "MixedFlexLoad";
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [JsonCreator]
+        public MixedFlexLoad([JsonProperty("loadId")] string str, [JsonProperty("loadValue")] int i,
+        [JsonProperty("isRequest")] bool b1, [JsonProperty("isFuzzyVisit")] bool b2)
+            : base(str, i, b1, b2)
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public MixedFlexLoad(string str)
             : base(str, 0, false, false)
         {
@@ -88,6 +96,14 @@ namespace com.draravan.jopt.member.unit.pnd.load.flexload
     {
         public const string TYPE_NAME = "RequestFlexLoad";
 
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [JsonCreator]
+        public RequestFlexLoad([JsonProperty("loadId")] string str, [JsonProperty("loadValue")] int i,
+        [JsonProperty("isFuzzyVisit")] bool b)
+            : base(str, i, true, b)
+        {
+        }
+
         /// <summary>
         /// The request flag is fixed to true no matter what value is held in the base field.
         /// </summary>
@@ -153,6 +169,14 @@ namespace com.draravan.jopt.member.unit.pnd.load.flexload
     public partial class SupplyFlexLoad : MixedFlexLoad
     {
         public const string TYPE_NAME = "SupplyFlexLoad";
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [JsonCreator]
+        public SupplyFlexLoad([JsonProperty("loadId")] string str, [JsonProperty("loadValue")] int i,
+        [JsonProperty("isFuzzyVisit")] bool b)
+            : base(str, i, false, b)
+        {
+        }
 
         /// <summary>
         /// The request flag is fixed to false, so a visit always adds d.

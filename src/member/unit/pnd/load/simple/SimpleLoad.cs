@@ -15,6 +15,14 @@ namespace com.draravan.jopt.member.unit.pnd.load.simple
         public const string TYPE_NAME = "SimpleLoad";
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [JsonCreator]
+        public SimpleLoad([JsonProperty("loadId")] string str, [JsonProperty("loadValue")] int i1,
+        [JsonProperty("priority")] int i2, [JsonProperty("isRequest")] bool b1, [JsonProperty("isFuzzyVisit")] bool b2)
+            : base(str, i1, i2, b1, b2)
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [return: Signature("(Lcom/draravan/jopt/member/unit/pnd/load/ILoad;)Ljava/util/Optional<Lcom/draravan/jopt/member/unit/pnd/load/ILoad;>;")]
         public override Optional merge(ILoad il)
         {

@@ -18,6 +18,16 @@ namespace com.draravan.jopt.member.unit.pnd.load.timed
         // This is kept when the load is merged, visited or copied.
         private long maxTransportTimeMillis;
 
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [JsonCreator]
+        public TimedLoad([JsonProperty("loadId")] string str, [JsonProperty("loadValue")] int i1,
+        [JsonProperty("priority")] int i2, [JsonProperty("maxTransportTimeMillis")] long l,
+        [JsonProperty("isRequest")] bool b1, [JsonProperty("isFuzzyVisit")] bool b2)
+            : base(str, i1, i2, b1, b2)
+        {
+            maxTransportTimeMillis = l;
+        }
+
         public virtual long getMaxTransportTimeMillis()
         {
             return (long)maxTransportTimeMillis;
