@@ -18,7 +18,7 @@ public sealed override UKPostCode myCode() {
 		}
 
 		[Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/UKPostCode;>;"), com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "myExtraCodes" })]
-public com.google.common.collect.ImmutableList myExtraCodes() {
+public override com.google.common.collect.ImmutableList myExtraCodes() {
 			return extraCodes;
 		}
 

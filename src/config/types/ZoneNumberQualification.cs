@@ -34,7 +34,7 @@ namespace com.draravan.jopt.config.types
 
         [Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/ZoneNumber;>;")]
         [JsonProperty("myExtraCodes")]
-        public ImmutableList myExtraCodes()
+        public override ImmutableList myExtraCodes()
         {
             return this.myExtraCodesValue;
         }
