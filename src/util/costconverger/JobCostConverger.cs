@@ -18,7 +18,7 @@ namespace com.draravan.jopt.util.costconverger
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private JobCostConverger(IOptimization c)
+        public JobCostConverger(IOptimization c)
             : base(c)
         {
         }
