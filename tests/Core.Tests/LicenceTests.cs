@@ -1,0 +1,48 @@
+using System.Linq;
+using com.draravan.jopt.framework.body;
+using com.draravan.jopt.framework.codedefinition;
+using com.draravan.jopt.framework.exception.caught;
+using Xunit;
+
+namespace Core.Tests
+{
+    public class LicenceTests
+    {
+        // J19: a made-up licence (unreadable, or readable with a key that is not its token) is
+        // refused for a run with algorithms; the check's verdict is streamed as a status first.
+        [Theory]
+        [InlineData("{ this is not json")]
+        [InlineData("{\"version\":\"4.2.1\",\"identifier\":\"made-up\",\"description\":\"none\",\"contact\":\"nobody\",\"modules\":[],\"key\":\"not-the-token\"}")]
+        public void MadeUpLicenceIsRefused(string licence)
+        {
+            var opt = new RecordingOptimization();
+            Program.AddProblem(opt);
+            opt.setLicenseJSON(licence);
+            var statuses = Collector.On(opt.getOptimizationEvents().han);
+
+            Assert.Throws<InvalidLicenceException>(() => Kit.Run(opt));
+
+            Assert.Contains(StatusCode.STATUS_INFO.getCode(), statuses.Codes);
+            Assert.DoesNotContain(StatusCode.SINGLEASSESS_LICENSE_SKIP.getCode(), statuses.Codes);
+            Assert.Equal(statuses.Items, opt.Statuses.Cast<object>());
+            // A refused optimization cannot be started again.
+            Assert.Throws<java.lang.IllegalStateException>(() => Kit.Run(opt));
+        }
+
+        // J19: the version text comes from the bundled build info, under the jopt.core. prefix,
+        // and is streamed at the start of a run.
+        [Fact]
+        public void VersionComesFromTheBuildInfo()
+        {
+            var opt = Kit.Assessment(new RecordingOptimization());
+
+            Assert.Equal("v4.2.1", opt.getCoreVersionProperties().getProperty("jopt.core.git.commit.id.describe-short"));
+            Assert.Equal("JOpt.Core Build Info:\n\n[\njopt.core.git.commit.id.describe-short = v4.2.1]", opt.getCoreVersion());
+            Assert.Equal(opt.getCoreVersion(), opt.getVersion());
+
+            Kit.Run(opt);
+            var version = opt.Statuses.First(s => Kit.Code(s) == StatusCode.OPTIMIZATION_VERSION.getCode());
+            Assert.Contains("Git short desc.   : v4.2.1", version.getDescription());
+        }
+    }
+}
