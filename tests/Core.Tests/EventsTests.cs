@@ -37,6 +37,7 @@ namespace Core.Tests
         public override void onStatus(int code, string text) => Note("status " + code);
         public override void onWarning(IWarningEvent e) { lock (Warnings) Warnings.Add(e); }
         public override void onWarning(int code, string text) => Note("warning " + code);
+        public override void onProgress(IOptimizationProgress p) => Note("progress " + p.getCallerId());
         public override void onNodeFiltering(NodeFilteringEvent e) { lock (Filterings) Filterings.Add(e); }
         public override void onNodeFiltering(int code, string text, java.util.List reasons) => Note("filtering " + code);
         public override void onAsynchronousOptimizationResult(IOptimizationResult r)
@@ -150,12 +151,15 @@ namespace Core.Tests
             Assert.True(hub.han.hasComplete() && hub.hak.hasComplete());
         }
 
-        // A callback that throws is an error of the run: it goes to the uncaught handler, which
-        // streams it as an error event, and the run's future fails.
+        // J5/J27: a callback that throws is an error of the run: it goes to the setup's uncaught
+        // handler (and its slave), which streams it as an error event, and the run's future fails.
         [Fact]
         public void ThrowingCallbackFailsTheRunAndStreamsAnError()
         {
-            var opt = Kit.Assessment(new ThrowingOptimization());
+            var setup = new DefaultOptimizationSetup();
+            var slave = new SlaveHandler();
+            setup.setSlaveUncaughtExceptionHandler(slave);
+            var opt = Kit.Assessment(new ThrowingOptimization(setup));
             var errors = Collector.On(opt.getOptimizationEvents().hal);
 
             var ex = Assert.Throws<ExecutionException>(() => Kit.Run(opt));
@@ -164,6 +168,32 @@ namespace Core.Tests
             var error = (IErrorEvent)Assert.Single(errors.Items);
             Assert.Equal(ErrorCode.UNCAUGHT_EXCEPTION_IN_OPTIMIZATION.getCode(), Kit.Code(error));
             Assert.Same(error, opt.Error);
+            Assert.Same(ex.getCause(), slave.Caught);
+            Assert.Same(opt, slave.getAttachedOptimization().get());
+        }
+
+        // J12: the auto filter's execution schedule (it is read in a single assessment too):
+        // values are rounded, sorted and made distinct; an empty or out-of-range one is refused
+        // with a warning and the default stays.
+        [Theory]
+        [InlineData("90 40.4 39.6", " User schedule: [40.0, 90.0]", false)]
+        [InlineData("98 0", " User schedule: [0.0, 98.0]", false)]
+        [InlineData("", " User schedule not valid using default: [40.0, 60.0, 80.0, 90.0, 98.0]", true)]
+        [InlineData("50 98.5", " User schedule not valid using default: [40.0, 60.0, 80.0, 90.0, 98.0]", true)]
+        [InlineData("-1", " User schedule not valid using default: [40.0, 60.0, 80.0, 90.0, 98.0]", true)]
+        public void AutoFilterScheduleIsValidated(string values, string status, bool warned)
+        {
+            var opt = Kit.Assessment(new RecordingOptimization());
+            var schedule = new java.util.ArrayList();
+            foreach (var v in values.Split(' ', System.StringSplitOptions.RemoveEmptyEntries))
+                schedule.add(java.lang.Double.valueOf(double.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
+            opt.setAutoFilterExecutionSchedule(schedule);
+
+            Kit.Run(opt);
+
+            var reported = Assert.Single(opt.Statuses, e => Kit.Code(e) == StatusCode.AUTOFILTER_USER_SCHEDULE.getCode());
+            Assert.Equal(status, reported.getDescription());
+            Assert.Equal(warned, opt.Warnings.Any(w => Kit.Code(w) == WarningCode.AUTOFILTER_USER_EXECUTION_SCEDULE_INVALID.getCode()));
         }
 
         // J27: a given events hub receives the run's events; the run threads carry the prefix.
@@ -193,7 +223,7 @@ namespace Core.Tests
         [InlineData("sa Sa SA", "A A A", 1)]
         public void JobCostConvergerCountsUnchangedCosts(string callers, string costs, int converged)
         {
-            var opt = new Optimization();
+            var opt = new RecordingOptimization();
             var converger = new com.draravan.jopt.util.costconverger.JobCostConverger(opt);
             converger.addExecutionAlgorithm("SA");
             converger.setConvergenceThreshold(2);
@@ -208,16 +238,30 @@ namespace Core.Tests
             }
 
             Assert.Equal(converged, statuses.Codes.Count(c => c == StatusCode.EXTERNAL_STATUS_EVENT.getCode()));
+            Assert.Equal(callerList.Select(c => "progress " + c), opt.Calls.Where(c => c.StartsWith("progress")));
         }
     }
 
     public class ThrowingOptimization : Optimization
     {
         public IErrorEvent Error;
+        public ThrowingOptimization(IOptimizationSetup setup) : base(setup) { }
         public override void onStatus(IStatusEvent e)
         {
             if (Kit.Code(e) == StatusCode.SINGLEASSESS_LICENSE_SKIP.getCode()) throw new java.lang.IllegalStateException("listener broke");
         }
         public override void onError(IErrorEvent e) => Error = e;
+    }
+
+    public sealed class SlaveHandler : java.lang.Object, com.draravan.jopt.framework.exception.uncaught.IJOptUncaughtExceptionHandler
+    {
+        public System.Exception Caught;
+        IOptimization attached;
+        com.draravan.jopt.framework.stream.info.IErrorStreamer streamer;
+        public void attachOptimization(IOptimization io) => attached = io;
+        public java.util.Optional getAttachedOptimization() => java.util.Optional.ofNullable(attached);
+        public com.draravan.jopt.framework.stream.info.IErrorStreamer getErrorStreamer() => streamer;
+        public void setErrorStreamer(com.draravan.jopt.framework.stream.info.IErrorStreamer ies) => streamer = ies;
+        public void uncaughtException(java.lang.Thread t, System.Exception e) => Caught = e;
     }
 }

@@ -11,9 +11,9 @@ namespace Core.Tests
         // J19: a made-up licence (unreadable, or readable with a key that is not its token) is
         // refused for a run with algorithms; the check's verdict is streamed as a status first.
         [Theory]
-        [InlineData("{ this is not json")]
-        [InlineData("{\"version\":\"4.2.1\",\"identifier\":\"made-up\",\"description\":\"none\",\"contact\":\"nobody\",\"modules\":[],\"key\":\"not-the-token\"}")]
-        public void MadeUpLicenceIsRefused(string licence)
+        [InlineData("{ this is not json", 1)]
+        [InlineData("{\"version\":\"4.2.1\",\"identifier\":\"made-up\",\"description\":\"none\",\"contact\":\"nobody\",\"modules\":[],\"key\":\"not-the-token\"}", 2)]
+        public void MadeUpLicenceIsRefused(string licence, int infos)
         {
             var opt = new RecordingOptimization();
             Program.AddProblem(opt);
@@ -22,7 +22,8 @@ namespace Core.Tests
 
             Assert.Throws<InvalidLicenceException>(() => Kit.Run(opt));
 
-            Assert.Contains(StatusCode.STATUS_INFO.getCode(), statuses.Codes);
+            // A readable licence is streamed before its verdict.
+            Assert.Equal(infos, statuses.Codes.Count(c => c == StatusCode.STATUS_INFO.getCode()));
             Assert.DoesNotContain(StatusCode.SINGLEASSESS_LICENSE_SKIP.getCode(), statuses.Codes);
             Assert.Equal(statuses.Items, opt.Statuses.Cast<object>());
             // A refused optimization cannot be started again.
