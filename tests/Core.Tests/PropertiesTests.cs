@@ -10,6 +10,8 @@ namespace Core.Tests
         [Theory]
         [InlineData("JOpt.AutoFiltr", "TRUE", 600, "JOpt.AutoFilter", "TRUE")]
         [InlineData("JOpt.AutoFilter", "maybe", 601, "JOpt.AutoFilter", "FALSE")]
+        [InlineData("JOpt.AutoFilter", "1", 601, "JOpt.AutoFilter", "TRUE")]
+        [InlineData("JOpt.NumCPUCores", "abc", 601, "JOpt.NumCPUCores", "4")]
         [InlineData("JOpt.NumCPUCores", "0", 602, "JOpt.NumCPUCores", "1")]
         [InlineData("JOptWeight.TimeWindow.AfterEndPillarAnchor", "20000", 602, "JOptWeight.TimeWindow.AfterEndPillarAnchor", "10000.0")]
         [InlineData("JOpt.CO.AutoWakeUp", "TRUE", 605, "JOpt.CO.AutoWakeUp", "TRUE")]
@@ -25,13 +27,13 @@ namespace Core.Tests
             Assert.Equal(applied, opt.getPropertyProvider().getPropertyItem(name).getActualValue());
         }
 
-        // J9: valid properties (full names and aliases) pass without warnings, are read back as
+        // J9: valid properties (full names, aliases, any letter case) pass without warnings, are read back as
         // given and take effect.
         [Fact]
         public void ValidPropertiesTakeEffect()
         {
             var opt = new RecordingOptimization();
-            var props = Kit.Props(("JOpt.AutoFilter", "TRUE"), ("NumCPUCores", "2"));
+            var props = Kit.Props(("JOpt.AutoFilter", "true"), ("NumCPUCores", "2"));
 
             opt.addElement(props);
 
