@@ -30,6 +30,26 @@ namespace Core.Tests
             Assert.Throws<java.lang.IllegalStateException>(() => Kit.Run(opt));
         }
 
+        // J19: a licence file is read whole (UTF-8) and checked the same way; a made-up legacy
+        // key does not pass either.
+        [Fact]
+        public void MadeUpLicenceFileAndLegacyKeyAreRefused()
+        {
+            var path = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(path, "{\"version\":\"4.2.1\",\"identifier\":\"made-up \u00e9\",\"description\":\"none\",\"contact\":\"nobody\",\"modules\":[],\"key\":\"not-the-token\"}");
+            var opt = new RecordingOptimization();
+            Program.AddProblem(opt);
+            opt.setLicenseJSON(new java.io.File(path));
+            opt.setLicenceKey("made-up-key");
+            var statuses = Collector.On(opt.getOptimizationEvents().han);
+
+            Assert.Throws<InvalidLicenceException>(() => Kit.Run(opt));
+
+            System.IO.File.Delete(path);
+            var licence = statuses.Items.Cast<IStatusEvent>().First(e => Kit.Code(e) == StatusCode.STATUS_INFO.getCode());
+            Assert.Contains("made-up \u00e9", licence.getDescription());
+        }
+
         // J19: the version text comes from the bundled build info, under the jopt.core. prefix,
         // and is streamed at the start of a run.
         [Fact]
