@@ -20,7 +20,7 @@ using Xunit;
 namespace Core.Tests
 {
     // An optimization that records what reaches its own callbacks.
-    public class RecordingOptimization : Optimization
+    public class EventRecordingOptimization : Optimization
     {
         public readonly List<string> Calls = new List<string>();
         public readonly List<IStatusEvent> Statuses = new List<IStatusEvent>();
@@ -29,8 +29,8 @@ namespace Core.Tests
         public IOptimizationResult Result;
         public string ResultThread;
 
-        public RecordingOptimization() { }
-        public RecordingOptimization(IOptimizationSetup setup, OptimizationEvents events) : base(setup, events) { }
+        public EventRecordingOptimization() { }
+        public EventRecordingOptimization(IOptimizationSetup setup, OptimizationEvents events) : base(setup, events) { }
 
         void Note(string call) { lock (Calls) Calls.Add(call); }
         public override void onStatus(IStatusEvent e) { lock (Statuses) Statuses.Add(e); }
@@ -48,20 +48,20 @@ namespace Core.Tests
     }
 
     // Collects the items a subject hands to a subscriber.
-    public sealed class Collector : global::io.reactivex.functions.Consumer
+    public sealed class EventCollector : global::io.reactivex.functions.Consumer
     {
         public readonly List<object> Items = new List<object>();
         public void accept(object item) { lock (Items) Items.Add(item); }
-        public static Collector On(global::io.reactivex.Observable subject)
+        public static EventCollector On(global::io.reactivex.Observable subject)
         {
-            var c = new Collector();
+            var c = new EventCollector();
             subject.subscribe(c);
             return c;
         }
         public IEnumerable<int> Codes => Items.Cast<IInfoEvent>().Select(e => e.getCode().getCode());
     }
 
-    public static class Kit
+    public static class EventsKit
     {
         static readonly ZoneId Zone = ZoneId.of("Europe/Berlin");
 
@@ -119,17 +119,17 @@ namespace Core.Tests
         [Fact]
         public void AssessmentEventsReachSubjectsAndCallbacks()
         {
-            var opt = Kit.Assessment(new RecordingOptimization());
+            var opt = EventsKit.Assessment(new EventRecordingOptimization());
             var hub = opt.getOptimizationEvents();
-            var statuses = Collector.On(hub.han);
-            var warnings = Collector.On(hub.ham);
-            var filterings = Collector.On(hub.nodeFilteringSubject());
-            opt.addElement(Kit.UnservableNode("Nowhen"));
+            var statuses = EventCollector.On(hub.han);
+            var warnings = EventCollector.On(hub.ham);
+            var filterings = EventCollector.On(hub.nodeFilteringSubject());
+            opt.addElement(EventsKit.UnservableNode("Nowhen"));
             var schedule = new java.util.ArrayList();
             schedule.add(java.lang.Double.valueOf(120.0));
             opt.setAutoFilterExecutionSchedule(schedule);
 
-            var result = Kit.Run(opt);
+            var result = EventsKit.Run(opt);
 
             Assert.Same(result, opt.Result);
             Assert.Equal(statuses.Items, opt.Statuses.Cast<object>());
@@ -157,16 +157,16 @@ namespace Core.Tests
         public void ThrowingCallbackFailsTheRunAndStreamsAnError()
         {
             var setup = new DefaultOptimizationSetup();
-            var slave = new SlaveHandler();
+            var slave = new RecordingSlaveHandler();
             setup.setSlaveUncaughtExceptionHandler(slave);
-            var opt = Kit.Assessment(new ThrowingOptimization(setup));
-            var errors = Collector.On(opt.getOptimizationEvents().hal);
+            var opt = EventsKit.Assessment(new ThrowingListenerOptimization(setup));
+            var errors = EventCollector.On(opt.getOptimizationEvents().hal);
 
-            var ex = Assert.Throws<ExecutionException>(() => Kit.Run(opt));
+            var ex = Assert.Throws<ExecutionException>(() => EventsKit.Run(opt));
 
             Assert.Contains("listener broke", ex.getCause().getMessage());
             var error = (IErrorEvent)Assert.Single(errors.Items);
-            Assert.Equal(ErrorCode.UNCAUGHT_EXCEPTION_IN_OPTIMIZATION.getCode(), Kit.Code(error));
+            Assert.Equal(ErrorCode.UNCAUGHT_EXCEPTION_IN_OPTIMIZATION.getCode(), EventsKit.Code(error));
             Assert.Same(error, opt.Error);
             Assert.Same(ex.getCause(), slave.Caught);
             Assert.Same(opt, slave.getAttachedOptimization().get());
@@ -183,17 +183,17 @@ namespace Core.Tests
         [InlineData("-1", " User schedule not valid using default: [40.0, 60.0, 80.0, 90.0, 98.0]", true)]
         public void AutoFilterScheduleIsValidated(string values, string status, bool warned)
         {
-            var opt = Kit.Assessment(new RecordingOptimization());
+            var opt = EventsKit.Assessment(new EventRecordingOptimization());
             var schedule = new java.util.ArrayList();
             foreach (var v in values.Split(' ', System.StringSplitOptions.RemoveEmptyEntries))
                 schedule.add(java.lang.Double.valueOf(double.Parse(v, System.Globalization.CultureInfo.InvariantCulture)));
             opt.setAutoFilterExecutionSchedule(schedule);
 
-            Kit.Run(opt);
+            EventsKit.Run(opt);
 
-            var reported = Assert.Single(opt.Statuses, e => Kit.Code(e) == StatusCode.AUTOFILTER_USER_SCHEDULE.getCode());
+            var reported = Assert.Single(opt.Statuses, e => EventsKit.Code(e) == StatusCode.AUTOFILTER_USER_SCHEDULE.getCode());
             Assert.Equal(status, reported.getDescription());
-            Assert.Equal(warned, opt.Warnings.Any(w => Kit.Code(w) == WarningCode.AUTOFILTER_USER_EXECUTION_SCEDULE_INVALID.getCode()));
+            Assert.Equal(warned, opt.Warnings.Any(w => EventsKit.Code(w) == WarningCode.AUTOFILTER_USER_EXECUTION_SCEDULE_INVALID.getCode()));
         }
 
         // J27: a given events hub receives the run's events; the run threads carry the prefix.
@@ -201,11 +201,11 @@ namespace Core.Tests
         public void GivenSetupAndHubCarryTheRun()
         {
             var hub = new OptimizationEvents();
-            var statuses = Collector.On(hub.han);
-            var opt = Kit.Assessment(new RecordingOptimization(new DefaultOptimizationSetup(), hub));
+            var statuses = EventCollector.On(hub.han);
+            var opt = EventsKit.Assessment(new EventRecordingOptimization(new DefaultOptimizationSetup(), hub));
             opt.setThreadPrefix("Probe-");
 
-            var result = Kit.Run(opt);
+            var result = EventsKit.Run(opt);
 
             Assert.Same(hub, opt.getOptimizationEvents());
             Assert.Same(result, hub.resultFuture().get());
@@ -223,17 +223,17 @@ namespace Core.Tests
         [InlineData("sa Sa SA", "A A A", 1)]
         public void JobCostConvergerCountsUnchangedCosts(string callers, string costs, int converged)
         {
-            var opt = new RecordingOptimization();
+            var opt = new EventRecordingOptimization();
             var converger = new com.draravan.jopt.util.costconverger.JobCostConverger(opt);
             converger.addExecutionAlgorithm("SA");
             converger.setConvergenceThreshold(2);
-            var statuses = Collector.On(opt.getOptimizationEvents().han);
+            var statuses = EventCollector.On(opt.getOptimizationEvents().han);
             var callerList = callers.Split(' ');
             var costList = costs.Split(' ');
 
             for (int i = 0; i < callerList.Length; i++)
             {
-                var entity = costList[i] == "A" ? Kit.EntityA.Value : Kit.EntityB.Value;
+                var entity = costList[i] == "A" ? EventsKit.EntityA.Value : EventsKit.EntityB.Value;
                 opt.getOptimizationEvents().hak.onNext(new OptimizationProgress(entity, opt, callerList[i], 50.0, "PC 50"));
             }
 
@@ -242,18 +242,18 @@ namespace Core.Tests
         }
     }
 
-    public class ThrowingOptimization : Optimization
+    public class ThrowingListenerOptimization : Optimization
     {
         public IErrorEvent Error;
-        public ThrowingOptimization(IOptimizationSetup setup) : base(setup) { }
+        public ThrowingListenerOptimization(IOptimizationSetup setup) : base(setup) { }
         public override void onStatus(IStatusEvent e)
         {
-            if (Kit.Code(e) == StatusCode.SINGLEASSESS_LICENSE_SKIP.getCode()) throw new java.lang.IllegalStateException("listener broke");
+            if (EventsKit.Code(e) == StatusCode.SINGLEASSESS_LICENSE_SKIP.getCode()) throw new java.lang.IllegalStateException("listener broke");
         }
         public override void onError(IErrorEvent e) => Error = e;
     }
 
-    public sealed class SlaveHandler : java.lang.Object, com.draravan.jopt.framework.exception.uncaught.IJOptUncaughtExceptionHandler
+    public sealed class RecordingSlaveHandler : java.lang.Object, com.draravan.jopt.framework.exception.uncaught.IJOptUncaughtExceptionHandler
     {
         public System.Exception Caught;
         IOptimization attached;

@@ -15,19 +15,19 @@ namespace Core.Tests
         [InlineData("{\"version\":\"4.2.1\",\"identifier\":\"made-up\",\"description\":\"none\",\"contact\":\"nobody\",\"modules\":[],\"key\":\"not-the-token\"}", 2)]
         public void MadeUpLicenceIsRefused(string licence, int infos)
         {
-            var opt = new RecordingOptimization();
+            var opt = new EventRecordingOptimization();
             Program.AddProblem(opt);
             opt.setLicenseJSON(licence);
-            var statuses = Collector.On(opt.getOptimizationEvents().han);
+            var statuses = EventCollector.On(opt.getOptimizationEvents().han);
 
-            Assert.Throws<InvalidLicenceException>(() => Kit.Run(opt));
+            Assert.Throws<InvalidLicenceException>(() => EventsKit.Run(opt));
 
             // A readable licence is streamed before its verdict.
             Assert.Equal(infos, statuses.Codes.Count(c => c == StatusCode.STATUS_INFO.getCode()));
             Assert.DoesNotContain(StatusCode.SINGLEASSESS_LICENSE_SKIP.getCode(), statuses.Codes);
             Assert.Equal(statuses.Items, opt.Statuses.Cast<object>());
             // A refused optimization cannot be started again.
-            Assert.Throws<java.lang.IllegalStateException>(() => Kit.Run(opt));
+            Assert.Throws<java.lang.IllegalStateException>(() => EventsKit.Run(opt));
         }
 
         // J19: a licence file is read whole (UTF-8) and checked the same way; a made-up legacy
@@ -37,16 +37,16 @@ namespace Core.Tests
         {
             var path = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(path, "{\"version\":\"4.2.1\",\"identifier\":\"made-up \u00e9\",\"description\":\"none\",\"contact\":\"nobody\",\"modules\":[],\"key\":\"not-the-token\"}");
-            var opt = new RecordingOptimization();
+            var opt = new EventRecordingOptimization();
             Program.AddProblem(opt);
             opt.setLicenseJSON(new java.io.File(path));
             opt.setLicenceKey("made-up-key");
-            var statuses = Collector.On(opt.getOptimizationEvents().han);
+            var statuses = EventCollector.On(opt.getOptimizationEvents().han);
 
-            Assert.Throws<InvalidLicenceException>(() => Kit.Run(opt));
+            Assert.Throws<InvalidLicenceException>(() => EventsKit.Run(opt));
 
             System.IO.File.Delete(path);
-            var licence = statuses.Items.Cast<IStatusEvent>().First(e => Kit.Code(e) == StatusCode.STATUS_INFO.getCode());
+            var licence = statuses.Items.Cast<IStatusEvent>().First(e => EventsKit.Code(e) == StatusCode.STATUS_INFO.getCode());
             Assert.Contains("made-up \u00e9", licence.getDescription());
         }
 
@@ -55,14 +55,14 @@ namespace Core.Tests
         [Fact]
         public void VersionComesFromTheBuildInfo()
         {
-            var opt = Kit.Assessment(new RecordingOptimization());
+            var opt = EventsKit.Assessment(new EventRecordingOptimization());
 
             Assert.Equal("v4.2.1", opt.getCoreVersionProperties().getProperty("jopt.core.git.commit.id.describe-short"));
             Assert.Equal("JOpt.Core Build Info:\n\n[\njopt.core.git.commit.id.describe-short = v4.2.1]", opt.getCoreVersion());
             Assert.Equal(opt.getCoreVersion(), opt.getVersion());
 
-            Kit.Run(opt);
-            var version = opt.Statuses.First(s => Kit.Code(s) == StatusCode.OPTIMIZATION_VERSION.getCode());
+            EventsKit.Run(opt);
+            var version = opt.Statuses.First(s => EventsKit.Code(s) == StatusCode.OPTIMIZATION_VERSION.getCode());
             Assert.Contains("Git short desc.   : v4.2.1", version.getDescription());
         }
     }

@@ -17,10 +17,10 @@ namespace Core.Tests
         [InlineData("JOpt.CO.AutoWakeUp", "TRUE", 605, "JOpt.CO.AutoWakeUp", "TRUE")]
         public void WrongPropertyIsCorrectedWithAWarning(string key, string value, int warning, string name, string applied)
         {
-            var opt = new RecordingOptimization();
-            var warnings = Collector.On(opt.getOptimizationEvents().ham);
+            var opt = new EventRecordingOptimization();
+            var warnings = EventCollector.On(opt.getOptimizationEvents().ham);
 
-            opt.addElement(Kit.Props((key, value)));
+            opt.addElement(EventsKit.Props((key, value)));
 
             Assert.Equal(new[] { warning }, warnings.Codes);
             Assert.Equal(warnings.Items, opt.Warnings.Cast<object>());
@@ -32,8 +32,8 @@ namespace Core.Tests
         [Fact]
         public void ValidPropertiesTakeEffect()
         {
-            var opt = new RecordingOptimization();
-            var props = Kit.Props(("JOpt.AutoFilter", "true"), ("NumCPUCores", "2"));
+            var opt = new EventRecordingOptimization();
+            var props = EventsKit.Props(("JOpt.AutoFilter", "true"), ("NumCPUCores", "2"));
 
             opt.addElement(props);
 
