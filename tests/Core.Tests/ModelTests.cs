@@ -127,18 +127,21 @@ namespace Core.Tests
         }
 
         // A TypeConstraint on a node lets only a resource with a matching TypeQualification visit it;
-        // the cost assessor counts a node-type violation (TYV) with its penalty otherwise.
+        // the cost assessor counts a node-type violation (TYV) with its penalty otherwise, and a
+        // hard constraint leaves the node unassigned.
         [Theory]
-        [InlineData("Plumber", 0)]
-        [InlineData("Electrician", 1)]
-        [InlineData(null, 1)]
-        public void TypeConstraintNeedsMatchingQualification(string skill, int violations)
+        [InlineData("Plumber", false, 0)]
+        [InlineData("Electrician", false, 1)]
+        [InlineData(null, false, 1)]
+        [InlineData("Electrician", true, 0)]
+        public void TypeConstraintNeedsMatchingQualification(string skill, bool hard, int violations)
         {
             var r = Build.Assess(o =>
             {
                 var node = Build.Node("A", 50.9, 6.9);
                 var constraint = new TypeConstraint();
                 constraint.addType("Plumber");
+                constraint.setIsHard(hard);
                 node.addConstraint(constraint);
                 var resource = Build.Resource("R", 50.9, 6.9);
                 if (skill != null)
@@ -155,6 +158,7 @@ namespace Core.Tests
             Assert.Equal(violations, summary.GetNumViolations());
             Assert.Equal(violations == 1, summary.ToString().Contains("TYV: 1"));
             Assert.Equal(violations == 1, r.getRouteCost(route) > 2000);
+            Assert.Equal(hard ? 1 : 0, r.getUnassignedNodes().size());
         }
 
         // The resource's max time and max distance: a far second node breaks the limit given.

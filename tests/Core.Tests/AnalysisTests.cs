@@ -1,0 +1,101 @@
+// Tests of result comparison (J24), assessment mappers and validation (J25), what-if analysis
+// (J23) and the spawn factory (J22).
+using System;
+using System.Linq;
+using com.draravan.jopt.framework.body;
+using com.draravan.jopt.framework.outcomewrapper;
+using com.draravan.jopt.member.bucket.route;
+using com.draravan.jopt.util.optimizationresultanalyzer.advantages.Comparison.Entries;
+using com.draravan.jopt.util.optimizationresultanalyzer.advantages.item;
+using com.draravan.jopt.util.optimizationresultanalyzer.exceptions;
+using Xunit;
+
+namespace Core.Tests
+{
+    public class AnalysisTests
+    {
+        // The same two nodes and resource; lateHour closes node B early enough to make it late.
+        static IOptimizationResult Result(int closeB = 17, string resource = "R") => Build.Assess(o =>
+        {
+            o.addElement(Build.Node("A", 50.9, 6.9));
+            o.addElement(Build.Node("B", 52.5, 13.4, 8, closeB));
+            o.addElement(Build.Resource(resource, 50.9, 6.9));
+        });
+
+        static ILogicEntityRoute Route(IOptimizationResult r) => (ILogicEntityRoute)r.getRoutes().get(0);
+
+        // Only metrics whose cost differs are kept: node B made late in the compare result shows up
+        // as the "late" metric with its minutes and the penalty; equal results give no entries.
+        [Theory]
+        [InlineData(17, "")]
+        [InlineData(10, "ServiceHour,late")]
+        public void ComparisonOfTwoResultsKeepsTheChangedMetrics(int closeB, string names)
+        {
+            var comparison = new ResultComparison(Route(Result()), Route(Result(closeB)), RouteMetricCatalog.Metrics);
+            var entries = comparison.GetEntries();
+            Assert.Equal(names, string.Join(",", entries.keySet().Cast<string>().OrderBy(x => x, StringComparer.Ordinal)));
+            if (names == "") return;
+            var late = ((RouteAdvantage2)entries.get("late")).GetResult();
+            Assert.Equal(0, late.BaseKpi());
+            Assert.InRange(late.CompareKpi(), 200, 400);
+            Assert.True(late.CompareCost() > late.BaseCost());
+            Assert.Contains("Base data has lower cost.", comparison.ToString());
+        }
+
+        [Fact]
+        public void DifferentRouteStructureIsRefused()
+        {
+            var ex = Assert.Throws<ResultStructureNotMatchingException>(() => new ResultComparison(Route(Result()), Route(Result(17, "S")), RouteMetricCatalog.Metrics));
+            Assert.Contains("different visitors", ex.Message);
+        }
+
+        [Fact]
+        public void NullRouteIsRefused()
+        {
+            Assert.Throws<ResultStructureNotMatchingException>(() => new ResultComparison(Route(Result()), null, RouteMetricCatalog.Metrics));
+        }
+
+        // The entity mapper gives a copy of the entity with one ActionRequired per node whose hard
+        // constraint the assessor finds broken. (A hard constraint broken at the start leaves the
+        // node unassigned, so it is made hard after the assessment here.)
+        [Theory]
+        [InlineData("Plumber", true, 0)]
+        [InlineData("Electrician", true, 1)]
+        [InlineData("Electrician", false, 0)]
+        public void EntityMapperReportsBrokenHardConstraints(string skill, bool hard, int warnings)
+        {
+            var opt = new Optimization();
+            var constraint = new com.draravan.jopt.member.unit.condition.type.TypeConstraint();
+            constraint.addType("Plumber");
+            var r = Build.Assess(o =>
+            {
+                var node = Build.Node("A", 50.9, 6.9);
+                node.addConstraint(constraint);
+                var resource = Build.Resource("R", 50.9, 6.9);
+                var qualification = new com.draravan.jopt.member.unit.condition.type.TypeQualification();
+                qualification.addType(skill);
+                resource.addQualification(qualification);
+                o.addElement(node);
+                o.addElement(resource);
+            }, opt);
+            constraint.setIsHard(hard);
+            var entity = r.getContainer().getEntity();
+            var pair = (org.apache.commons.lang3.tuple.Pair)com.draravan.jopt.revision.algorithm.EntityAssessment.RouteAssessor
+                .CreateEntityMapper(opt.getOptimizationScheme().getCostAssessor()).apply(entity);
+            Assert.NotSame(entity, pair.getLeft());
+            var actions = (java.util.List)pair.getRight();
+            Assert.Equal(warnings, actions.size());
+            if (warnings == 1) Assert.IsType<com.draravan.jopt.util.Scheduling.Warnings.ActionRequired>(actions.get(0));
+        }
+
+        [Fact]
+        public void ValidateEntityAcceptsAResultAndRefusesNone()
+        {
+            var opt = new Optimization();
+            var r = Build.Assess(o => Program.AddProblem(o), opt);
+            var validated = com.draravan.jopt.framework.inputplausibility.EntityPlausibilityValidator.ValidateEntity(r.getContainer().getEntity(), opt.getPropertyProvider());
+            Assert.True(validated.isPresent());
+            Assert.False(com.draravan.jopt.framework.inputplausibility.EntityPlausibilityValidator.ValidateEntity(null, opt.getPropertyProvider()).isPresent());
+        }
+    }
+}
