@@ -97,5 +97,32 @@ namespace Core.Tests
             Assert.True(validated.isPresent());
             Assert.False(com.draravan.jopt.framework.inputplausibility.EntityPlausibilityValidator.ValidateEntity(null, opt.getPropertyProvider()).isPresent());
         }
+
+        // What-if analysis reads a bz2 JSON export, assesses it, copies it through JSON, applies the
+        // route tasks and assesses the copy. The task classes (MoveTask, RemoveTask, ...) have only
+        // private constructors, so a user can pass no task; the empty list gives the plan as saved.
+        [Fact]
+        public void AnalyzeResultAssessesTheExportedPlan()
+        {
+            var opt = new Optimization();
+            var before = Build.Assess(o => Program.AddProblem(o), opt);
+            var file = System.IO.Path.GetTempFileName();
+            try
+            {
+                var os = new java.io.FileOutputStream(file);
+                new com.draravan.jopt.io.BZip2JsonOptimizationIO().write(os, com.draravan.jopt.config.convert.ExportTarget.of(opt));
+                os.close();
+                var fis = new java.io.FileInputStream(file);
+                IOptimizationResult after;
+                try { after = new com.draravan.jopt.util.OptimizationLoading.JsonOptimizationRunner().AnalyzeResult(fis, new java.util.ArrayList()); }
+                finally { fis.close(); }
+                Assert.Equal(before.getJobCost(), after.getJobCost(), 6);
+                Assert.Equal(Ids(before), Ids(after));
+            }
+            finally { System.IO.File.Delete(file); }
+        }
+
+        static string Ids(IOptimizationResult r) => string.Join(";", r.getRoutes().Cast<ILogicEntityRoute>().Select(route =>
+            r.getResourceId(route) + ":" + string.Join(",", r.getOrderedRouteItems(route).Cast<com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem>().Select(i => i.getElement().getId()))));
     }
 }

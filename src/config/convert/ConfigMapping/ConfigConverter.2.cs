@@ -269,6 +269,8 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             nodes.forEach(new NodeElementAdder(optimization));
             resourcesById.values().forEach(new ResourceElementAdder(optimization));
             relations.forEach(new NodeRelationApplier());
+            // A new optimization has no connector yet; the imported connections need one (the default one).
+            if (optimization.getNodeConnector() == null) optimization.setNodeConnector(new com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector(new com.draravan.jopt.member.unit.nodeedge.backupconnector.DefaultFlatEarthAverageSpeedBackupElementConnector(true)));
             connections.forEach(new NodeConnectionAdder(optimization.getNodeConnector()));
             connections.forEach(new NodeEdgeConnectorApplier());
             entity.ifPresent(new InitialEntitySetter(optimization));
