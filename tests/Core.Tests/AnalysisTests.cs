@@ -8,6 +8,9 @@ using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.util.optimizationresultanalyzer.advantages.Comparison.Entries;
 using com.draravan.jopt.util.optimizationresultanalyzer.advantages.item;
 using com.draravan.jopt.util.optimizationresultanalyzer.exceptions;
+using com.draravan.jopt.util.spawn;
+using com.draravan.jopt.util.spawn.Distribution;
+using com.draravan.jopt.util.spawn.enums;
 using Xunit;
 
 namespace Core.Tests
@@ -124,5 +127,36 @@ namespace Core.Tests
 
         static string Ids(IOptimizationResult r) => string.Join(";", r.getRoutes().Cast<ILogicEntityRoute>().Select(route =>
             r.getResourceId(route) + ":" + string.Join(",", r.getOrderedRouteItems(route).Cast<com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem>().Select(i => i.getElement().getId()))));
+
+        // Spawn: the distributors split an optimization into sub-optimizations, each starting from
+        // an entity of its group. Their constructors are private and there is no factory, so no
+        // user can make one; the test reaches them by reflection to keep the split itself covered.
+        [Theory]
+        [InlineData(typeof(SingleBucketDistributor), 1)]
+        [InlineData(typeof(PairDistributor), 2)]
+        public void SpawnDistributesEveryNodeOnce(Type distributor, int parts)
+        {
+            var spawner = (EntitySpawner)distributor.GetConstructors(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)[0]
+                .Invoke(new object[] { OptimizationFactory.GetInstance() });
+            var opt = new Optimization();
+            Program.AddProblem(opt);
+            var spawned = spawner.SpawnEntities(opt, OPTIMIZATION_TYPE.Optimization, SCHEME_TYPE.SingleAssessment).Cast<IOptimization>().ToList();
+            Assert.Equal(parts, spawned.Count);
+            var nodes = spawned.SelectMany(o => o.getWorkEntity().getRoutes().Cast<ILogicEntityRoute>())
+                .SelectMany(r => r.getRouteOptimizableElements().Cast<com.draravan.jopt.member.unit.IOptimizationElement>()).Select(e => e.getId()).OrderBy(x => x);
+            Assert.Equal(new[] { "Aachen", "Dueren", "Essen", "Heilbronn", "Koeln", "Nuernberg", "Stuttgart", "Wuppertal" }, nodes);
+            Assert.All(spawned, o => Assert.IsType<com.draravan.jopt.framework.body.scheme.EmptyScheme>(o.getOptimizationScheme()));
+        }
+
+        // The spawn factory maps a category to a new optimization or scheme; other values give null.
+        [Fact]
+        public void OptimizationFactoryCreatesByCategory()
+        {
+            var opt = OptimizationFactory.CreateOptimization(OPTIMIZATION_TYPE.Optimization);
+            Assert.IsType<Optimization>(opt);
+            Assert.Null(OptimizationFactory.CreateOptimization(OPTIMIZATION_TYPE.ServiceMaxOptimization));
+            Assert.IsType<com.draravan.jopt.framework.body.scheme.EmptyScheme>(OptimizationFactory.CreateScheme(SCHEME_TYPE.SingleAssessment, opt));
+            Assert.IsType<com.draravan.jopt.framework.body.scheme.DefaultOptimizationScheme>(OptimizationFactory.CreateScheme(SCHEME_TYPE.DefaultOptimizationScheme, opt));
+        }
     }
 }

@@ -38,12 +38,16 @@ namespace Core.Tests
             return new TimeWindowGeoNode(id, lat, lon, hours, Duration.ofMinutes(minutes), 1);
         }
 
-        public static CapacityResource Resource(string id, double lat, double lon, double maxKm = 1200, int maxHours = 13)
+        static javax.measure.Quantity Km(double km) => Quantities.getQuantity(java.lang.Double.valueOf(km), MetricPrefix.KILO(Units.METRE));
+
+        // local: the limits are put on the working hours, the resource gets generous ones.
+        public static CapacityResource Resource(string id, double lat, double lon, double maxKm = 1200, int maxHours = 13, bool local = false)
         {
             java.util.List hours = new java.util.ArrayList();
-            hours.add(new WorkingHours(At(6, 8), At(6, 17)));
-            var maxDistance = Quantities.getQuantity(java.lang.Double.valueOf(maxKm), MetricPrefix.KILO(Units.METRE));
-            return new CapacityResource(id, lat, lon, Duration.ofHours(maxHours), maxDistance, hours);
+            hours.add(local ? new WorkingHours(At(6, 8).toInstant(), At(6, 17).toInstant(), Berlin, java.util.Optional.of(Duration.ofHours(maxHours)), java.util.Optional.of(Km(maxKm)))
+                            : new WorkingHours(At(6, 8), At(6, 17)));
+            return local ? new CapacityResource(id, lat, lon, Duration.ofHours(24), Km(5000), hours)
+                         : new CapacityResource(id, lat, lon, Duration.ofHours(maxHours), Km(maxKm), hours);
         }
 
         // One single assessment (EmptyScheme, no licence needed) of the elements given.
@@ -79,7 +83,6 @@ namespace Core.Tests
             var a = Build.Item(r, "A");
             Assert.Equal(Build.At(6, 8).toInstant().toEpochMilli(), a.getArrivalTime());
             Assert.True(Build.Item(r, "B").getArrivalTime() > a.getDepatureTime());
-            Console.WriteLine(string.Join("\n", Build.ViolationCodes(r)));
         }
 
         // Opening hours given in any zone mean the same instants: a window opening at 10:00 Berlin
@@ -161,18 +164,22 @@ namespace Core.Tests
             Assert.Equal(hard ? 1 : 0, r.getUnassignedNodes().size());
         }
 
-        // The resource's max time and max distance: a far second node breaks the limit given.
+        // Max time and max distance of the resource or of its working hours: a far second node
+        // breaks the limit given.
         [Theory]
-        [InlineData(1200, 13, "")]
-        [InlineData(50, 13, "Distance")]
-        [InlineData(1200, 1, "Time")]
-        public void WorkingHoursLimitsAreReported(double maxKm, int maxHours, string kind)
+        [InlineData(1200, 13, false, "")]
+        [InlineData(50, 13, false, "Distance")]
+        [InlineData(1200, 1, false, "Time")]
+        [InlineData(1200, 13, true, "")]
+        [InlineData(50, 13, true, "Distance")]
+        [InlineData(1200, 1, true, "Time")]
+        public void WorkingHoursLimitsAreReported(double maxKm, int maxHours, bool local, string kind)
         {
             var r = Build.Assess(o =>
             {
                 o.addElement(Build.Node("A", 50.9, 6.9));
                 o.addElement(Build.Node("B", 52.5, 13.4));
-                o.addElement(Build.Resource("R", 50.9, 6.9, maxKm, maxHours));
+                o.addElement(Build.Resource("R", 50.9, 6.9, maxKm, maxHours, local));
             });
             Assert.Equal(kind, string.Join(",", Build.ViolationCodes(r).Select(v => v.Contains("MAXDISTANCE/EXCEEDED") ? "Distance" : v.Contains("MAXTIME/EXCEEDED") ? "Time" : v)));
         }
