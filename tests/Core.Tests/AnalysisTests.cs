@@ -158,5 +158,24 @@ namespace Core.Tests
             Assert.IsType<com.draravan.jopt.framework.body.scheme.EmptyScheme>(OptimizationFactory.CreateScheme(SCHEME_TYPE.SingleAssessment, opt));
             Assert.IsType<com.draravan.jopt.framework.body.scheme.DefaultOptimizationScheme>(OptimizationFactory.CreateScheme(SCHEME_TYPE.DefaultOptimizationScheme, opt));
         }
+
+        // A resource's routes out of working-hours order are reported and put back in order.
+        [Fact]
+        public void ValidateEntityReordersRoutesOfAResource()
+        {
+            var opt = new Optimization();
+            var r = Build.Assess(o => Program.AddProblem(o), opt);
+            var entity = r.getContainer().getEntity();
+            var routes = entity.getRoutes();
+            var first = routes.get(0);
+            routes.set(0, routes.get(1));
+            routes.set(1, first);
+            Assert.Equal("Jupiter1#1,Jupiter0#0,Saturn0#2,Saturn1#3", Order(entity));
+            var validated = com.draravan.jopt.framework.inputplausibility.EntityPlausibilityValidator.ValidateEntity(entity, opt.getPropertyProvider());
+            Assert.True(validated.isPresent());
+            Assert.Equal("Jupiter0#0,Jupiter1#1,Saturn0#2,Saturn1#3", Order(entity));
+        }
+
+        static string Order(com.draravan.jopt.member.bucket.entity.IEntity e) => string.Join(",", e.getRoutes().Cast<ILogicEntityRoute>().Select(x => ((com.draravan.jopt.member.unit.IOptimizationElement)x.getCurrentVisitingResource()).getId() + x.getCurrentVisitingResourceWorkingHoursIndex() + "#" + x.getRouteId()));
     }
 }

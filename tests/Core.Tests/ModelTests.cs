@@ -200,21 +200,23 @@ namespace Core.Tests
         }
 
         // A connection put into the NodeEdgeConnector overrides the flat-earth default in the
-        // assessment; a SeparatedTestConnectionProvider attached to it overrides both.
+        // assessment (its time worked out from its distance when marked so); a
+        // SeparatedTestConnectionProvider attached to the connector overrides both.
         [Theory]
-        [InlineData(false, false, 0, 0)]
-        [InlineData(true, false, 5000, 30)]
-        [InlineData(true, true, 7000, 45)]
-        public void GivenConnectionsOverrideTheFlatEarthDefault(bool put, bool separated, double meters, int minutes)
+        [InlineData(false, false, false, -1, -1)]
+        [InlineData(true, false, false, 5000, 30 * 60000L)]
+        [InlineData(true, false, true, 5000, 5000 / 22.0 * 1000)]
+        [InlineData(true, true, false, 7000, 45 * 60000L)]
+        public void GivenConnectionsOverrideTheFlatEarthDefault(bool put, bool separated, bool autoTime, double meters, double millis)
         {
             var a = Build.Node("A", 50.9, 6.9);
             var b = Build.Node("B", 51.0, 7.0);
             var connector = new NodeEdgeConnector();
-            if (put) connector.putNodeConnection(Connection(a, b, 5000, 30));
+            if (put) connector.putNodeConnection(Connection(a, b, 5000, 30, autoTime));
             if (separated)
             {
                 java.util.List items = new java.util.ArrayList();
-                items.add(Connection(a, b, 7000, 45));
+                items.add(Connection(a, b, 7000, 45, false));
                 connector.attachSeparatedTestConnectionProvider(new SeparatedTestConnectionProvider(items));
             }
             var r = Build.Assess(o =>
@@ -225,22 +227,20 @@ namespace Core.Tests
                 o.setNodeConnector(connector);
             });
             var item = Build.Item(r, "B");
-            if (!put)
-            {
-                meters = NodeEdgeConnector.distancePlacePlaceFlatEarth(a, b);
-                minutes = -1;
-            }
+            if (!put) meters = NodeEdgeConnector.distancePlacePlaceFlatEarth(a, b);
+            if (!put) millis = meters / 22.0 * 1000;
             Assert.Equal(meters, item.getTransitionDistance(), 0);
-            if (minutes >= 0) Assert.Equal(minutes * 60000L, item.getTransitionTime());
+            Assert.Equal((long)millis, item.getTransitionTime());
         }
 
-        static NodeEdgeConnectorItem Connection(IOptimizationElement from, IOptimizationElement to, double meters, int minutes)
+        static NodeEdgeConnectorItem Connection(IOptimizationElement from, IOptimizationElement to, double meters, int minutes, bool autoTime)
         {
             var item = new NodeEdgeConnectorItem();
             item.setFromOptimizationElement(from);
             item.setToOptimizationElement(to);
             item.setDistanceMeter(meters);
             item.setTimeMillis(minutes * 60000L);
+            item.doAutoCalculateTime(autoTime);
             return item;
         }
     }
