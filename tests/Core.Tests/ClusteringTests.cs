@@ -18,13 +18,13 @@ namespace Core.Tests
     public class ClusteringTests
     {
         // Two groups 500 km apart, a resource and two nodes in each.
-        static java.util.List TwoGroups()
+        static java.util.List TwoGroups(bool southResource = true)
         {
             java.util.List l = new java.util.ArrayList();
             l.add(Build.Resource("R-West", 50.94, 6.96));
             l.add(Build.Node("Koeln", 50.93, 6.95));
             l.add(Build.Node("Bonn", 50.73, 7.10));
-            l.add(Build.Resource("R-South", 48.14, 11.58));
+            if (southResource) l.add(Build.Resource("R-South", 48.14, 11.58));
             l.add(Build.Node("Muenchen", 48.13, 11.57));
             l.add(Build.Node("Freising", 48.40, 11.74));
             return l;
@@ -43,15 +43,18 @@ namespace Core.Tests
             Assert.True(result.GetNoise().GetItems().isEmpty());
         }
 
-        [Fact]
-        public void ClusterMapperBuildsOneRoutePerClusterResource()
+        // Each cluster becomes a route of its resource; a cluster without one gets a placeholder.
+        [Theory]
+        [InlineData(true, "R-South")]
+        [InlineData(false, "DummyRes")]
+        public void ClusterMapperBuildsOneRoutePerClusterResource(bool southResource, string south)
         {
-            var entity = (IEntity)ClusterMapper.CreateEntity(DistanceClusterer.ClusterElements(TwoGroups()), java.util.Optional.empty()).get();
+            var entity = (IEntity)ClusterMapper.CreateEntity(DistanceClusterer.ClusterElements(TwoGroups(southResource)), java.util.Optional.empty()).get();
             var routes = entity.getRoutes().Cast<ILogicEntityRoute>()
-                .Select(r => ((IOptimizationElement)r.getCurrentVisitingResource()).getId() + ":" +
+                .Select(r => System.Text.RegularExpressions.Regex.Replace(((IOptimizationElement)r.getCurrentVisitingResource()).getId(), "[0-9]+$", "") + ":" +
                              string.Join(",", r.getRouteOptimizableElements().Cast<IOptimizationElement>().Select(e => e.getId()).OrderBy(x => x)))
                 .OrderBy(x => x).ToArray();
-            Assert.Equal(new[] { "R-South:Freising,Muenchen", "R-West:Bonn,Koeln" }, routes);
+            Assert.Equal(new[] { south + ":Freising,Muenchen", "R-West:Bonn,Koeln" }.OrderBy(x => x), routes);
         }
 
         // ClusterRunner links elements whose duty hours overlap by two hours or more: nodes open on
