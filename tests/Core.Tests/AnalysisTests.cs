@@ -91,6 +91,28 @@ namespace Core.Tests
             if (warnings == 1) Assert.IsType<com.draravan.jopt.util.Scheduling.Warnings.ActionRequired>(actions.get(0));
         }
 
+        // The collector mapper gives day hints as warnings: a node open only on a day no resource
+        // works, or more visit time on a day than the resource has (540 - 20 - 600 = -80 minutes).
+        [Theory]
+        [InlineData(6, 20, "")]
+        [InlineData(7, 20, "CanNotVisitNode: on node  C can not be visited: [07.05.2020 08:00:00 - 07.05.2020 19:00:00 (Europe/Berlin)]")]
+        [InlineData(6, 600, "NegativeIntersection: with node C, 06 Mai 2020 looks like hotspot: capacity for R is negative: -80, CapacityWarning: on 06 Mai 2020 looks like hotspot: capacity for R is negative: -80")]
+        public void OptionalEntityMapperGivesDayHints(int day, int minutes, string warnings)
+        {
+            var opt = new Optimization();
+            var r = Build.Assess(o =>
+            {
+                o.addElement(Build.Node("A", 50.9, 6.9));
+                java.util.List hours = new java.util.ArrayList();
+                hours.add(new com.draravan.jopt.member.unit.hours.OpeningHours(Build.At(day, 8), Build.At(day, 19)));
+                o.addElement(new com.draravan.jopt.member.unit.node.geo.TimeWindowGeoNode("C", 50.95, 6.95, hours, java.time.Duration.ofMinutes(minutes), 1));
+                o.addElement(Build.Resource("R", 50.9, 6.9));
+            }, opt);
+            var pair = (org.apache.commons.lang3.tuple.Pair)com.draravan.jopt.revision.algorithm.EntityAssessment.RouteAssessor
+                .CreateOptionalEntityMapper(java.util.Optional.of(opt.getPropertyProvider()), opt.getOptimizationScheme().getCostAssessor()).apply(r.getContainer().getEntity());
+            Assert.Equal("[" + warnings + "]", pair.getRight().ToString());
+        }
+
         [Fact]
         public void ValidateEntityAcceptsAResultAndRefusesNone()
         {
