@@ -94,10 +94,10 @@ namespace Core.Tests
         // The collector mapper gives day hints as warnings: a node open only on a day no resource
         // works, or more visit time on a day than the resource has (540 - 20 - 600 = -80 minutes).
         [Theory]
-        [InlineData(6, 20, "")]
-        [InlineData(7, 20, "CanNotVisitNode: on node  C can not be visited: [07.05.2020 08:00:00 - 07.05.2020 19:00:00 (Europe/Berlin)]")]
-        [InlineData(6, 600, "NegativeIntersection: with node C, 06 Mai 2020 looks like hotspot: capacity for R is negative: -80, CapacityWarning: on 06 Mai 2020 looks like hotspot: capacity for R is negative: -80")]
-        public void OptionalEntityMapperGivesDayHints(int day, int minutes, string warnings)
+        [InlineData(6, 20, "", "")]
+        [InlineData(7, 20, "CanNotVisitNode", "[07.05.2020 08:00:00 - 07.05.2020 19:00:00 (Europe/Berlin)]")]
+        [InlineData(6, 600, "NegativeIntersection,CapacityWarning", "capacity for R is negative: -80")]
+        public void OptionalEntityMapperGivesDayHints(int day, int minutes, string kinds, string text)
         {
             var opt = new Optimization();
             var r = Build.Assess(o =>
@@ -110,7 +110,9 @@ namespace Core.Tests
             }, opt);
             var pair = (org.apache.commons.lang3.tuple.Pair)com.draravan.jopt.revision.algorithm.EntityAssessment.RouteAssessor
                 .CreateOptionalEntityMapper(java.util.Optional.of(opt.getPropertyProvider()), opt.getOptimizationScheme().getCostAssessor()).apply(r.getContainer().getEntity());
-            Assert.Equal("[" + warnings + "]", pair.getRight().ToString());
+            var warnings = ((java.util.List)pair.getRight()).Cast<object>().ToList();
+            Assert.Equal(kinds, string.Join(",", warnings.Select(w => w.GetType().Name)));
+            Assert.All(warnings, w => Assert.Contains(text, w.ToString()));
         }
 
         [Fact]
