@@ -17,7 +17,7 @@ namespace Core.Tests
 {
     public class AnalysisTests
     {
-        // The same two nodes and resource; lateHour closes node B early enough to make it late.
+        // The same two nodes and resource; closeB closes node B early enough to make it late.
         static IOptimizationResult Result(int closeB = 17, string resource = "R") => Build.Assess(o =>
         {
             o.addElement(Build.Node("A", 50.9, 6.9));
@@ -127,12 +127,28 @@ namespace Core.Tests
 
         // What-if analysis reads a bz2 JSON export, assesses it, copies it through JSON, applies the
         // route tasks and assesses the copy. The task classes (MoveTask, RemoveTask, ...) have only
-        // private constructors, so a user can pass no task; the empty list gives the plan as saved.
+        // private constructors, so a user can pass no task; the empty list gives the plan as saved,
+        // with the connection the user gave (30 min from A to B) kept through both imports.
         [Fact]
         public void AnalyzeResultAssessesTheExportedPlan()
         {
             var opt = new Optimization();
-            var before = Build.Assess(o => Program.AddProblem(o), opt);
+            var before = Build.Assess(o =>
+            {
+                var a = Build.Node("A", 50.9, 6.9);
+                var b = Build.Node("B", 51.0, 7.0);
+                var connector = new com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector();
+                var item = new com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnectorItem();
+                item.setFromOptimizationElement(a);
+                item.setToOptimizationElement(b);
+                item.setDistanceMeter(5000);
+                item.setTimeMillis(30 * 60000L);
+                connector.putNodeConnection(item);
+                o.addElement(a);
+                o.addElement(b);
+                o.addElement(Build.Resource("R", 50.9, 6.9));
+                o.setNodeConnector(connector);
+            }, opt);
             var file = System.IO.Path.GetTempFileName();
             try
             {
@@ -144,7 +160,8 @@ namespace Core.Tests
                 try { after = new com.draravan.jopt.util.OptimizationLoading.JsonOptimizationRunner().AnalyzeResult(fis, new java.util.ArrayList()); }
                 finally { fis.close(); }
                 Assert.Equal(before.getJobCost(), after.getJobCost(), 6);
-                Assert.Equal(Ids(before), Ids(after));
+                Assert.Equal("R:A,B", Ids(after));
+                Assert.Equal(30 * 60000L, Build.Item(after, "B").getTransitionTime());
             }
             finally { System.IO.File.Delete(file); }
         }
