@@ -170,15 +170,13 @@ namespace Core.Tests
             r.getResourceId(route) + ":" + string.Join(",", r.getOrderedRouteItems(route).Cast<com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem>().Select(i => i.getElement().getId()))));
 
         // Spawn: the distributors split an optimization into sub-optimizations, each starting from
-        // an entity of its group. Their constructors are private and there is no factory, so no
-        // user can make one; the test reaches them by reflection to keep the split itself covered.
+        // an entity of its group.
         [Theory]
-        [InlineData(typeof(SingleBucketDistributor), 1)]
-        [InlineData(typeof(PairDistributor), 2)]
-        public void SpawnDistributesEveryNodeOnce(Type distributor, int parts)
+        [InlineData(1)]
+        [InlineData(2)]
+        public void SpawnDistributesEveryNodeOnce(int parts)
         {
-            var spawner = (EntitySpawner)distributor.GetConstructors(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)[0]
-                .Invoke(new object[] { OptimizationFactory.GetInstance() });
+            EntitySpawner spawner = parts == 1 ? new SingleBucketDistributor(OptimizationFactory.GetInstance()) : new PairDistributor(OptimizationFactory.GetInstance());
             var opt = new Optimization();
             Program.AddProblem(opt);
             var spawned = spawner.SpawnEntities(opt, OPTIMIZATION_TYPE.Optimization, SCHEME_TYPE.SingleAssessment).Cast<IOptimization>().ToList();

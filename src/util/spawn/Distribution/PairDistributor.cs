@@ -9,7 +9,7 @@ namespace com.draravan.jopt.util.spawn.Distribution
 
 	public sealed class PairDistributor : EntitySpawner
 	{
-		private PairDistributor(OptimizationFactory factory)
+		public PairDistributor(OptimizationFactory factory)
 			: base(factory)
 		{
 		}

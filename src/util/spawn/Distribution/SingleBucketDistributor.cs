@@ -8,7 +8,7 @@ namespace com.draravan.jopt.util.spawn.Distribution
 
 	public sealed class SingleBucketDistributor : EntitySpawner
 	{
-		private SingleBucketDistributor(OptimizationFactory factory)
+		public SingleBucketDistributor(OptimizationFactory factory)
 			: base(factory)
 		{
 		}
