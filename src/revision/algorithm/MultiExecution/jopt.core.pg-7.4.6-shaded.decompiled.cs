@@ -488,9 +488,9 @@ namespace com.draravan.jopt.revision.algorithm.Genetic
 
 			public global::System.Object apply(global::System.Object o)
 			{
-				// Each element reaching this function must be a List of entities, which it turns
-				// into a stream for flatMap.
-				return ((global::java.util.Collection)(global::java.util.List)o).stream();
+				// An element is a List of entities, turned into a stream for flatMap, or (a core's
+				// share in SelectElite) already a stream.
+				return o is global::java.util.stream.Stream ? o : ((global::java.util.Collection)(global::java.util.List)o).stream();
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]

@@ -1,0 +1,179 @@
+using System.Collections.Generic;
+using System.Linq;
+using com.draravan.jopt.framework.body;
+using com.draravan.jopt.framework.body.scheme;
+using com.draravan.jopt.framework.body.scheme.helper;
+using com.draravan.jopt.framework.exception.caught;
+using com.draravan.jopt.framework.inputplausibility;
+using com.draravan.jopt.framework.outcomewrapper;
+using com.draravan.jopt.member.bucket.entity;
+using com.draravan.jopt.member.bucket.route;
+using com.draravan.jopt.member.bucket.route.controller.detail;
+using com.draravan.jopt.member.unit;
+using com.draravan.jopt.member.unit.hours;
+using com.draravan.jopt.member.unit.node;
+using com.draravan.jopt.member.unit.node.geo;
+using com.draravan.jopt.member.unit.nodeedge;
+using com.draravan.jopt.member.unit.nodeedge.backupconnector;
+using com.draravan.jopt.member.unit.pnd.util;
+using com.draravan.jopt.member.unit.unassign;
+using java.time;
+using java.util.concurrent;
+using Xunit;
+
+// An optimization whose algorithms the test drives through its own OptimizationRunner, the
+// runner reporting its current algorithm and every entity it hands back.
+public class RunnerHost : Optimization
+{
+    public readonly OptimizationRunner Runner;
+    public readonly List<(string Algo, double Cost)> Steps = new List<(string, double)>();
+    public RunnerHost() { Runner = new OptimizationRunner(this); }
+    public override com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm getCurrentOptimizationAlgo() => Runner.GetCurrentAlgorithm();
+    public override void setWorkEntity(IEntity ie)
+    {
+        if (Runner?.GetCurrentAlgorithm() != null) Steps.Add((Runner.GetCurrentAlgorithm().getTitle(), ie.getJoinedCost()));
+        base.setWorkEntity(ie);
+    }
+}
+
+public static class Runs
+{
+    public static readonly string[] NodeIds = { "Koeln", "Essen", "Dueren", "Nuernberg", "Heilbronn", "Stuttgart", "Wuppertal", "Aachen" };
+
+    public static java.util.Properties Fast()
+    {
+        var p = new java.util.Properties();
+        p.setProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations", "200");
+        p.setProperty("JOptExitCondition.JOptGenerationCount", "5");
+        p.setProperty("JOpt.JOptPopulationSize", "6");
+        return p;
+    }
+
+    // The example's problem, assessed once with the EmptyScheme (no licence needed).
+    public static IOptimizationResult Assess(IEntity initial = null, java.util.List reassign = null)
+    {
+        var opt = new Optimization();
+        if (initial == null) Program.AddProblem(opt); else opt.setInitialEntity(initial);
+        if (reassign != null) opt.addReassignNodes(reassign);
+        opt.setOptimizationScheme(new EmptyScheme(opt));
+        return opt.startRunSync(60, TimeUnit.SECONDS);
+    }
+
+    // Prepares the optimization as Optimization.prepareOptimizationStart does with the same
+    // members (default connector, scheme, initAssessor, create, entity arranger, repair,
+    // restrictions, depots), leaving out the licence check, then runs the runner on it.
+    public static IOptimizationResult RunAlgorithms(RunnerHost opt, IOptimizationScheme scheme = null)
+    {
+        Program.AddProblem(opt);
+        opt.addElement(Fast());
+        opt.prePreparation();
+        opt.setUnassignNodeManager(new NodeUnassigner(opt));
+        opt.setNodeConnector(new NodeEdgeConnector(new DefaultFlatEarthAverageSpeedBackupElementConnector(true)));
+        opt.setOptimizationScheme(scheme ?? new DefaultOptimizationScheme(opt));
+        var s = opt.getOptimizationScheme();
+        var pp = opt.getOptimizationSetup().getPropertyProvider();
+        s.initAssessor(pp, opt.getNodeConnector(), opt.getUnassignNodeManager());
+        s.create();
+        IEntity created = opt.getOptimizationSetup().getEntityArranger().createEntity(pp, s.getCostAssessor(), opt.getUnassignNodeManager(), opt);
+        opt.setWorkEntity((IEntity)((IEntityFixer)new EntityPlausibilityValidator()).TryRepairEntity(created, pp, s.getCostAssessor(), opt.getUnassignNodeManager()).get());
+        s.getCostAssessor().updateRestrictions(opt.getWorkEntity());
+        s.getAutoFilter()?.ReleaseEntity(opt.getWorkEntity());
+        DepotSearch.SearchAllDepots(opt.getWorkEntity());
+        opt.Runner.run();
+        return (IOptimizationResult)opt.getOptimizationEvents().resultFuture().get(60, TimeUnit.SECONDS);
+    }
+
+    public static List<string> RouteNodeIds(IOptimizationResult r) =>
+        r.getRoutes().Cast<ILogicEntityRoute>().SelectMany(route => r.getOrderedRouteItems(route).Cast<ILogicRouteElementDetailItem>())
+            .Select(i => i.getElement().getId()).ToList();
+
+    public static List<string> UnassignedIds(IOptimizationResult r) => r.getUnassignedNodes().Cast<INode>().Select(n => n.getId()).ToList();
+
+    // Every node of the problem is either in a route or unassigned, exactly once.
+    public static void AssertAllNodesAccounted(IOptimizationResult r)
+    {
+        var ids = RouteNodeIds(r).Concat(UnassignedIds(r)).OrderBy(x => x).ToList();
+        Assert.Equal(NodeIds.OrderBy(x => x), ids);
+    }
+}
+
+public class OptimizationRunTests
+{
+    [Fact]
+    public void SingleAssessmentOfTheExampleGivesRoutesCostsAndInTimeArrivals()
+    {
+        var r = Runs.Assess();
+        var routes = r.getRoutes().Cast<ILogicEntityRoute>().ToList();
+        Assert.Equal(new[] { "Jupiter", "Saturn" }, routes.Select(r.getResourceId).Distinct().OrderBy(x => x));
+        Runs.AssertAllNodesAccounted(r);
+        Assert.True(r.getJobCost() > 0);
+        int inTime = 0;
+        foreach (var item in routes.SelectMany(route => r.getOrderedRouteItems(route).Cast<ILogicRouteElementDetailItem>()))
+        {
+            if (item.getScheduleStatus() != ILogicRouteElementDetailItem.ScheduleStatus.INTIME) continue;
+            inTime++;
+            var hours = ((IDutyHours)((INode)item.getElement()).getDutyHours().get(item.getChoosenOpeningHoursIndex())).getTimeWindow();
+            Assert.InRange(item.getArrivalTime(), hours.getBegin().toEpochMilli(), hours.getEnd().toEpochMilli() - item.getDurationTime());
+        }
+        Assert.True(inTime > 0);
+    }
+
+    [Fact]
+    public void DefaultSchemeAlgorithmsAssignAllNodesAndDoNotRaiseTheCost()
+    {
+        var opt = new RunnerHost();
+        var r = Runs.RunAlgorithms(opt);
+        var algos = opt.getOptimizationScheme().getOptimizationAlgorithms().Cast<com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm>().ToList();
+        Assert.Equal(new[] { "ClusteredSequentialSpaceSavingsAlgorithm", "SimulatedAnnealing", "GeneticEvolution" }, algos.Select(a => a.GetType().Name));
+        Assert.Equal(algos.Select(a => a.getTitle()), opt.Steps.Select(s => s.Algo).Distinct());
+        Assert.Empty(Runs.UnassignedIds(r));
+        Runs.AssertAllNodesAccounted(r);
+        Assert.True(r.getJobCost() <= AfterConstruction(opt) + 1e-6, $"construction {AfterConstruction(opt)}, final {r.getJobCost()}");
+    }
+
+    static double AfterConstruction(RunnerHost opt) => opt.Steps.Last(s => s.Algo == opt.Steps[0].Algo).Cost;
+
+    [Fact]
+    public void StartRunSyncWithoutLicenceIsRefusedAndCannotBeRetried()
+    {
+        var opt = new Optimization();
+        Program.AddProblem(opt);
+        Assert.Throws<InvalidLicenceException>(() => opt.startRunSync(10, TimeUnit.SECONDS));
+        Assert.Throws<java.lang.IllegalStateException>(() => opt.startRunSync(10, TimeUnit.SECONDS));
+    }
+
+    [Fact]
+    public void WarmStartKeepsTheGivenRoutes()
+    {
+        var first = Runs.Assess();
+        var second = Runs.Assess(first.getResultEntity());
+        Assert.Equal(Runs.RouteNodeIds(first), Runs.RouteNodeIds(second));
+        Assert.Equal(first.getJobCost(), second.getJobCost(), 6);
+    }
+
+    [Fact]
+    public void ReassignNodesAreInsertedIntoTheUserEntity()
+    {
+        var first = Runs.Assess();
+        java.util.List hours = new java.util.ArrayList();
+        var zone = ZoneId.of("Europe/Berlin");
+        hours.add(new OpeningHours(ZonedDateTime.of(2020, 5, 6, 8, 0, 0, 0, zone), ZonedDateTime.of(2020, 5, 6, 17, 0, 0, 0, zone)));
+        java.util.List extra = new java.util.ArrayList();
+        extra.add(new TimeWindowGeoNode("Bonn", 50.7333, 7.1, hours, Duration.ofMinutes(20), 1));
+        var r = Runs.Assess(first.getResultEntity(), extra);
+        Assert.Contains("Bonn", Runs.RouteNodeIds(r));
+        Assert.Equal(Runs.NodeIds.Length + 1, Runs.RouteNodeIds(r).Count + Runs.UnassignedIds(r).Count);
+    }
+
+    [Fact]
+    public void ConstructionOnlySchemeRunsJustTheChosenConstruction()
+    {
+        var opt = new RunnerHost();
+        var construction = ConstructionOptimizationAlgorithmConfig.of(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.SEQUENTIAL_SPACE_SAVINGS_ALGO);
+        var r = Runs.RunAlgorithms(opt, new DefaultOptimizationScheme(opt, java.util.Optional.of(construction), java.util.Optional.of(new java.util.ArrayList())));
+        Assert.Single(opt.getOptimizationScheme().getOptimizationAlgorithms().Cast<object>());
+        Assert.Single(opt.Steps.Select(s => s.Algo).Distinct());
+        Runs.AssertAllNodesAccounted(r);
+        Assert.Empty(Runs.UnassignedIds(r));
+    }
+}
