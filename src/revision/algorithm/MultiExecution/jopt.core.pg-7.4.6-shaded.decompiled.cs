@@ -338,10 +338,10 @@ namespace com.draravan.jopt.revision.algorithm.Genetic
 			// copies, so 35 offspring are requested.
 			offspringCount = populationSize - offspringCount;
 			// The limit applies before duplicates by cost are dropped, so the result can be
-			// shorter than offspringCount. The result holds only new offspring, sorted from
-			// cheapest to most expensive. The tournament sample size here is fixed at 10 rather
-			// than read from selectionSampleSize.
-			population = (global::java.util.List)GenerateSampleStream(population, parentSelector, primaryOperatorChain, costAssessor, offspringCount, 10).filter(DistinctByKey((global::java.util.function.Function)new PopulationSampler.JoinedCostFunction())).sorted(com.draravan.jopt.member.bucket.entity.EntityComparers.AscendingJoinedCost).collect(ToSizedArrayList(offspringCount));
+			// shorter than populationSize. The result holds the given plans and the new
+			// offspring, sorted from cheapest to most expensive. The tournament sample size here
+			// is fixed at 10 rather than read from selectionSampleSize.
+			population = (global::java.util.List)global::java.util.stream.Stream.concat(((global::java.util.Collection)population).stream(), GenerateSampleStream(population, parentSelector, primaryOperatorChain, costAssessor, offspringCount, 10)).filter(DistinctByKey((global::java.util.function.Function)new PopulationSampler.JoinedCostFunction())).sorted(com.draravan.jopt.member.bucket.entity.EntityComparers.AscendingJoinedCost).collect(ToSizedArrayList(populationSize));
 			// From this point on, GetActiveOperator returns the secondary chain. Nothing in this
 			// class switches it back.
 			useSecondaryOperators = true;

@@ -170,10 +170,6 @@ namespace com.draravan.jopt.revision.@operator.c.a
 				startIndex = nextInt(minCount).intValue();
 				swapLength = nextInt(minCount - startIndex).intValue();
 			}
-			if (swapLength == 0)
-			{
-				return entities;
-			}
 			// The length is capped at swapPercentage percent of minCount and at maxSwapLength.
 			// With minCount 300 and 2 percent the cap is 6; with minCount 40 it is 0.8, truncated
 			// to 0.
@@ -187,6 +183,11 @@ namespace com.draravan.jopt.revision.@operator.c.a
 			if (swapLength > minCount)
 			{
 				swapLength = minCount;
+			}
+			// Checked after the caps, which truncate to 0 below 50 elements at 2 percent.
+			if (swapLength == 0)
+			{
+				return entities;
 			}
 			SwapPlan firstPlan = BuildSwapPlan(firstEntity, startIndex, swapLength);
 			SwapPlan secondPlan = BuildSwapPlan(secondEntity, startIndex, swapLength);
