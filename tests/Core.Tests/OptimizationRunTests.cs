@@ -145,7 +145,10 @@ public class OptimizationRunTests
     [Fact]
     public void WarmStartKeepsTheGivenRoutes()
     {
-        var first = Runs.Assess();
+        var host = new RunnerHost();
+        var savings = ConstructionOptimizationAlgorithmConfig.of(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.SEQUENTIAL_SPACE_SAVINGS_ALGO);
+        var first = Runs.RunAlgorithms(host, new DefaultOptimizationScheme(host, java.util.Optional.of(savings), java.util.Optional.of(new java.util.ArrayList())));
+        Assert.NotEqual(Runs.RouteNodeIds(Runs.Assess()), Runs.RouteNodeIds(first)); // not the arranger's own plan
         var second = Runs.Assess(first.getResultEntity());
         Assert.Equal(Runs.RouteNodeIds(first), Runs.RouteNodeIds(second));
         Assert.Equal(first.getJobCost(), second.getJobCost(), 6);
@@ -165,13 +168,19 @@ public class OptimizationRunTests
         Assert.Equal(Runs.NodeIds.Length + 1, Runs.RouteNodeIds(r).Count + Runs.UnassignedIds(r).Count);
     }
 
-    [Fact]
-    public void ConstructionOnlySchemeRunsJustTheChosenConstruction()
+    [Theory]
+    [InlineData("SIMULTANEOUS_SPACE_SAVINGS_ALGO", "GreedyAlgorithm")]
+    [InlineData("PICKY_SIMULTANEOUS_SPACE_SAVINGS_ALGO", "PickySimultaneousSpaceSavingsAlgorithm")]
+    [InlineData("SEQUENTIAL_SPACE_SAVINGS_ALGO", "SequentialSavingsAlgorithm")]
+    [InlineData("CLUSTERED_SEQUENTIAL_SPACE_SAVINGS_ALGO", "ClusteredSequentialSpaceSavingsAlgorithm")]
+    [InlineData("CLUSTERED_SEQUENTIAL_SPACE_SAVINGS_WITH_REASSIGNMENT_ALGO", "ClusteredSequentialReassignmentAlgorithm")]
+    [InlineData("FULL_ASSIGNMENT_BASED_ALGO", "ForwardAssignmentAlgorithm")]
+    public void ConstructionOnlySchemeRunsJustTheChosenConstruction(string config, string algorithm)
     {
         var opt = new RunnerHost();
-        var construction = ConstructionOptimizationAlgorithmConfig.of(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.SEQUENTIAL_SPACE_SAVINGS_ALGO);
+        var construction = ConstructionOptimizationAlgorithmConfig.of(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.valueOf(config));
         var r = Runs.RunAlgorithms(opt, new DefaultOptimizationScheme(opt, java.util.Optional.of(construction), java.util.Optional.of(new java.util.ArrayList())));
-        Assert.Single(opt.getOptimizationScheme().getOptimizationAlgorithms().Cast<object>());
+        Assert.Equal(new[] { algorithm }, opt.getOptimizationScheme().getOptimizationAlgorithms().Cast<object>().Select(a => a.GetType().Name));
         Assert.Single(opt.Steps.Select(s => s.Algo).Distinct());
         Runs.AssertAllNodesAccounted(r);
         Assert.Empty(Runs.UnassignedIds(r));
