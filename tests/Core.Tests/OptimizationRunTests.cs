@@ -50,9 +50,9 @@ public static class Runs
     }
 
     // The example's problem, assessed once with the EmptyScheme (no licence needed).
-    public static IOptimizationResult Assess(IEntity initial = null, java.util.List reassign = null)
+    public static IOptimizationResult Assess(IEntity initial = null, java.util.List reassign = null, ObservedOptimization opt = null)
     {
-        var opt = new Optimization();
+        opt ??= new ObservedOptimization();
         if (initial == null) Program.AddProblem(opt); else opt.setInitialEntity(initial);
         if (reassign != null) opt.addReassignNodes(reassign);
         opt.setOptimizationScheme(new EmptyScheme(opt));
@@ -62,9 +62,10 @@ public static class Runs
     // Prepares the optimization as Optimization.prepareOptimizationStart does with the same
     // members (default connector, scheme, initAssessor, create, entity arranger, repair,
     // restrictions, depots), leaving out the licence check, then runs the runner on it.
-    public static IOptimizationResult RunAlgorithms(RunnerHost opt, IOptimizationScheme scheme = null)
+    // With an initial entity, it is set as the user's and repaired instead of being arranged.
+    public static IOptimizationResult RunAlgorithms(RunnerHost opt, IOptimizationScheme scheme = null, IEntity initial = null)
     {
-        Program.AddProblem(opt);
+        if (initial == null) Program.AddProblem(opt); else opt.setInitialEntity(initial);
         opt.addElement(Fast());
         opt.prePreparation();
         opt.setUnassignNodeManager(new NodeUnassigner(opt));
@@ -74,7 +75,7 @@ public static class Runs
         var pp = opt.getOptimizationSetup().getPropertyProvider();
         s.initAssessor(pp, opt.getNodeConnector(), opt.getUnassignNodeManager());
         s.create();
-        IEntity created = opt.getOptimizationSetup().getEntityArranger().createEntity(pp, s.getCostAssessor(), opt.getUnassignNodeManager(), opt);
+        IEntity created = initial ?? opt.getOptimizationSetup().getEntityArranger().createEntity(pp, s.getCostAssessor(), opt.getUnassignNodeManager(), opt);
         opt.setWorkEntity((IEntity)((IEntityFixer)new EntityPlausibilityValidator()).TryRepairEntity(created, pp, s.getCostAssessor(), opt.getUnassignNodeManager()).get());
         s.getCostAssessor().updateRestrictions(opt.getWorkEntity());
         s.getAutoFilter()?.ReleaseEntity(opt.getWorkEntity());
@@ -102,7 +103,10 @@ public class OptimizationRunTests
     [Fact]
     public void SingleAssessmentOfTheExampleGivesRoutesCostsAndInTimeArrivals()
     {
-        var r = Runs.Assess();
+        var opt = new ObservedOptimization();
+        var r = Runs.Assess(opt: opt);
+        Assert.Contains(opt.Events, e => e.Contains("SINGLEASSESS_LICENSE_SKIP"));
+        Assert.DoesNotContain(opt.Events, e => e.Contains("OPTIMIZATION_USING_PROVIDED_SOLUTION"));
         var routes = r.getRoutes().Cast<ILogicEntityRoute>().ToList();
         Assert.Equal(new[] { "Jupiter", "Saturn" }, routes.Select(r.getResourceId).Distinct().OrderBy(x => x));
         Runs.AssertAllNodesAccounted(r);
@@ -149,23 +153,39 @@ public class OptimizationRunTests
         var savings = ConstructionOptimizationAlgorithmConfig.of(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.SEQUENTIAL_SPACE_SAVINGS_ALGO);
         var first = Runs.RunAlgorithms(host, new DefaultOptimizationScheme(host, java.util.Optional.of(savings), java.util.Optional.of(new java.util.ArrayList())));
         Assert.NotEqual(Runs.RouteNodeIds(Runs.Assess()), Runs.RouteNodeIds(first)); // not the arranger's own plan
-        var second = Runs.Assess(first.getResultEntity());
+        var opt = new ObservedOptimization();
+        var second = Runs.Assess(first.getResultEntity(), opt: opt);
         Assert.Equal(Runs.RouteNodeIds(first), Runs.RouteNodeIds(second));
+        Assert.Contains(opt.Events, e => e.Contains("OPTIMIZATION_USING_PROVIDED_SOLUTION"));
         Assert.Equal(first.getJobCost(), second.getJobCost(), 6);
     }
 
-    [Fact]
-    public void ReassignNodesAreInsertedIntoTheUserEntity()
+    // With a user entity NodeReassigner inserts the nodes; without one they are added as elements.
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void ReassignNodesEndUpInTheRoutes(bool userEntity)
     {
-        var first = Runs.Assess();
+        var first = userEntity ? Runs.Assess() : null;
         java.util.List hours = new java.util.ArrayList();
         var zone = ZoneId.of("Europe/Berlin");
         hours.add(new OpeningHours(ZonedDateTime.of(2020, 5, 6, 8, 0, 0, 0, zone), ZonedDateTime.of(2020, 5, 6, 17, 0, 0, 0, zone)));
         java.util.List extra = new java.util.ArrayList();
         extra.add(new TimeWindowGeoNode("Bonn", 50.7333, 7.1, hours, Duration.ofMinutes(20), 1));
-        var r = Runs.Assess(first.getResultEntity(), extra);
+        var r = Runs.Assess(first?.getResultEntity(), extra);
         Assert.Contains("Bonn", Runs.RouteNodeIds(r));
         Assert.Equal(Runs.NodeIds.Length + 1, Runs.RouteNodeIds(r).Count + Runs.UnassignedIds(r).Count);
+    }
+
+    [Fact]
+    public void RunnerSkipsTheConstructionForAUserEntity()
+    {
+        var given = Runs.Assess();
+        var opt = new RunnerHost();
+        var r = Runs.RunAlgorithms(opt, null, given.getResultEntity());
+        Assert.Equal(new[] { "SimulatedAnnealing", "GeneticEvolution" }, opt.Steps.Select(s => s.Algo).Distinct());
+        Runs.AssertAllNodesAccounted(r);
+        Assert.True(r.getJobCost() <= given.getJobCost() + 1e-6, $"given {given.getJobCost()}, final {r.getJobCost()}");
     }
 
     [Theory]
