@@ -40,10 +40,10 @@ public static class Runs
 {
     public static readonly string[] NodeIds = { "Koeln", "Essen", "Dueren", "Nuernberg", "Heilbronn", "Stuttgart", "Wuppertal", "Aachen" };
 
-    public static java.util.Properties Fast()
+    public static java.util.Properties Fast(int saIterations = 200)
     {
         var p = new java.util.Properties();
-        p.setProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations", "200");
+        p.setProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations", saIterations.ToString());
         p.setProperty("JOptExitCondition.JOptGenerationCount", "5");
         p.setProperty("JOpt.JOptPopulationSize", "6");
         return p;
@@ -63,10 +63,10 @@ public static class Runs
     // members (default connector, scheme, initAssessor, create, entity arranger, repair,
     // restrictions, depots), leaving out the licence check, then runs the runner on it.
     // With an initial entity, it is set as the user's and repaired instead of being arranged.
-    public static IOptimizationResult RunAlgorithms(RunnerHost opt, IOptimizationScheme scheme = null, IEntity initial = null)
+    public static IOptimizationResult RunAlgorithms(RunnerHost opt, IOptimizationScheme scheme = null, IEntity initial = null, int saIterations = 200)
     {
         if (initial == null) Program.AddProblem(opt); else opt.setInitialEntity(initial);
-        opt.addElement(Fast());
+        opt.addElement(Fast(saIterations));
         opt.prePreparation();
         opt.setUnassignNodeManager(new NodeUnassigner(opt));
         opt.setNodeConnector(new NodeEdgeConnector(new DefaultFlatEarthAverageSpeedBackupElementConnector(true)));
@@ -204,5 +204,27 @@ public class OptimizationRunTests
         Assert.Single(opt.Steps.Select(s => s.Algo).Distinct());
         Runs.AssertAllNodesAccounted(r);
         Assert.Empty(Runs.UnassignedIds(r));
+    }
+
+    // A heuristic config after a construction config; an SA iteration override replaces the
+    // property's count (the parallel one's rounds are a thousandth of the property, so it needs 1000).
+    [Theory]
+    [InlineData("SIMULATED_ANNEALING_ALGO", 50, "SimulatedAnnealing", 50)]
+    [InlineData("SIMULATED_ANNEALING_ALGO", 0, "SimulatedAnnealing", 1000)]
+    [InlineData("PARALLEL_SIMULATED_ANNEALING_ALGO", 50, "ParallelSimulatedAnnealing", 50)]
+    [InlineData("GENETIC_EVOLUTION_ALGO", 0, "GeneticEvolution", 5)]
+    public void HeuristicConfigRunsAfterTheConstruction(string config, int iterations, string algorithm, int expectedIterations)
+    {
+        var opt = new RunnerHost();
+        var construction = ConstructionOptimizationAlgorithmConfig.of(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.SEQUENTIAL_SPACE_SAVINGS_ALGO);
+        java.util.List heuristics = new java.util.ArrayList();
+        heuristics.add(HeuristicOptimizationAlgorithmConfig.of(AbstractHeuristicOptimizationAlgorithmConfig.OptimizationAlgorithmConfig.valueOf(config),
+            iterations > 0 ? java.util.Optional.of(java.lang.Integer.valueOf(iterations)) : java.util.Optional.empty()));
+        var r = Runs.RunAlgorithms(opt, new DefaultOptimizationScheme(opt, java.util.Optional.of(construction), java.util.Optional.of(heuristics)), null, 1000);
+        var algos = opt.getOptimizationScheme().getOptimizationAlgorithms().Cast<com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm>().ToList();
+        Assert.Equal(new[] { "SequentialSavingsAlgorithm", algorithm }, algos.Select(a => a.GetType().Name));
+        Assert.Equal(expectedIterations, algos[1].getNumTotalIterations());
+        Runs.AssertAllNodesAccounted(r);
+        Assert.True(r.getJobCost() <= AfterConstruction(opt) + 1e-6, $"construction {AfterConstruction(opt)}, final {r.getJobCost()}");
     }
 }
