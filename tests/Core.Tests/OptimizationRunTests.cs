@@ -36,6 +36,25 @@ public class RunnerHost : Optimization
     }
 }
 
+// Calls one of the run controls from the first step of the simulated annealing.
+public class ControlledHost : RunnerHost
+{
+    public string Control;
+    public bool StepWhilePaused;
+    bool done;
+    volatile bool proceeded;
+    public override void setWorkEntity(IEntity ie)
+    {
+        base.setWorkEntity(ie);
+        if (Runner?.GetCurrentAlgorithm()?.getTitle() != "SimulatedAnnealing") return;
+        if (done) { StepWhilePaused |= Control == "pause" && !proceeded; return; }
+        done = true;
+        if (Control == "stop") stopOptimization();
+        else if (Control == "jump") jumpToNextStage();
+        else { pause(); new System.Threading.Thread(() => { System.Threading.Thread.Sleep(20); proceeded = true; proceed(); }).Start(); }
+    }
+}
+
 public static class Runs
 {
     public static readonly string[] NodeIds = { "Koeln", "Essen", "Dueren", "Nuernberg", "Heilbronn", "Stuttgart", "Wuppertal", "Aachen" };
@@ -226,5 +245,24 @@ public class OptimizationRunTests
         Assert.Equal(expectedIterations, algos[1].getNumTotalIterations());
         Runs.AssertAllNodesAccounted(r);
         Assert.True(r.getJobCost() <= AfterConstruction(opt) + 1e-6, $"construction {AfterConstruction(opt)}, final {r.getJobCost()}");
+    }
+
+    // stop skips the later stages but still gives the result; jump ends only the current stage;
+    // pause holds the stage until proceed.
+    [Theory]
+    [InlineData("stop", false, true)]
+    [InlineData("jump", false, false)]
+    [InlineData("pause", true, false)]
+    public void RunControlsActOnTheCurrentStage(string control, bool saRunsFully, bool stopped)
+    {
+        var opt = new ControlledHost { Control = control };
+        opt.stopOptimization(); // no algorithm running: not recorded
+        Assert.False(opt.isStopOptimization());
+        var r = Runs.RunAlgorithms(opt);
+        Assert.Equal(saRunsFully, opt.Steps.Count(s => s.Algo == "SimulatedAnnealing") >= 200);
+        Assert.Equal(!stopped, opt.Steps.Any(s => s.Algo == "GeneticEvolution"));
+        Assert.Equal(stopped, opt.isStopOptimization());
+        Assert.False(opt.StepWhilePaused);
+        Runs.AssertAllNodesAccounted(r);
     }
 }
