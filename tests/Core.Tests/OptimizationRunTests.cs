@@ -103,6 +103,14 @@ public static class Runs
         return (IOptimizationResult)opt.getOptimizationEvents().resultFuture().get(60, TimeUnit.SECONDS);
     }
 
+    // A plan other than the entity arranger's: the sequential savings construction alone.
+    public static IOptimizationResult SavingsPlan()
+    {
+        var host = new RunnerHost();
+        var savings = ConstructionOptimizationAlgorithmConfig.of(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.SEQUENTIAL_SPACE_SAVINGS_ALGO);
+        return RunAlgorithms(host, new DefaultOptimizationScheme(host, java.util.Optional.of(savings), java.util.Optional.of(new java.util.ArrayList())));
+    }
+
     public static List<string> RouteNodeIds(IOptimizationResult r) =>
         r.getRoutes().Cast<ILogicEntityRoute>().SelectMany(route => r.getOrderedRouteItems(route).Cast<ILogicRouteElementDetailItem>())
             .Select(i => i.getElement().getId()).ToList();
@@ -168,15 +176,27 @@ public class OptimizationRunTests
     [Fact]
     public void WarmStartKeepsTheGivenRoutes()
     {
-        var host = new RunnerHost();
-        var savings = ConstructionOptimizationAlgorithmConfig.of(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.SEQUENTIAL_SPACE_SAVINGS_ALGO);
-        var first = Runs.RunAlgorithms(host, new DefaultOptimizationScheme(host, java.util.Optional.of(savings), java.util.Optional.of(new java.util.ArrayList())));
+        var first = Runs.SavingsPlan();
         Assert.NotEqual(Runs.RouteNodeIds(Runs.Assess()), Runs.RouteNodeIds(first)); // not the arranger's own plan
         var opt = new ObservedOptimization();
         var second = Runs.Assess(first.getResultEntity(), opt: opt);
         Assert.Equal(Runs.RouteNodeIds(first), Runs.RouteNodeIds(second));
         Assert.Contains(opt.Events, e => e.Contains("OPTIMIZATION_USING_PROVIDED_SOLUTION"));
         Assert.Equal(first.getJobCost(), second.getJobCost(), 6);
+    }
+
+    [Fact]
+    public void ResetInitialEntityBringsBackTheArrangedPlanOnlyBeforeTheStart()
+    {
+        var opt = new ObservedOptimization();
+        Program.AddProblem(opt);
+        opt.setInitialEntity(Runs.SavingsPlan().getResultEntity());
+        opt.resetInitialEntity();
+        opt.setOptimizationScheme(new EmptyScheme(opt));
+        var r = opt.startRunSync(60, TimeUnit.SECONDS);
+        Assert.Equal(Runs.RouteNodeIds(Runs.Assess()), Runs.RouteNodeIds(r));
+        Assert.DoesNotContain(opt.Events, e => e.Contains("OPTIMIZATION_USING_PROVIDED_SOLUTION"));
+        Assert.Throws<java.lang.IllegalStateException>(() => opt.resetInitialEntity());
     }
 
     // With a user entity NodeReassigner inserts the nodes; without one they are added as elements.
