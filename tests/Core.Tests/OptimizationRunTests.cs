@@ -164,12 +164,23 @@ public class OptimizationRunTests
 
     static double AfterConstruction(RunnerHost opt) => opt.Steps.Last(s => s.Algo == opt.Steps[0].Algo).Cost;
 
-    [Fact]
-    public void StartRunSyncWithoutLicenceIsRefusedAndCannotBeRetried()
+    // Every start refuses a scheme with algorithms (even a construction alone) without a licence,
+    // and the refused optimization cannot be started again.
+    [Theory]
+    [InlineData("sync", false)]
+    [InlineData("async", false)]
+    [InlineData("deprecated", false)]
+    [InlineData("sync", true)]
+    public void StartWithoutLicenceIsRefusedAndCannotBeRetried(string start, bool constructionOnly)
     {
         var opt = new Optimization();
         Program.AddProblem(opt);
-        Assert.Throws<InvalidLicenceException>(() => opt.startRunSync(10, TimeUnit.SECONDS));
+        if (constructionOnly)
+            opt.setOptimizationScheme(new DefaultOptimizationScheme(opt, java.util.Optional.of(ConstructionOptimizationAlgorithmConfig.of(
+                AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.SEQUENTIAL_SPACE_SAVINGS_ALGO)), java.util.Optional.of(new java.util.ArrayList())));
+        System.Action run = start == "sync" ? () => opt.startRunSync(10, TimeUnit.SECONDS)
+            : start == "async" ? () => opt.startRunAsync() : () => opt.startAsynchronousOptimizationRun();
+        Assert.Throws<InvalidLicenceException>(run);
         Assert.Throws<java.lang.IllegalStateException>(() => opt.startRunSync(10, TimeUnit.SECONDS));
     }
 
