@@ -338,10 +338,10 @@ namespace com.draravan.jopt.revision.algorithm.Genetic
 			// copies, so 35 offspring are requested.
 			offspringCount = populationSize - offspringCount;
 			// The limit applies before duplicates by cost are dropped, so the result can be
-			// shorter than offspringCount. The result holds only new offspring, sorted from
-			// cheapest to most expensive. The tournament sample size here is fixed at 10 rather
-			// than read from selectionSampleSize.
-			population = (global::java.util.List)GenerateSampleStream(population, parentSelector, primaryOperatorChain, costAssessor, offspringCount, 10).filter(DistinctByKey((global::java.util.function.Function)new PopulationSampler.JoinedCostFunction())).sorted(com.draravan.jopt.member.bucket.entity.EntityComparers.AscendingJoinedCost).collect(ToSizedArrayList(offspringCount));
+			// shorter than populationSize. The result holds the given plans and the new
+			// offspring, sorted from cheapest to most expensive. The tournament sample size here
+			// is fixed at 10 rather than read from selectionSampleSize.
+			population = (global::java.util.List)global::java.util.stream.Stream.concat(((global::java.util.Collection)population).stream(), GenerateSampleStream(population, parentSelector, primaryOperatorChain, costAssessor, offspringCount, 10)).filter(DistinctByKey((global::java.util.function.Function)new PopulationSampler.JoinedCostFunction())).sorted(com.draravan.jopt.member.bucket.entity.EntityComparers.AscendingJoinedCost).collect(ToSizedArrayList(populationSize));
 			// From this point on, GetActiveOperator returns the secondary chain. Nothing in this
 			// class switches it back.
 			useSecondaryOperators = true;
@@ -488,9 +488,9 @@ namespace com.draravan.jopt.revision.algorithm.Genetic
 
 			public global::System.Object apply(global::System.Object o)
 			{
-				// Each element reaching this function must be a List of entities, which it turns
-				// into a stream for flatMap.
-				return ((global::java.util.Collection)(global::java.util.List)o).stream();
+				// An element is a List of entities, turned into a stream for flatMap, or (a core's
+				// share in SelectElite) already a stream.
+				return o is global::java.util.stream.Stream ? o : ((global::java.util.Collection)(global::java.util.List)o).stream();
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
