@@ -568,7 +568,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 			Iterator iterator = getPostStepManager().iterator();
 			while (iterator.hasNext())
 			{
-				iterator.next();
+				((IAlgorithmHooks)iterator.next()).Bind(this);
 			}
 		}
 	}
