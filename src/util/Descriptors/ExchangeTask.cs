@@ -21,7 +21,7 @@ namespace com.draravan.jopt.util.Descriptors
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private ExchangeTask(string firstElement, string secondElement)
+		public ExchangeTask(string firstElement, string secondElement)
 		{
 			this.firstElement = firstElement;
 			this.secondElement = secondElement;

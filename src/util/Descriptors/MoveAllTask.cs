@@ -35,7 +35,7 @@ namespace com.draravan.jopt.util.Descriptors
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("(Ljava/util/List<Ljava/lang/String;>;Ljava/lang/String;ILjava/util/Optional<Ljava/lang/String;>;)V")]
-		private MoveAllTask(global::java.util.List elements, string label, int priority, global::java.util.Optional target)
+		public MoveAllTask(global::java.util.List elements, string label, int priority, global::java.util.Optional target)
 		{
 			// The list is kept by reference, as in MoveTask, so the caller's later edits are
 			// visible through GetElements.

@@ -34,7 +34,7 @@ namespace com.draravan.jopt.util.Descriptors
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("(Ljava/lang/String;Ljava/lang/String;ILjava/util/Optional<Ljava/lang/String;>;)V")]
-		private MoveSingleTask(string first, string second, int priority, global::java.util.Optional target)
+		public MoveSingleTask(string first, string second, int priority, global::java.util.Optional target)
 		{
 			this.first = first;
 			this.second = second;

@@ -29,7 +29,7 @@ namespace com.draravan.jopt.util.Descriptors
 
 		/// <summary>
 		/// An empty Optional means no target was given. The field itself can still be null, because
-		/// the private constructor does not check it.
+		/// the constructor does not check it.
 		/// </summary>
 		[Signature("()Ljava/util/Optional<Ljava/lang/String;>;")]
 		public global::java.util.Optional GetTarget()
@@ -39,7 +39,7 @@ namespace com.draravan.jopt.util.Descriptors
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("(Ljava/util/List<Ljava/lang/String;>;Ljava/lang/String;ILjava/util/Optional<Ljava/lang/String;>;)V")]
-		private MoveTask(global::java.util.List elements, string label, int priority, global::java.util.Optional target)
+		public MoveTask(global::java.util.List elements, string label, int priority, global::java.util.Optional target)
 		{
 			// The list is stored as given, not copied, so later changes to the caller's list show
 			// up here.

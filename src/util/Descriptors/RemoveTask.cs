@@ -18,7 +18,7 @@ namespace com.draravan.jopt.util.Descriptors
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("(Ljava/util/List<Ljava/lang/String;>;)V")]
-		private RemoveTask(global::java.util.List elements)
+		public RemoveTask(global::java.util.List elements)
 		{
 			// The list is stored without a copy. An empty list yields a descriptor that names no
 			// elements.

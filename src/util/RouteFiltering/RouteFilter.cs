@@ -196,7 +196,7 @@ namespace com.draravan.jopt.util.RouteFiltering
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Lcom/draravan/jopt/framework/body/IOptimization;Ljava/util/List<Ljava/lang/String;>;)V")]
-		private static void KeepRoutes(global::com.draravan.jopt.framework.body.IOptimization optimization, global::java.util.List resourceIds)
+		public static void KeepRoutes(global::com.draravan.jopt.framework.body.IOptimization optimization, global::java.util.List resourceIds)
 		{
 			FilterWorkEntity(optimization, resourceIds, true);
 		}
@@ -206,7 +206,7 @@ namespace com.draravan.jopt.util.RouteFiltering
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Lcom/draravan/jopt/framework/body/IOptimization;Ljava/util/List<Ljava/lang/String;>;)V")]
-		private static void RemoveRoutes(global::com.draravan.jopt.framework.body.IOptimization optimization, global::java.util.List resourceIds)
+		public static void RemoveRoutes(global::com.draravan.jopt.framework.body.IOptimization optimization, global::java.util.List resourceIds)
 		{
 			FilterWorkEntity(optimization, resourceIds, false);
 		}

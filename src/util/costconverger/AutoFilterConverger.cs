@@ -37,7 +37,7 @@ namespace com.draravan.jopt.util.costconverger
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private AutoFilterConverger(IOptimization c)
+        public AutoFilterConverger(IOptimization c)
             : base(c)
         {
         }

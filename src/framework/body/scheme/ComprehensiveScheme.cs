@@ -28,7 +28,7 @@ namespace com.draravan.jopt.framework.body.scheme
     public sealed class ComprehensiveScheme : BaseOptimizationScheme
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private ComprehensiveScheme(IOptimization optimization, bool useReevaluation, OperatorProbabilityTuner tuner) : base(optimization)
+        public ComprehensiveScheme(IOptimization optimization, bool useReevaluation, OperatorProbabilityTuner tuner) : base(optimization)
         {
             // When true, both search algorithms get the shared averaging step as their first
             // post-step manager.

@@ -10,7 +10,7 @@ namespace com.draravan.jopt.framework.body.scheme
     {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private CustomNodeRestrictionScheme(IOptimization h)
+        public CustomNodeRestrictionScheme(IOptimization h)
       : base(h)
         {
         }

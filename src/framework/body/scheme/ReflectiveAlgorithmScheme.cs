@@ -24,7 +24,7 @@ namespace com.draravan.jopt.framework.body.scheme
 		/// <param name="o">The IOptimization object to create the algorithms for</param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("(Lcom/draravan/jopt/framework/body/IOptimization;Ljava/lang/Class<+Lcom/draravan/jopt/revision/algorithm/IOptimizationAlgorithm;>;)V")]
-		private ReflectiveAlgorithmScheme(IOptimization o, java.lang.Class algorithmClass) : base(o)
+		public ReflectiveAlgorithmScheme(IOptimization o, java.lang.Class algorithmClass) : base(o)
 		{
 			this.algorithmClass = algorithmClass;
 		}

@@ -21,7 +21,7 @@ namespace com.draravan.jopt.framework.body.scheme
 
 		/// <param name="o">The IOptimization object to create the algorithms for</param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private TimedRevisionScheme(IOptimization o) : base(o)
+		public TimedRevisionScheme(IOptimization o) : base(o)
 		{
 		}
 

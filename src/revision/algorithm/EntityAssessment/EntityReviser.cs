@@ -61,7 +61,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
         /// Runs the configured stages in fixed order, then re-optimizes the result with a 60-second
         /// limit. Returns the final entity paired with every warning the stages produced.
         /// </summary>
-        private Pair ReviseEntity(IEntity entity)
+        public Pair ReviseEntity(IEntity entity)
         {
             // Insertion-ordered set, so a warning reported by two stages is kept once and the
             // warnings stay in stage order.
@@ -253,7 +253,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
             return ((IOptimizationElement)action.GetNode()).getId();
         }
 
-        private void InitEntityStage(IEntityCostAssessor costAssessor, Optional optimization)
+        public void InitEntityStage(IEntityCostAssessor costAssessor, Optional optimization)
         {
             Function mapper = RouteAssessor.CreateEntityMapper(costAssessor);
 

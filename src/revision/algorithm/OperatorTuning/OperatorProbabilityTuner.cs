@@ -240,7 +240,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static IMinProbabilityStep builder()
+		public static IMinProbabilityStep builder()
 		{
 			return new OperatorProbabilityTunerBuilder();
 		}

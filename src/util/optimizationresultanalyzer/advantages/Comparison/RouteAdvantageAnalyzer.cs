@@ -34,7 +34,7 @@
             /// route counts differ, or if any pair at the same index has a different visitor id or
             /// working-hours index.
             /// </summary>
-            private RouteAdvantageAnalyzer(com.draravan.jopt.framework.outcomewrapper.IOptimizationResult outcome1, 
+            public RouteAdvantageAnalyzer(com.draravan.jopt.framework.outcomewrapper.IOptimizationResult outcome1, 
                     com.draravan.jopt.framework.outcomewrapper.IOptimizationResult outcome2)
             {
                 routeComparisons = new java.util.ArrayList();
@@ -95,7 +95,7 @@
                 }
             }
             
-            private global::java.util.Optional GetAdvantageResult()
+            public global::java.util.Optional GetAdvantageResult()
             {
                 return advantageResult;
             }
