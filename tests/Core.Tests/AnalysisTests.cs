@@ -126,12 +126,20 @@ namespace Core.Tests
         }
 
         // What-if analysis reads a bz2 JSON export, assesses it, copies it through JSON, applies the
-        // route tasks and assesses the copy. The task classes (MoveTask, RemoveTask, ...) have only
-        // private constructors, so a user can pass no task; the empty list gives the plan as saved,
-        // with the connection the user gave (30 min from A to B) kept through both imports.
-        [Fact]
-        public void AnalyzeResultAssessesTheExportedPlan()
+        // route tasks and assesses the copy. No task gives the plan as saved, with the connection
+        // the user gave (30 min from A to B) kept through both imports; a RemoveTask drops B; a
+        // MoveTask puts B on route R (working hours 0) before A.
+        [Theory]
+        [InlineData("", "R:A,B")]
+        [InlineData("remove", "R:A")]
+        [InlineData("move", "R:B,A")]
+        public void AnalyzeResultAssessesTheExportedPlan(string task, string ids)
         {
+            var tasks = new java.util.ArrayList();
+            var onlyB = new java.util.ArrayList();
+            onlyB.add("B");
+            if (task == "remove") tasks.add(new com.draravan.jopt.util.Descriptors.RemoveTask(onlyB));
+            if (task == "move") tasks.add(new com.draravan.jopt.util.Descriptors.MoveTask(onlyB, "R", 0, java.util.Optional.of("A")));
             var opt = new Optimization();
             var before = Build.Assess(o =>
             {
@@ -157,10 +165,11 @@ namespace Core.Tests
                 os.close();
                 var fis = new java.io.FileInputStream(file);
                 IOptimizationResult after;
-                try { after = new com.draravan.jopt.util.OptimizationLoading.JsonOptimizationRunner().AnalyzeResult(fis, new java.util.ArrayList()); }
+                try { after = new com.draravan.jopt.util.OptimizationLoading.JsonOptimizationRunner().AnalyzeResult(fis, tasks); }
                 finally { fis.close(); }
+                Assert.Equal(ids, Ids(after));
+                if (task != "") { Assert.True(after.getJobCost() != before.getJobCost()); return; }
                 Assert.Equal(before.getJobCost(), after.getJobCost(), 6);
-                Assert.Equal("R:A,B", Ids(after));
                 Assert.Equal(30 * 60000L, Build.Item(after, "B").getTransitionTime());
             }
             finally { System.IO.File.Delete(file); }
