@@ -24,8 +24,8 @@ namespace Core.Tests
 
     public class EntryTests
     {
-        // Two nodes and one resource; closeB closes node B early enough to make it late; far adds a
-        // second resource, so there is one route more.
+        // Two nodes and one resource; closeB closes node B early enough to make it late;
+        // twoResources adds a second resource, so there is one route more.
         static IOptimizationResult Result(int closeB = 17, string resource = "R", bool twoResources = false) => Build.Assess(o =>
         {
             o.addElement(Build.Node("A", 50.9, 6.9));
