@@ -1,11 +1,14 @@
-// Tests of result comparison (J24), assessment mappers and validation (J25), what-if analysis
+// Tests of result comparison and analysis (J24), assessment mappers, validation and revision
 // (J23) and the spawn factory (J22).
 using System;
 using System.Linq;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.outcomewrapper;
 using com.draravan.jopt.member.bucket.route;
+using com.draravan.jopt.member.unit;
+using com.draravan.jopt.util.optimizationresultanalyzer.advantages.Comparison;
 using com.draravan.jopt.util.optimizationresultanalyzer.advantages.Comparison.Entries;
+using com.draravan.jopt.util.optimizationresultanalyzer.advantages.Costs.Comparison;
 using com.draravan.jopt.util.optimizationresultanalyzer.advantages.item;
 using com.draravan.jopt.util.optimizationresultanalyzer.exceptions;
 using com.draravan.jopt.util.spawn;
@@ -17,12 +20,14 @@ namespace Core.Tests
 {
     public class AnalysisTests
     {
-        // The same two nodes and resource; closeB closes node B early enough to make it late.
-        static IOptimizationResult Result(int closeB = 17, string resource = "R") => Build.Assess(o =>
+        // The same two nodes and resource; closeB closes node B early enough to make it late;
+        // twoResources adds a second resource, so there is one route more.
+        static IOptimizationResult Result(int closeB = 17, string resource = "R", bool twoResources = false) => Build.Assess(o =>
         {
             o.addElement(Build.Node("A", 50.9, 6.9));
             o.addElement(Build.Node("B", 52.5, 13.4, 8, closeB));
             o.addElement(Build.Resource(resource, 50.9, 6.9));
+            if (twoResources) o.addElement(Build.Resource("S", 52.5, 13.4));
         });
 
         static ILogicEntityRoute Route(IOptimizationResult r) => (ILogicEntityRoute)r.getRoutes().get(0);
@@ -58,6 +63,51 @@ namespace Core.Tests
             Assert.Throws<ResultStructureNotMatchingException>(() => new ResultComparison(Route(Result()), null, RouteMetricCatalog.Metrics));
         }
 
+        // The analyzer joins the per-route comparisons into one job advantage with the violation
+        // summaries of base, compare and their difference; equal results give none.
+        [Theory]
+        [InlineData(17, false)]
+        [InlineData(10, true)]
+        public void RouteAdvantageAnalyzerJoinsTheRouteComparisons(int closeB, bool advantage)
+        {
+            var baseResult = Result();
+            var compare = Result(closeB);
+            var result = new RouteAdvantageAnalyzer(baseResult, compare).GetAdvantageResult();
+            Assert.Equal(advantage, result.isPresent());
+            if (!advantage) return;
+            var job = (JobAdvantageResult)result.get();
+            Assert.True(job.CompareCost() > job.BaseCost());
+            Assert.Contains("late", job.Labels().Cast<string>());
+            Assert.Equal(0, ((com.draravan.jopt.member.unit.violation.IViolationMetrics)job.BaseViolation().get()).GetNumViolations());
+            Assert.True(((com.draravan.jopt.member.unit.violation.IViolationMetrics)job.CompareViolation().get()).GetNumViolations() > 0);
+        }
+
+        [Theory]
+        [InlineData("S", false, "different visitors")]
+        [InlineData("R", true, "different number of routes")]
+        public void RouteAdvantageAnalyzerRefusesOtherStructures(string resource, bool twoResources, string message)
+        {
+            var ex = Assert.Throws<ResultStructureNotMatchingException>(() => new RouteAdvantageAnalyzer(Result(), Result(17, resource, twoResources)));
+            Assert.Contains(message, ex.Message);
+        }
+
+        // Node A needs a plumber (the constraint given); resource R has the skill given.
+        static IOptimizationResult PlumberJob(Optimization opt, com.draravan.jopt.member.unit.condition.type.TypeConstraint constraint, string skill)
+        {
+            constraint.addType("Plumber");
+            return Build.Assess(o =>
+            {
+                var node = Build.Node("A", 50.9, 6.9);
+                node.addConstraint(constraint);
+                var resource = Build.Resource("R", 50.9, 6.9);
+                var qualification = new com.draravan.jopt.member.unit.condition.type.TypeQualification();
+                qualification.addType(skill);
+                resource.addQualification(qualification);
+                o.addElement(node);
+                o.addElement(resource);
+            }, opt);
+        }
+
         // The entity mapper gives a copy of the entity with one ActionRequired per node whose hard
         // constraint the assessor finds broken. (A hard constraint broken at the start leaves the
         // node unassigned, so it is made hard after the assessment here.)
@@ -69,18 +119,7 @@ namespace Core.Tests
         {
             var opt = new Optimization();
             var constraint = new com.draravan.jopt.member.unit.condition.type.TypeConstraint();
-            constraint.addType("Plumber");
-            var r = Build.Assess(o =>
-            {
-                var node = Build.Node("A", 50.9, 6.9);
-                node.addConstraint(constraint);
-                var resource = Build.Resource("R", 50.9, 6.9);
-                var qualification = new com.draravan.jopt.member.unit.condition.type.TypeQualification();
-                qualification.addType(skill);
-                resource.addQualification(qualification);
-                o.addElement(node);
-                o.addElement(resource);
-            }, opt);
+            var r = PlumberJob(opt, constraint, skill);
             constraint.setIsHard(hard);
             var entity = r.getContainer().getEntity();
             var pair = (org.apache.commons.lang3.tuple.Pair)com.draravan.jopt.revision.algorithm.EntityAssessment.RouteAssessor
@@ -89,6 +128,29 @@ namespace Core.Tests
             var actions = (java.util.List)pair.getRight();
             Assert.Equal(warnings, actions.size());
             if (warnings == 1) Assert.IsType<com.draravan.jopt.util.Scheduling.Warnings.ActionRequired>(actions.get(0));
+        }
+
+        // The reviser runs its entity stage (one ActionRequired per broken hard constraint), then
+        // assesses the staged entity once more in an optimization of its own, which leaves a node
+        // with a broken hard constraint unassigned.
+        [Theory]
+        [InlineData("Plumber", 0, "A")]
+        [InlineData("Electrician", 1, "")]
+        public void EntityReviserStagesAndReassesses(string skill, int warnings, string routed)
+        {
+            var opt = new Optimization();
+            var constraint = new com.draravan.jopt.member.unit.condition.type.TypeConstraint();
+            var r = PlumberJob(opt, constraint, skill);
+            constraint.setIsHard(true);
+            var reviser = new com.draravan.jopt.revision.algorithm.EntityAssessment.EntityReviser();
+            reviser.InitEntityStage(opt.getOptimizationScheme().getCostAssessor(), java.util.Optional.of(opt));
+            var pair = reviser.ReviseEntity(r.getContainer().getEntity());
+            var actions = ((java.util.Collection)pair.getValue()).toArray();
+            Assert.Equal(warnings, actions.Length);
+            Assert.All(actions, a => Assert.IsType<com.draravan.jopt.util.Scheduling.Warnings.ActionRequired>(a));
+            var entity = (com.draravan.jopt.member.bucket.entity.IEntity)pair.getKey();
+            Assert.NotSame(r.getContainer().getEntity(), entity);
+            Assert.Equal(routed, string.Join(",", entity.getRoutes().Cast<ILogicEntityRoute>().SelectMany(x => x.getRouteOptimizableElements().Cast<IOptimizationElement>()).Select(e => e.getId())));
         }
 
         // The collector mapper gives day hints as warnings: a node open only on a day no resource

@@ -1,16 +1,12 @@
-// Tests of the entries made public because nothing created them: result analysis (J24), the auto
-// filter converger (J20), route filtering (J26), the entity reviser (J25) and schemes (J10).
+// Tests of the entries made public because nothing created them: the auto filter converger (J20),
+// route filtering (J26) and schemes (J10). (J23, J24, J25: AnalysisTests.)
 using System;
 using System.Linq;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.body.scheme;
-using com.draravan.jopt.framework.outcomewrapper;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.revision.algorithm;
-using com.draravan.jopt.util.optimizationresultanalyzer.advantages.Comparison;
-using com.draravan.jopt.util.optimizationresultanalyzer.advantages.Costs.Comparison;
-using com.draravan.jopt.util.optimizationresultanalyzer.exceptions;
 using Xunit;
 
 namespace Core.Tests
@@ -24,44 +20,6 @@ namespace Core.Tests
 
     public class EntryTests
     {
-        // Two nodes and one resource; closeB closes node B early enough to make it late;
-        // twoResources adds a second resource, so there is one route more.
-        static IOptimizationResult Result(int closeB = 17, string resource = "R", bool twoResources = false) => Build.Assess(o =>
-        {
-            o.addElement(Build.Node("A", 50.9, 6.9));
-            o.addElement(Build.Node("B", 52.5, 13.4, 8, closeB));
-            o.addElement(Build.Resource(resource, 50.9, 6.9));
-            if (twoResources) o.addElement(Build.Resource("S", 52.5, 13.4));
-        });
-
-        // The analyzer joins the per-route comparisons into one job advantage with the violation
-        // summaries of base, compare and their difference; equal results give none.
-        [Theory]
-        [InlineData(17, false)]
-        [InlineData(10, true)]
-        public void RouteAdvantageAnalyzerJoinsTheRouteComparisons(int closeB, bool advantage)
-        {
-            var baseResult = Result();
-            var compare = Result(closeB);
-            var result = new RouteAdvantageAnalyzer(baseResult, compare).GetAdvantageResult();
-            Assert.Equal(advantage, result.isPresent());
-            if (!advantage) return;
-            var job = (JobAdvantageResult)result.get();
-            Assert.True(job.CompareCost() > job.BaseCost());
-            Assert.Contains("late", job.Labels().Cast<string>());
-            Assert.Equal(0, ((com.draravan.jopt.member.unit.violation.IViolationMetrics)job.BaseViolation().get()).GetNumViolations());
-            Assert.True(((com.draravan.jopt.member.unit.violation.IViolationMetrics)job.CompareViolation().get()).GetNumViolations() > 0);
-        }
-
-        [Theory]
-        [InlineData("S", false, "different visitors")]
-        [InlineData("R", true, "different number of routes")]
-        public void RouteAdvantageAnalyzerRefusesOtherStructures(string resource, bool twoResources, string message)
-        {
-            var ex = Assert.Throws<ResultStructureNotMatchingException>(() => new RouteAdvantageAnalyzer(Result(), Result(17, resource, twoResources)));
-            Assert.Contains(message, ex.Message);
-        }
-
         // On convergence the auto filter converger asks the current algorithm's auto filter to run
         // and hands back its future; an algorithm without one, or no optimization, is refused.
         [Theory]
@@ -109,40 +67,6 @@ namespace Core.Tests
         {
             var ex = Assert.ThrowsAny<Exception>(() => com.draravan.jopt.util.RouteFiltering.RouteFilter.KeepRoutes(new Optimization(), new java.util.ArrayList()));
             Assert.Contains("valid solution", ex.Message);
-        }
-
-        // The reviser runs its entity stage (one ActionRequired per broken hard constraint), then
-        // assesses the staged entity once more in an optimization of its own, which leaves a node
-        // with a broken hard constraint unassigned.
-        [Theory]
-        [InlineData("Plumber", 0, "A")]
-        [InlineData("Electrician", 1, "")]
-        public void EntityReviserStagesAndReassesses(string skill, int warnings, string routed)
-        {
-            var opt = new Optimization();
-            var constraint = new com.draravan.jopt.member.unit.condition.type.TypeConstraint();
-            constraint.addType("Plumber");
-            var r = Build.Assess(o =>
-            {
-                var node = Build.Node("A", 50.9, 6.9);
-                node.addConstraint(constraint);
-                var resource = Build.Resource("R", 50.9, 6.9);
-                var qualification = new com.draravan.jopt.member.unit.condition.type.TypeQualification();
-                qualification.addType(skill);
-                resource.addQualification(qualification);
-                o.addElement(node);
-                o.addElement(resource);
-            }, opt);
-            constraint.setIsHard(true);
-            var reviser = new com.draravan.jopt.revision.algorithm.EntityAssessment.EntityReviser();
-            reviser.InitEntityStage(opt.getOptimizationScheme().getCostAssessor(), java.util.Optional.of(opt));
-            var pair = reviser.ReviseEntity(r.getContainer().getEntity());
-            var actions = ((java.util.Collection)pair.getValue()).toArray();
-            Assert.Equal(warnings, actions.Length);
-            Assert.All(actions, a => Assert.IsType<com.draravan.jopt.util.Scheduling.Warnings.ActionRequired>(a));
-            var entity = (com.draravan.jopt.member.bucket.entity.IEntity)pair.getKey();
-            Assert.NotSame(r.getContainer().getEntity(), entity);
-            Assert.Equal(routed, string.Join(",", entity.getRoutes().Cast<ILogicEntityRoute>().SelectMany(x => x.getRouteOptimizableElements().Cast<IOptimizationElement>()).Select(e => e.getId())));
         }
 
         // The schemes' algorithms in run order and each one's post steps, after create().
