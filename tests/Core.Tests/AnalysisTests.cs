@@ -1,5 +1,5 @@
-// Tests of result comparison and analysis (J24), assessment mappers, validation and revision
-// (J23) and the spawn factory (J22).
+// Tests of result comparison and analysis (J24), assessment, validation and revision (J25), what-if
+// analysis (J23) and the spawn factory (J22).
 using System;
 using System.Linq;
 using com.draravan.jopt.framework.body;
