@@ -1,0 +1,107 @@
+// Tests of the entries made public because nothing created them: the auto filter converger (J20),
+// route filtering (J26) and schemes (J10). (J23, J24, J25: AnalysisTests.)
+using System;
+using System.Linq;
+using com.draravan.jopt.framework.body;
+using com.draravan.jopt.framework.body.scheme;
+using com.draravan.jopt.member.bucket.route;
+using com.draravan.jopt.member.unit;
+using com.draravan.jopt.revision.algorithm;
+using Xunit;
+
+namespace Core.Tests
+{
+    // An optimization whose current algorithm is given (a real one runs only with a licence).
+    public class AlgorithmAtHandOptimization : Optimization
+    {
+        public IOptimizationAlgorithm Current;
+        public override IOptimizationAlgorithm getCurrentOptimizationAlgo() => Current;
+    }
+
+    public class EntryTests
+    {
+        // On convergence the auto filter converger asks the current algorithm's auto filter to run
+        // and hands back its future; an algorithm without one, or no optimization, is refused.
+        [Theory]
+        [InlineData(1, null)]
+        [InlineData(0, "AutoFilter not present")]
+        [InlineData(-1, "Optimization cannot be null")]
+        public void AutoFilterConvergerRunsTheAutoFilter(int algorithm, string error)
+        {
+            var opt = new AlgorithmAtHandOptimization();
+            var scheme = Created(opt, new DefaultOptimizationScheme(opt));
+            if (algorithm >= 0) opt.Current = (IOptimizationAlgorithm)scheme.getOptimizationAlgorithms().get(algorithm);
+            var converger = new com.draravan.jopt.util.costconverger.AutoFilterConverger(opt);
+            if (error != null)
+            {
+                var ex = Assert.ThrowsAny<Exception>(() => converger.onConverged(algorithm < 0 ? null : opt));
+                Assert.Contains(error, ex.Message);
+                return;
+            }
+            var future = converger.onConverged(opt);
+            // The filter's requested run, done at the algorithm's next post step (unlike the
+            // completed future of the base converger).
+            Assert.False(future.isDone());
+        }
+
+        // The filter replaces the work entity by one with the kept routes only, renumbered from 0.
+        [Theory]
+        [InlineData(true, "Jupiter", "Jupiter#0,Jupiter#1")]
+        [InlineData(false, "Jupiter", "Saturn#0,Saturn#1")]
+        [InlineData(true, "Nobody", "")]
+        [InlineData(false, "Nobody", "Jupiter#0,Jupiter#1,Saturn#2,Saturn#3")]
+        public void RouteFilterKeepsOrRemovesRoutesByResource(bool keep, string resource, string routes)
+        {
+            var opt = new Optimization();
+            Build.Assess(o => Program.AddProblem(o), opt);
+            var ids = new java.util.ArrayList();
+            ids.add(resource);
+            if (keep) com.draravan.jopt.util.RouteFiltering.RouteFilter.KeepRoutes(opt, ids);
+            else com.draravan.jopt.util.RouteFiltering.RouteFilter.RemoveRoutes(opt, ids);
+            Assert.Equal(routes, string.Join(",", opt.getWorkEntity().getRoutes().Cast<ILogicEntityRoute>()
+                .Select(r => ((IOptimizationElement)r.getCurrentVisitingResource()).getId() + "#" + r.getRouteId())));
+        }
+
+        [Fact]
+        public void RouteFilterNeedsASolution()
+        {
+            var ex = Assert.ThrowsAny<Exception>(() => com.draravan.jopt.util.RouteFiltering.RouteFilter.KeepRoutes(new Optimization(), new java.util.ArrayList()));
+            Assert.Contains("valid solution", ex.Message);
+        }
+
+        // The schemes' algorithms in run order and each one's post steps, after create().
+        [Theory]
+        [InlineData("comprehensive", "GreedyAlgorithm[];SimulatedAnnealing[PerformanceAveragingAlgorithm,AutoFilterOptimizer,UnassignNodesAlgorithm];GeneticEvolution[PerformanceAveragingAlgorithm,AutoFilterOptimizer,UnassignNodesAlgorithm]")]
+        [InlineData("reflective", "GreedyAlgorithm[];SimulatedAnnealing[UnassignNodesAlgorithm];SimulatedAnnealing[AutoFilterOptimizer,UnassignNodesAlgorithm]")]
+        [InlineData("reflective-fallback", "GreedyAlgorithm[];SimulatedAnnealing[UnassignNodesAlgorithm];GeneticEvolution[AutoFilterOptimizer,UnassignNodesAlgorithm]")]
+        [InlineData("timed", "GreedyAlgorithm[];SimulatedAnnealing[AutoFilterOptimizer,UnassignNodesAlgorithm,EntityOptimizer];GeneticEvolution[AutoFilterOptimizer,UnassignNodesAlgorithm,EntityOptimizer]")]
+        [InlineData("custom-node", "ClusteredSequentialSpaceSavingsAlgorithm[];SimulatedAnnealing[AutoFilterOptimizer,UnassignNodesAlgorithm];GeneticEvolution[AutoFilterOptimizer,UnassignNodesAlgorithm]")]
+        public void SchemesCreateTheirAlgorithms(string kind, string expected)
+        {
+            var opt = new Optimization();
+            Program.AddProblem(opt);
+            BaseOptimizationScheme scheme = kind switch
+            {
+                "comprehensive" => new ComprehensiveScheme(opt, true, com.draravan.jopt.revision.algorithm.OperatorTuning.OperatorProbabilityTuner.builder()
+                    .SetMinProbabilityValue(0.1).SetMaxProbabilityValue(0.9).SetTuningWeightageForCost(1).SetProbabilityWeightageForPrevious(0.5)
+                    .SetCanDeactivateOperators(false).SetInDebug(false).Build()),
+                "reflective" => new ReflectiveAlgorithmScheme(opt, ikvm.@internal.ClassLiteral<com.draravan.jopt.revision.algorithm.Annealing.SimulatedAnnealing>.Value),
+                "reflective-fallback" => new ReflectiveAlgorithmScheme(opt, ikvm.@internal.ClassLiteral<string>.Value),
+                "timed" => new TimedRevisionScheme(opt),
+                _ => new CustomNodeRestrictionScheme(opt),
+            };
+            Created(opt, scheme);
+            Assert.Equal(expected, string.Join(";", scheme.getOptimizationAlgorithms().Cast<IOptimizationAlgorithm>()
+                .Select(a => a.GetType().Name + "[" + string.Join(",", a.getPostStepManager().Cast<object>().Select(p => p.GetType().Name)) + "]")));
+        }
+
+        // What a start does before the licence check: the scheme's assessor, then create().
+        static BaseOptimizationScheme Created(Optimization opt, BaseOptimizationScheme scheme)
+        {
+            opt.setOptimizationScheme(scheme);
+            scheme.initAssessor(opt.getOptimizationSetup().getPropertyProvider(), new com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector(), new com.draravan.jopt.member.unit.unassign.NodeUnassigner(opt));
+            scheme.create();
+            return scheme;
+        }
+    }
+}
