@@ -548,7 +548,7 @@ namespace com.draravan.jopt.config.types
 			public Builder isReductionTimeOnlyUsedForDriving(bool b)
 			{
 				global::com.draravan.jopt.config.types.Resource.Builder.checkNotIsSet(this.isReductionTimeOnlyUsedForDrivingIsSet(), "isReductionTimeOnlyUsedForDriving");
-				this.reductionTimeOnlyUsedForDrivingValue = b;
+				this.isReductionTimeOnlyUsedForDrivingValue = b;
 				this.optBits |= OPT_BIT_IS_REDUCTION_TIME_ONLY_USED_FOR_DRIVING;
 				return this;
 			}

@@ -109,8 +109,8 @@ namespace com.fasterxml.jackson.databind {
         object EnumValue(JsonElement e, Type t) {
             if (e.ValueKind != JsonValueKind.String) throw Mismatch(e, t);
             string s = e.GetString();
-            foreach (var f in t.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
-                if (t.IsAssignableFrom(f.FieldType) && f.GetValue(null) is global::java.lang.Enum v && v.name() == s) return v;
+            foreach (var c in global::java.lang.Class.of(t).getEnumConstants() ?? new object[0])
+                if (c is global::java.lang.Enum v && v.name() == s) return v;
             return Weird(e, t, s, "not one of the values accepted for Enum class");
         }
 
