@@ -48,18 +48,19 @@ namespace Core.Tests
 
         static javax.measure.Quantity Km(double km) => Quantities.getQuantity(java.lang.Double.valueOf(km), MetricPrefix.KILO(Units.METRE));
 
+        // A node open on 6 May from 8 to 17 (or from..to), needing the skill "plumber".
+        public static Types.Node Node(string id, double lat, double lon, int from = 8, int to = 17) => Types.Node.builder()
+            .id(id).type(Types.GeoNode.of(Types.Position.of(lat, lon)))
+            .visitDuration(Duration.ofMinutes(20))
+            .addOpeningHours(Types.OpeningHours.builder().begin(At(6, from)).end(At(6, to)).zoneId(Zone).build())
+            .addConstraints(Types.Constraint.of(true, Types.TypeConstraint.of(List("plumber"))))
+            .build();
+
         // A config built with the types' own builders: two nodes with a relation, one resource with
         // working hours, a constraint and a qualification, options and a solution with a route.
         public static Types.OptimizationConfig BuiltConfig()
         {
             var skill = Types.Qualification.of(Types.TypeQualification.of(List("plumber")));
-            var needsSkill = Types.Constraint.of(true, Types.TypeConstraint.of(List("plumber")));
-            Types.Node Node(string id, double lat, double lon) => Types.Node.builder()
-                .id(id).type(Types.GeoNode.of(Types.Position.of(lat, lon)))
-                .visitDuration(Duration.ofMinutes(20))
-                .addOpeningHours(Types.OpeningHours.builder().begin(At(6, 8)).end(At(6, 17)).zoneId(Zone).build())
-                .addConstraints(needsSkill)
-                .build();
             var resource = Types.Resource.builder().id("Jupiter").type(Types.CapacityResource.of())
                 .position(Types.Position.of(50.9333, 6.95)).maxTime(Duration.ofHours(13)).maxDistance(Km(1200))
                 .addWorkingHours(Types.WorkingHours.builder().begin(At(6, 8)).end(At(6, 17)).zoneId(Zone).maxTime(Duration.ofHours(9)).build())
@@ -95,10 +96,66 @@ namespace Core.Tests
         public void BuiltConfigRoundTripsThroughJson()
         {
             var oc = IoProblem.BuiltConfig();
-            var json = IoProblem.Json(oc);
-            Console.WriteLine(System.Text.Encoding.UTF8.GetString(json));
-            var back = IoProblem.FromJson(json);
-            Assert.Equal(oc, back);
+            Assert.Equal(oc, IoProblem.FromJson(IoProblem.Json(oc)));
+        }
+
+        [Fact]
+        public void OptimizationConvertsToConfigAndBack()
+        {
+            var opt = IoProblem.Problem();
+            var props = new java.util.Properties();
+            props.setProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations", "100");
+            opt.addElement(props);
+            var converter = new CoreConfigConverter();
+            var oc = converter.ExportConfig(ExportTarget.of(opt));
+            Assert.Equal(8, oc.nodes().size());
+            Assert.Equal(2, oc.resources().size());
+            Assert.True(oc.optimizationOptions().isPresent());
+            var back = converter.ToOptimization(IoProblem.FromJson(IoProblem.Json(oc)));
+            Assert.Equal(oc, converter.ExportConfig(ExportTarget.of(back)));
+        }
+
+        [Theory]
+        [InlineData("resource", "'resourceId' in Route '0' must reference existing Resource: Saturn")]
+        [InlineData("start", "'startTime' in Route '0' must reference existing Resource WorkingHour")]
+        [InlineData("element", "Bonn")]
+        [InlineData("relation", "'relatedNodeId' not found! Relation must reference existing Nodes.")]
+        [InlineData("duplicate", "Node and Resource ids must be unique")]
+        [InlineData("hours", "'begin' in OpeningHours must be less than 'end'")]
+        public void BrokenConfigIsRefused(string flaw, string message)
+        {
+            var oc = IoProblem.BuiltConfig();
+            var route = (Types.Route)((Types.Solution)oc.solution().get()).routes().get(0);
+            var end = ((Types.OpeningHours)((Types.Node)oc.nodes().get(0)).openingHours().get(0)).end();
+            Func<object> broken = flaw switch
+            {
+                "resource" => () => oc.withSolution(Types.Solution.builder().addRoutes(route.withResourceId("Saturn")).build()),
+                "start" => () => oc.withSolution(Types.Solution.builder().addRoutes(route.withStartTime(end)).build()),
+                "element" => () => oc.withSolution(Types.Solution.builder().addRoutes(route.withOptimizableElementIds("Koeln", "Bonn")).build()),
+                "relation" => () => oc.withNodeRelations(Types.NodeRelation.of("Koeln", "Bonn", Types.TimeWindowNodeRelation.of(Duration.ZERO, Duration.ofHours(2)))),
+                "duplicate" => () => oc.withNodes(IoProblem.Node("Jupiter", 50.9333, 6.95)),
+                _ => () => IoProblem.Node("Koeln", 50.9333, 6.95, 17, 8),
+            };
+            var e = Assert.Throws<Types.IllegalConfigException>(broken);
+            Assert.Contains(message, e.getMessage());
+        }
+
+        [Theory]
+        [InlineData("")]
+        [InlineData("{\"nodes\": [")]
+        [InlineData("{\"nodes\": 5}")]
+        public void MalformedJsonIsASerializationException(string json)
+        {
+            var e = Assert.Throws<SerializationException>(() => IoProblem.FromJson(System.Text.Encoding.UTF8.GetBytes(json)));
+            Assert.StartsWith("Serialization failed - Cannot deserialize Config: ", e.getMessage());
+        }
+
+        [Fact]
+        public void RuleBrokenInJsonIsASerializationException()
+        {
+            var json = System.Text.Encoding.UTF8.GetString(IoProblem.Json(IoProblem.BuiltConfig())).Replace("\"relatedNodeId\":\"Essen\"", "\"relatedNodeId\":\"Bonn\"");
+            var e = Assert.Throws<SerializationException>(() => IoProblem.FromJson(System.Text.Encoding.UTF8.GetBytes(json)));
+            Assert.Contains("'relatedNodeId' not found!", e.getMessage());
         }
     }
 }
