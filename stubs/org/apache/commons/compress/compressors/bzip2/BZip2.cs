@@ -8,13 +8,18 @@ namespace org.apache.commons.compress.compressors.bzip2 {
         private readonly ICSharpCode.SharpZipLib.BZip2.BZip2InputStream codec;
         public BZip2CompressorInputStream(java.io.InputStream @in) {
             if (@in == null) throw new java.lang.NullPointerException("in");
-            codec = new ICSharpCode.SharpZipLib.BZip2.BZip2InputStream(@in.ToStream()) { IsStreamOwner = true };
+            codec = Io(() => new ICSharpCode.SharpZipLib.BZip2.BZip2InputStream(@in.ToStream()) { IsStreamOwner = true });
         }
-        public override int read() => codec.ReadByte();
+        public override int read() => Io(codec.ReadByte);
         public override int read(byte[] b, int off, int len) {
             if (len == 0) return 0;
-            int n = codec.Read(b, off, len);
+            int n = Io(() => codec.Read(b, off, len));
             return n == 0 ? -1 : n;
+        }
+        // Input that is not bzip2 is an IOException, as in commons-compress.
+        private static T Io<T>(global::System.Func<T> f) {
+            try { return java.io.IO.Call(f); }
+            catch (ICSharpCode.SharpZipLib.SharpZipBaseException e) { throw new java.io.IOException(e.Message); }
         }
         public override void close() => codec.Dispose();
     }

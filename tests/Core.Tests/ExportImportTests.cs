@@ -1,0 +1,191 @@
+// Tests of the exporters and importers (bzip2 JSON, KML, text, container) and the entity copy.
+using System;
+using System.Linq;
+using System.Text;
+using com.draravan.jopt.config;
+using com.draravan.jopt.config.convert;
+using com.draravan.jopt.framework.body;
+using com.draravan.jopt.framework.outcomewrapper;
+using com.draravan.jopt.io.exporting;
+using com.draravan.jopt.io.exporting.container;
+using com.draravan.jopt.io.exporting.json;
+using com.draravan.jopt.io.exporting.kml;
+using com.draravan.jopt.io.exporting.text;
+using com.draravan.jopt.io.importing.container;
+using com.draravan.jopt.io.importing.json;
+using com.draravan.jopt.io.shared;
+using com.draravan.jopt.member.bucket.entity;
+using com.draravan.jopt.member.bucket.route;
+using com.draravan.jopt.member.unit;
+using com.draravan.jopt.util.e;
+using org.apache.commons.compress.compressors.bzip2;
+using Xunit;
+using Types = com.draravan.jopt.config.types;
+
+namespace Core.Tests
+{
+    public class ExportImportTests
+    {
+        static Types.OptimizationConfig Config(IOptimization opt) => new CoreConfigConverter().ExportConfig(ExportTarget.of(opt));
+
+        // The config as an optimization that has not been run yet exports it: routes without the
+        // assessment headers.
+        static Types.OptimizationConfig Unassessed(Types.OptimizationConfig oc)
+        {
+            var routes = ((Types.Solution)oc.solution().get()).routes().Cast<object>()
+                .Select(r => ((Types.Route)r).withHeader(java.util.Optional.empty())).ToArray();
+            return oc.withSolution(Types.Solution.builder().addRoutes(routes).build());
+        }
+
+        // Each route as "resource: element, element, ...".
+        static string Plan(IEntity entity) => string.Join("; ", entity.getRoutes().Cast<ILogicEntityRoute>().Select(r =>
+            ((IOptimizationElement)r.getCurrentVisitingResource()).getId() + ": "
+            + string.Join(", ", r.getRouteOptimizableElements().Cast<IOptimizationElement>().Select(e => e.getId()))));
+
+        static byte[] Exported(IOptimization opt)
+        {
+            var os = new java.io.ByteArrayOutputStream();
+            Assert.True(new OptimizationJSONExporter().export(opt, os));
+            return os.toByteArray();
+        }
+
+        static (Types.OptimizationConfig Config, byte[] Bytes) AssessedExport()
+        {
+            var opt = IoProblem.Problem();
+            IoProblem.Assessed(opt);
+            return (Config(opt), Exported(opt));
+        }
+
+        static java.io.InputStream In(byte[] bytes) => new java.io.ByteArrayInputStream(bytes);
+
+        [Fact]
+        public void AssessedOptimizationExportsAsBzip2JsonAndReadsBack()
+        {
+            var (config, bytes) = AssessedExport();
+            Assert.Equal("BZh", Encoding.ASCII.GetString(bytes, 0, 3));
+            Assert.True(((Types.Solution)config.solution().get()).header().isPresent());
+            var read = new OptimizationJSONImporter().read(In(bytes));
+            Assert.True(read.isPresent());
+            Assert.Equal(Unassessed(config), Config((IOptimization)read.get()));
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void UpdateAppliesTheDocumentOrOnlyItsElements(bool addElements)
+        {
+            var (config, bytes) = AssessedExport();
+            var target = new Optimization();
+            Assert.True(new OptimizationJSONImporter().update(In(bytes), target, addElements));
+            Assert.Equal(!addElements, target.hasEntitySetByUser());
+            var updated = Config(target);
+            Assert.Equal(addElements ? config.withSolution(java.util.Optional.empty()) : Unassessed(config), updated);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void UpdateWithPropertiesMergesOrReplacesThem(bool merge)
+        {
+            var (config, bytes) = AssessedExport();
+            var target = new Optimization();
+            var props = new java.util.Properties();
+            props.setProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations", "123");
+            Assert.True(new OptimizationJSONImporter().update(In(bytes), target, java.util.Optional.empty(), props, merge));
+            var user = (java.util.Properties)target.getUserProperties().get();
+            Assert.Equal("123", user.getProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations"));
+            Assert.Equal(merge, user.size() > 1);
+            Assert.True(target.hasEntitySetByUser());
+            Assert.Equal(Plan(IoProblem.Assessed().getResultEntity()), Plan(target.getWorkEntity()));
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void UnreadableDocumentGivesEmptyOrFalse(bool compressed)
+        {
+            var junk = Encoding.UTF8.GetBytes("{\"nodes\": [");
+            if (compressed)
+            {
+                var os = new java.io.ByteArrayOutputStream();
+                var bz = new BZip2CompressorOutputStream(os);
+                bz.write(junk);
+                bz.close();
+                junk = os.toByteArray();
+            }
+            Assert.False(new OptimizationJSONImporter().read(In(junk)).isPresent());
+            Assert.False(new OptimizationJSONImporter().update(In(junk), new Optimization()));
+        }
+
+        [Fact]
+        public void KmlHasOneLineStringPerRouteAndPins()
+        {
+            var result = IoProblem.Assessed();
+            var os = new java.io.ByteArrayOutputStream();
+            Assert.True(new EntityKMLExporter().export(result, os));
+            var kml = Encoding.UTF8.GetString(os.toByteArray());
+            var routes = result.getRoutes().Cast<ILogicEntityRoute>().ToList();
+            Assert.Equal(routes.Count, CountOf(kml, "<LineString>"));
+            // A pin for the start, each stop and the end of every (closed) route.
+            Assert.Equal(routes.Sum(r => 3 + result.getOrderedRouteItems(r).size()), CountOf(kml, "<Placemark>"));
+            Assert.EndsWith("</Document></kml>\n", kml);
+        }
+
+        [Fact]
+        public void TextIsEntityAndNewline()
+        {
+            var result = IoProblem.Assessed();
+            var os = new java.io.ByteArrayOutputStream();
+            Assert.True(new EntityTextExporter().export(result.getContainer(), os));
+            Assert.Equal(result.getContainer().getEntity().ToString() + "\n", Encoding.UTF8.GetString(os.toByteArray()));
+        }
+
+        [Fact]
+        public void ContainerRoundTrips()
+        {
+            var result = IoProblem.Assessed();
+            var os = new java.io.ByteArrayOutputStream();
+            Assert.True(new EntityContainerExporter().export(result.getContainer(), os));
+            var read = new EntityContainerImporter().read(In(os.toByteArray()));
+            Assert.True(read.isPresent());
+            var container = (IEntityContainer)read.get();
+            Assert.NotSame(result.getContainer(), container);
+            Assert.Equal(Plan(result.getResultEntity()), Plan(container.getEntity()));
+            Assert.Equal(result.getContainer().getOptimizationProperties(), container.getOptimizationProperties());
+            Assert.Equal(result.getResultEntity().getJoinedCost(), container.getEntity().getJoinedCost());
+        }
+
+        [Theory]
+        [InlineData("kml")]
+        [InlineData("text")]
+        [InlineData("container")]
+        public void ContainerWithoutEntityIsRefused(string format)
+        {
+            IEntityExporter exporter = format switch
+            {
+                "kml" => new EntityKMLExporter(),
+                "text" => new EntityTextExporter(),
+                _ => new EntityContainerExporter(),
+            };
+            Assert.Throws<java.lang.IllegalStateException>(() => { exporter.export(new EntityContainer(), new java.io.ByteArrayOutputStream()); });
+        }
+
+        [Fact]
+        public void CopiedEntityIsEqualButSeparate()
+        {
+            var result = IoProblem.Assessed();
+            var entity = result.getResultEntity();
+            var copied = RouteCopier.CopyEntity(entity);
+            Assert.True(copied.isPresent());
+            var copy = (IEntity)copied.get();
+            Assert.Equal(Plan(entity), Plan(copy));
+            Assert.NotSame(entity.getRoutes().get(0), copy.getRoutes().get(0));
+            Assert.NotSame(entity.getAllEntityElements().get(0), copy.getAllEntityElements().get(0));
+            var opt = new Optimization();
+            opt.setInitialEntity(copy);
+            Assert.Equal(result.getJobCost(), IoProblem.Assessed(opt).getJobCost(), 6);
+        }
+
+        static int CountOf(string text, string part) => (text.Length - text.Replace(part, "").Length) / part.Length;
+    }
+}
