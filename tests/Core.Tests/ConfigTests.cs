@@ -115,6 +115,17 @@ namespace Core.Tests
             Assert.Equal(oc, converter.ExportConfig(ExportTarget.of(back)));
         }
 
+        [Fact]
+        public void AssessedSolutionWithAllDetailsRoundTripsThroughJson()
+        {
+            var opt = IoProblem.Problem();
+            IoProblem.Assessed(opt);
+            var oc = RouteBudget.CreateConfig(ExportTarget.of(opt), new Types.ext.CoreExtensionManifest(), true);
+            var route = (Types.Route)((Types.Solution)oc.solution().get()).routes().get(0);
+            Assert.NotEqual(0, route.elementDetails().size());
+            Assert.Equal(oc, IoProblem.FromJson(IoProblem.Json(oc)));
+        }
+
         [Theory]
         [InlineData("resource", "'resourceId' in Route '0' must reference existing Resource: Saturn")]
         [InlineData("start", "'startTime' in Route '0' must reference existing Resource WorkingHour")]
