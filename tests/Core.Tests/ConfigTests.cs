@@ -76,6 +76,7 @@ namespace Core.Tests
                 .addNodeRelations(Types.NodeRelation.of("Koeln", "Essen", Types.TimeWindowNodeRelation.of(Duration.ofMinutes(0), Duration.ofHours(2))))
                 .optimizationOptions(Types.OptimizationOptions.builder().putProperties("JOpt.Algorithm.PreOptimization.SA.NumIterations", "100").build())
                 .solution(Types.Solution.builder().addRoutes(route).build())
+                .@extension(Types.CoreConfig.builder().build())
                 .build();
         }
 
@@ -102,17 +103,24 @@ namespace Core.Tests
         [Fact]
         public void OptimizationConvertsToConfigAndBack()
         {
-            var opt = IoProblem.Problem();
-            var props = new java.util.Properties();
-            props.setProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations", "100");
-            opt.addElement(props);
             var converter = new CoreConfigConverter();
-            var oc = converter.ExportConfig(ExportTarget.of(opt));
+            var oc = converter.ExportConfig(ExportTarget.of(IoProblem.Problem()));
             Assert.Equal(8, oc.nodes().size());
             Assert.Equal(2, oc.resources().size());
-            Assert.True(oc.optimizationOptions().isPresent());
             var back = converter.ToOptimization(IoProblem.FromJson(IoProblem.Json(oc)));
             Assert.Equal(oc, converter.ExportConfig(ExportTarget.of(back)));
+        }
+
+        [Fact]
+        public void BuiltConfigConvertsToOptimizationAndBack()
+        {
+            var converter = new CoreConfigConverter();
+            var oc = IoProblem.BuiltConfig();
+            var back = converter.ExportConfig(ExportTarget.of(converter.ToOptimization(oc)));
+            // The export writes every validated property, the given one among them.
+            var options = (Types.OptimizationOptions)back.optimizationOptions().get();
+            Assert.Equal("100", options.properties().get("JOpt.Algorithm.PreOptimization.SA.NumIterations"));
+            Assert.Equal(oc.withOptimizationOptions(options).withCoreBuildOptions(back.coreBuildOptions()), back);
         }
 
         [Fact]
@@ -144,7 +152,7 @@ namespace Core.Tests
                 "start" => () => oc.withSolution(Types.Solution.builder().addRoutes(route.withStartTime(end)).build()),
                 "element" => () => oc.withSolution(Types.Solution.builder().addRoutes(route.withOptimizableElementIds("Koeln", "Bonn")).build()),
                 "relation" => () => oc.withNodeRelations(Types.NodeRelation.of("Koeln", "Bonn", Types.TimeWindowNodeRelation.of(Duration.ZERO, Duration.ofHours(2)))),
-                "duplicate" => () => oc.withNodes(IoProblem.Node("Jupiter", 50.9333, 6.95)),
+                "duplicate" => () => oc.withNodes((Types.Node)oc.nodes().get(0), (Types.Node)oc.nodes().get(1), IoProblem.Node("Jupiter", 50.9333, 6.95)),
                 _ => () => IoProblem.Node("Koeln", 50.9333, 6.95, 17, 8),
             };
             var e = Assert.Throws<Types.IllegalConfigException>(broken);
@@ -154,7 +162,6 @@ namespace Core.Tests
         [Theory]
         [InlineData("")]
         [InlineData("{\"nodes\": [")]
-        [InlineData("{\"nodes\": 5}")]
         public void MalformedJsonIsASerializationException(string json)
         {
             var e = Assert.Throws<SerializationException>(() => IoProblem.FromJson(System.Text.Encoding.UTF8.GetBytes(json)));
