@@ -128,6 +128,9 @@ namespace Core.Tests
             Assert.Equal(routes.Count, CountOf(kml, "<LineString>"));
             // A pin for the start, each stop and the end of every (closed) route.
             Assert.Equal(routes.Sum(r => 3 + result.getOrderedRouteItems(r).size()), CountOf(kml, "<Placemark>"));
+            // Coordinates are longitude,latitude: Jupiter starts at 50.9333 N, 6.95 E.
+            Assert.Contains("<name>Jupiter</name><styleUrl>#color0</styleUrl>", kml);
+            Assert.Contains("<coordinates>\n6.95,50.9333,10\n", kml);
             Assert.EndsWith("</Document></kml>\n", kml);
         }
 
@@ -153,6 +156,12 @@ namespace Core.Tests
             Assert.Equal(Plan(result.getResultEntity()), Plan(container.getEntity()));
             Assert.Equal(result.getContainer().getOptimizationProperties(), container.getOptimizationProperties());
             Assert.Equal(result.getResultEntity().getJoinedCost(), container.getEntity().getJoinedCost());
+        }
+
+        [Fact]
+        public void UnreadableContainerGivesEmpty()
+        {
+            Assert.False(new EntityContainerImporter().read(In(Encoding.UTF8.GetBytes("not a container"))).isPresent());
         }
 
         [Theory]
