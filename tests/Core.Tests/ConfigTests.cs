@@ -56,7 +56,7 @@ namespace Core.Tests
             .addConstraints(Types.Constraint.of(true, Types.TypeConstraint.of(List("plumber"))))
             .build();
 
-        // A config built with the types' own builders: two nodes with a relation, one resource with
+        // A config built with the types' own builders: two nodes with relations and a connection, one resource with
         // working hours, a constraint and a qualification, options and a solution with a route.
         public static Types.OptimizationConfig BuiltConfig()
         {
@@ -73,7 +73,10 @@ namespace Core.Tests
             return Types.OptimizationConfig.builder()
                 .addNodes(Node("Koeln", 50.9333, 6.95), Node("Essen", 51.45, 7.0167))
                 .addResources(resource)
-                .addNodeRelations(Types.NodeRelation.of("Koeln", "Essen", Types.TimeWindowNodeRelation.of(Duration.ofMinutes(0), Duration.ofHours(2))))
+                .addNodeRelations(Types.NodeRelation.of("Koeln", "Essen", Types.TimeWindowNodeRelation.of(Duration.ofMinutes(0), Duration.ofHours(2))),
+                    Types.NodeRelation.of("Essen", "Koeln", Types.SameVisitorNodeRelation.GetInstance()))
+                .addElementConnections(Types.ElementConnection.of("Koeln", "Essen",
+                    Types.EdgeElementConnection.of(Quantities.getQuantity(java.lang.Double.valueOf(70000.0), Units.METRE), java.util.Optional.of(Duration.ofMinutes(50)), java.util.Optional.empty())))
                 .optimizationOptions(Types.OptimizationOptions.builder().putProperties("JOpt.Algorithm.PreOptimization.SA.NumIterations", "100").build())
                 .solution(Types.Solution.builder().addRoutes(route).build())
                 .@extension(Types.CoreConfig.builder().build())
