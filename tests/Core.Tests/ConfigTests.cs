@@ -72,6 +72,8 @@ namespace Core.Tests
                 .build();
             return Types.OptimizationConfig.builder()
                 .addNodes(Node("Koeln", 50.9333, 6.95), Node("Essen", 51.45, 7.0167))
+                .addNodes(Types.Node.builder().id("Call").type(Types.EventNode.of()).visitDuration(Duration.ofMinutes(10))
+                    .addOpeningHours(Types.OpeningHours.builder().begin(At(6, 8)).end(At(6, 17)).zoneId(Zone).build()).build())
                 .addResources(resource)
                 .addNodeRelations(Types.NodeRelation.of("Koeln", "Essen", Types.TimeWindowNodeRelation.of(Duration.ofMinutes(0), Duration.ofHours(2))),
                     Types.NodeRelation.of("Essen", "Koeln", Types.SameVisitorNodeRelation.GetInstance()))

@@ -49,11 +49,11 @@ namespace Core.Tests
             return os.toByteArray();
         }
 
-        static (Types.OptimizationConfig Config, byte[] Bytes) AssessedExport()
+        static (Types.OptimizationConfig Config, byte[] Bytes, string Plan) AssessedExport()
         {
             var opt = IoProblem.Problem();
-            IoProblem.Assessed(opt);
-            return (Config(opt), Exported(opt));
+            var result = IoProblem.Assessed(opt);
+            return (Config(opt), Exported(opt), Plan(result.getResultEntity()));
         }
 
         static java.io.InputStream In(byte[] bytes) => new java.io.ByteArrayInputStream(bytes);
@@ -61,7 +61,7 @@ namespace Core.Tests
         [Fact]
         public void AssessedOptimizationExportsAsBzip2JsonAndReadsBack()
         {
-            var (config, bytes) = AssessedExport();
+            var (config, bytes, _) = AssessedExport();
             Assert.Equal("BZh", Encoding.ASCII.GetString(bytes, 0, 3));
             Assert.True(((Types.Solution)config.solution().get()).header().isPresent());
             var read = new OptimizationJSONImporter().read(In(bytes));
@@ -74,7 +74,7 @@ namespace Core.Tests
         [InlineData(true)]
         public void UpdateAppliesTheDocumentOrOnlyItsElements(bool addElements)
         {
-            var (config, bytes) = AssessedExport();
+            var (config, bytes, _) = AssessedExport();
             var target = new Optimization();
             Assert.True(new OptimizationJSONImporter().update(In(bytes), target, addElements));
             Assert.Equal(!addElements, target.hasEntitySetByUser());
@@ -83,20 +83,20 @@ namespace Core.Tests
         }
 
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void UpdateWithPropertiesMergesOrReplacesThem(bool merge)
+        [InlineData(false, false)]
+        [InlineData(true, true)]
+        public void UpdateWithPropertiesTakesTheSolutionOrTheElements(bool merge, bool addElements)
         {
-            var (config, bytes) = AssessedExport();
+            var (_, bytes, plan) = AssessedExport();
             var target = new Optimization();
             var props = new java.util.Properties();
             props.setProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations", "123");
-            Assert.True(new OptimizationJSONImporter().update(In(bytes), target, java.util.Optional.empty(), props, merge));
+            Assert.True(new OptimizationJSONImporter().update(In(bytes), target, java.util.Optional.empty(), props, merge, addElements));
             var user = (java.util.Properties)target.getUserProperties().get();
             Assert.Equal("123", user.getProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations"));
             Assert.Equal(merge, user.size() > 1);
-            Assert.True(target.hasEntitySetByUser());
-            Assert.Equal(Plan(IoProblem.Assessed().getResultEntity()), Plan(target.getWorkEntity()));
+            Assert.Equal(!addElements, target.hasEntitySetByUser());
+            Assert.Equal(plan, Plan(IoProblem.Assessed(target).getResultEntity()));
         }
 
         [Theory]
