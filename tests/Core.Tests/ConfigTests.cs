@@ -8,6 +8,7 @@ using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.body.scheme;
 using com.draravan.jopt.framework.outcomewrapper;
 using com.draravan.jopt.member.unit;
+using com.draravan.jopt.member.unit.pnd.depot.resource;
 using java.time;
 using java.util.concurrent;
 using tec.units.ri.quantity;
@@ -47,6 +48,7 @@ namespace Core.Tests
         }
 
         static javax.measure.Quantity Km(double km) => Quantities.getQuantity(java.lang.Double.valueOf(km), MetricPrefix.KILO(Units.METRE));
+        static javax.measure.Quantity Metres(double m) => Quantities.getQuantity(java.lang.Double.valueOf(m), Units.METRE);
 
         // A node open on 6 May from 8 to 17 (or from..to), needing the skill "plumber".
         public static Types.Node Node(string id, double lat, double lon, int from = 8, int to = 17) => Types.Node.builder()
@@ -65,6 +67,8 @@ namespace Core.Tests
                 .position(Types.Position.of(50.9333, 6.95)).maxTime(Duration.ofHours(13)).maxDistance(Km(1200))
                 .addWorkingHours(Types.WorkingHours.builder().begin(At(6, 8)).end(At(6, 17)).zoneId(Zone).maxTime(Duration.ofHours(9)).build())
                 .addQualifications(skill)
+                .constraints(List(Types.Constraint.of(true, Types.ResourceLocationConstraint.of(java.util.Optional.of(Metres(100000)), java.util.Optional.empty()))))
+                .resourceDepot(java.util.Optional.of(new com.draravan.jopt.member.unit.pnd.depot.resource.simple.SimpleResourceDepot("JupiterDepot", 10)))
                 .build();
             var route = Types.Route.builder().id(0).resourceId("Jupiter").startTime(At(6, 8))
                 .startElementId("Jupiter").endElementId("Jupiter")
@@ -78,7 +82,7 @@ namespace Core.Tests
                 .addNodeRelations(Types.NodeRelation.of("Koeln", "Essen", Types.TimeWindowNodeRelation.of(Duration.ofMinutes(0), Duration.ofHours(2))),
                     Types.NodeRelation.of("Essen", "Koeln", Types.SameVisitorNodeRelation.GetInstance()))
                 .addElementConnections(Types.ElementConnection.of("Koeln", "Essen",
-                    Types.EdgeElementConnection.of(Quantities.getQuantity(java.lang.Double.valueOf(70000.0), Units.METRE), java.util.Optional.of(Duration.ofMinutes(50)), java.util.Optional.empty())))
+                    Types.EdgeElementConnection.of(Metres(70000), java.util.Optional.of(Duration.ofMinutes(50)), java.util.Optional.empty())))
                 .optimizationOptions(Types.OptimizationOptions.builder().putProperties("JOpt.Algorithm.PreOptimization.SA.NumIterations", "100").build())
                 .solution(Types.Solution.builder().addRoutes(route).build())
                 .@extension(Types.CoreConfig.builder().build())
@@ -102,7 +106,23 @@ namespace Core.Tests
         public void BuiltConfigRoundTripsThroughJson()
         {
             var oc = IoProblem.BuiltConfig();
-            Assert.Equal(oc, IoProblem.FromJson(IoProblem.Json(oc)));
+            var resource = (Types.Resource)oc.resources().get(0);
+            Assert.Equal(1, resource.constraints().size());
+            Assert.True(resource.resourceDepot().isPresent());
+            // Flags and pre-work driving time away from their defaults (the conversion to an
+            // optimization does not use them).
+            oc = oc.withResources(resource.withIsReductionTimeIncludedInTotalWorkingTime(true).withIsReductionTimeOnlyUsedForDriving(false)
+                .withPreWorkDrivingTime(Duration.ofMinutes(15)));
+            Assert.Equal(Duration.ofMinutes(15), ((Types.Resource)oc.resources().get(0)).preWorkDrivingTime());
+            var back = IoProblem.FromJson(IoProblem.Json(oc));
+            // A depot equals only itself, so it is compared by its id and the rest without it.
+            Types.OptimizationConfig WithoutDepot(Types.OptimizationConfig c, string id)
+            {
+                var r = (Types.Resource)c.resources().get(0);
+                Assert.Equal(id, ((IResourceDepot)r.resourceDepot().get()).getDepotId());
+                return c.withResources(r.withResourceDepot(java.util.Optional.empty()));
+            }
+            Assert.Equal(WithoutDepot(oc, "JupiterDepot"), WithoutDepot(back, "JupiterDepot"));
         }
 
         [Fact]

@@ -524,7 +524,7 @@ namespace com.draravan.jopt.config.types
 			{
 				global::com.draravan.jopt.config.types.Resource.Builder.checkNotIsSet(this.isReductionTimeIncludedInTotalWorkingTimeIsSet(), "isReductionTimeIncludedInTotalWorkingTime");
 				// A bool has no null case, so only the repeat check can fail here.
-				this.reductionTimeIncludedInTotalWorkingTimeValue = b;
+				this.isReductionTimeIncludedInTotalWorkingTimeValue = b;
 				this.optBits |= OPT_BIT_IS_REDUCTION_TIME_INCLUDED_IN_TOTAL_WORKING_TIME;
 				return this;
 			}

@@ -163,7 +163,7 @@ namespace com.draravan.jopt.config.types
 				// Unlike the other Optional overloads, this keeps the Optional itself rather than
 				// unwrapping it. A null Optional is rejected here, while an empty one is accepted
 				// and stored as empty.
-				resourceDepotOptional = (Optional) Objects.requireNonNull((object) o, "resourceDepot");
+				resourceDepotValue = (Optional) Objects.requireNonNull((object) o, "resourceDepot");
 				optBits |= OPT_BIT_RESOURCE_DEPOT;
 				return this;
 			}

@@ -57,20 +57,20 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			internal void SetDuration(Duration duration)
 			{
-				this.durationValue = duration;
-				this.durationInitStage = 1;
+				this.preWorkDrivingTime = duration;
+				this.preWorkDrivingTimeBuildStage = 1;
 			}
 			
 			internal void SetConstraints(List list)
 			{
-				this.constraintsValue = list;
-				this.constraintsInitStage = 1;
+				this.constraints = list;
+				this.constraintsBuildStage = 1;
 			}
 			
 			internal void SetResourceDepot(Optional optional)
 			{
-				this.resourceDepotValue = optional;
-				this.resourceDepotInitStage = 1;
+				this.resourceDepot = optional;
+				this.resourceDepotBuildStage = 1;
 			}
 		}
 	}
