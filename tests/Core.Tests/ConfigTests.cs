@@ -1,5 +1,5 @@
 // Tests of the config document model (config/types), its JSON form (ConfigSerializer) and the
-// conversion between an optimization and its config (CoreConfigConverter, RouteCopier).
+// conversion between an optimization and its config (CoreConfigConverter).
 using System;
 using com.draravan.jopt.config;
 using com.draravan.jopt.config.convert;
@@ -7,7 +7,6 @@ using com.draravan.jopt.config.serialize;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.body.scheme;
 using com.draravan.jopt.framework.outcomewrapper;
-using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.pnd.depot.resource;
 using java.time;
 using java.util.concurrent;
@@ -58,8 +57,9 @@ namespace Core.Tests
             .addConstraints(Types.Constraint.of(true, Types.TypeConstraint.of(List("plumber"))))
             .build();
 
-        // A config built with the types' own builders: two nodes with relations and a connection, one resource with
-        // working hours, a constraint and a qualification, options and a solution with a route.
+        // A config built with the types' own builders: two geo nodes with relations and a connection,
+        // an event node, one resource with working hours, a constraint, a qualification and a depot,
+        // options, the core extension and a solution with a route.
         public static Types.OptimizationConfig BuiltConfig()
         {
             var skill = Types.Qualification.of(Types.TypeQualification.of(List("plumber")));
