@@ -192,7 +192,7 @@ namespace com.draravan.jopt.framework.body
 
 		private IEntity workEntity;
 
-		private INodeEdgeConnector nodeConnector = new com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector(new com.draravan.jopt.member.unit.nodeedge.backupconnector.DefaultFlatEarthAverageSpeedBackupElementConnector(true));
+		private INodeEdgeConnector nodeConnector;
 
 		private INodeUnassigner unassignNodeManager;
 
