@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Linq;
+using com.draravan.jopt.framework.body;
+using com.draravan.jopt.framework.stream.info.autofilter;
+using com.draravan.jopt.member.unit.condition.type;
+using com.draravan.jopt.member.unit.filter.auto.reason;
+using com.draravan.jopt.member.unit.hours;
+using com.draravan.jopt.member.unit.node.geo;
+using java.time;
+using Core.Tests;
+using Xunit;
+
+// A runner host that records the node filtering events reaching its own callback.
+public class FilteringRunnerHost : RunnerHost
+{
+    public readonly List<NodeFilteringEvent> Filterings = new List<NodeFilteringEvent>();
+    public override void onNodeFiltering(NodeFilteringEvent e) { lock (Filterings) Filterings.Add(e); }
+}
+
+public class AutoFilterTests
+{
+    // J12: with the auto filter on, a node of the user's plan that cannot be served (open only on
+    // a day no resource works, or needing a skill no resource has) is filtered during the
+    // algorithms' run: it ends up unassigned with its reason, streamed to the node-filtering
+    // subject and to onNodeFiltering.
+    [Theory]
+    [InlineData(false, "EARLY")]
+    [InlineData(true, "CONDITION")]
+    public void UnservableNodeIsFilteredDuringTheRun(bool needsSkill, string reason)
+    {
+        java.util.List hours = new java.util.ArrayList(); // 9 May: no resource works
+        var zone = ZoneId.of("Europe/Berlin");
+        int day = needsSkill ? 6 : 9;
+        hours.add(new OpeningHours(ZonedDateTime.of(2020, 5, day, 8, 0, 0, 0, zone), ZonedDateTime.of(2020, 5, day, 17, 0, 0, 0, zone)));
+        var node = new TimeWindowGeoNode("Bad", 50.94, 6.96, hours, Duration.ofMinutes(20), 1);
+        if (needsSkill)
+        {
+            var skill = new TypeConstraint();
+            skill.addType("Plumber");
+            node.addConstraint(skill);
+        }
+        var first = EventsKit.Assessment(new Optimization());
+        first.addElement(node);
+        var given = EventsKit.Run(first);
+        Assert.Contains("Bad", Runs.RouteNodeIds(given)); // the user's plan serves it
+        var opt = new FilteringRunnerHost();
+        var subject = EventCollector.On(opt.getOptimizationEvents().nodeFilteringSubject());
+        opt.addElement(EventsKit.Props(("JOpt.AutoFilter", "true")));
+
+        var r = Runs.RunAlgorithms(opt, null, given.getResultEntity());
+
+        Assert.Equal(new[] { "Bad" }, Runs.UnassignedIds(r));
+        var filtering = Assert.Single(opt.Filterings);
+        var filtered = (INodeFilterReason)Assert.Single(filtering.getFilterReasons().toArray());
+        Assert.Equal(("Bad", reason), (filtered.getNode().getId(), filtered.getDescription()));
+        Assert.Equal(new object[] { filtering }, subject.Items);
+    }
+}
