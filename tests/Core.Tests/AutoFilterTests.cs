@@ -22,15 +22,18 @@ public class AutoFilterTests
     // J12: with the auto filter on, a node of the user's plan that cannot be served (open only on
     // a day no resource works, or needing a skill no resource has) is filtered during the
     // algorithms' run: it ends up unassigned with its reason, streamed to the node-filtering
-    // subject and to onNodeFiltering.
+    // subject and to onNodeFiltering. An early arrival within the margin (seconds) is no violation;
+    // the strict last execution still filters the route's exceeded working hours unless turned off.
     [Theory]
-    [InlineData(false, "EARLY")]
-    [InlineData(true, "CONDITION")]
-    public void UnservableNodeIsFilteredDuringTheRun(bool needsSkill, string reason)
+    [InlineData(false, "0", "true", "EARLY")]
+    [InlineData(true, "0", "true", "CONDITION")]
+    [InlineData(false, "1000000", "true", "WORKINGHOURS EXCEEDED")]
+    [InlineData(false, "1000000", "false", null)]
+    public void UnservableNodeIsFilteredDuringTheRun(bool needsSkill, string earlyMargin, string strict, string reason)
     {
-        java.util.List hours = new java.util.ArrayList(); // 9 May: no resource works
+        java.util.List hours = new java.util.ArrayList();
         var zone = ZoneId.of("Europe/Berlin");
-        int day = needsSkill ? 6 : 9;
+        int day = needsSkill ? 6 : 9; // the resources work on 6 and 7 May
         hours.add(new OpeningHours(ZonedDateTime.of(2020, 5, day, 8, 0, 0, 0, zone), ZonedDateTime.of(2020, 5, day, 17, 0, 0, 0, zone)));
         var node = new TimeWindowGeoNode("Bad", 50.94, 6.96, hours, Duration.ofMinutes(20), 1);
         if (needsSkill)
@@ -45,14 +48,20 @@ public class AutoFilterTests
         Assert.Contains("Bad", Runs.RouteNodeIds(given)); // the user's plan serves it
         var opt = new FilteringRunnerHost();
         var subject = EventCollector.On(opt.getOptimizationEvents().nodeFilteringSubject());
-        opt.addElement(EventsKit.Props(("JOpt.AutoFilter", "true")));
+        opt.addElement(EventsKit.Props(("JOpt.AutoFilter", "true"), ("JOpt.AutoFilter.EarlyArrivalMargin", earlyMargin),
+            ("JOpt.AutoFilter.useStrictFilterOnLastExecution", strict)));
 
         var r = Runs.RunAlgorithms(opt, null, given.getResultEntity());
 
+        Assert.Equal(opt.Filterings.Cast<object>(), subject.Items);
+        if (reason == null)
+        {
+            Assert.Contains("Bad", Runs.RouteNodeIds(r));
+            Assert.Empty(opt.Filterings);
+            return;
+        }
         Assert.Equal(new[] { "Bad" }, Runs.UnassignedIds(r));
-        var filtering = Assert.Single(opt.Filterings);
-        var filtered = (INodeFilterReason)Assert.Single(filtering.getFilterReasons().toArray());
+        var filtered = (INodeFilterReason)Assert.Single(Assert.Single(opt.Filterings).getFilterReasons().toArray());
         Assert.Equal(("Bad", reason), (filtered.getNode().getId(), filtered.getDescription()));
-        Assert.Equal(new object[] { filtering }, subject.Items);
     }
 }
