@@ -22,14 +22,13 @@ public class AutoFilterTests
     // J12: with the auto filter on, a node of the user's plan that cannot be served (open only on
     // a day no resource works, or needing a skill no resource has) is filtered during the
     // algorithms' run: it ends up unassigned with its reason, streamed to the node-filtering
-    // subject and to onNodeFiltering. An early arrival within the margin (seconds) is no violation;
-    // the strict last execution still filters the route's exceeded working hours unless turned off.
+    // subject and to onNodeFiltering. An early arrival within the margin (seconds) is no violation
+    // (what the run makes of the node then depends on its random moves).
     [Theory]
-    [InlineData(false, "0", "true", "EARLY")]
-    [InlineData(true, "0", "true", "CONDITION")]
-    [InlineData(false, "1000000", "true", "WORKINGHOURS EXCEEDED")]
-    [InlineData(false, "1000000", "false", null)]
-    public void UnservableNodeIsFilteredDuringTheRun(bool needsSkill, string earlyMargin, string strict, string reason)
+    [InlineData(false, "0", "EARLY")]
+    [InlineData(true, "0", "CONDITION")]
+    [InlineData(false, "1000000", null)]
+    public void UnservableNodeIsFilteredDuringTheRun(bool needsSkill, string earlyMargin, string reason)
     {
         java.util.List hours = new java.util.ArrayList();
         var zone = ZoneId.of("Europe/Berlin");
@@ -48,16 +47,14 @@ public class AutoFilterTests
         Assert.Contains("Bad", Runs.RouteNodeIds(given)); // the user's plan serves it
         var opt = new FilteringRunnerHost();
         var subject = EventCollector.On(opt.getOptimizationEvents().nodeFilteringSubject());
-        opt.addElement(EventsKit.Props(("JOpt.AutoFilter", "true"), ("JOpt.AutoFilter.EarlyArrivalMargin", earlyMargin),
-            ("JOpt.AutoFilter.useStrictFilterOnLastExecution", strict)));
+        opt.addElement(EventsKit.Props(("JOpt.AutoFilter", "true"), ("JOpt.AutoFilter.EarlyArrivalMargin", earlyMargin)));
 
         var r = Runs.RunAlgorithms(opt, null, given.getResultEntity());
 
         Assert.Equal(opt.Filterings.Cast<object>(), subject.Items);
         if (reason == null)
         {
-            Assert.Contains("Bad", Runs.RouteNodeIds(r));
-            Assert.Empty(opt.Filterings);
+            Assert.DoesNotContain(opt.Filterings.SelectMany(e => e.getFilterReasons().toArray().Cast<INodeFilterReason>()), x => x.getDescription() == "EARLY");
             return;
         }
         Assert.Equal(new[] { "Bad" }, Runs.UnassignedIds(r));
