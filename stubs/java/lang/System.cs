@@ -4,8 +4,19 @@ using System.Diagnostics;
 
 namespace java.lang {
     public static partial class System {
-        public static readonly global::java.io.PrintStream @out = new global::java.io.PrintStream(global::System.Console.Out);
-        public static readonly global::java.io.PrintStream err = new global::java.io.PrintStream(global::System.Console.Error);
+        // Like Java's, they write to the process's standard streams as they are at each call
+        // (a Console.SetOut/SetError after the first use is followed).
+        public static readonly global::java.io.PrintStream @out = new global::java.io.PrintStream(new StandardWriter(() => global::System.Console.Out));
+        public static readonly global::java.io.PrintStream err = new global::java.io.PrintStream(new StandardWriter(() => global::System.Console.Error));
+
+        private sealed class StandardWriter : global::System.IO.TextWriter {
+            private readonly global::System.Func<global::System.IO.TextWriter> current;
+            internal StandardWriter(global::System.Func<global::System.IO.TextWriter> current) { this.current = current; }
+            public override global::System.Text.Encoding Encoding => current().Encoding;
+            public override void Write(char c) => current().Write(c);
+            public override void Write(string s) => current().Write(s);
+            public override void Flush() => current().Flush();
+        }
 
         public static long currentTimeMillis() => global::System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
         public static long nanoTime() => (long)(Stopwatch.GetTimestamp() * (1e9 / Stopwatch.Frequency));
