@@ -305,9 +305,9 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
             ILogicEntityRoute route;
             if (!(route = entity.getRoute(point.getRouteIndex())).getRouteOptimizableElements().contains(node))
             {
-                // The stored position is used only while it is below the element count minus one;
-                // otherwise the node goes to position 0.
-                if (route.getRouteOptimizableElementCount() - 1 > point.getElemetInterRouteIndex())
+                // The stored position is the one the point was assessed at (0 up to the element count,
+                // the count appending); only a position beyond the route goes to 0.
+                if (route.getRouteOptimizableElementCount() >= point.getElemetInterRouteIndex())
                 {
                     route.addOptimizableElement((IOptimizationElement)node, point.getElemetInterRouteIndex());
                     route.setIsUnassessed(true);
