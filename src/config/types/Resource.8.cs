@@ -26,10 +26,7 @@ namespace com.draravan.jopt.config.types
             internal int connectionTimeEfficiencyFactorBuildStage;
             internal global::java.util.List constraints;
             internal int constraintsBuildStage;
-            internal int constraintsInitStage;
             internal global::java.util.List constraintsValue;
-            internal int durationInitStage;
-            internal global::java.time.Duration durationValue;
             internal int fixCostBuildStage;
             internal int hourCostBuildStage;
             internal int isReductionTimeIncludedInTotalWorkingTimeBuildStage;
@@ -44,7 +41,6 @@ namespace com.draravan.jopt.config.types
             internal int preWorkDrivingTimeBuildStage;
             internal global::java.util.Optional resourceDepot;
             internal int resourceDepotBuildStage;
-            internal int resourceDepotInitStage;
             internal global::java.util.Optional resourceDepotValue;
             internal int skillEfficiencyFactorBuildStage;
             internal global::javax.measure.Quantity strictOverdistance;

@@ -69,9 +69,6 @@ namespace com.draravan.jopt.config.types
 			internal global::java.time.Duration postFlexTimeValue;
 			internal global::java.time.Duration preWorkDrivingTimeValue;
 			internal global::com.google.common.collect.ImmutableList.Builder qualifications = global::com.google.common.collect.ImmutableList.builder();
-			internal bool reductionTimeIncludedInTotalWorkingTimeValue;
-			internal bool reductionTimeOnlyUsedForDrivingValue;
-			internal global::java.util.Optional resourceDepotOptional;
 			internal global::java.util.Optional resourceDepotValue;
 			internal double skillEfficiencyFactorValue;
 			internal global::com.draravan.jopt.config.types.StartReductionTimeDefinition startReductionTimeDefinitionValue;
