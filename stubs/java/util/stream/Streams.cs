@@ -22,6 +22,7 @@ namespace java.util.stream {
         Stream sorted();
         Stream sorted(Comparator c);
         Stream limit(long n);
+        Stream skip(long n);
         void forEach(Consumer c);
         object collect(Collector c);
         Optional reduce(BinaryOperator op);
@@ -97,6 +98,7 @@ namespace java.util.stream {
         public Stream sorted() => new ObjPipe(items.OrderBy(e => e, Comparer<object>.Create(Natural)));
         public Stream sorted(Comparator c) => new ObjPipe(items.OrderBy(e => e, Order(c)));
         public Stream limit(long n) => n < 0 ? throw new java.lang.IllegalArgumentException() : new ObjPipe(Take(items, n));
+        public Stream skip(long n) => n < 0 ? throw new java.lang.IllegalArgumentException() : new ObjPipe(items.Skip((int)System.Math.Min(n, int.MaxValue)));
         public void forEach(Consumer c) { foreach (var e in items) c.accept(e); }
         public long count() => items.LongCount();
         public bool anyMatch(Predicate p) => items.Any(p.test);
