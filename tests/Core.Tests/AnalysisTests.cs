@@ -36,7 +36,7 @@ namespace Core.Tests
         // as the "late" metric with its minutes and the penalty; equal results give no entries.
         [Theory]
         [InlineData(17, "")]
-        [InlineData(10, "ServiceHour,late")]
+        [InlineData(10, "late")]
         public void ComparisonOfTwoResultsKeepsTheChangedMetrics(int closeB, string names)
         {
             var comparison = new ResultComparison(Route(Result()), Route(Result(closeB)), RouteMetricCatalog.Metrics);
@@ -76,7 +76,7 @@ namespace Core.Tests
             Assert.Equal(advantage, result.isPresent());
             if (!advantage) return;
             var job = (JobAdvantageResult)result.get();
-            Assert.True(job.CompareCost() > job.BaseCost());
+            Assert.Equal(baseResult.getJobCost() - compare.getJobCost(), job.CostDifference(), 6);
             Assert.Contains("late", job.Labels().Cast<string>());
             Assert.Equal(0, ((com.draravan.jopt.member.unit.violation.IViolationMetrics)job.BaseViolation().get()).GetNumViolations());
             Assert.True(((com.draravan.jopt.member.unit.violation.IViolationMetrics)job.CompareViolation().get()).GetNumViolations() > 0);

@@ -421,8 +421,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static global::java.lang.Double GetMaxRouteTimeDueEndAnchorValue(global::com.draravan.jopt.member.unit.violation.IViolationMetrics metrics)
         {
-            // Shares Load() with GetMaxRouteTimeValue and GetMaxRouteTimeRadiusValue.
-            return Double.valueOf(metrics.Load());
+            return Double.valueOf(metrics.Maximum());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -452,8 +451,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static global::java.lang.Double GetServiceHourValue(global::com.draravan.jopt.member.unit.violation.IViolationMetrics metrics)
         {
-            // Reads Cost(), the same value as GetLateValue.
-            return Double.valueOf(metrics.Cost());
+            return Double.valueOf(metrics.Ratio());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
