@@ -297,3 +297,29 @@ public class OptimizationRunTests
         Runs.AssertAllNodesAccounted(r);
     }
 }
+
+// Records the callers of the progress events that reach onProgress.
+public class ProgressHost : RunnerHost
+{
+    public readonly List<string> Callers = new List<string>();
+    public override void onProgress(IOptimizationProgress p) { lock (Callers) Callers.Add(p.getCallerId()); }
+}
+
+public class ProgressTests
+{
+    // A stage of fewer than 100 iterations (5 generations) answers the progress request of each
+    // step, through onProgress and the progress subject.
+    [Fact]
+    public void ShortStageSendsAProgressEventPerStep()
+    {
+        var opt = new ProgressHost();
+        var subject = Core.Tests.EventCollector.On(opt.getOptimizationEvents().progressSubject());
+        var construction = ConstructionOptimizationAlgorithmConfig.of(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.SEQUENTIAL_SPACE_SAVINGS_ALGO);
+        java.util.List heuristics = new java.util.ArrayList();
+        heuristics.add(HeuristicOptimizationAlgorithmConfig.of(AbstractHeuristicOptimizationAlgorithmConfig.OptimizationAlgorithmConfig.GENETIC_EVOLUTION_ALGO, java.util.Optional.empty()));
+        Runs.RunAlgorithms(opt, new DefaultOptimizationScheme(opt, java.util.Optional.of(construction), java.util.Optional.of(heuristics)));
+        var evolution = ((com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm)opt.getOptimizationScheme().getOptimizationAlgorithms().get(1)).getTitle();
+        Assert.Equal(5, opt.Callers.Count(c => c.Contains(evolution)));
+        Assert.Equal(5, subject.Items.Cast<IOptimizationProgress>().Count(p => p.getCallerId().Contains(evolution)));
+    }
+}

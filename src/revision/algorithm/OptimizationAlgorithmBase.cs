@@ -647,6 +647,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 						}
 						currentProcessStep = getCurrentProcessStep() + 1;
 						requestProgress();
+						StreamProgressIfRequested(step, getNumTotalIterations());
 						WaitWhilePaused();
 						ExecuteAsynchIfRequested();
 						StreamResultIfRequested();
