@@ -287,5 +287,42 @@ namespace Core.Tests
         }
 
         static string Order(com.draravan.jopt.member.bucket.entity.IEntity e) => string.Join(",", e.getRoutes().Cast<ILogicEntityRoute>().Select(x => ((com.draravan.jopt.member.unit.IOptimizationElement)x.getCurrentVisitingResource()).getId() + x.getCurrentVisitingResourceWorkingHoursIndex() + "#" + x.getRouteId()));
+
+        // A pillar task moves pillar P from R's route onto S's; node A stays on the route P leaves,
+        // and the cost is that of the plan made with P fixed to S.
+        [Fact]
+        public void AnalyzeResultMovesAPillarAndKeepsTheRouteNodes()
+        {
+            IOptimizationResult Plan(bool fixedToS, Optimization opt) => Build.Assess(o =>
+            {
+                var r = Build.Resource("R", 50.9, 6.9);
+                var s = Build.Resource("S", 52.5, 13.4);
+                var p = new com.draravan.jopt.member.unit.node.geo.PillarTimeWindowGeoNode("P", 50.95, 6.95, new com.draravan.jopt.member.unit.hours.OpeningHours(Build.At(6, 8), Build.At(6, 17)), java.time.Duration.ofMinutes(20), true);
+                if (fixedToS) p.attachResource(s);
+                o.addElement(Build.Node("A", 50.9, 6.9));
+                o.addElement(Build.Node("B", 51.0, 7.0));
+                o.addElement(p);
+                o.addElement(r);
+                o.addElement(s);
+            }, opt);
+            var opt = new Optimization();
+            Assert.Equal("R:A,P;S:B", Ids(Plan(false, opt)));
+            var tasks = new java.util.ArrayList();
+            tasks.add(new com.draravan.jopt.util.Descriptors.MoveSingleTask("P", "S", 0, java.util.Optional.empty()));
+            var file = System.IO.Path.GetTempFileName();
+            try
+            {
+                var os = new java.io.FileOutputStream(file);
+                new com.draravan.jopt.io.BZip2JsonOptimizationIO().write(os, com.draravan.jopt.config.convert.ExportTarget.of(opt));
+                os.close();
+                var fis = new java.io.FileInputStream(file);
+                IOptimizationResult after;
+                try { after = new com.draravan.jopt.util.OptimizationLoading.JsonOptimizationRunner().AnalyzeResult(fis, tasks); }
+                finally { fis.close(); }
+                Assert.Equal("R:A;S:B,P", Ids(after));
+                Assert.Equal(Plan(true, new Optimization()).getJobCost(), after.getJobCost(), 6);
+            }
+            finally { System.IO.File.Delete(file); }
+        }
     }
 }

@@ -83,19 +83,18 @@ namespace com.draravan.jopt.util.Descriptors
             sourceRoute.removeRoutePillars(new ArrayList((Collection)Collections.singletonList((object)pillar)));
             route.setIsUnassessed(true);
             // All optimizable elements are removed while the map is recalculated, and are put back
-            // only if a map is produced. If no map is present, the route keeps no optimizable
-            // elements and no map is set.
+            // afterwards. If no map is present, the route keeps its previous map.
             ArrayList optimizables = new ArrayList((Collection)route.getRouteOptimizableElements());
             route.removeAllFromOptimizableElements(optimizables);
             Optional arrivalMap;
             // The recalculation returns an Optional. Only a present result replaces the route's
-            // map and restores the saved elements.
+            // map.
             if ((arrivalMap = PillarDroper.calcEffectiveLatestsPillarArrivalsMap(route, costAssessor)).isPresent())
             {
                 route.setEffectivePillarLatestArrivalMap((Map)(object)arrivalMap.@get());
-                route.addAllToOptimizableElements((List)optimizables);
-                route.setIsUnassessed(true);
             }
+            route.addAllToOptimizableElements((List)optimizables);
+            route.setIsUnassessed(true);
             return pillar;
         }
 
@@ -627,15 +626,15 @@ namespace com.draravan.jopt.util.Descriptors
                                 }
                                 // As in DetachPillar, the optimizable elements are taken out while
                                 // the target's latest-arrival map is rebuilt. They are restored
-                                // only when a map is produced.
+                                // in any case; the map is set only when one is produced.
                                 ArrayList optimizables = new ArrayList((Collection)pillarTarget.getRouteOptimizableElements());
                                 pillarTarget.removeAllFromOptimizableElements(optimizables);
                                 if ((optionalResult = PillarDroper.calcEffectiveLatestsPillarArrivalsMap(pillarTarget, costAssessor)).isPresent())
                                 {
                                     pillarTarget.setEffectivePillarLatestArrivalMap((Map)(object)optionalResult.@get());
-                                    pillarTarget.addAllToOptimizableElements((List)optimizables);
-                                    pillarTarget.setIsUnassessed(true);
                                 }
+                                pillarTarget.addAllToOptimizableElements((List)optimizables);
+                                pillarTarget.setIsUnassessed(true);
                                 // The entity is marked unassessed so that the moved pillars are
                                 // evaluated again on the next assessment.
                                 entity.setIsUnassessed(true);
@@ -824,16 +823,16 @@ namespace com.draravan.jopt.util.Descriptors
                 PillarDroper.calcEffectiveLatestsPillarArrivalsMap(targetRoute, costAssessor);
             }
             // The map is rebuilt with the optimizable elements removed, and the saved list is
-            // restored only when a map is present.
+            // restored afterwards; the map is set only when one is present.
             ArrayList optimizables = new ArrayList((Collection)targetRoute.getRouteOptimizableElements());
             targetRoute.removeAllFromOptimizableElements(optimizables);
             Optional arrivalMap;
             if ((arrivalMap = PillarDroper.calcEffectiveLatestsPillarArrivalsMap(targetRoute, costAssessor)).isPresent())
             {
                 targetRoute.setEffectivePillarLatestArrivalMap((Map)(object)arrivalMap.@get());
-                targetRoute.addAllToOptimizableElements((List)optimizables);
-                targetRoute.setIsUnassessed(true);
             }
+            targetRoute.addAllToOptimizableElements((List)optimizables);
+            targetRoute.setIsUnassessed(true);
             entity.setIsUnassessed(true);
             return Optional.of((object)entity);
         }
