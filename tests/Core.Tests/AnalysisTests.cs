@@ -92,7 +92,7 @@ namespace Core.Tests
         }
 
         // Node A needs a plumber (the constraint given); resource R has the skill given.
-        static IOptimizationResult PlumberJob(Optimization opt, com.draravan.jopt.member.unit.condition.type.TypeConstraint constraint, string skill)
+        static IOptimizationResult PlumberJob(Optimization opt, com.draravan.jopt.member.unit.condition.type.TypeConstraint constraint, string skill, Action<IOptimization> more = null)
         {
             constraint.addType("Plumber");
             return Build.Assess(o =>
@@ -105,6 +105,7 @@ namespace Core.Tests
                 resource.addQualification(qualification);
                 o.addElement(node);
                 o.addElement(resource);
+                more?.Invoke(o);
             }, opt);
         }
 
@@ -151,6 +152,36 @@ namespace Core.Tests
             var entity = (com.draravan.jopt.member.bucket.entity.IEntity)pair.getKey();
             Assert.NotSame(r.getContainer().getEntity(), entity);
             Assert.Equal(routed, string.Join(",", entity.getRoutes().Cast<ILogicEntityRoute>().SelectMany(x => x.getRouteOptimizableElements().Cast<IOptimizationElement>()).Select(e => e.getId())));
+        }
+
+        // With all three stages set up, the reviser reports the warnings of each in stage order: the
+        // entity stage the broken hard constraint of A, the optional stage the day hints of A and C
+        // (open only on a day R does not work), the violation stage the pillar P R may not serve.
+        [Fact]
+        public void EntityReviserReportsTheWarningsOfAllThreeStages()
+        {
+            var opt = new Optimization();
+            var constraint = new com.draravan.jopt.member.unit.condition.type.TypeConstraint();
+            var r = PlumberJob(opt, constraint, "Electrician", o =>
+            {
+                java.util.List hours = new java.util.ArrayList();
+                hours.add(new com.draravan.jopt.member.unit.hours.OpeningHours(Build.At(7, 8), Build.At(7, 19)));
+                o.addElement(new com.draravan.jopt.member.unit.node.geo.TimeWindowGeoNode("C", 50.95, 6.95, hours, java.time.Duration.ofMinutes(20), 1));
+                var pillar = new com.draravan.jopt.member.unit.node.geo.PillarTimeWindowGeoNode("P", 50.95, 6.95, new com.draravan.jopt.member.unit.hours.OpeningHours(Build.At(6, 8), Build.At(6, 17)), java.time.Duration.ofMinutes(20), true);
+                var welder = new com.draravan.jopt.member.unit.condition.type.TypeConstraint();
+                welder.addType("Welder");
+                pillar.addConstraint(welder);
+                o.addElement(pillar);
+            });
+            constraint.setIsHard(true);
+            var assessor = opt.getOptimizationScheme().getCostAssessor();
+            var reviser = new com.draravan.jopt.revision.algorithm.EntityAssessment.EntityReviser();
+            reviser.InitEntityStage(assessor, java.util.Optional.of(opt));
+            reviser.InitOptionalEntityStage(assessor, java.util.Optional.of(opt), java.util.Optional.of(opt.getPropertyProvider()));
+            reviser.InitViolationStage(assessor, java.util.Optional.of(opt), java.util.Optional.empty());
+            var warnings = ((java.util.Collection)reviser.ReviseEntity(r.getContainer().getEntity()).getValue()).toArray();
+            Assert.Equal(new[] { "ActionRequired:A", "CanNotVisitNode:A", "CanNotVisitNode:C", "ActionRequired:P" },
+                warnings.Select(w => w.GetType().Name + ":" + System.Text.RegularExpressions.Regex.Match(w.ToString(), @"node:? +(\w+)").Groups[1].Value));
         }
 
         // The collector mapper gives day hints as warnings: a node open only on a day no resource

@@ -1,6 +1,7 @@
 // Tests of the entries made public because nothing created them: the auto filter converger (J20),
 // route filtering (J26) and schemes (J10). (J23, J24, J25: AnalysisTests.)
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.body.scheme;
@@ -93,6 +94,30 @@ namespace Core.Tests
             Created(opt, scheme);
             Assert.Equal(expected, string.Join(";", scheme.getOptimizationAlgorithms().Cast<IOptimizationAlgorithm>()
                 .Select(a => a.GetType().Name + "[" + string.Join(",", a.getPostStepManager().Cast<object>().Select(p => p.GetType().Name)) + "]")));
+        }
+
+        sealed class CallbackRecorder : java.util.function.Consumer, java.util.function.BiConsumer
+        {
+            public readonly List<object> Entities = new List<object>(), Optimizations = new List<object>();
+            public void accept(object optimization) { lock (Optimizations) Optimizations.Add(optimization); }
+            public void accept(object entities, object optimization) { lock (Entities) Entities.Add(entities); }
+        }
+
+        // The callbacks a user sets on a TimedRevisionScheme reach the entity optimizers of its
+        // stages, which hand them the working entities and the optimization on each report.
+        [Fact]
+        public void TimedSchemeHandsTheCallbacksToItsEntityOptimizers()
+        {
+            var opt = new RunnerHost();
+            var scheme = new TimedRevisionScheme(opt);
+            var calls = new CallbackRecorder();
+            scheme.SetEntitiesAssignedCallback(calls);
+            scheme.SetOptimizationCallback(calls);
+            Runs.RunAlgorithms(opt, scheme);
+            Assert.NotEmpty(calls.Entities);
+            Assert.All(calls.Entities, e => Assert.NotEmpty(((java.util.List)e).toArray()));
+            Assert.Equal(calls.Entities.Count, calls.Optimizations.Count);
+            Assert.All(calls.Optimizations, o => Assert.Same(opt, o));
         }
 
         // What a start does before the licence check: the scheme's assessor, then create().

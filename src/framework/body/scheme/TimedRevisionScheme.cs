@@ -76,13 +76,13 @@ namespace com.draravan.jopt.framework.body.scheme
 		}
 
 		[Signature("(Ljava/util/function/BiConsumer<Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;Lcom/draravan/jopt/framework/body/IOptimization;>;)V")]
-		private void SetEntitiesAssignedCallback(BiConsumer biConsumer)
+		public void SetEntitiesAssignedCallback(BiConsumer biConsumer)
 		{
 			entitiesAssignedCallback = biConsumer;
 		}
 
 		[Signature("(Ljava/util/function/Consumer<Lcom/draravan/jopt/framework/body/IOptimization;>;)V")]
-		private void SetOptimizationCallback(Consumer consumer)
+		public void SetOptimizationCallback(Consumer consumer)
 		{
 			optimizationCallback = consumer;
 		}

@@ -262,7 +262,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
             entityStage = stage;
         }
 
-        private void InitOptionalEntityStage(IEntityCostAssessor costAssessor, Optional optimization, Optional propertyProvider)
+        public void InitOptionalEntityStage(IEntityCostAssessor costAssessor, Optional optimization, Optional propertyProvider)
         {
             Function mapper = RouteAssessor.CreateOptionalEntityMapper(propertyProvider, costAssessor);
 
@@ -271,7 +271,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
             optionalEntityStage = stage;
         }
 
-        private void InitViolationStage(IEntityCostAssessor costAssessor, Optional optimization, Optional violations)
+        public void InitViolationStage(IEntityCostAssessor costAssessor, Optional optimization, Optional violations)
         {
             Function mapper = RouteAssessor.CreateViolationFilteredMapper(costAssessor, violations);
 
