@@ -69,6 +69,33 @@ namespace Core.Tests
             Assert.Equal(Unassessed(config), Config((IOptimization)read.get()));
         }
 
+        // A node no resource may serve stays unassigned through an export to a file and an import:
+        // the file holds it among its nodes, and the imported optimization has it unassigned again.
+        [Fact]
+        public void UnassignedNodeSurvivesExportToFileAndImport()
+        {
+            var opt = IoProblem.Problem();
+            var villach = Build.Node("Villach", 46.6167, 13.85);
+            var skill = new com.draravan.jopt.member.unit.condition.type.TypeConstraint();
+            skill.addType("Plumber");
+            skill.setIsHard(true);
+            villach.addConstraint(skill);
+            opt.addElement(villach);
+            IoProblem.Assessed(opt);
+            var file = System.IO.Path.GetTempFileName();
+            try
+            {
+                Assert.True(new OptimizationJSONExporter().export(opt, new java.io.FileOutputStream(file)));
+                var target = new Optimization();
+                Assert.True(new OptimizationJSONImporter().update(new java.io.FileInputStream(file), target));
+                Assert.Equal(new[] { "Villach" }, IoProblem.Assessed(target).getUnassignedNodes().Cast<IOptimizationElement>().Select(e => e.getId()));
+                Assert.True(new OptimizationJSONExporter().export(target, new java.io.FileOutputStream(file)));
+                var read = (IOptimization)new OptimizationJSONImporter().read(new java.io.FileInputStream(file)).get();
+                Assert.True(Config(read).nodes().Cast<Types.Node>().Single(n => n.id() == "Villach").isUnassigned());
+            }
+            finally { System.IO.File.Delete(file); }
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]

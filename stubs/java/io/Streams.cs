@@ -96,6 +96,8 @@ namespace java.io {
         }
         public FileOutputStream(File file, bool append = false) : this(file.getPath(), append) { }
         public override void write(int b) => WriteByte(b);
+        // Java writes unbuffered and its flush does nothing; this one hands on the .NET buffer, and not once closed.
+        public override void flush() { if (inner.CanWrite) IO.Run(inner.Flush); }
     }
 
     public partial class ByteArrayInputStream : InputStream {

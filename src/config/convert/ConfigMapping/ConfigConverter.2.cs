@@ -274,6 +274,8 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             connections.forEach(new NodeConnectionAdder(optimization.getNodeConnector()));
             connections.forEach(new NodeEdgeConnectorApplier());
             entity.ifPresent(new InitialEntitySetter(optimization));
+            if (optimization.getUnassignNodeManager() == null) optimization.setUnassignNodeManager(new com.draravan.jopt.member.unit.unassign.NodeUnassigner(optimization));
+            optimization.getUnassignNodeManager().addUnassignedNodes((List) nodes.stream().filter(new UnassignedNodeFilter()).collect(Collectors.toList()));
             config.optimizationOptions().ifPresent(new OptimizationOptionsApplier(optimization));
             config.coreBuildOptions().ifPresent(new CoreBuildOptionsApplier(optimization));
             extension.accept(optimization);

@@ -71,6 +71,9 @@ public partial class OptimizationConfigMapper
       entity = (Optional)target.matchOptimization(new WorkEntitySelector()).flatMap(Function.identity());
     var arranger = (IEntityArranger)target.match(new OptimizationArrangerSelector(), new EntityArrangerSelector());
     var elements = GetArrangerElements(arranger);
+    // The nodes the plan left unassigned are no longer in the arranger's sets; they are exported too.
+    if (entity.isPresent() && !((IEntity)entity.get()).isUnassessed())
+      elements = (List)Stream.concat(((Collection)elements).stream(), ((Collection)((IJoinedDetailController)((IEntity)entity.get()).getJoinedDetailController()).getUnassignNodeManager().getUnassignedNodes()).stream()).distinct().collect(Collectors.toList());
     var nodes = (List)((Collection)elements).stream().filter(new ElementTypePredicate(ikvm.@internal.ClassLiteral<INode>.Value)).map(new NodeCaster(ikvm.@internal.ClassLiteral<INode>.Value)).collect(Collectors.toList());
     var resources = (List)((Collection)elements).stream().filter(new ElementTypePredicate(ikvm.@internal.ClassLiteral<IResource>.Value)).map(new ResourceCaster(ikvm.@internal.ClassLiteral<IResource>.Value)).collect(Collectors.toList());
     var relations = ((Collection)nodes).stream().flatMap(new NodeRelationsSelector()).distinct().map(new NodeRelationConverter());

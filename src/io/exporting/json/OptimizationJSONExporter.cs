@@ -35,7 +35,7 @@ namespace com.draravan.jopt.io.exporting.json
             {
                 bzio.write(os, ExportTarget.of(io), @default);
                 // The stream is already closed by the compressor, so this flush and close act on a
-                // closed stream.
+                // closed stream and do nothing.
                 os.flush();
                 os.close();
             }
