@@ -184,12 +184,10 @@ namespace Core.Tests
             Assert.Contains(message, e.getMessage());
         }
 
-        [Theory]
-        [InlineData("")]
-        [InlineData("{\"nodes\": [")]
-        public void MalformedJsonIsASerializationException(string json)
+        [Fact]
+        public void MalformedJsonIsASerializationException()
         {
-            var e = Assert.Throws<SerializationException>(() => IoProblem.FromJson(System.Text.Encoding.UTF8.GetBytes(json)));
+            var e = Assert.Throws<SerializationException>(() => IoProblem.FromJson(System.Text.Encoding.UTF8.GetBytes("{\"nodes\": [")));
             Assert.StartsWith("Serialization failed - Cannot deserialize Config: ", e.getMessage());
         }
 

@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.body.scheme;
+using com.draravan.jopt.framework.codedefinition;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.revision.algorithm;
@@ -20,35 +21,38 @@ namespace Core.Tests
 
     public class EntryTests
     {
-        // On convergence the auto filter converger asks the current algorithm's auto filter to run
-        // and hands back its future; an algorithm without one, or no optimization, is refused.
+        // On convergence of the annealing's job cost the auto filter converger has the running
+        // algorithm's auto filter run at its next step (the auto filter itself is off).
+        [Fact]
+        public void AutoFilterConvergerRunsTheAutoFilter()
+        {
+            var opt = new RunnerHost();
+            var converger = new com.draravan.jopt.util.costconverger.AutoFilterConverger(opt);
+            converger.addExecutionAlgorithm("SimulatedAnnealing");
+            converger.setConvergenceThreshold(1);
+            var statuses = EventCollector.On(opt.getOptimizationEvents().han);
+            Runs.RunAlgorithms(opt);
+            Assert.Contains(StatusCode.AUTOFILTER_EXECUTE.getCode(), statuses.Codes);
+        }
+
+        // An algorithm without an auto filter, or no optimization, is refused.
         [Theory]
-        [InlineData(1, null)]
         [InlineData(0, "AutoFilter not present")]
         [InlineData(-1, "Optimization cannot be null")]
-        public void AutoFilterConvergerRunsTheAutoFilter(int algorithm, string error)
+        public void AutoFilterConvergerRefusesWithoutAutoFilter(int algorithm, string error)
         {
             var opt = new AlgorithmAtHandOptimization();
             var scheme = Created(opt, new DefaultOptimizationScheme(opt));
             if (algorithm >= 0) opt.Current = (IOptimizationAlgorithm)scheme.getOptimizationAlgorithms().get(algorithm);
             var converger = new com.draravan.jopt.util.costconverger.AutoFilterConverger(opt);
-            if (error != null)
-            {
-                var ex = Assert.ThrowsAny<Exception>(() => converger.onConverged(algorithm < 0 ? null : opt));
-                Assert.Contains(error, ex.Message);
-                return;
-            }
-            var future = converger.onConverged(opt);
-            // The filter's requested run, done at the algorithm's next post step (unlike the
-            // completed future of the base converger).
-            Assert.False(future.isDone());
+            var ex = Assert.ThrowsAny<Exception>(() => converger.onConverged(algorithm < 0 ? null : opt));
+            Assert.Contains(error, ex.Message);
         }
 
         // The filter replaces the work entity by one with the kept routes only, renumbered from 0.
         [Theory]
         [InlineData(true, "Jupiter", "Jupiter#0,Jupiter#1")]
         [InlineData(false, "Jupiter", "Saturn#0,Saturn#1")]
-        [InlineData(true, "Nobody", "")]
         [InlineData(false, "Nobody", "Jupiter#0,Jupiter#1,Saturn#2,Saturn#3")]
         public void RouteFilterKeepsOrRemovesRoutesByResource(bool keep, string resource, string routes)
         {

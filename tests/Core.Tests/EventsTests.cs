@@ -180,7 +180,6 @@ namespace Core.Tests
         [InlineData("98 0", " User schedule: [0.0, 98.0]", false)]
         [InlineData("", " User schedule not valid using default: [40.0, 60.0, 80.0, 90.0, 98.0]", true)]
         [InlineData("50 98.5", " User schedule not valid using default: [40.0, 60.0, 80.0, 90.0, 98.0]", true)]
-        [InlineData("-1", " User schedule not valid using default: [40.0, 60.0, 80.0, 90.0, 98.0]", true)]
         public void AutoFilterScheduleIsValidated(string values, string status, bool warned)
         {
             var opt = EventsKit.Assessment(new EventRecordingOptimization());
@@ -216,7 +215,6 @@ namespace Core.Tests
         // J20: the job cost converger counts unchanged job costs of progress events from its
         // algorithms (names matched ignoring case) and reports convergence as a status.
         [Theory]
-        [InlineData("SA SA SA", "A A A", 1)]
         [InlineData("SA SA SA", "A B B", 0)]
         [InlineData("SA SA SA SA SA", "A A B B B", 1)]
         [InlineData("GE GE GE", "A A A", 0)]

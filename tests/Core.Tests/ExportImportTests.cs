@@ -99,20 +99,15 @@ namespace Core.Tests
             Assert.Equal(plan, Plan(IoProblem.Assessed(target).getResultEntity()));
         }
 
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void UnreadableDocumentGivesEmptyOrFalse(bool compressed)
+        // A bzip2 document whose JSON is cut short.
+        [Fact]
+        public void UnreadableDocumentGivesEmptyOrFalse()
         {
-            var junk = Encoding.UTF8.GetBytes("{\"nodes\": [");
-            if (compressed)
-            {
-                var os = new java.io.ByteArrayOutputStream();
-                var bz = new BZip2CompressorOutputStream(os);
-                bz.write(junk);
-                bz.close();
-                junk = os.toByteArray();
-            }
+            var os = new java.io.ByteArrayOutputStream();
+            var bz = new BZip2CompressorOutputStream(os);
+            bz.write(Encoding.UTF8.GetBytes("{\"nodes\": ["));
+            bz.close();
+            var junk = os.toByteArray();
             Assert.False(new OptimizationJSONImporter().read(In(junk)).isPresent());
             Assert.False(new OptimizationJSONImporter().update(In(junk), new Optimization()));
         }

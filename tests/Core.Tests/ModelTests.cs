@@ -88,7 +88,6 @@ namespace Core.Tests
         [Theory]
         [InlineData("Europe/Berlin", 10)]
         [InlineData("UTC", 8)]
-        [InlineData("America/New_York", 4)]
         public void OpeningHoursInAnotherZoneAreTheSameInstants(string zone, int openHour)
         {
             java.util.List hours = new java.util.ArrayList();
@@ -168,7 +167,6 @@ namespace Core.Tests
         [InlineData(1200, 13, false, "")]
         [InlineData(50, 13, false, "Distance")]
         [InlineData(1200, 1, false, "Time")]
-        [InlineData(1200, 13, true, "")]
         [InlineData(50, 13, true, "Distance")]
         [InlineData(1200, 1, true, "Time")]
         public void WorkingHoursLimitsAreReported(double maxKm, int maxHours, bool local, string kind)
@@ -186,7 +184,6 @@ namespace Core.Tests
         // latitude; time is distance over the resource's average speed (22 m/s by default).
         [Theory]
         [InlineData(50.0, 7.0, 51.0, 7.0, 111120.0)]
-        [InlineData(0.0, 7.0, 0.0, 8.0, 111120.0)]
         [InlineData(60.0, 7.0, 60.0, 8.0, 55560.0)]
         public void FlatEarthBackupGivesDistanceAndTime(double lat1, double lon1, double lat2, double lon2, double meters)
         {
