@@ -22,7 +22,6 @@ namespace com.draravan.jopt.config.serialize
 	[SourceFile(null)]
 	public sealed partial class ConfigSerializer : global::java.lang.Object
 	{
-		// State the generated members read and write.
 		internal static global::com.fasterxml.jackson.databind.ObjectMapper exl;
 
 		/// <summary>

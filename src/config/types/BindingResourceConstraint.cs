@@ -21,7 +21,6 @@ namespace com.draravan.jopt.config.types
 	[CheckReturnValue]
 	public sealed partial class BindingResourceConstraint : OptimizationConfigBase.BindingResourceConstraintBase
 	{
-		// State the generated members read and write.
 		internal global::com.google.common.collect.ImmutableList resourceItems;
 
 		/// <summary>
@@ -219,7 +218,6 @@ namespace com.draravan.jopt.config.types
 		[SourceFile(null)]
 		public sealed partial class Builder : java.lang.Object
 		{
-			// State the generated members read and write.
 			internal global::com.google.common.collect.ImmutableList.Builder resourcesBuilder = global::com.google.common.collect.ImmutableList.builder();
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -299,7 +297,6 @@ namespace com.draravan.jopt.config.types
 		[JsonAutoDetect(fieldVisibility = JsonAutoDetect.Visibility.__Enum.NONE)]
 		internal sealed partial class JsonCarrier : OptimizationConfigBase.BindingResourceConstraintBase
 		{
-			// State the generated members read and write.
 			internal global::java.util.List resourceValues;
 
 			/// <summary>

@@ -22,7 +22,6 @@ namespace com.draravan.jopt.config.types
     
     public sealed partial class ConnectionByTime : OptimizationConfigBase.ConnectionByTimeBase
     {
-        // State the generated members read and write.
         internal double[] distanceMetersArray;
         internal global::com.google.common.collect.ImmutableList timeDefinitionsList;
         internal long[] timeMillisArray;
@@ -245,7 +244,6 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : java.lang.Object
         {
-            // State the generated members read and write.
             internal double[] distanceMetersValues;
             internal long initBits;
             internal global::com.google.common.collect.ImmutableList.Builder timeDefinitionsBuilder = global::com.google.common.collect.ImmutableList.builder();
@@ -366,7 +364,6 @@ namespace com.draravan.jopt.config.types
         [com.fasterxml.jackson.databind.annotation.JsonDeserialize]
         internal sealed partial class ConnectionByTimeJson : OptimizationConfigBase.ConnectionByTimeBase
         {
-            // State the generated members read and write.
             internal double[] jsonDistanceMeters;
             internal global::java.util.List jsonTimeDefinitions;
             internal long[] jsonTimeMillis;

@@ -25,7 +25,6 @@ namespace com.draravan.jopt.config.types
 
 	public sealed partial class CoreBuildOptions : OptimizationConfigBase.CoreBuildPropertiesBase
 	{
-        // State the generated members read and write.
         internal global::com.google.common.collect.ImmutableMap buildCorePropertiesMap;
 
         
@@ -190,7 +189,6 @@ namespace com.draravan.jopt.config.types
 		/// </summary>
 		public sealed partial class Builder : java.lang.Object
 		{
-            // State the generated members read and write.
             internal global::com.google.common.collect.ImmutableMap.Builder buildCorePropertiesBuilder = global::com.google.common.collect.ImmutableMap.builder();
 
 			
@@ -296,7 +294,6 @@ namespace com.draravan.jopt.config.types
         [com.fasterxml.jackson.databind.annotation.JsonDeserialize]
         internal sealed partial class CoreBuildOptionsJson : OptimizationConfigBase.CoreBuildPropertiesBase
         {
-            // State the generated members read and write.
             internal global::java.util.Map jsonBuildCoreProperties;
 
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -18,7 +18,6 @@ namespace com.draravan.jopt.config.types
 [CheckReturnValue]
 public sealed partial class EdgeElementConnection : OptimizationConfigBase.EdgeConnectionBase
 {
-    // State the generated members read and write.
     internal global::com.draravan.jopt.config.types.ConnectionByTime fad;
 
     [Signature("Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;")]
@@ -274,7 +273,6 @@ public sealed partial class EdgeElementConnection : OptimizationConfigBase.EdgeC
     [SourceFile(null)]
     public sealed partial class Builder : java.lang.Object
     {
-        // State the generated members read and write.
         internal global::com.draravan.jopt.config.types.ConnectionByTime fag;
 
         /// <summary>

@@ -18,13 +18,11 @@ namespace com.draravan.jopt.config.types
     [CheckReturnValue]
     public sealed partial class ExcludingResourceConstraint : OptimizationConfigBase.ExcludingResourceConstraintBase
     {
-        // State the generated members read and write.
         internal global::com.google.common.collect.ImmutableList resourceList;
 
         [SourceFile(null)]
         public sealed partial class Builder : java.lang.Object
         {
-            // State the generated members read and write.
             internal global::com.google.common.collect.ImmutableList.Builder resourcesBuilder = global::com.google.common.collect.ImmutableList.builder();
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -118,7 +116,6 @@ namespace com.draravan.jopt.config.types
         [Deprecated]
         internal sealed partial class ResourcesJson : OptimizationConfigBase.ExcludingResourceConstraintBase
         {
-            // State the generated members read and write.
             internal global::java.util.List resourcesValue;
 
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -18,13 +18,11 @@ namespace com.draravan.jopt.config.types
     [CheckReturnValue]
     public sealed partial class IntegerMultiConstraintHelperItem : OptimizationConfigBase.StringIntegerPairListBase
     {
-        // State the generated members read and write.
         internal global::com.google.common.collect.ImmutableList pairList;
 
         [SourceFile(null)]
         public sealed partial class Builder : java.lang.Object
         {
-            // State the generated members read and write.
             internal global::com.google.common.collect.ImmutableList.Builder pairsBuilder = global::com.google.common.collect.ImmutableList.builder();
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -112,7 +110,6 @@ namespace com.draravan.jopt.config.types
         [Deprecated]
         internal sealed partial class PairsJson : OptimizationConfigBase.StringIntegerPairListBase
         {
-            // State the generated members read and write.
             internal global::java.util.List pairsValue;
 
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -16,7 +16,6 @@ namespace com.draravan.jopt.config.types {
     [ParametersAreNonnullByDefault(new object[] {64, "Ljavax/annotation/ParametersAreNonnullByDefault;"})]
     [CheckReturnValue(new object[] {64, "Ljavax/annotation/CheckReturnValue;"})]
     public sealed partial class NodeColorMultiRouteConstraint : OptimizationConfigBase.NodeColorMultiRouteConstraintBase {
-        // State the generated members read and write.
         internal global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem fpw;
         internal global::com.google.common.collect.ImmutableList fpx;
 
@@ -191,7 +190,6 @@ namespace com.draravan.jopt.config.types {
         [SourceFile(null)]
         public sealed partial class Builder : Object
         {
-            // State the generated members read and write.
             internal global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem fpy;
             internal global::com.google.common.collect.ImmutableList.Builder fpz = global::com.google.common.collect.ImmutableList.builder();
             internal long initBits;
@@ -309,7 +307,6 @@ namespace com.draravan.jopt.config.types {
         [JsonAutoDetect(new object[] {64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] {101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core/pg-7/4/6-shaded, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE"}})]
         internal sealed partial class NodeColorMultiRouteConstraintJson : OptimizationConfigBase.NodeColorMultiRouteConstraintBase
         {
-            // State the generated members read and write.
             internal global::java.util.List b;
             internal global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem fqa;
 

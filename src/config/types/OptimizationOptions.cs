@@ -4,7 +4,6 @@ namespace com.draravan.jopt.config.types
     [global::javax.annotation.ParametersAreNonnullByDefault]
     public sealed partial class OptimizationOptions : global::com.draravan.jopt.config.types.OptimizationConfigBase.PropertiesBase
     {
-        // State the generated members read and write.
         internal global::com.google.common.collect.ImmutableMap propertyMap;
 
         /// <returns>the properties map of this instance</returns>
@@ -187,7 +186,6 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : global::java.lang.Object
         {
-            // State the generated members read and write.
             internal global::com.google.common.collect.ImmutableMap.Builder propertiesBuilder = global::com.google.common.collect.ImmutableMap.builder();
 
             /// <returns>
@@ -308,7 +306,6 @@ namespace com.draravan.jopt.config.types
         [global::com.fasterxml.jackson.annotation.JsonAutoDetect(fieldVisibility = global::com.fasterxml.jackson.annotation.JsonAutoDetect.Visibility.NONE)]
         internal sealed partial class OptionsDto : global::com.draravan.jopt.config.types.OptimizationConfigBase.PropertiesBase
         {
-            // State the generated members read and write.
             internal global::java.util.Map providedProperties;
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

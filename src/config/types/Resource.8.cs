@@ -8,7 +8,6 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.SourceFile(null)]
         internal sealed partial class DeferredValues : global::java.lang.Object
         {
-            // State the generated members read and write.
             internal global::java.time.Duration acceptableOvertime;
             internal double fixCost;
             internal double hourCost;

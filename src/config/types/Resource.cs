@@ -10,7 +10,6 @@ namespace com.draravan.jopt.config.types
 	[JsonIgnoreProperties(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;", "ignoreUnknown", true}), ParametersAreNonnullByDefault(new object[]{(byte)64, "Ljavax/annotation/ParametersAreNonnullByDefault;"}), CheckReturnValue(new object[]{(byte)64, "Ljavax/annotation/CheckReturnValue;"})]
 	public sealed partial class Resource : OptimizationConfigBase.ResourceBase
 	{
-		// State the generated members read and write.
 		internal static global::IKVM.Runtime.MH<double[], global::java.util.List> asListHandle;
 		internal static global::IKVM.Runtime.MH<double, int> doubleHashHandle;
 		internal static global::IKVM.Runtime.MH<bool, int> booleanHashHandle;

@@ -39,7 +39,6 @@ namespace com.draravan.jopt.config.types
 			private const long OPT_BIT_CONNECTION_TIME_EFFICIENCY_FACTOR = 268435456L;
 			private const long OPT_BIT_RESOURCE_DEPOT = 536870912L;
 			private const long OPT_BIT_OVERALL_VISIT_DURATION_EFFICIENCY = 1073741824L;
-			// State the generated members read and write.
 			internal global::javax.measure.Quantity acceptableOverdistanceValue;
 			internal global::java.time.Duration acceptableOvertimeValue;
 			internal double averageSpeedValue;

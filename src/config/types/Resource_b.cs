@@ -14,7 +14,6 @@ namespace com.draravan.jopt.config.types
 	{
 		internal sealed partial class ResourceBuilder : OptimizationConfigBase.ResourceBase
 		{
-			// State the generated members read and write.
 			internal global::java.util.List capacityValue;
 			internal global::java.util.Optional destinationPositionValue;
 			internal double fixCostValue;
@@ -45,7 +44,6 @@ namespace com.draravan.jopt.config.types
 			internal global::com.draravan.jopt.config.types.ResourceType typeValue;
 			internal global::java.util.List workingHoursValue;
 
-			// State the generated members read and write.
 			internal bool acceptableOverdistanceIsSet;
 			internal global::javax.measure.Quantity acceptableOverdistanceValue;
 			internal bool acceptableOvertimeIsSet;

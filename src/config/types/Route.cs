@@ -22,7 +22,6 @@ namespace com.draravan.jopt.config.types
 	[SourceFile(null), javax.annotation.ParametersAreNonnullByDefault, javax.annotation.CheckReturnValue]
 	public sealed partial class Route : OptimizationConfigBase.RouteBase
 	{
-		// State the generated members read and write.
 		internal global::java.util.List allElementsIdsValue;
 		internal static global::ikvm.@internal.CallerID callerIdCache;
 		internal static global::IKVM.Runtime.MH<bool, int> booleanHashCodeHandle;
@@ -953,7 +952,6 @@ namespace com.draravan.jopt.config.types
 		public sealed partial class Builder : java.lang.Object, Route.BuildFinal, Route.EndElementIdBuildStage, Route.IdBuildStage, Route.ResourceIdBuildStage, Route.StartElementIdBuildStage, Route.StartTimeBuildStage
 		{
 			private const long OPT_BIT_FLAGS = 32L;
-			// State the generated members read and write.
 			internal global::com.google.common.collect.ImmutableList.Builder elementDetails = global::com.google.common.collect.ImmutableList.builder();
 			internal string endElementIdValue;
 			internal global::java.util.List flagsValue;
@@ -1815,7 +1813,6 @@ namespace com.draravan.jopt.config.types
 		[InnerClass(null, Modifiers.Final), SourceFile(null)]
 		internal sealed partial class RouteLazyValues : java.lang.Object
 		{
-			// State the generated members read and write.
 			internal int allElementsIdsState;
 			internal global::java.util.List allElementsIdsValue;
 			internal int flagsState;
@@ -2071,7 +2068,6 @@ namespace com.draravan.jopt.config.types
 		[Obsolete, SourceFile(null), java.lang.Deprecated, JsonDeserialize, JsonAutoDetect(fieldVisibility = Visibility.NONE)]
 		internal sealed partial class RouteJsonModel : OptimizationConfigBase.RouteBase
 		{
-			// State the generated members read and write.
 			internal global::java.util.List jsonElementDetails;
 			internal string jsonEndElementId;
 			internal global::java.util.List jsonFlags;

@@ -20,7 +20,6 @@ namespace com.draravan.jopt.config.types
 	[javax.annotation.CheckReturnValueAttribute(new object[] { (byte)64, "Ljavax/annotation/CheckReturnValue;" })]
 	public sealed partial class Solution : SolutionBase
 	{
-		// State the generated members read and write.
 		internal global::java.util.Optional headerValue;
 		internal global::com.google.common.collect.ImmutableList routeList;
 
@@ -166,7 +165,6 @@ namespace com.draravan.jopt.config.types
 		[SourceFile(null)]
 		public sealed partial class Builder
 		{
-			// State the generated members read and write.
 			internal global::java.util.Optional headerOption;
 			internal global::com.google.common.collect.ImmutableList.Builder routeBuilder = global::com.google.common.collect.ImmutableList.builder();
 
@@ -266,7 +264,6 @@ namespace com.draravan.jopt.config.types
 		[com.fasterxml.jackson.annotation.JsonAutoDetectAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core/pg-7/4/6-shaded, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE" } })]
 		internal sealed partial class SolutionPayload : SolutionBase
 		{
-			// State the generated members read and write.
 			internal global::java.util.Optional headerValue = global::java.util.Optional.empty();
 			internal global::java.util.List routeList;
 

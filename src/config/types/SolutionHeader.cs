@@ -10,7 +10,6 @@ namespace com.draravan.jopt.config.types
     [javax.annotation.CheckReturnValue]
     public sealed partial class SolutionHeader : OptimizationConfigBase.SolutionSummaryBase
     {
-        // State the generated members read and write.
         internal int elementCount;
         internal global::com.google.common.collect.ImmutableList jobViolationList;
         internal int routeCount;
@@ -605,7 +604,6 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : java.lang.Object
         {
-            // State the generated members read and write.
             internal double cost;
             internal int elementCount;
             internal long initBits;
@@ -924,7 +922,6 @@ namespace com.draravan.jopt.config.types
         [JsonAutoDetect(fieldVisibility = JsonAutoDetect.Visibility.__Enum.NONE)]
         internal sealed partial class JsonDraft : OptimizationConfigBase.SolutionSummaryBase
         {
-            // State the generated members read and write.
             internal bool hasNumRoutes;
             internal bool hasNumScheduledRoutes;
             internal bool hasTotCost;

@@ -8,7 +8,6 @@ namespace com.draravan.jopt.config.types
 	[global::IKVM.Attributes.SourceFile("com/draravan/jopt/config/types/TypeConstraint.java")]
 	public sealed partial class TypeConstraint : global::com.draravan.jopt.config.types.OptimizationConfigBase.TypeConstraintBase
 	{
-		// State the generated members read and write.
 		internal global::com.google.common.collect.ImmutableList typeNameList;
 
 		[global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
@@ -198,7 +197,6 @@ namespace com.draravan.jopt.config.types
 		[global::IKVM.Attributes.SourceFile("com/draravan/jopt/config/types/TypeConstraint.java")]
 		public sealed partial class Builder : global::java.lang.Object
 		{
-			// State the generated members read and write.
 			internal global::com.google.common.collect.ImmutableList.Builder typeNameBuilder = global::com.google.common.collect.ImmutableList.builder();
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -284,7 +282,6 @@ namespace com.draravan.jopt.config.types
 		[global::IKVM.Attributes.SourceFile("com/draravan/jopt/config/types/TypeConstraint.java")]
 		internal sealed partial class ConstraintJson : global::com.draravan.jopt.config.types.OptimizationConfigBase.TypeConstraintBase
 		{
-			// State the generated members read and write.
 			internal global::java.util.List typeNameValues;
 
 			/// <summary>

@@ -8,7 +8,6 @@ namespace com.draravan.jopt.config.types
 	[global::IKVM.Attributes.SourceFile("com/draravan/jopt/config/types/TypeQualification.java")]
 	public sealed partial class TypeQualification : global::com.draravan.jopt.config.types.OptimizationConfigBase.TypeQualificationBase
 	{
-		// State the generated members read and write.
 		internal global::com.google.common.collect.ImmutableList typeNameList;
 
 		[global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
@@ -171,7 +170,6 @@ namespace com.draravan.jopt.config.types
 		[global::IKVM.Attributes.SourceFile("com/draravan/jopt/config/types/TypeQualification.java")]
 		public sealed partial class Builder : global::java.lang.Object
 		{
-			// State the generated members read and write.
 			internal global::com.google.common.collect.ImmutableList.Builder typeNameBuilder = global::com.google.common.collect.ImmutableList.builder();
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -258,7 +256,6 @@ namespace com.draravan.jopt.config.types
 		[global::IKVM.Attributes.SourceFile("com/draravan/jopt/config/types/TypeQualification.java")]
 		internal sealed partial class QualificationJson : global::com.draravan.jopt.config.types.OptimizationConfigBase.TypeQualificationBase
 		{
-			// State the generated members read and write.
 			internal global::java.util.List typeNameValues;
 
 			/// <summary>

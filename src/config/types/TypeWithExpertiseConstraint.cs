@@ -20,7 +20,6 @@ namespace com.draravan.jopt.config.types
     [CheckReturnValue]
     public sealed partial class TypeWithExpertiseConstraint : OptimizationConfigBase.TypeWithExpertiseConstraintBase
     {
-        // State the generated members read and write.
         internal global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseConstraint.SkillWithExpertiseCostModel costModelValue;
         internal global::com.google.common.collect.ImmutableList typesList;
 
@@ -309,7 +308,6 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : java.lang.Object
         {
-            // State the generated members read and write.
             internal global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseConstraint.SkillWithExpertiseCostModel costModelValue;
             internal global::com.google.common.collect.ImmutableList.Builder typesBuilder = global::com.google.common.collect.ImmutableList.builder();
 
@@ -466,7 +464,6 @@ namespace com.draravan.jopt.config.types
         [JsonTypeInfo(use=JsonTypeInfo.Id.NONE)]
         internal sealed partial class ConstraintJson : OptimizationConfigBase.TypeWithExpertiseConstraintBase
         {
-            // State the generated members read and write.
             internal global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseConstraint.SkillWithExpertiseCostModel pendingCostModel;
             internal global::java.util.List pendingTypes;
 

@@ -7,7 +7,6 @@ namespace com.draravan.jopt.config.types
     [javax.annotation.CheckReturnValue]
     public sealed partial class TypeWithExpertiseQualification : OptimizationConfigBase.TypeWithExpertiseQualificationBase
     {
-        // State the generated members read and write.
         internal global::com.google.common.collect.ImmutableList typeWithExpertiseItems;
 
         /// <summary>
@@ -193,7 +192,6 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : java.lang.Object
         {
-            // State the generated members read and write.
             internal global::com.google.common.collect.ImmutableList.Builder typesWithExpertiseBuilder = global::com.google.common.collect.ImmutableList.builder();
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -276,7 +274,6 @@ namespace com.draravan.jopt.config.types
         [com.fasterxml.jackson.databind.annotation.JsonDeserialize]
         internal sealed partial class TypeWithExpertiseJsonModel : OptimizationConfigBase.TypeWithExpertiseQualificationBase
         {
-            // State the generated members read and write.
             internal global::java.util.List typesWithExpertiseValue;
 
             [IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/TypeWithExpertise;>;)V")]

@@ -8,7 +8,6 @@ namespace com.draravan.jopt.config.types
 	[javax.annotation.CheckReturnValue]
 	public sealed partial class UKPostCodeConstraint : OptimizationConfigBase.UKPostCodeConstraintBase
 	{
-		// State the generated members read and write.
 		internal global::com.google.common.collect.ImmutableList zoneCodeItems;
 
 		/// <summary>
@@ -140,7 +139,6 @@ namespace com.draravan.jopt.config.types
 		}
 		public sealed partial class Builder : java.lang.Object
 		{
-			// State the generated members read and write.
 			internal global::com.google.common.collect.ImmutableList.Builder zoneCodesBuilder = global::com.google.common.collect.ImmutableList.builder();
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -213,7 +211,6 @@ namespace com.draravan.jopt.config.types
 		[com.fasterxml.jackson.databind.annotation.JsonDeserialize]
 		internal sealed partial class UKPostCodeJsonModel : OptimizationConfigBase.UKPostCodeConstraintBase
 		{
-			// State the generated members read and write.
 			internal global::java.util.List zoneCodeValues;
 
 			[IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/UKPostCode;>;)V")]

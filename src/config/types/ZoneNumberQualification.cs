@@ -220,7 +220,6 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : java.lang.Object
         {
-            // State the generated members read and write.
             internal global::com.google.common.collect.ImmutableList.Builder gwy = global::com.google.common.collect.ImmutableList.builder();
 
             [Nullable]
