@@ -250,6 +250,16 @@ namespace Core.Tests
                 o.addElement(Build.Resource("R", 50.9, 6.9));
                 o.setNodeConnector(connector);
             }, opt);
+            var after = Analyze(opt, tasks);
+            Assert.Equal(ids, Ids(after));
+            if (task != "") { Assert.True(after.getJobCost() != before.getJobCost()); return; }
+            Assert.Equal(before.getJobCost(), after.getJobCost(), 6);
+            Assert.Equal(30 * 60000L, Build.Item(after, "B").getTransitionTime());
+        }
+
+        // The plan of opt exported as bz2 JSON to a file, then analyzed with the tasks.
+        static IOptimizationResult Analyze(Optimization opt, java.util.List tasks)
+        {
             var file = System.IO.Path.GetTempFileName();
             try
             {
@@ -257,13 +267,8 @@ namespace Core.Tests
                 new com.draravan.jopt.io.BZip2JsonOptimizationIO().write(os, com.draravan.jopt.config.convert.ExportTarget.of(opt));
                 os.close();
                 var fis = new java.io.FileInputStream(file);
-                IOptimizationResult after;
-                try { after = new com.draravan.jopt.util.OptimizationLoading.JsonOptimizationRunner().AnalyzeResult(fis, tasks); }
+                try { return new com.draravan.jopt.util.OptimizationLoading.JsonOptimizationRunner().AnalyzeResult(fis, tasks); }
                 finally { fis.close(); }
-                Assert.Equal(ids, Ids(after));
-                if (task != "") { Assert.True(after.getJobCost() != before.getJobCost()); return; }
-                Assert.Equal(before.getJobCost(), after.getJobCost(), 6);
-                Assert.Equal(30 * 60000L, Build.Item(after, "B").getTransitionTime());
             }
             finally { System.IO.File.Delete(file); }
         }
@@ -340,20 +345,9 @@ namespace Core.Tests
             Assert.Equal("R:A,P;S:B", Ids(Plan(false, opt)));
             var tasks = new java.util.ArrayList();
             tasks.add(new com.draravan.jopt.util.Descriptors.MoveSingleTask("P", "S", 0, java.util.Optional.empty()));
-            var file = System.IO.Path.GetTempFileName();
-            try
-            {
-                var os = new java.io.FileOutputStream(file);
-                new com.draravan.jopt.io.BZip2JsonOptimizationIO().write(os, com.draravan.jopt.config.convert.ExportTarget.of(opt));
-                os.close();
-                var fis = new java.io.FileInputStream(file);
-                IOptimizationResult after;
-                try { after = new com.draravan.jopt.util.OptimizationLoading.JsonOptimizationRunner().AnalyzeResult(fis, tasks); }
-                finally { fis.close(); }
-                Assert.Equal("R:A;S:B,P", Ids(after));
-                Assert.Equal(Plan(true, new Optimization()).getJobCost(), after.getJobCost(), 6);
-            }
-            finally { System.IO.File.Delete(file); }
+            var after = Analyze(opt, tasks);
+            Assert.Equal("R:A;S:B,P", Ids(after));
+            Assert.Equal(Plan(true, new Optimization()).getJobCost(), after.getJobCost(), 6);
         }
     }
 }
