@@ -16,7 +16,6 @@ namespace IKVM.Attributes {
     public sealed partial class ModifiersAttribute : Attribute {
         public ModifiersAttribute(Modifiers modifiers) { Modifiers = modifiers; }
         public Modifiers Modifiers { get; }
-        public bool IsStatic => (Modifiers & Modifiers.Static) != 0;
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]

@@ -22,8 +22,6 @@ namespace io.reactivex {
             subscribe(o);
             return o;
         }
-        public Observable filter(Predicate predicate) => new Op(down => subscribe(new Relay(down, v => { if (predicate.test(v)) down.onNext(v); })));
-        public Observable map(Function mapper) => new Op(down => subscribe(new Relay(down, v => down.onNext(mapper.apply(v)))));
 
         public static Observable defer(java.util.concurrent.Callable supplier) => new Op(down => {
             ObservableSource source;
@@ -118,6 +116,5 @@ namespace io.reactivex {
         }
         public void onComplete() { disposed = true; }
         public void dispose() { disposed = true; upstream?.dispose(); }
-        public bool isDisposed() => disposed;
     }
 }

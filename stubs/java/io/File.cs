@@ -6,8 +6,6 @@ namespace java.io {
         public File(string pathname) { path = pathname ?? throw new java.lang.NullPointerException(); }
 
         public virtual string getPath() => path;
-        public virtual string getName() => global::System.IO.Path.GetFileName(path);
-        public virtual bool exists() => global::System.IO.File.Exists(path) || global::System.IO.Directory.Exists(path);
         public virtual java.nio.file.Path toPath() => new java.nio.file.Path(path);
 
         public int compareTo(object o) => string.CompareOrdinal(path, ((File)o).path);

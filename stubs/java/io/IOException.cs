@@ -4,10 +4,7 @@ using System;
 
 namespace java.io {
     public partial class IOException {
-        public IOException() { }
         public IOException(string message) : base(message) { }
-        public IOException(string message, java.lang.Throwable cause) : base(message, cause) { }
-        public IOException(java.lang.Throwable cause) : base(cause) { }
     }
     public partial class FileNotFoundException { public FileNotFoundException(string message) : base(message) { } }
     public partial class UnsupportedEncodingException { public UnsupportedEncodingException(string message) : base(message) { } }

@@ -1,6 +1,5 @@
 // Stand-in for java.io.InputStream, OutputStream and the file and byte-array streams (Java class library), our own code on
-// .NET streams. Bridges for other stand-ins:
-//   InputStream.wrap(System.IO.Stream) / OutputStream.wrap(System.IO.Stream) give a Java stream over a .NET stream;
+// .NET streams. Bridge for other stand-ins:
 //   InputStream.ToStream() / OutputStream.ToStream() give a .NET stream over any Java stream (the wrapped one itself if any).
 using System;
 using System.Text;
@@ -9,11 +8,9 @@ namespace java.io {
     public abstract partial class InputStream : java.lang.Object {
         private protected global::System.IO.Stream inner;
 
-        public static InputStream wrap(global::System.IO.Stream s) => new Wrapped(s);
         public virtual global::System.IO.Stream ToStream() => inner ?? new Adapter(this);
 
         public abstract int read();
-        public virtual int read(byte[] b) => read(b, 0, b.Length);
         public virtual int read(byte[] b, int off, int len) {
             if (len == 0) return 0;
             if (inner != null) { int n = IO.Call(() => inner.Read(b, off, len)); return n == 0 ? -1 : n; }
@@ -23,11 +20,6 @@ namespace java.io {
         }
         public virtual void close() { if (inner != null) IO.Run(inner.Dispose); }
         private protected int ReadByte() => IO.Call(inner.ReadByte);
-
-        private sealed class Wrapped : InputStream {
-            internal Wrapped(global::System.IO.Stream s) { inner = s; }
-            public override int read() => ReadByte();
-        }
 
         private sealed class Adapter : global::System.IO.Stream {
             private readonly InputStream s;
@@ -49,7 +41,6 @@ namespace java.io {
     public abstract partial class OutputStream : java.lang.Object {
         private protected global::System.IO.Stream inner;
 
-        public static OutputStream wrap(global::System.IO.Stream s) => new Wrapped(s);
         public virtual global::System.IO.Stream ToStream() => inner ?? new Adapter(this);
 
         public abstract void write(int b);
@@ -61,11 +52,6 @@ namespace java.io {
         public virtual void flush() { if (inner != null) IO.Run(inner.Flush); }
         public virtual void close() { if (inner != null) IO.Run(inner.Dispose); }
         private protected void WriteByte(int b) => IO.Run(() => inner.WriteByte((byte)b));
-
-        private sealed class Wrapped : OutputStream {
-            internal Wrapped(global::System.IO.Stream s) { inner = s; }
-            public override void write(int b) => WriteByte(b);
-        }
 
         private sealed class Adapter : global::System.IO.Stream {
             private readonly OutputStream s;

@@ -12,7 +12,6 @@ namespace java.lang {
     }
 
     public sealed partial class Integer : Number, Comparable {
-        public const int MIN_VALUE = int.MinValue, MAX_VALUE = int.MaxValue;
         private readonly int value;
         private Integer(int value) { this.value = value; }
 
@@ -22,7 +21,6 @@ namespace java.lang {
             if (i < -128 || i > 127) return new Integer(i);
             return cache[i + 128] ??= new Integer(i);
         }
-        public static Integer valueOf(string s) => valueOf(parseInt(s));
 
         public static int parseInt(string s) {
             if (s == null) throw new NumberFormatException("Cannot parse null string: null");
@@ -47,7 +45,6 @@ namespace java.lang {
     }
 
     public sealed partial class Long : Number, Comparable {
-        public const long MIN_VALUE = long.MinValue, MAX_VALUE = long.MaxValue;
         private readonly long value;
         private Long(long value) { this.value = value; }
 
@@ -72,7 +69,6 @@ namespace java.lang {
     }
 
     public sealed partial class Double : Number, Comparable {
-        public const double MIN_VALUE = double.Epsilon, MAX_VALUE = double.MaxValue;
         private readonly double value;
         public Double(double value) { this.value = value; }
 
@@ -157,7 +153,6 @@ namespace java.lang {
         private Boolean(bool value) { this.value = value; }
 
         public static Boolean valueOf(bool b) => b ? TRUE : FALSE;
-        public static Boolean valueOf(string s) => valueOf(parseBoolean(s));
         public static bool parseBoolean(string s) => string.Equals(s, "true", global::System.StringComparison.OrdinalIgnoreCase);
         public static int compare(bool x, bool y) => x == y ? 0 : x ? 1 : -1;
 

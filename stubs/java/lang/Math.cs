@@ -7,17 +7,11 @@ namespace java.lang {
         public static int abs(int a) => a < 0 ? unchecked(-a) : a;
         public static long abs(long a) => a < 0 ? unchecked(-a) : a;
         public static double abs(double a) => M.Abs(a);
-        public static float abs(float a) => M.Abs(a);
         public static int max(int a, int b) => M.Max(a, b);
-        public static long max(long a, long b) => M.Max(a, b);
-        public static double max(double a, double b) => M.Max(a, b);
         public static int min(int a, int b) => M.Min(a, b);
-        public static long min(long a, long b) => M.Min(a, b);
-        public static double min(double a, double b) => M.Min(a, b);
 
         // Java's round: floor(x + 0.5), NaN to 0, saturating.
         public static long round(double a) => IKVM.Runtime.ByteCodeHelper.d2l(M.Floor(a + 0.5));
-        public static int round(float a) => IKVM.Runtime.ByteCodeHelper.d2i(M.Floor(a + 0.5f));
 
         public static double ceil(double a) => M.Ceiling(a);
         public static double pow(double a, double b) => M.Pow(a, b);

@@ -79,7 +79,6 @@ namespace java.lang {
 
         public static string newhelper(byte[] bytes) => Encoding.UTF8.GetString(bytes);
         public static string newhelper(byte[] bytes, object charset) => encoding(charset).GetString(bytes);
-        public static string newhelper(char[] chars) => new string(chars);
 
         // A charset given by name or as a java.nio Charset (whose toString is its name).
         private static Encoding encoding(object charset) {
@@ -91,12 +90,7 @@ namespace java.lang {
 
         public static string valueOf(object o) => o == null ? "null" : Object.instancehelper_toString(o);
         public static string valueOf(int i) => i.ToString(CultureInfo.InvariantCulture);
-        public static string valueOf(long l) => l.ToString(CultureInfo.InvariantCulture);
         public static string valueOf(double d) => Double.toString(d);
-        public static string valueOf(float f) => Object.instancehelper_toString(f);
-        public static string valueOf(bool b) => b ? "true" : "false";
-        public static string valueOf(char c) => c.ToString();
-        public static string valueOf(char[] chars) => new string(chars);
 
         public static string join(CharSequence delimiter, Iterable elements) {
             var sb = new global::System.Text.StringBuilder();
@@ -108,12 +102,6 @@ namespace java.lang {
                 first = false;
             }
             return sb.ToString();
-        }
-
-        public static string join(CharSequence delimiter, params CharSequence[] elements) {
-            var parts = new string[elements.Length];
-            for (int i = 0; i < parts.Length; i++) parts[i] = elements[i].ToString();
-            return string.Join(delimiter.ToString(), parts);
         }
 
         // Java's Formatter: %[index$][flags][width][.precision]conversion.

@@ -12,14 +12,11 @@ namespace java.lang {
         // Each value as Java's String.valueOf writes it.
         public StringBuilder append(string s) { sb.Append(s ?? "null"); return this; }
         public StringBuilder append(object o) { sb.Append(String.valueOf(o)); return this; }
-        public StringBuilder append(CharSequence s) { sb.Append(s.ToString() ?? "null"); return this; }
         public StringBuilder append(int i) { sb.Append(i.ToString(CultureInfo.InvariantCulture)); return this; }
         public StringBuilder append(long l) { sb.Append(l.ToString(CultureInfo.InvariantCulture)); return this; }
         public StringBuilder append(double d) { sb.Append(Double.toString(d)); return this; }
-        public StringBuilder append(float f) { sb.Append(String.valueOf(f)); return this; }
         public StringBuilder append(bool b) { sb.Append(b ? "true" : "false"); return this; }
         public StringBuilder append(char c) { sb.Append(c); return this; }
-        public StringBuilder append(char[] chars) { sb.Append(chars); return this; }
 
         public override string toString() => sb.ToString();
     }

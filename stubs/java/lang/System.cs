@@ -7,7 +7,6 @@ namespace java.lang {
         // Like Java's, they write to the process's standard streams as they are at each call
         // (a Console.SetOut/SetError after the first use is followed).
         public static readonly global::java.io.PrintStream @out = new global::java.io.PrintStream(new StandardWriter(() => global::System.Console.Out));
-        public static readonly global::java.io.PrintStream err = new global::java.io.PrintStream(new StandardWriter(() => global::System.Console.Error));
 
         private sealed class StandardWriter : global::System.IO.TextWriter {
             private readonly global::System.Func<global::System.IO.TextWriter> current;
@@ -23,18 +22,9 @@ namespace java.lang {
         public static string lineSeparator() => global::System.Environment.NewLine;
         public static void exit(int status) => global::System.Environment.Exit(status);
 
-        // Where a file's `using java.lang;` makes `System.Math`, `System.BitConverter` and `System.Obsolete` mean this class, they stand for .NET's.
+        // Where a file's `using java.lang;` makes `System.Math` and `System.BitConverter` mean this class, they stand for .NET's.
         public static class Math {
             public static double Abs(double a) => global::System.Math.Abs(a);
-            public static int Abs(int a) => global::System.Math.Abs(a);
-            public static long Abs(long a) => global::System.Math.Abs(a);
-        }
-
-        [global::System.AttributeUsage(global::System.AttributeTargets.All)]
-        public sealed class ObsoleteAttribute : global::System.Attribute {
-            public ObsoleteAttribute() { }
-            public ObsoleteAttribute(string message) { Message = message; }
-            public string Message { get; }
         }
 
         public static class BitConverter {

@@ -15,10 +15,9 @@ namespace java.lang {
         private global::System.Threading.Thread thread;
         private volatile string name;
         private volatile bool interruptFlag;
-        // The monitor this thread waits on (Object.wait or sleep), so interrupt can wake it.
+        // The monitor this thread waits on (Object.wait), so interrupt can wake it.
         internal volatile object blocker;
 
-        public Thread() : this((Runnable)null) { }
         public Thread(Runnable target) { this.target = target; name = "Thread-" + (id - 1); }
 
         private Thread(global::System.Threading.Thread running) {
@@ -48,7 +47,6 @@ namespace java.lang {
 
         public long getId() => id;
         public string getName() => name;
-        public void setName(string name) { this.name = name ?? throw new NullPointerException("name cannot be null"); }
 
         public void interrupt() {
             interruptFlag = true;
@@ -68,23 +66,6 @@ namespace java.lang {
             if (!interruptFlag) return;
             interruptFlag = false;
             throw new InterruptedException();
-        }
-
-        public static void sleep(long millis) {
-            if (millis < 0) throw new IllegalArgumentException("timeout value is negative");
-            var t = currentThread();
-            var gate = new object();
-            long end = global::System.Environment.TickCount64 + millis;
-            lock (gate) {
-                t.blocker = gate;
-                try {
-                    for (long left = millis; ; left = end - global::System.Environment.TickCount64) {
-                        t.checkInterrupted();
-                        if (left <= 0) return;
-                        Monitor.Wait(gate, (int)global::System.Math.Min(left, int.MaxValue));
-                    }
-                } finally { t.blocker = null; }
-            }
         }
     }
 }

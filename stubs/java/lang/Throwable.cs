@@ -16,7 +16,6 @@ namespace java.lang {
 
         public Throwable() : this((string)null, null) { }
         public Throwable(string message) : this(message, null) { }
-        public Throwable(global::System.Exception cause) : this(cause == null ? null : describe(cause), cause) { }
         protected Throwable(SerializationInfo info, StreamingContext context) : base(info, context) { detailMessage = base.Message; }
 
         public Throwable(string message, global::System.Exception cause) : base(message, cause) {

@@ -12,7 +12,6 @@ namespace java.text {
         private protected override string Format(java.util.Date date) =>
             java.time.format.DateTimeFormatter.ofPattern(pattern).format(
                 java.time.LocalDateTime.ofInstant(java.time.Instant.ofEpochMilli(date.getTime()), java.time.ZoneId.systemDefault()));
-        public virtual string toPattern() => pattern;
     }
 
     public partial class StringCharacterIterator : java.lang.Object {

@@ -13,7 +13,6 @@ namespace java.time {
         public static Duration ofHours(long h) => new Duration((Int128)h * 3600 * NanosPerSecond);
         public static Duration ofMinutes(long m) => new Duration((Int128)m * 60 * NanosPerSecond);
         public static Duration ofSeconds(long s) => new Duration((Int128)s * NanosPerSecond);
-        public static Duration ofSeconds(long s, long nanoAdjustment) => new Duration((Int128)s * NanosPerSecond + nanoAdjustment);
         public static Duration ofMillis(long ms) => new Duration((Int128)ms * 1_000_000);
         public static Duration between(Temporal start, Temporal end) => new Duration(Temporals.NanosBetween(start, end));
 

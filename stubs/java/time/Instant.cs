@@ -11,7 +11,6 @@ namespace java.time {
         public static Instant now() => new Instant((Int128)(DateTime.UtcNow.Ticks - DateTime.UnixEpoch.Ticks) * 100);
         public static Instant ofEpochMilli(long ms) => new Instant((Int128)ms * 1_000_000);
         public static Instant ofEpochSecond(long s) => new Instant((Int128)s * Duration.NanosPerSecond);
-        public static Instant ofEpochSecond(long s, long nanoAdjustment) => new Instant((Int128)s * Duration.NanosPerSecond + nanoAdjustment);
         public static Instant parse(string text) {
             var m = Temporals.Parse(text, true, true, false);
             var ldt = Temporals.DateTimeOf(m);

@@ -14,7 +14,6 @@ namespace java.time {
             try { return new LocalDate(new DateOnly(year, month, day)); }
             catch (ArgumentOutOfRangeException) { throw new DateTimeException("Invalid date " + year + "-" + month + "-" + day); }
         }
-        public static LocalDate of(int year, Month month, int day) => of(year, month.getValue(), day);
         public static LocalDate ofEpochDay(long day) => new LocalDate(DateOnly.FromDayNumber((int)(day + EpochDayOffset)));
         public static LocalDate now() => LocalDateTime.now().toLocalDate();
         public static LocalDate parse(string text) => Temporals.DateOf(Temporals.Parse(text, false, false, false));

@@ -38,9 +38,6 @@ namespace java.time {
         public LocalDateTime truncatedTo(ChronoUnit unit) => new LocalDateTime(date, time.truncatedTo(unit));
         public long until(Temporal end, ChronoUnit unit) => Temporals.Until(this, end, unit);
 
-        public bool isAfter(LocalDateTime other) => LocalNanos > other.LocalNanos;
-        public bool isBefore(LocalDateTime other) => LocalNanos < other.LocalNanos;
-        public bool isEqual(LocalDateTime other) => LocalNanos == other.LocalNanos;
         public int compareTo(object o) => LocalNanos.CompareTo(((LocalDateTime)o).LocalNanos);
         int IComparable.CompareTo(object o) => compareTo(o);
         public override bool equals(object o) => o is LocalDateTime l && l.LocalNanos == LocalNanos;

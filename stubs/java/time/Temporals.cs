@@ -79,9 +79,6 @@ namespace java.time {
 
 namespace java.time.format {
     public partial class DateTimeParseException : DateTimeException {
-        private readonly string parsedString; private readonly int errorIndex;
-        public DateTimeParseException(string message, string parsed, int index) : base(message) { parsedString = parsed; errorIndex = index; }
-        public string getParsedString() => parsedString;
-        public int getErrorIndex() => errorIndex;
+        public DateTimeParseException(string message, string parsed, int index) : base(message) { }
     }
 }

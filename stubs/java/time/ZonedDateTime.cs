@@ -37,7 +37,6 @@ namespace java.time {
         public Instant toInstant() => new Instant(EpochNanos);
         public LocalDateTime toLocalDateTime() => dateTime;
         public LocalDate toLocalDate() => dateTime.toLocalDate();
-        public LocalTime toLocalTime() => dateTime.toLocalTime();
 
         // Days move the local date-time (keeping the offset where still valid); durations and time units move the instant.
         public ZonedDateTime plus(TemporalAmount amount) => OfEpochNanos(EpochNanos + ((Duration)amount).nanos, zone);

@@ -60,7 +60,6 @@ namespace java.util {
         public virtual ListIterator listIterator() => new ListItr(this, 0);
         public override bool contains(object o) => indexOf(o) >= 0;
         public virtual int indexOf(object o) { for (int i = 0, n = size(); i < n; i++) if (J.Equal(o, get(i))) return i; return -1; }
-        public virtual int lastIndexOf(object o) { for (int i = size() - 1; i >= 0; i--) if (J.Equal(o, get(i))) return i; return -1; }
         public virtual bool addAll(int index, Collection c) { var a = c.toArray(); foreach (var x in a) add(index++, x); return a.Length > 0; }
         public virtual List subList(int from, int to) {
             if (from < 0 || to > size() || from > to) throw new java.lang.IndexOutOfBoundsException("fromIndex: " + from + ", toIndex: " + to + ", size: " + size());
@@ -89,24 +88,12 @@ namespace java.util {
                 if (cursor >= list.size()) throw new NoSuchElementException();
                 last = cursor; return list.get(cursor++);
             }
-            public bool hasPrevious() => cursor > 0;
-            public object previous() {
-                if (cursor <= 0) throw new NoSuchElementException();
-                last = --cursor; return list.get(cursor);
-            }
-            public int nextIndex() => cursor;
-            public int previousIndex() => cursor - 1;
             public void remove() {
                 if (last < 0) throw new java.lang.IllegalStateException("remove without next");
                 list.remove(last);
                 if (last < cursor) cursor--;
                 last = -1;
             }
-            public void set(object o) {
-                if (last < 0) throw new java.lang.IllegalStateException("set without next");
-                list.set(last, o);
-            }
-            public void add(object o) { list.add(cursor++, o); last = -1; }
         }
 
         private sealed class SubList : AbstractList {

@@ -33,11 +33,9 @@ namespace java.util {
 
     public partial class LinkedList : ArrayList {
         public LinkedList() { }
-        public LinkedList(Collection c) : base(c) { }
     }
 
     public partial class Vector : ArrayList {
         public Vector() { }
-        public Vector(Collection c) : base(c) { }
     }
 }

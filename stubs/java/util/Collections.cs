@@ -35,10 +35,8 @@ namespace java.util {
 
     public partial class Arrays {
         public static List asList(params object[] a) => new FixedList(a, true);
-        public static void fill(int[] a, int from, int to, int v) => global::System.Array.Fill(a, v, from, to - from);
         public static void fill(long[] a, int from, int to, long v) => global::System.Array.Fill(a, v, from, to - from);
         public static void fill(double[] a, int from, int to, double v) => global::System.Array.Fill(a, v, from, to - from);
-        public static void fill(object[] a, int from, int to, object v) => global::System.Array.Fill(a, v, from, to - from);
         public static bool equals(double[] a, double[] b) =>
             a == b || a != null && b != null && a.Length == b.Length && !a.Where((x, i) => J.CompareDouble(x, b[i]) != 0).Any();
         public static bool equals(long[] a, long[] b) => a == b || a != null && b != null && a.SequenceEqual(b);

@@ -10,12 +10,6 @@ namespace java.util {
         int compare(object a, object b);
         bool equals(object o) => java.lang.Object.instancehelper_equals(this, o);
         Comparator reversed() => __n0fc25931f46fc65a052dbe47(this);
-        Comparator thenComparing(Comparator other) => __n992a14a2cb15bee3f22bad92(this, other);
-        Comparator thenComparing(Function key) => __n992a14a2cb15bee3f22bad92(this, key);
-        Comparator thenComparing(Function key, Comparator keyComparator) => __n992a14a2cb15bee3f22bad92(this, key, keyComparator);
-        Comparator thenComparingInt(ToIntFunction key) => __nb04b953c84fde04b7646fdaf(this, key);
-        Comparator thenComparingLong(ToLongFunction key) => __na9863834c1fecd6e3862a9ac(this, key);
-        Comparator thenComparingDouble(ToDoubleFunction key) => __nf585929e0bbd59de4c59f838(this, key);
 
         // reversed
         static Comparator __n0fc25931f46fc65a052dbe47(Comparator c) => new FuncComparator((a, b) => c.compare(b, a));

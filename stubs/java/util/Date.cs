@@ -45,8 +45,6 @@ namespace java.util {
             this.language = language.ToLowerInvariant();
             this.country = country.ToUpperInvariant();
         }
-        public virtual string getLanguage() => language;
-        public virtual string getCountry() => country;
         public override string toString() => country.Length == 0 ? language : language + "_" + country;
         public override bool equals(object o) => o is Locale l && l.language == language && l.country == country;
         public override int hashCode() => (language + "_" + country).GetHashCode();

@@ -12,7 +12,6 @@ namespace java.util {
 
     public partial class LinkedHashMap : HashMap {
         public LinkedHashMap() { }
-        public LinkedHashMap(Map m) : base(m) { }
     }
 
     public partial class TreeMap : AbstractMap {
@@ -33,10 +32,8 @@ namespace java.util {
     public partial class Properties : Hashtable {
         protected Properties defaults;
         public Properties() { }
-        public Properties(Properties defaults) { this.defaults = defaults; }
         public virtual object setProperty(string key, string value) => put(key, value);
         public virtual string getProperty(string key) => get(key) is string s ? s : defaults?.getProperty(key);
-        public virtual string getProperty(string key, string dflt) => getProperty(key) ?? dflt;
         public virtual Enumeration propertyNames() {
             var names = new Hashtable();
             for (var p = this; p != null; p = p.defaults)

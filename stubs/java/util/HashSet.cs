@@ -6,7 +6,6 @@ namespace java.util {
     public partial class HashSet : AbstractSet {
         internal readonly AbstractMap m;
         public HashSet() : this(new HashMap()) { }
-        public HashSet(int capacity) : this(new HashMap(capacity)) { }
         public HashSet(Collection c) : this() { addAll(c); }
         internal HashSet(AbstractMap m) { this.m = m; }
         public override Iterator iterator() => m.keySet().iterator();
@@ -26,7 +25,6 @@ namespace java.util {
         private readonly TreeMap m;
         public TreeSet() : this((Comparator)null) { }
         public TreeSet(Comparator c) { m = new TreeMap(c); }
-        public TreeSet(Collection c) : this() { addAll(c); }
         public override Iterator iterator() => m.keySet().iterator();
         public override int size() => m.size();
         public override bool contains(object o) => m.containsKey(o);

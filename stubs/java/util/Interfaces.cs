@@ -12,14 +12,7 @@ namespace java.util {
         void remove() => throw new java.lang.UnsupportedOperationException();
     }
 
-    public partial interface ListIterator : Iterator {
-        bool hasPrevious();
-        object previous();
-        int nextIndex();
-        int previousIndex();
-        void set(object o);
-        void add(object o);
-    }
+    public partial interface ListIterator : Iterator { }
 
     public partial interface Enumeration {
         bool hasMoreElements();
@@ -56,7 +49,6 @@ namespace java.util {
         object remove(int index);
         bool addAll(int index, Collection c);
         int indexOf(object o);
-        int lastIndexOf(object o);
         ListIterator listIterator();
         List subList(int from, int to);
         void sort(Comparator c);
@@ -71,7 +63,6 @@ namespace java.util {
         int size();
         bool isEmpty();
         bool containsKey(object key);
-        bool containsValue(object value);
         object get(object key);
         object put(object key, object value);
         object remove(object key);

@@ -11,10 +11,8 @@ namespace java.util {
         public static Optional of(object value) => new Optional(value ?? throw new java.lang.NullPointerException());
         public static Optional ofNullable(object value) => value == null ? EMPTY : new Optional(value);
         public bool isPresent() => value != null;
-        public bool isEmpty() => value == null;
         public object get() => value ?? throw new NoSuchElementException("No value present");
         public void ifPresent(Consumer c) { if (value != null) c.accept(value); }
-        public Optional filter(Predicate p) => value == null || p.test(value) ? this : EMPTY;
         public Optional map(Function f) => value == null ? EMPTY : ofNullable(f.apply(value));
         public Optional flatMap(Function f) => value == null ? EMPTY : (Optional)f.apply(value) ?? throw new java.lang.NullPointerException();
         public object orElse(object other) => value ?? other;
@@ -47,8 +45,6 @@ namespace java.util {
         private OptionalLong(bool present, long value) { this.present = present; this.value = value; }
         public static OptionalLong empty() => EMPTY;
         public static OptionalLong of(long value) => new OptionalLong(true, value);
-        public bool isPresent() => present;
-        public long getAsLong() => present ? value : throw new NoSuchElementException("No value present");
         public long orElse(long other) => present ? value : other;
         public override bool equals(object o) => o is OptionalLong p && p.present == present && p.value == value;
         public override int hashCode() => present ? (int)(value ^ (long)((ulong)value >> 32)) : 0;

@@ -16,7 +16,6 @@ namespace java.util {
                 return (int)(long)((ulong)seed >> (48 - bits));
             }
         }
-        public virtual int nextInt() => next(32);
         public virtual int nextInt(int bound) {
             if (bound <= 0) throw new java.lang.IllegalArgumentException("bound must be positive");
             int r = next(31), m = bound - 1;
@@ -24,9 +23,6 @@ namespace java.util {
             for (int u = r; u - (r = u % bound) + m < 0; u = next(31)) { }
             return r;
         }
-        public virtual long nextLong() => ((long)next(32) << 32) + next(32);
-        public virtual bool nextBoolean() => next(1) != 0;
-        public virtual double nextDouble() => (((long)next(26) << 27) + next(27)) * (1.0 / (1L << 53));
     }
 
     public sealed partial class SplittableRandom : java.lang.Object {
@@ -34,13 +30,11 @@ namespace java.util {
         private static long defaultGen = Mix64(global::System.DateTime.UtcNow.Ticks) ^ Mix64(global::System.Diagnostics.Stopwatch.GetTimestamp());
         private long seed;
         private readonly long gamma;
-        public SplittableRandom(long seed) : this(seed, GoldenGamma) { }
         public SplittableRandom() {
             long s = global::System.Threading.Interlocked.Add(ref defaultGen, unchecked(2 * GoldenGamma)) - unchecked(2 * GoldenGamma);
             seed = Mix64(s);
             gamma = MixGamma(s + GoldenGamma);
         }
-        private SplittableRandom(long seed, long gamma) { this.seed = seed; this.gamma = gamma; }
         private long NextSeed() => seed += gamma;
         private static long Mix64(long z) {
             z = (z ^ (long)((ulong)z >> 30)) * unchecked((long)0xbf58476d1ce4e5b9UL);

@@ -5,7 +5,6 @@ namespace java.util {
     public partial class Timer : java.lang.Object {
         private readonly global::System.Collections.Generic.List<TimerTask> tasks = new global::System.Collections.Generic.List<TimerTask>();
         // .NET timer callbacks run on background threads, so every Timer behaves as a daemon timer.
-        public Timer() { }
         public Timer(bool isDaemon) { }
         // Fixed-delay repetition: the next run starts `period` ms after the previous one ended; runs of one
         // Timer never overlap.

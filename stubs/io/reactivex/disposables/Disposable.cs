@@ -2,5 +2,5 @@
 #pragma warning disable
 
 namespace io.reactivex.disposables {
-    public partial interface Disposable { void dispose(); bool isDisposed(); }
+    public partial interface Disposable { void dispose(); }
 }

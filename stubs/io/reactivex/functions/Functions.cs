@@ -4,6 +4,4 @@
 namespace io.reactivex.functions {
     public partial interface Consumer { void accept(object t); }
     public partial interface BiFunction { object apply(object t1, object t2); }
-    public partial interface Function { object apply(object t); }
-    public partial interface Predicate { bool test(object t); }
 }

@@ -1,4 +1,4 @@
-// Stand-in for io.reactivex.subjects (RxJava 2): Publish/Replay/Behavior subjects delivering synchronously; our own code on .NET.
+// Stand-in for io.reactivex.subjects (RxJava 2): Publish/Replay subjects delivering synchronously; our own code on .NET.
 #pragma warning disable
 using System.Collections.Generic;
 
@@ -57,15 +57,5 @@ namespace io.reactivex.subjects {
         public static ReplaySubject create() => new ReplaySubject();
         protected override void Remember(object value) => values.Add(value);
         protected override void Replay(global::io.reactivex.Observer o) { foreach (var v in values) o.onNext(v); }
-    }
-
-    // Hands the latest value (or the default) to a new subscriber, then goes live.
-    public sealed partial class BehaviorSubject : Subject {
-        private object latest;
-        public static BehaviorSubject create() => new BehaviorSubject();
-        public static BehaviorSubject createDefault(object defaultValue) => new BehaviorSubject { latest = defaultValue ?? throw new java.lang.NullPointerException("defaultValue is null") };
-        protected override void Remember(object value) => latest = value;
-        protected override void Replay(global::io.reactivex.Observer o) { if (latest != null) o.onNext(latest); }
-        public object getValue() { lock (gate) return latest; }
     }
 }

@@ -9,10 +9,6 @@ namespace java.nio.charset {
 
         private Charset(string canonical, Encoding encoding) { this.canonical = canonical; this.encoding = encoding; }
 
-        public static Charset forName(string name) {
-            try { return ForNameChecked(name); }
-            catch (java.io.UnsupportedEncodingException) { throw new java.lang.IllegalArgumentException("Unsupported charset: " + name); }
-        }
         internal static Charset ForNameChecked(string name) {
             if (name == null) throw new java.lang.IllegalArgumentException("Null charset name");
             if (string.Equals(name, "UTF-8", global::System.StringComparison.OrdinalIgnoreCase) || string.Equals(name, "UTF8", global::System.StringComparison.OrdinalIgnoreCase)) return StandardCharsets.UTF_8;

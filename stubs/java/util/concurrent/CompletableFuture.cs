@@ -10,20 +10,16 @@ using Tasks = global::System.Threading.Tasks;
 namespace java.util.concurrent {
     public partial interface Future {
         object get();
-        object get(long timeout, TimeUnit unit);
-        bool isDone();
     }
 
     public partial interface Callable { object call(); }
 
     public partial class ExecutionException {
         public ExecutionException(global::System.Exception cause) : base(cause?.ToString(), cause) { }
-        public ExecutionException(string message, global::System.Exception cause) : base(message, cause) { }
     }
 
     public partial class TimeoutException {
         public TimeoutException() { }
-        public TimeoutException(string message) : base(message) { }
     }
 
     public partial class CompletionException : java.lang.RuntimeException {

@@ -6,7 +6,6 @@
 namespace java.util.concurrent {
     public partial class ConcurrentHashMap : java.util.AbstractMap {
         public ConcurrentHashMap() { st = new java.util.HashStore(); }
-        public ConcurrentHashMap(int capacity) : this() { if (capacity < 0) throw new java.lang.IllegalArgumentException("Illegal initial capacity: " + capacity); }
         public ConcurrentHashMap(java.util.Map m) : this() { putAll(m); }
         public static java.util.Set newKeySet() => new java.util.HashSet(new ConcurrentHashMap());
         public override java.util.Set entrySet() => new EntryView(this);
@@ -18,7 +17,6 @@ namespace java.util.concurrent {
 
     public partial class CopyOnWriteArrayList : java.util.ArrayList {
         public CopyOnWriteArrayList() { }
-        public CopyOnWriteArrayList(java.util.Collection c) : base(c) { }
         // Iteration runs over a snapshot, so writers never disturb readers.
         public override java.util.Iterator iterator() => new java.util.ArrayList((java.util.Collection)this).iterator();
         public override int size() { lock (a) return base.size(); }

@@ -17,7 +17,6 @@ namespace java.util.concurrent {
         private int idle;
         private bool shut;
 
-        public ForkJoinPool() : this(global::System.Environment.ProcessorCount, defaultForkJoinWorkerThreadFactory, null, false) { }
         public ForkJoinPool(int parallelism, ForkJoinWorkerThreadFactory factory, java.lang.Thread.UncaughtExceptionHandler handler, bool asyncMode) {
             if (parallelism <= 0) throw new java.lang.IllegalArgumentException("parallelism " + parallelism);
             this.parallelism = parallelism;
@@ -34,17 +33,6 @@ namespace java.util.concurrent {
             }
         }
         public virtual void shutdown() { lock (queue) { shut = true; Threading.Monitor.PulseAll(queue); } }
-        public virtual bool awaitTermination(long timeout, TimeUnit unit) {
-            long end = global::System.Environment.TickCount64 + unit.toMillis(timeout);
-            lock (queue) {
-                while (!(shut && workers.Count == 0 && queue.Count == 0)) {
-                    long left = end - global::System.Environment.TickCount64;
-                    if (left <= 0) return false;
-                    Threading.Monitor.Wait(queue, (int)global::System.Math.Min(left, int.MaxValue));
-                }
-                return true;
-            }
-        }
 
         // Called under the queue lock.
         private void AddWorker() {
@@ -89,16 +77,13 @@ namespace java.util.concurrent {
     }
 
     public partial class ForkJoinWorkerThread : java.lang.Object {
-        private readonly ForkJoinPool pool;
         internal readonly int index;
         internal readonly Threading.Thread thread;
         protected internal ForkJoinWorkerThread(ForkJoinPool pool) {
-            this.pool = pool;
             index = pool.NextIndex();
             thread = new Threading.Thread(() => pool.Work(this)) { IsBackground = true };
             setName("ForkJoinPool-worker-" + index);
         }
-        public virtual ForkJoinPool getPool() => pool;
         public virtual int getPoolIndex() => index;
         public void setName(string name) { lock (this) thread.Name = name; }
         public string getName() => thread.Name;

@@ -19,7 +19,6 @@ namespace java.util.concurrent {
             long ratio = unit.nanos / nanos, limit = long.MaxValue / ratio;
             return duration > limit ? long.MaxValue : duration < -limit ? long.MinValue : duration * ratio;
         }
-        public long toNanos(long d) => NANOSECONDS.convert(d, this);
         public long toMillis(long d) => MILLISECONDS.convert(d, this);
 
         public void sleep(long duration) {

@@ -23,7 +23,6 @@ namespace java.util.function {
 
     public partial interface BiFunction {
         object apply(object t, object u);
-        BiFunction andThen(Function after) => __DefaultMethods.andThen(this, after);
         static BiFunction __n371e0bbe69d3da72c8a9571a(BiFunction f, Function after) => __DefaultMethods.andThen(f, after);
         public static partial class __DefaultMethods {
             public static BiFunction andThen(BiFunction f, Function after) { Lambda.Req(after); return new Lambda.BiFun((t, u) => after.apply(f.apply(t, u))); }
@@ -46,7 +45,6 @@ namespace java.util.function {
 
     public partial interface BiConsumer {
         void accept(object t, object u);
-        BiConsumer andThen(BiConsumer after) => __DefaultMethods.andThen(this, after);
         static BiConsumer __n371e0bbe69d3da72c8a9571a(BiConsumer c, BiConsumer after) => __DefaultMethods.andThen(c, after);
         public static partial class __DefaultMethods {
             public static BiConsumer andThen(BiConsumer c, BiConsumer after) { Lambda.Req(after); return new Lambda.BiCons((t, u) => { c.accept(t, u); after.accept(t, u); }); }
@@ -55,7 +53,6 @@ namespace java.util.function {
 
     public partial interface IntConsumer {
         void accept(int value);
-        IntConsumer andThen(IntConsumer after) => __DefaultMethods.andThen(this, after);
         static IntConsumer __n371e0bbe69d3da72c8a9571a(IntConsumer c, IntConsumer after) => __DefaultMethods.andThen(c, after);
         public static partial class __DefaultMethods {
             public static IntConsumer andThen(IntConsumer c, IntConsumer after) { Lambda.Req(after); return new Lambda.IntCons(v => { c.accept(v); after.accept(v); }); }
@@ -89,7 +86,6 @@ namespace java.util.function {
         bool test(object t, object u);
         BiPredicate @and(BiPredicate other) => __DefaultMethods.@and(this, other);
         BiPredicate @or(BiPredicate other) => __DefaultMethods.@or(this, other);
-        BiPredicate negate() => __DefaultMethods.negate(this);
         static BiPredicate __n25bf7eae7cd432260432898c(BiPredicate p, BiPredicate other) => __DefaultMethods.@and(p, other);
         static BiPredicate __n5ac97d0c1e6e613eb5ff74ff(BiPredicate p, BiPredicate other) => __DefaultMethods.@or(p, other);
         static BiPredicate __nb80c15481f5b7b3aabb3d495(BiPredicate p) => __DefaultMethods.negate(p);
@@ -102,9 +98,6 @@ namespace java.util.function {
 
     public partial interface IntPredicate {
         bool test(int value);
-        IntPredicate @and(IntPredicate other) => __DefaultMethods.@and(this, other);
-        IntPredicate @or(IntPredicate other) => __DefaultMethods.@or(this, other);
-        IntPredicate negate() => __DefaultMethods.negate(this);
         static IntPredicate __n25bf7eae7cd432260432898c(IntPredicate p, IntPredicate other) => __DefaultMethods.@and(p, other);
         static IntPredicate __n5ac97d0c1e6e613eb5ff74ff(IntPredicate p, IntPredicate other) => __DefaultMethods.@or(p, other);
         static IntPredicate __nb80c15481f5b7b3aabb3d495(IntPredicate p) => __DefaultMethods.negate(p);

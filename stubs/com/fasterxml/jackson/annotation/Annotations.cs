@@ -81,7 +81,6 @@ namespace com.fasterxml.jackson.annotation {
     public sealed partial class JsonIgnoreAttribute : JacksonAnnotationBase {
         public JsonIgnoreAttribute() { }
         public JsonIgnoreAttribute(object[] definition) : base(definition) { }
-        public JsonIgnoreAttribute(bool value) { Set("value", value); }
         internal bool Active => !(Get("value") is bool b) || b;
     }
 
@@ -90,7 +89,6 @@ namespace com.fasterxml.jackson.annotation {
     public sealed partial class JsonIgnorePropertiesAttribute : JacksonAnnotationBase {
         public JsonIgnorePropertiesAttribute() { }
         public JsonIgnorePropertiesAttribute(object[] definition) : base(definition) { }
-        public JsonIgnorePropertiesAttribute(string[] value) { Set("value", value); }
         public bool ignoreUnknown { get => Get("ignoreUnknown") is bool b && b; set => Set("ignoreUnknown", value); }
         internal IEnumerable<string> Names { get { if (Get("value") is global::System.Array a) foreach (var n in a) yield return (string)n; } }
     }
@@ -156,7 +154,6 @@ namespace com.fasterxml.jackson.annotation {
     public sealed partial class JsonTypeNameAttribute : JacksonAnnotationBase {
         public JsonTypeNameAttribute() { }
         public JsonTypeNameAttribute(object[] definition) : base(definition) { }
-        public JsonTypeNameAttribute(string value) { this.value = value; }
         public string value { get => Text("value", ""); set => Set("value", value); }
     }
 }

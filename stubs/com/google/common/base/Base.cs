@@ -40,7 +40,6 @@ namespace com.google.common.@base {
     }
 
     public partial class Preconditions {
-        public static void checkState(bool expression) { if (!expression) throw new java.lang.IllegalStateException(); }
         public static void checkState(bool expression, object errorMessage) {
             if (!expression) throw new java.lang.IllegalStateException(java.lang.Object.instancehelper_toString(errorMessage));
         }

@@ -41,20 +41,10 @@ namespace org.apache.commons.math3.util {
 }
 
 namespace org.apache.commons.math3.stat.descriptive {
-    // Keeps the values (the newest `window` ones when a window is set); statistics are computed on demand, NaN when empty.
+    // Keeps the values; statistics are computed on demand, NaN when empty.
     public partial class DescriptiveStatistics : java.lang.Object {
-        public const int INFINITE_WINDOW = -1;
         private readonly List<double> values = new List<double>();
-        private int window = INFINITE_WINDOW;
-        public DescriptiveStatistics(int window) {
-            if (window < 1 && window != INFINITE_WINDOW) throw new java.lang.IllegalArgumentException("window size must be positive: " + window);
-            this.window = window;
-        }
         public DescriptiveStatistics(double[] initialDoubleArray) { if (initialDoubleArray != null) values.AddRange(initialDoubleArray); }
-        public virtual void addValue(double v) {
-            if (window != INFINITE_WINDOW && values.Count == window) values.RemoveAt(0);
-            values.Add(v);
-        }
         public virtual double getMean() {
             if (values.Count == 0) return double.NaN;
             double sum = 0; foreach (var v in values) sum += v;

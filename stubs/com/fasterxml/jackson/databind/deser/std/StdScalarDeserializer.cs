@@ -5,7 +5,6 @@ using com.fasterxml.jackson.databind;
 
 namespace com.fasterxml.jackson.databind.deser.std {
     public abstract partial class StdScalarDeserializer : JsonDeserializer {
-        protected StdScalarDeserializer() { }
         protected StdScalarDeserializer(global::java.lang.Class vc) { }
         protected StdScalarDeserializer(SerializationInfo info, StreamingContext context) { }
     }

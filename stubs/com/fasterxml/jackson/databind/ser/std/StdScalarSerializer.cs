@@ -6,7 +6,6 @@ using com.fasterxml.jackson.databind;
 
 namespace com.fasterxml.jackson.databind.ser.std {
     public abstract partial class StdScalarSerializer : JsonSerializer {
-        protected StdScalarSerializer() { }
         protected StdScalarSerializer(global::java.lang.Class t) { }
         protected StdScalarSerializer(SerializationInfo info, StreamingContext context) { }
         // Shaded class-initialisation hook the subclasses call from their static constructors.
