@@ -12,10 +12,10 @@ namespace java.io {
 
         // Like Java's, the text reaches the underlying stream at each call.
         private void Write(string s) => PrintWriter.Try(() => { w.Write(s); w.Flush(); });
-        public override void write(int b) => PrintWriter.Try(() => { w.Flush(); if (inner != null) inner.WriteByte((byte)b); else w.Write((char)(b & 0xFF)); });
-        public override void write(byte[] b, int off, int len) => PrintWriter.Try(() => { w.Flush(); if (inner != null) inner.Write(b, off, len); else w.Write(Encoding.UTF8.GetString(b, off, len)); });
-        public override void flush() => PrintWriter.Try(() => { w.Flush(); inner?.Flush(); });
-        public override void close() => PrintWriter.Try(() => { w.Flush(); if (inner != null) inner.Dispose(); else w.Dispose(); });
+        public override void write(int b) => PrintWriter.Try(() => w.Write((char)(b & 0xFF)));
+        public override void write(byte[] b, int off, int len) => PrintWriter.Try(() => w.Write(Encoding.UTF8.GetString(b, off, len)));
+        public override void flush() => PrintWriter.Try(w.Flush);
+        public override void close() => PrintWriter.Try(w.Dispose);
         public virtual void print(string s) => Write(s ?? "null");
         public virtual void println() => Write(Environment.NewLine);
         public virtual void println(string s) => Write((s ?? "null") + Environment.NewLine);
