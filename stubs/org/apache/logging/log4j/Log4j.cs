@@ -40,7 +40,7 @@ namespace org.apache.logging.log4j {
             private static readonly object gate = new object();
             private readonly string name;
             internal StderrLogger(string name) { this.name = name; }
-            public LogBuilder atLevel(Level level) => new StderrLogger(name);
+            public LogBuilder atLevel(Level level) => this;
             private void Log(Level level, object message, System.Exception t) {
                 if (level.intLevel > Level.WARN.intLevel || level == Level.OFF) return;
                 string text = java.lang.Object.instancehelper_toString(message) ?? "null";
