@@ -9,6 +9,8 @@ using com.draravan.jopt.framework.codedefinition;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.revision.algorithm;
+using com.draravan.jopt.revision.algorithm.Objectives;
+using com.google.common.collect;
 using Xunit;
 
 namespace Core.Tests
@@ -122,6 +124,46 @@ namespace Core.Tests
             Assert.All(calls.Entities, e => Assert.NotEmpty(((java.util.List)e).toArray()));
             Assert.Equal(calls.Entities.Count, calls.Optimizations.Count);
             Assert.All(calls.Optimizations, o => Assert.Same(opt, o));
+        }
+
+        static BucketWithDesiredContribution Bucket(string name, java.lang.Iterable weights, double share) =>
+            BucketWithDesiredContribution.NewBuilder()
+                .WithCostBucket(CostBucket.NewBuilder().SetName(name)
+                    .SetJoinedCostFunction(new JoinedCost()).AddWeightItems(weights).Build())
+                .WithDesiredContribution(share).Build();
+
+        sealed class JoinedCost : java.util.function.Function
+        {
+            public object apply(object algorithm) => java.lang.Double.valueOf(((IOptimizationAlgorithm)algorithm).getCurrentBestEntity().getJoinedCost());
+        }
+
+        // After each heuristic step the extended scheme's revision algorithm rescales the cost
+        // weights towards the objective's desired contributions.
+        [Fact]
+        public void ExtendedSchemeRevisesTheWeightsTowardsItsObjective()
+        {
+            var opt = new RunnerHost();
+            var objective = new Objective.ObjectiveBuilder()
+                .AddAllContributions(ImmutableList.of(Bucket("all", WeightProperties.All, 0.7),
+                    Bucket("distance", ImmutableList.of(WeightProperties.RouteDistance), 0.3)))
+                .Build();
+            var helper = opt.getOptimizationSetup().getPropertyProvider().getPropertyProviderHelper();
+            var before = helper.getjOptWeightRouteDistance();
+            var r = Runs.RunAlgorithms(opt, new ExtendedOptimizationScheme(opt, objective));
+            Assert.Empty(Runs.UnassignedIds(r));
+            Runs.AssertAllNodesAccounted(r);
+            Assert.NotEqual(before, helper.getjOptWeightRouteDistance());
+        }
+
+        [Fact]
+        public void ObjectiveOfASingleWeightIsRefused()
+        {
+            var builder = new Objective.ObjectiveBuilder()
+                .AddAllContributions(ImmutableList.of(Bucket("distance", ImmutableList.of(WeightProperties.RouteDistance), 1)));
+            var ex = Assert.Throws<java.lang.IllegalStateException>(() => builder.Build());
+            Assert.Contains("at least two different cost weights", ex.Message);
+            Assert.Contains("routeTime", ex.Message);
+            Assert.Contains("[all]", ex.Message);
         }
 
         // What a start does before the licence check: the scheme's assessor, then create().

@@ -20,7 +20,7 @@ namespace com.draravan.jopt.framework.body.scheme
 		private Objective objective;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private ExtendedOptimizationScheme(IOptimization h, Objective i)
+		public ExtendedOptimizationScheme(IOptimization h, Objective i)
 			: base(h)
 		{
 			this.objective = i;

@@ -187,7 +187,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static BucketWithDesiredContributionBuilder NewBuilder()
+        public static BucketWithDesiredContributionBuilder NewBuilder()
         {
             return new BucketWithDesiredContributionBuilder((byte) 0);
         }

@@ -79,7 +79,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
         {
             private com.google.common.collect.ImmutableList.Builder iul;
 
-            internal ObjectiveBuilder()
+            public ObjectiveBuilder()
             {
                 this.iul = com.google.common.collect.ImmutableList.builder();
             }
