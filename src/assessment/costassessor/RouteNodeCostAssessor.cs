@@ -155,7 +155,7 @@ namespace com.draravan.jopt.assessment.costassessor
 				// Candidates are compared by deviation plus wait, against the best so far plus the
 				// current idle time. idleTime is shared by the early and late branches, so the
 				// last accepted wait carries over into later comparisons.
-				if (-endOffset + waitTime < lateDeviation + idleTime && isLate)
+				if (-endOffset + waitTime - idleTime < lateDeviation && isLate)
 				{
 					lateDeviation = -endOffset;
 					lateIndex = index;
@@ -165,7 +165,7 @@ namespace com.draravan.jopt.assessment.costassessor
 					}
 					lateDepartureTime = arrivalTime + visitDuration + idleTime;
 				}
-				if (-beginOffset + waitTime < earlyDeviation + idleTime && isEarly)
+				if (-beginOffset + waitTime - idleTime < earlyDeviation && isEarly)
 				{
 					earlyDeviation = -beginOffset;
 					earlyIndex = index;
@@ -677,7 +677,7 @@ namespace com.draravan.jopt.assessment.costassessor
 						overOrUnderLoad = true;
 						useful = true;
 						load[index] = 0.0;
-						change[index] = -(-node.getLoad()[index] - delta[index]);
+						change[index] = -node.getLoad()[index] - delta[index];
 					}
 					else if (load[index] > currentVisitingResource.getCapacity()[index])
 					{
@@ -690,7 +690,7 @@ namespace com.draravan.jopt.assessment.costassessor
 							useful = true;
 						}
 						load[index] = currentVisitingResource.getCapacity()[index];
-						change[index] = -(-node.getLoad()[index] - delta[index]);
+						change[index] = -node.getLoad()[index] - delta[index];
 					}
 					else if (node.getLoad()[index] != 0.0)
 					{
