@@ -22,7 +22,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.a
 			// Route time plus this node's visit duration, in seconds. The visit duration is
 			// converted from seconds to milliseconds first.
 			double totalSeconds = (double)((timeMillis = route.getRouteTimeMillis() + ((long)node.getVisitDuration(route) * 1000)) / 1000.0);
-			double returnSeconds = (double)((double)connection.getTimeMillis(route.getCurrentVisitingResource(), java.time.Instant.ofEpochSecond(timeMillis)) / 1000.0);
+			double returnSeconds = (double)((double)connection.getTimeMillis(route.getCurrentVisitingResource(), java.time.Instant.ofEpochMilli(timeMillis)) / 1000.0);
 			totalSeconds = (double)(totalSeconds + returnSeconds);
 			double margin = propertyProvider.getPropertyProviderHelper().getJoptAutoFilterWorkingHoursExceedMargin();
 			// An acceptable overtime of -1 or below leaves the global margin in place. Any larger
