@@ -145,6 +145,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 				return new java.util.HashSet();
 			}
 			java.util.Set set = findNextMatches(d, e, f);
+			set.removeAll(g);
 			if (!set.isEmpty())
 			{
 				g.addAll(set);
