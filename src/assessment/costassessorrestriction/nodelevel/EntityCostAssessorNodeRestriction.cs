@@ -47,11 +47,15 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 		{
 			long overrun;
 			// The overrun is capped at maxLateDeviation, which is 12 hours. This keeps the
-			// exponential factor bounded. A departure before the anchor gives a negative overrun
-			// and so a cost at or below zero.
+			// exponential factor bounded. A departure before the anchor is clamped to a zero
+			// overrun and so adds no cost.
 			if ((overrun = nodeData.getDepartureTime() - endAnchorDeparture) > this.maxLateDeviation)
 			{
 				overrun = this.maxLateDeviation;
+			}
+			if (overrun < 0L)
+			{
+				overrun = 0L;
 			}
 			// The weight product is truncated to int before it is multiplied. Weights whose
 			// product is below 1 therefore turn this cost into zero.
