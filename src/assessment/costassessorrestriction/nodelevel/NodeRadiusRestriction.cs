@@ -77,12 +77,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
             IOptimizationElement source;
             IOptimizationElement target;
             bool useFirstNodeRadius = false;
-            // Even for the last stop, the first-node radius getters are read here, and
+            // For the last stop, the last-node radius getters are read here, and
             // useFirstNodeRadius stays false, so the last-node branch below is taken.
             if (isLastNode)
             {
-                opt1 = iler.getCurrentVisitingResource().getMaxDrivingDistanceFirstNode();
-                opt2 = iler.getCurrentVisitingResource().getMaxDrivingTimeFirstNode();
+                opt1 = iler.getCurrentVisitingResource().getMaxDrivingDistanceLastNode();
+                opt2 = iler.getCurrentVisitingResource().getMaxDrivingTimeLastNode();
             }
 
             // The first-node radius is only loaded when neither limit is already set, so a stop
