@@ -55,10 +55,10 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
         /// <returns>The cost to be added to the route as parameterized.</returns>
         private double getAdjustedNodeTypeCost(INode node, int nodeType, ILogicEntityRoute route)
         {
-            // Node importance and the importance weight are applied here and again on the next
-            // line, so the cost grows with the square of both. For example, type 2, importance 3
-            // and all weights 1 give 2 * 3 * 3 = 18.
-            double weightedNodeType = nodeType * node.getImportance() * (propertyProvider.getPropertyProviderHelper().getjOptWeightNodeType() * propertyProvider.getPropertyProviderHelper().getjOptWeightNodeImportance());
+            // The node type is weighted here and then adjusted once by the node importance and
+            // its weight on the next line. For example, type 2, importance 3 and all weights 1
+            // give 2 * 3 = 6.
+            double weightedNodeType = nodeType * propertyProvider.getPropertyProviderHelper().getjOptWeightNodeType();
             double weightedNodeTypeAdjustedNodeImportance = weightedNodeType * node.getImportance() * propertyProvider.getPropertyProviderHelper().getjOptWeightNodeImportance();
             double result = entityCostAdjuster.getAdjustedCost(route, weightedNodeTypeAdjustedNodeImportance, 4);
             return result;
