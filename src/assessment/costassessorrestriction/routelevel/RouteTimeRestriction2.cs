@@ -142,9 +142,9 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 			iler.getRouteCostAndViolationController().setCostRouteTime(iler.getRouteCostAndViolationController().getCostRouteTime() + totalTimeCost + activeCost + idleCost);
 			if (!isWithinTime)
 			{
-				// Both the stored max-route-time cost and the new overtime cost are added to the
-				// total cost, and only then is the stored value increased.
-				iler.getRouteCostAndViolationController().addCost(iler.getRouteCostAndViolationController().getCostMaxRouteTime() + maxTimeCost);
+				// The new overtime cost is added to the total cost, and only then is the stored
+				// value increased.
+				iler.getRouteCostAndViolationController().addCost(maxTimeCost);
 				iler.getRouteCostAndViolationController().setCostMaxRouteTime(iler.getRouteCostAndViolationController().getCostMaxRouteTime() + maxTimeCost);
 			}
 			lastResult = entityRestrictionResult;
