@@ -61,10 +61,10 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel.varian
 			global::java.util.List distances = iler.getJoinedDetailController().getDistances();
 			global::java.util.List productiveTimes = iler.getJoinedDetailController().getProductiveTimes();
 			double maxWorkingHours = iler.getMaxWorkingHours();
-			// The variance is scaled by the total and route distance weights. Both lists come from
+			// The variance is scaled by the pattern, total and route distance weights. Both lists come from
 			// the joined detail controller, so the helper receives distances and productive times
 			// in the same order.
-			double cost = global::com.draravan.jopt.assessment.costassessorrestriction.routelevel.variance.RoutePatternDistanceHelper.ComputeVariance(distances, productiveTimes, maxWorkingHours, iler.isClosedRoute(), pattern) * propertyProvider.getPropertyProviderHelper().getjOptWeightTotalDistance() * propertyProvider.getPropertyProviderHelper().getjOptWeightRouteDistance();
+			double cost = global::com.draravan.jopt.assessment.costassessorrestriction.routelevel.variance.RoutePatternDistanceHelper.ComputeVariance(distances, productiveTimes, maxWorkingHours, iler.isClosedRoute(), pattern) * propertyProvider.getPropertyProviderHelper().getjOptWeightDistanceVariationPattern() * propertyProvider.getPropertyProviderHelper().getjOptWeightTotalDistance() * propertyProvider.getPropertyProviderHelper().getjOptWeightRouteDistance();
 			// Adjustment category 2 is used here, while the time costs use 1.
 			cost = costAdjuster.getAdjustedCost(iler, cost, 2);
 			global::com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.EntityRestrictionResult entityRestrictionResult = new global::com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.EntityRestrictionResult();
