@@ -35,7 +35,10 @@ namespace com
 							{
 								// Only the latest result is kept. A result arriving before Bind
 								// replaces the earlier one, which is then never applied.
-								this.pendingResult = global::java.util.Optional.of(result);
+								lock (this)
+								{
+									this.pendingResult = global::java.util.Optional.of(result);
+								}
 							}
 							
 							[global::IKVM.Attributes.SignatureAttribute("(Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;Lcom/draravan/jopt/framework/body/IOptimization;Lio/reactivex/Observable<TT;>;)V")]
@@ -67,10 +70,21 @@ namespace com
 							// result stays pending.
 							public sealed override void Bind(global::com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm algorithm)
 							{
-								if (this.pendingResult.isPresent())
+								global::java.util.Optional current;
+								lock (this)
 								{
-									this.Apply(this.pendingResult.@get(), algorithm);
-									this.pendingResult = global::java.util.Optional.empty();
+									current = this.pendingResult;
+								}
+								if (current.isPresent())
+								{
+									this.Apply(current.@get(), algorithm);
+									lock (this)
+									{
+										if (object.ReferenceEquals(this.pendingResult, current))
+										{
+											this.pendingResult = global::java.util.Optional.empty();
+										}
+									}
 								}
 							}
 						}
