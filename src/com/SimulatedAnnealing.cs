@@ -45,6 +45,7 @@ namespace com
 							/// </summary>
 							public SimulatedAnnealing(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, global::com.draravan.jopt.framework.body.IOptimization optimization, int iterations) : this(assessor, optimization, global::java.util.Optional.empty())
 							{
+								this.getAssessor().getPropertyProvider().getPropertyProviderHelper().setjOptWeightRelationships(this.originalWeightRelationships);
 								this.ApplySettings(global::java.util.Optional.of(global::java.lang.Integer.valueOf(iterations)));
 							}
 							
@@ -59,8 +60,8 @@ namespace com
 								this.initialTemperature = 100.0D;
 								this.numRepetitions = 1;
 								this.currentIteration = 0;
-								// The best cost starts at the largest double, so the first
-								// assessed candidate always counts as an improvement.
+								// The best cost starts at the largest double until prepareRun
+								// sets it from the starting plan.
 								this.bestCost = 1.7976931348623157E+308D;
 								this.temperature = 100.0D;
 								this.progressOutputPercentage = 1.0D;
@@ -266,6 +267,7 @@ namespace com
 								// The cost is read after assessment, because getJoinedCost
 								// reflects the assessment that has just run.
 								this.currentCost = this.currentEntity.getJoinedCost();
+								this.bestCost = this.currentCost;
 							}
 							
 							private void SetBestEntity(global::com.draravan.jopt.member.bucket.entity.IEntity entity)
