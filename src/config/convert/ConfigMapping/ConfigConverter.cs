@@ -689,8 +689,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
         ) {
             return new
                 com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber.ZoneNumber(
-                    h.myCode()
-                     .zoneNumber()
+                    i.zoneNumber()
                 );
         }
 
