@@ -618,7 +618,8 @@ namespace com.draravan.jopt.framework.Clustering
                     ((IOptimizationElement)other).getLongitude(), ((IOptimizationElement)other).getLatitude(),
                     ((IOptimizationElement)node).getLongitude(), ((IOptimizationElement)node).getLatitude());
             // The partner radius is compared strictly, in metres, using a flat-earth distance.
-            return distance < m_planner.GetPropertyProvider().getPropertyProviderHelper().getJointVisitDurationMaxRadiusMeter();
+            return (object)other != (object)node
+                    && distance < m_planner.GetPropertyProvider().getPropertyProviderHelper().getJointVisitDurationMaxRadiusMeter();
         }
 
         private static void ReleaseCluster(IAssignmentResult bestCluster, ClusterAssignment assignment)
