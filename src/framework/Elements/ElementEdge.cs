@@ -136,17 +136,17 @@ namespace com.draravan.jopt.framework.Elements
 
 		public void SetClosed(bool value)
 		{
-			this.closed = true;
+			this.closed = value;
 		}
 
 		public void SetSettled(bool value)
 		{
-			this.settled = true;
+			this.settled = value;
 		}
 
 		public void SetQueued(bool value)
 		{
-			this.queued = true;
+			this.queued = value;
 		}
 
 		public double GetScore()
@@ -156,7 +156,7 @@ namespace com.draravan.jopt.framework.Elements
 
 		public void SetMarked(bool value)
 		{
-			this.marked = true;
+			this.marked = value;
 		}
 
 		private bool IsMarked()
