@@ -61,9 +61,9 @@ namespace com.draravan.jopt.framework.Geometry
 			this.x = x;
 			this.y = y;
 			this.z = z;
-			// z over the radius is the sine of latitude. Averaged points lie inside the sphere, so
-			// the ratio stays within -1 to 1.
-			latitude = Math.toDegrees(Math.asin(z / 6371.0d));
+			// Latitude is the angle of z against the distance from the polar axis, so points
+			// inside the sphere give the same latitude as their projection onto its surface.
+			latitude = Math.toDegrees(Math.atan2(z, Math.sqrt(x * x + y * y)));
 			// atan2 keeps the correct quadrant. When x and y are both 0 it gives 0.
 			longitude = Math.toDegrees(Math.atan2(y, x));
 		}
