@@ -160,7 +160,11 @@ namespace com.draravan.jopt.framework.firstentitycreation
 		{
 			ArrayList tobeUnassigned = new ArrayList();
 			ArrayList hardViolations = new ArrayList();
-			Iterator i = ((IEntity) l.get(0)).getRoutes().iterator();
+			ArrayList allRoutes = new ArrayList();
+			for (Iterator ei = l.iterator(); ei.hasNext(); )
+				for (Iterator ri = ((IEntity) ei.next()).getRoutes().iterator(); ri.hasNext(); )
+					allRoutes.add(ri.next());
+			Iterator i = allRoutes.iterator();
 			while (i.hasNext())
 			{
 				ILogicEntityRoute route = (ILogicEntityRoute) i.next();
