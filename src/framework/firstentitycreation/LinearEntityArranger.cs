@@ -173,7 +173,17 @@ namespace com.draravan.jopt.framework.firstentitycreation
 					if (i == routeCount - 1)
 					{
 						int num8 = num2 - i2;
-						logicEntityRoute.addAllToOptimizableElements(nodeSetInListRepresentation.subList(num7, num7 + num8));
+						ArrayList leftoverElements = new ArrayList((Collection)nodeSetInListRepresentation.subList(num7, num7 + num8));
+						List leftoverOptional = (List)((Collection)leftoverElements).stream().filter(new NodeElementPredicate()).map(new ElementToNodeMapper()).filter(new OptionalNodePredicate()).collect(Collectors.toList());
+						if (!leftoverOptional.isEmpty())
+						{
+							leftoverElements.removeAll(leftoverOptional);
+						}
+						logicEntityRoute.addAllToOptimizableElements(leftoverElements);
+						if (!leftoverOptional.isEmpty())
+						{
+							logicEntityRoute.addAllToOptionalOptimizableElements(leftoverOptional);
+						}
 					}
 					i++;
 				}
