@@ -169,6 +169,7 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			}
 			// The sort puts resource-attached pillars first. Pillars bound to a specific resource
 			// are therefore placed before unbound ones can take the room.
+			List originalPillars = l1;
 			List sorted = (List)((Collection)l1).stream().filter((Predicate)new PillarDroper.NonNullPillarFilter()).sorted((Comparator)new PillarDroper.AttachmentComparer()).collect(Collectors.toList());
 			// Forced-stay pillars without an attached resource cannot be linked to a route. They
 			// are removed below and only affect the result.
@@ -190,7 +191,7 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			for (int i = 0; i < sorted.size(); i++)
 			{
 				IPillarNode ipn = (IPillarNode)sorted.get(i);
-				long num4 = ((Long)l2.get(i)).longValue();
+				long num4 = ((Long)l2.get(originalPillars.indexOf(ipn))).longValue();
 				// Each pillar is placed independently. A failure marks the whole call as failed,
 				// but the loop still tries the remaining pillars.
 				if (!dropSinglePillarInRoutes(ie, ipn, num4, ieca).isEmpty())
