@@ -332,6 +332,11 @@ namespace com.draravan.jopt.framework.inputplausibility
             // time. Each one maps to a new PillarLateConstraint, which is the reason given when it
             // is unassigned.
             Map latePillars = (Map)((List)route.getRoutePillars().stream().filter(new PillarDepartureFilter(route)).collect(Collectors.toList())).stream().collect(Collectors.toMap(new PillarToNodeFunction(), new PillarConstraintFunction()));
+            if (latePillars.isEmpty())
+            {
+                return violations;
+            }
+
             // The late pillars are added to the caller's map, so all recursion levels collect into
             // the same map.
             violations.putAll(latePillars);
@@ -340,7 +345,8 @@ namespace com.draravan.jopt.framework.inputplausibility
             route.removeRoutePillars(pillars);
             route.setIsUnassessed(true);
             // After the late pillars are removed, the method calls itself to try the arrival
-            // calculation again. It goes on until the calculation succeeds or no pillars are left.
+            // calculation again. It goes on until the calculation succeeds, no pillars are left or
+            // no pillar is late.
             // The return value is ignored because the map passed in is filled in place.
             DropLatePillars(entity, route, costAssessor, unassigner, propertyProvider, violations);
             return violations;
@@ -937,7 +943,7 @@ namespace com.draravan.jopt.framework.inputplausibility
                 problems.stream().forEach(new ResourceDetailAppender(description));
                 ReportWarning(ipp, WarningCode.RoutesOrderWarning, description.toString());
                 ReorderResourceRoutes(ie, problems);
-                if (!EntityRouteRules.GetSharedResources(ie).isEmpty())
+                if (!EntityRouteRules.GetResourcesWithRouteStarts(ie).isEmpty())
                 {
                     ReportError(ipp, ErrorCode.EntityCorruptCorrectionFailedCode, java.lang.String.valueOf((object)mismatchedResources));
                     return Optional.empty();
