@@ -1413,7 +1413,7 @@ public class InputPlausibilityPropertyProvider : IPropertyProvider {
 		item.addDescription("Number of maximum iterations that will be performed in 2Opt step.");
 		this.propertyItemMap.put(item.getValidatedPropName(), item);
 		this.propertyItems.add(item);
-		(item = new PropertyItem("JOptSmoothing.Max2OptIterations", "Integer.MAX_VALUE")).setCategoryIdent(10);
+		(item = new PropertyItem("JOptSmoothing.Max2OptIterations", maxIntValue)).setCategoryIdent(10);
 		item.addKey("JOptSmoothing.Max2OptIterations");
 		item.addKey("Smoothing.Max2OptIterations");
 		item.addKey("Max2OptIterations");
