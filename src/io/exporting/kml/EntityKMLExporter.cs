@@ -5,8 +5,8 @@ namespace com.draravan.jopt.io.exporting.kml
 {
     /// <summary>
     /// Writes every route of an entity as one KML document: a colored line per route, then all pins
-    /// after the routes. Pins are collected in placeMarkPoints and that list is never cleared, so
-    /// reusing one instance for a second export repeats the earlier pins.
+    /// after the routes. Pins are collected in placeMarkPoints and that list is cleared at the start
+    /// of every export, so reusing one instance writes only the pins of the current entity.
     /// </summary>
     [Serializable]
     [global::IKVM.Attributes.Implements(new string[] {
@@ -72,6 +72,7 @@ namespace com.draravan.jopt.io.exporting.kml
             }
             global::java.io.PrintWriter writer = new global::java.io.PrintWriter(os);
             this.writeHeader(writer);
+            this.placeMarkPoints.clear();
             global::java.util.Iterator iterator = ie.getRoutes().iterator();
             while (iterator.hasNext())
             {
@@ -291,7 +292,7 @@ namespace com.draravan.jopt.io.exporting.kml
             pWriter.println("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
             pWriter.println("<kml xmlns=\"http://www.opengis.net/kml/2.2\">");
             pWriter.println("<Document>");
-            pWriter.println(new global::java.lang.StringBuilder("<name>").append(this.getTitel()).append("</name>").toString());
+            pWriter.println(new global::java.lang.StringBuilder("<name>").append(this.forHTML(this.getTitel())).append("</name>").toString());
             // One line style per palette entry, with ids color0 to color9. writeRoute picks an
             // entry by route id modulo the palette size. The "ff" prefix makes the line fully
             // opaque, since KML colors are aabbggrr.
