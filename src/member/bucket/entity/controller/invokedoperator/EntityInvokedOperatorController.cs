@@ -130,12 +130,13 @@ namespace com.draravan.jopt.member.bucket.entity.controller.invokedoperator
 			controller.setLastInvokedOperator(lastInvokedOp);
 			controller.setLastJoinedCost(lastJoinedCost);
 			// When the copied advantage is positive this also sets the beneficial operator to the
-			// last operator; otherwise the copy has no beneficial operator.
+			// last operator; the lines below then set the original beneficial operator.
 			controller.setCostAfterInvocation(lastJoinedCostAfterInvocation);
-			// These two calls then restore the original beneficial costs over any values set by
-			// the line above.
+			// These lines then restore the original beneficial operator and costs over any values
+			// set by the line above.
 			controller.setLastBeneficialJoinedCost(lastBeneficialJoinedCost);
 			controller.setLastBeneficialJoinedCostAfterInvocation(lastBeneficialJoinedCostAfterInvocation);
+			controller.lastBeneficialInvokedOp = lastBeneficialInvokedOp;
 			return (com.draravan.jopt.member.bucket.entity.controller.invokedoperator.IEntityInvokedOperatorController)controller;
 		}
 
