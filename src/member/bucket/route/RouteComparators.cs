@@ -41,9 +41,9 @@ namespace com.draravan.jopt.member.bucket.route
         static RouteComparators()
         {
             DutyHoursOrderInstance = new DutyHoursComparator();
-            // The efficiency comparator is created here but not kept, so efficiencyOrder stays
-            // null after class initialization.
-            new RouteEfficiencyComparator();
+            // The efficiency comparator is created here and kept in efficiencyOrder during
+            // class initialization.
+            efficiencyOrder = new RouteEfficiencyComparator();
         }
 
         [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
