@@ -31,7 +31,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.Cluster
             currentClusterIndex = -1;
             bonusScore = 0;
             clusterSizes = new ArrayList();
-            lastScoredIndex = 0;
+            lastScoredIndex = -1;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -94,7 +94,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.Cluster
                 // open in the list.
                 if (distance <= maxRadius)
                 {
-                    if (clusterSizes.size() - 1 >= currentClusterIndex)
+                    if (currentClusterIndex >= 0 && clusterSizes.size() - 1 >= currentClusterIndex)
                     {
                         clusterSizes.set(currentClusterIndex, Integer.valueOf(((Integer)clusterSizes.get(currentClusterIndex)).intValue() + 1));
                     }
@@ -108,6 +108,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.Cluster
                             lastScoredIndex = lastIndex;
                         }
                         StartCluster(1);
+                        currentClusterIndex = clusterSizes.size() - 1;
                     }
                 }
                 else
