@@ -450,6 +450,10 @@ namespace com.draravan.jopt.member.bucket.route.controller.costandviolation
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void addConstraintViolation(string str)
         {
+            if (constraintViolations == null)
+            {
+                constraintViolations = new ArrayList();
+            }
             constraintViolations.add(str);
         }
 
