@@ -164,8 +164,8 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 		}
 
 		// A shallow clone, except that the colour map gets its own copy so the two controllers
-		// keep separate colour sums. The productiveTimes list is still shared between the original
-		// and the copy.
+		// keep separate colour sums. The productiveTimes list also gets its own copy, so each
+		// controller keeps its own per-addition history.
 		[LineNumberTable(new byte[] {
 			160, 72, 104, 233, 60, 105, 130, 114, 109, 127,
 			1, 143})]
@@ -177,6 +177,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			{
 				(_this) = (JoinedRouteDetailController) base.clone();
 				((JoinedRouteDetailController) _this).setProductiveTimeColorMap((java.util.Map) new java.util.HashMap(productiveColorMap));
+				_this.productiveTimes = (java.util.List) new java.util.ArrayList(productiveTimes);
 			}
 			catch (java.lang.CloneNotSupportedException jLCloneNotSupportedException)
 			{
