@@ -171,6 +171,10 @@ namespace com.draravan.jopt.member.bucket.route.controller.loadcontroller
 			info, global::System.Runtime.Serialization.StreamingContext context)
 		{
 			global::ikvm.@internal.Serialization.readObject(this, info);
+			if (this.flexibleLoadMap == null)
+			{
+				this.flexibleLoadMap = new global::java.util.concurrent.ConcurrentHashMap();
+			}
 		}
 
 		[global::System.Runtime.CompilerServices.SpecialName]
