@@ -122,8 +122,8 @@ namespace com.draravan.jopt.member.unit
 		public virtual string getLocationId()
 		{
 			// Falls back to the ID when no location ID is set to a non-empty value. Without a
-			// setLocationId call the field is null, so this line throws rather than falling back.
-			if (locationId.Length != 0)
+			// setLocationId call the field is null, which also falls back to the ID.
+			if (locationId != null && locationId.Length != 0)
 			{
 				return locationId;
 			}
