@@ -91,20 +91,20 @@ namespace com.draravan.jopt.member.unit.Placement
         }
 
         /// <summary>
-        /// Copies a lockdown or inactive decision onto another entity: the state change is set on
-        /// the reference route and the finalizer flag on the entity's own route at routeIndex.
+        /// Copies a lockdown or inactive decision onto another entity: the state change and the
+        /// finalizer flag are set on the entity's own route at routeIndex.
         /// </summary>
         private static void ApplyLockdown(int routeIndex, bool lockDown, com.draravan.jopt.member.bucket.route.ILogicEntityRoute route, com.draravan.jopt.member.bucket.entity.IEntity e)
         {
             com.draravan.jopt.member.bucket.route.ILogicEntityRoute entityState = e.getRoute(routeIndex);
             if (lockDown)
             {
-                route.setIsLockedDown(true);
+                entityState.setIsLockedDown(true);
                 entityState.addFlag(com.draravan.jopt.member.bucket.route.LogicEntityRouteFlag.FinalizedRouteFinalizerFlag);
             }
             else
             {
-                route.setIsInactive(true);
+                entityState.setIsInactive(true);
                 entityState.addFlag(com.draravan.jopt.member.bucket.route.LogicEntityRouteFlag.InactiveRouteFinalizerFlag);
             }
             entityState.setIsUnassessed(true);
@@ -232,7 +232,7 @@ namespace com.draravan.jopt.member.unit.Placement
                     targetLastPillar = (com.draravan.jopt.member.unit.node.IPillarNode)targetRoute.getRoutePillars().get(targetRoute.getRoutePillars().size() - 1);
                 }
                 // An extendable last pillar is compared apart from the others. If the remaining
-                // pillars differ, that pillar is appended to the target and the node move is used
+                // pillars match, that pillar is appended to the target and the node move is used
                 // instead of a full synchronization.
                 if (isExtendable)
                 {
@@ -245,7 +245,7 @@ namespace com.draravan.jopt.member.unit.Placement
                     }
                     // Equality is ordered list equality, so the same pillars in a different order
                     // count as different.
-                    if (!targetPillars.equals(pillars))
+                    if (targetPillars.equals(pillars))
                     {
                         targetRoute.addRoutePillar(lastPillar);
                         redistribute = false;
