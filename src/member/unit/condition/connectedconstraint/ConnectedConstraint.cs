@@ -248,8 +248,8 @@ namespace com.draravan.jopt.member.unit.condition.connectedconstraint
 		}
 		
 		// The result depends on which sub-constraints are hard. If only the first is hard, the
-		// first decides. If neither is hard, the second decides. In every other case the second is
-		// hard, both are checked, and the connection function combines the two results.
+		// first decides. If only the second is hard, the second decides. In every other case both
+		// are checked, and the connection function combines the two results.
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual bool isSatisfied(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ieca, global::com.draravan.jopt.member.unit.node.INode @in, global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute iler)
 		{
@@ -260,12 +260,12 @@ namespace com.draravan.jopt.member.unit.condition.connectedconstraint
 			{
 				return this.getConstraintOne().isSatisfied(ieca, @in, iler);
 			}
-			else if (i == 0 && j == 0)
+			else if (i == 0 && j != 0)
 			{
 				return this.getConstraintTwo().isSatisfied(ieca, @in, iler);
 			}
 			
-			// Here the second sub-constraint is hard. Both are evaluated before combining. For
+			// Here both sub-constraints are hard or both are soft. Both are evaluated before combining. For
 			// example, with OR, false and true gives true.
 			i = (this.getConstraintOne().isSatisfied(ieca, @in, iler)) ? (1) : (0);
 			int k = (this.getConstraintTwo().isSatisfied(ieca, @in, iler)) ? (1) : (0);
