@@ -73,12 +73,25 @@ namespace com.draravan.jopt.member.unit.condition.resource
             {
                 return false;
             }
-            // An existing id is overwritten. maxPriority only ever rises here, so lowering the
-            // priority of the current top id leaves maxPriority unchanged.
-            getResPriorityMap().put(resourceId, Integer.valueOf(priority));
+            // An existing id is overwritten. Lowering the priority of the current top id rescans
+            // the map so that maxPriority follows it down.
+            object previous = getResPriorityMap().put(resourceId, Integer.valueOf(priority));
             if (getMaxPriority() < priority)
             {
                 setMaxPriority(priority);
+            }
+            else if (previous != null && ((Integer)previous).intValue() == getMaxPriority() && priority < getMaxPriority())
+            {
+                setMaxPriority(priority);
+                global::java.util.Iterator iterator = getResPriorityMap().values().iterator();
+                while (iterator.hasNext())
+                {
+                    int value = ((Integer)iterator.next()).intValue();
+                    if (getMaxPriority() < value)
+                    {
+                        setMaxPriority(value);
+                    }
+                }
             }
             return true;
         }
