@@ -95,7 +95,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
             else
             {
                 double adjustedCost = (double)costAdjuster.getAdjustedCost(route, this.getNodeTypeMatchCost(propertyProvider, (double)priority), 4);
-                route.getRouteCostAndViolationController().setCostPreferredResource(route.getRouteCostAndViolationController().getCostUnPreferredResource() + adjustedCost);
+                route.getRouteCostAndViolationController().setCostUnPreferredResource(route.getRouteCostAndViolationController().getCostUnPreferredResource() + adjustedCost);
                 route.getRouteCostAndViolationController().setNumConstraintViolations(route.getRouteCostAndViolationController().getNumConstraintViolations() + 1);
                 route.getRouteCostAndViolationController().setNumViolationsNodeType(route.getRouteCostAndViolationController().getNumViolationsNodeType() + 1);
                 route.getRouteCostAndViolationController().addCost(adjustedCost);
