@@ -162,10 +162,8 @@ namespace com.draravan.jopt.member.unit.condition.type
 					string nextType = (string)i.next();
 					if (notMyTypes != null && !((global::com.draravan.jopt.member.unit.condition.type.TypeQualification)notMyTypes).getTypes().contains((object)nextType))
 					{
-						// The running sum, not the single penalty, is added each time, so with two
-						// missing types the second step adds the first penalty again as well as
-						// its own.
-						adjustedMissingMyTypeCost += costAdjustor.getAdjustedCost(route, this.getNodeTypeNoMatchCost(properties), 4);
+						// Each missing type adds its own single adjusted penalty.
+						adjustedMissingMyTypeCost = costAdjustor.getAdjustedCost(route, this.getNodeTypeNoMatchCost(properties), 4);
 						route.getRouteCostAndViolationController().setCostNodeType(route.getRouteCostAndViolationController().getCostNodeType() + adjustedMissingMyTypeCost);
 						route.getRouteCostAndViolationController().addCost(adjustedMissingMyTypeCost);
 						foundViolation = 1;
