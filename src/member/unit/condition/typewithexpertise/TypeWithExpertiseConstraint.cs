@@ -446,8 +446,7 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise
                 {
                     double num2;
                     var num6 = (double)(num2 =
-                        num3
-                        + (double)ica.getAdjustedCost(iloRo,
+                        (double)ica.getAdjustedCost(iloRo,
                             getNodeTypeNoMatchCost(iPropPro), 4));
                     num3 = (double)(num6 * (double)iNode.getImportance());
                     iloRo.getRouteCostAndViolationController().setCostNodeType(iloRo
@@ -466,8 +465,7 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise
                 {
                     double num;
                     var num2 =
-                        (double)(num = num4
-                                       + (double)ica.getAdjustedCost(iloRo,
+                        (double)(num = (double)ica.getAdjustedCost(iloRo,
                                            getNodeTypeMatchCost(iNode, iloRo, iPropPro,
                                                ((TypeWithExpertiseQualification)qualification)
                                                .getTypes(), twe), 4));
