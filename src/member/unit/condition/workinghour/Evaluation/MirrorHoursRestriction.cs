@@ -246,14 +246,10 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
       ///
       public com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.IEntityRestrictionResult Evaluate(com.draravan.jopt.member.bucket.entity.IEntity ie, com.draravan.jopt.member.bucket.route.ILogicEntityRoute iler, com.draravan.jopt.assessment.costadjustment.ICostAdjuster costAdjuster, com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider ipp, bool apply)
       {
-        // Both lists are synced lazily: if either one is missing, they are rebuilt from the one
-        // that still exists before any routes are looked up.
+        // Both lists are synced against this entity before any routes are looked up, so route
+        // positions built for an earlier entity are never reused.
+        this.GetHoursForEntity(ie);
         Optional mirror = Optional.ofNullable((object)mirrorItems);
-        if (!mirror.isPresent() || !Optional.ofNullable((object)masterItems).isPresent())
-        {
-          this.GetHoursForEntity(ie);
-          mirror = Optional.ofNullable((object)mirrorItems);
-        }
         
         // A null result means nothing of this entity matches the restriction. An empty result
         // means there were matches, but all of them were already assessed.
