@@ -516,7 +516,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 
             global::java.util.Map proxyCainNodes;
 
-            ((global::java.util.Collection)(proxyCainNodes = (global::java.util.Map)((global::java.util.Collection)@out).stream().collect((global::java.util.stream.Collector)Collectors.toMap((global::java.util.function.Function)new ElementIdentityMapper(), (global::java.util.function.Function)new GroupLookupMapper(@in))))
+            ((global::java.util.Collection)(proxyCainNodes = (global::java.util.Map)((global::java.util.Collection)@out).stream().filter((global::java.util.function.Predicate)new GroupedElementPredicate(@in)).collect((global::java.util.stream.Collector)Collectors.toMap((global::java.util.function.Function)new ElementIdentityMapper(), (global::java.util.function.Function)new GroupLookupMapper(@in))))
                 .entrySet()).removeIf((global::java.util.function.Predicate)new NullValueEntryPredicate());
 
             // Elements in groups of more than one item are the ones to be replaced. The map's size
@@ -1621,6 +1621,38 @@ namespace com.draravan.jopt.member.unit.filter.auto
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
                 return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
+            }
+        }
+
+        /// <summary>
+        /// Accepts elements that are contained in a group. </summary>
+        private sealed class GroupedElementPredicate : global::java.util.function.Predicate
+        {
+            private readonly global::java.util.List groups;
+
+            internal GroupedElementPredicate(global::java.util.List groups)
+            {
+                this.groups = groups;
+            }
+
+            public bool test(object input)
+            {
+                return FindGroup(groups, (IOptimizationElement)input) != null;
+            }
+
+            public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
+            {
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
+            }
+
+            public global::java.util.function.Predicate negate()
+            {
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
+            }
+
+            public global::java.util.function.Predicate @or(global::java.util.function.Predicate other)
+            {
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
 
