@@ -156,10 +156,9 @@ namespace com.draravan.jopt.member.unit.filter.auto {
                             global::java.util.List summaries;
                             global::java.util.List resolved = AutoFilter.ResolveElements(summaries = (global::java.util.List)groups.get(), elements);
                             // Maps each unprotected node of the resolved list to the first summary
-                            // containing it; nodes found in no summary give a null value and are
-                            // removed afterwards.
+                            // containing it; nodes found in no summary are left out.
                             global::java.util.Map summaryByNode;
-                            (summaryByNode = (global::java.util.Map)((global::java.util.List)resolved.stream().filter(new ElementIsNodeTypePredicate()).map(new ElementNodeConvertFunction()).filter(new NodeNotProtectedPredicate()).collect(global::java.util.stream.Collectors.toList())).stream().collect(global::java.util.stream.Collectors.toMap(new ElementIdentityFunction(), new ElementEntryLookupFunction(summaries)))).entrySet().removeIf(new NullValueEntryPredicate());
+                            (summaryByNode = (global::java.util.Map)((global::java.util.List)resolved.stream().filter(new ElementIsNodeTypePredicate()).map(new ElementNodeConvertFunction()).filter(new NodeNotProtectedPredicate()).filter(new NodeInSummaryPredicate(summaries)).collect(global::java.util.stream.Collectors.toList())).stream().collect(global::java.util.stream.Collectors.toMap(new ElementIdentityFunction(), new ElementEntryLookupFunction(summaries)))).entrySet().removeIf(new NullValueEntryPredicate());
                             // Nodes are grouped by their summary, each group becomes a list of
                             // elements keyed by its first entry's summary, and the lists are
                             // sorted by size before iterative assessment with force on.
@@ -1002,6 +1001,31 @@ namespace com.draravan.jopt.member.unit.filter.auto {
 
             public bool test(object entry) {
                 return AutoFilterHelper.HasNullValue((global::java.util.Map.Entry)entry);
+            }
+
+            public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
+                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+            }
+
+            public global::java.util.function.Predicate negate() {
+                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            }
+
+            public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
+                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            }
+        }
+
+        private sealed class NodeInSummaryPredicate : global::java.util.function.Predicate {
+            
+            private readonly global::java.util.List summaries;
+            
+            internal NodeInSummaryPredicate(global::java.util.List summaries) {
+                this.summaries = summaries;
+            }
+
+            public bool test(object node) {
+                return AutoFilterHelper.FindSummaryContaining(this.summaries, (global::com.draravan.jopt.member.unit.IOptimizationElement)node) != null;
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
