@@ -691,9 +691,16 @@ namespace com.draravan.jopt.member.unit.filter.auto
 
         public CompletableFuture RunAsync()
         {
-            requestedExecution = new CompletableFuture();
-            isExecutionRequested = true;
-            return requestedExecution;
+            lock (this)
+            {
+                if (requestedExecution == null)
+                {
+                    requestedExecution = new CompletableFuture();
+                    isExecutionRequested = true;
+                }
+
+                return requestedExecution;
+            }
         }
 
         /// <summary>
@@ -743,18 +750,26 @@ namespace com.draravan.jopt.member.unit.filter.auto
         /// </summary>
         public sealed override void Bind(IOptimizationAlgorithm ioa)
         {
-            if (isExecutionRequested || ShouldExecute(ioa))
+            CompletableFuture pendingExecution;
+            lock (this)
+            {
+                pendingExecution = requestedExecution;
+                requestedExecution = null;
+            }
+
+            if (pendingExecution != null || ShouldExecute(ioa))
             {
                 Execute(ioa);
             }
 
-            if (isExecutionRequested)
+            if (pendingExecution != null)
             {
-                isExecutionRequested = false;
-                if (requestedExecution != null)
+                lock (this)
                 {
-                    requestedExecution.complete(null);
+                    isExecutionRequested = requestedExecution != null;
                 }
+
+                pendingExecution.complete(null);
             }
         }
 
