@@ -29,10 +29,10 @@ namespace com.draravan.jopt.member.unit.filter.auto {
 			// The caller's list is stored as is, not copied, so later changes to it show up here
 			// and Merge adds to it.
 			routeItems = l2;
-			// Only a single-item summary can set the flag, and it does so by casting the element
-			// to INode, which fails for a non-node element. A summary of several items always
+			// Only a single-item summary can set the flag, and only when its element is an
+			// INode; a non-node element leaves it false. A summary of several items always
 			// reports false.
-			if (l2.size() == 1) {
+			if (l2.size() == 1 && IsNode((global::com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem)l2.get(0))) {
 				global::com.draravan.jopt.member.unit.node.INode single = (global::com.draravan.jopt.member.unit.node.INode)((global::com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem)l2.get(0)).getElement();
 				excludesJointVisit = !single.isUseJointVisitDuration();
 			}
