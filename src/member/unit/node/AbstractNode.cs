@@ -1263,12 +1263,12 @@ namespace com.draravan.jopt.member.unit.node
 		public virtual void  setLoad(double[] darr)
 		{
 			this.load.clear();
-			// If unloadAll is already set, this warns but still stores the load, so both can end
-			// up set. In the other direction, setUnloadAll refuses to set unloadAll when a load
-			// exists.
+			// If unloadAll is already set, this warns and does not store the load. In the other
+			// direction, setUnloadAll refuses to set unloadAll when a load exists.
 			if (this.unloadAll)
 			{
 				logger.warn(new java.lang.StringBuilder().append("Ingorring  setLoad, as already defined as unloadAll for id: ").append(this.getId()).ToString());
+				return;
 			}
 			// loadv keeps the caller's array for fast loops, and load keeps a boxed copy. Changing
 			// the array afterwards changes only loadv.
