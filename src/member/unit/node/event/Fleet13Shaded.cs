@@ -41,7 +41,7 @@ namespace com.draravan.jopt.member.unit.node.@event {
         // the binding; use detachResourceConstraints to clear it.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual void attachResource(global::com.draravan.jopt.member.unit.resource.IResource ir) {
-            if (ir != null) {
+            if (this.attachedres == null) {
                 global::com.draravan.jopt.member.unit.condition.resource.MandatoryResourceConstraint c = new global::com.draravan.jopt.member.unit.condition.resource.MandatoryResourceConstraint();
                 ((global::com.draravan.jopt.member.unit.condition.IConstraint)c).setIsHard(true);
                 ((global::com.draravan.jopt.member.unit.condition.resource.IConstraintResource)c).addResource(((global::com.draravan.jopt.member.unit.IOptimizationElement)ir).getId(), 

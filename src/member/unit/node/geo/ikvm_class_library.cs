@@ -66,7 +66,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual void attachResource(com.draravan.jopt.member.unit.resource.IResource ir)
 		{
-			if (ir != null)
+			if (attachedres == null)
 			{
 				com.draravan.jopt.member.unit.condition.resource.MandatoryResourceConstraint a = null;
 				((com.draravan.jopt.member.unit.condition.IConstraint)(a = new com.draravan.jopt.member.unit.condition.resource.MandatoryResourceConstraint())).setIsHard(true);
@@ -87,8 +87,8 @@ namespace com.draravan.jopt.member.unit.node.geo
 				return;
 			}
 			{
-				// This path is reached only when the argument is null. A null resource therefore
-				// throws rather than detaching.
+				// This path is reached only when a resource is already attached. A second resource
+				// therefore throws rather than replacing the first.
 				string e = "A pillar only can carry one mandatory resource.";
 				java.lang.Throwable.__n350b49d78442d68bfb57f494();
 				throw new java.lang.IllegalStateException((string)(e));
