@@ -109,7 +109,9 @@ namespace com.draravan.jopt.member.unit.nodeedge
         static double angleFromCoordinate(double  lon1, double  lat1, double  lon2,
             double  lat2)
         {
-            var dLon = lon2 - lon1;
+            lat1 = lat1 * Math.PI / 180.0;
+            lat2 = lat2 * Math.PI / 180.0;
+            var dLon = (lon2 - lon1) * Math.PI / 180.0;
             var y = Math.Sin(dLon) * Math.Cos(lat2);
             var x = Math.Cos(lat1) * Math.Sin(lat2) -
                    Math.Sin(lat1) * Math.Cos(lat2) * Math.Cos(dLon);
