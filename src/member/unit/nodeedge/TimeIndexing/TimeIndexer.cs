@@ -224,11 +224,10 @@ namespace com.draravan.jopt.member.unit.nodeedge.TimeIndexing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public bool MatchesDate(LocalDateTime date)
 			{
-				// Day and month are each bounded on their own and are not compared as one ordered
-				// date. For a range of 10 March to 5 April, 20 March fails because 20 is greater
-				// than end.day 5. A date matches only when its day falls between start.day and
-				// end.day and its month falls between start.month and end.month.
-				if (start.day <= date.getDayOfMonth() && start.month <= date.getMonthValue() && end.day >= date.getDayOfMonth() && end.month >= date.getMonthValue())
+				// Month and day are compared together as one ordered value, so for a range of
+				// 10 March to 5 April, 20 March matches. Both bounds are inclusive.
+				long key = date.getMonthValue() * 100L + date.getDayOfMonth();
+				if (start.month * 100L + start.day <= key && end.month * 100L + end.day >= key)
 				{
 					return true;
 				}
@@ -283,10 +282,11 @@ namespace com.draravan.jopt.member.unit.nodeedge.TimeIndexing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public bool MatchesDate(LocalDateTime date)
 			{
-				// As with MonthDayRange, every component is bounded on its own. With WholeYear the
-				// day bounds are 1..31 and the month bounds are 1..12, so any date in that year
-				// passes.
-				if (start.day <= date.getDayOfMonth() && start.month <= date.getMonthValue() && start.year <= date.getYear() && end.day >= date.getDayOfMonth() && end.month >= date.getMonthValue() && end.year >= date.getYear())
+				// As with MonthDayRange, the components are compared together as one ordered
+				// value. With WholeYear the bounds are 1 January and 31 December, so any date in
+				// that year passes.
+				long key = date.getYear() * 10000L + date.getMonthValue() * 100L + date.getDayOfMonth();
+				if (start.year * 10000L + start.month * 100L + start.day <= key && end.year * 10000L + end.month * 100L + end.day >= key)
 				{
 					return true;
 				}
