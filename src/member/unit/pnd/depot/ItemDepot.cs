@@ -46,11 +46,12 @@ namespace com.draravan.jopt.member.unit.pnd.depot
 			// two could not be merged, so add returns false and the depot is left unchanged.
 			if ((merged = mergeItem(ipndi, ipndItem)).isPresent())
 			{
-				// The merged result is appended to the list. postAdd receives the incoming item
-				// rather than the merged one, so the flags reflect the item that was just
-				// supplied.
+				// The merged result takes the stored item's place in the list. postAdd receives the
+				// incoming item rather than the merged one, so the flags reflect the item that was
+				// just supplied.
+				int index = getItems().indexOf((object)ipndItem);
 				ipndItem = (global::com.draravan.jopt.member.unit.pnd.IPNDItem)merged.get();
-				getItems().add((object)ipndItem);
+				getItems().set(index, (object)ipndItem);
 				postAdd(ipndi);
 				return true;
 			}
