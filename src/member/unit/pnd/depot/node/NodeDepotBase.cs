@@ -120,10 +120,13 @@ namespace com.draravan.jopt.member.unit.pnd.depot.node
 			// The new list is a separate container holding the same load objects. List changes on
 			// the copy leave this depot untouched, but changes to a load are seen by both.
 			nodeDepot.setItems((global::java.util.List)(object)new global::java.util.ArrayList((global::java.util.Collection)getItems()));
-			// Only the flexible flag is carried over. The timed flag of the copy stays at its
-			// constructor value of false.
+			// The flexible and timed flags are carried over to the copy.
 			int num = hasFlexLoad() ? 1 : 0;
 			nodeDepot2.setHasFlexLoad(num != 0);
+			if (nodeDepot2 is global::com.draravan.jopt.member.unit.pnd.depot.node.NodeDepotBase nodeDepotBase)
+			{
+				nodeDepotBase.setHasTimedLoads(hasTimedLoad());
+			}
 			return nodeDepot;
 		}
 		
