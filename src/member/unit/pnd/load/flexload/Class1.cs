@@ -91,7 +91,7 @@ namespace com.draravan.jopt.member.unit.pnd.load.flexload
     }
 
     [SourceFile(null)]
-    [JsonTypeName(value = "MixedFlexLoad")]
+    [JsonTypeName(value = "RequestFlexLoad")]
     public partial class RequestFlexLoad : MixedFlexLoad
     {
         public const string TYPE_NAME = "RequestFlexLoad";
@@ -165,7 +165,7 @@ namespace com.draravan.jopt.member.unit.pnd.load.flexload
     }
 
     [SourceFile(null)]
-    [JsonTypeName(value = "MixedFlexLoad")]
+    [JsonTypeName(value = "SupplyFlexLoad")]
     public partial class SupplyFlexLoad : MixedFlexLoad
     {
         public const string TYPE_NAME = "SupplyFlexLoad";
