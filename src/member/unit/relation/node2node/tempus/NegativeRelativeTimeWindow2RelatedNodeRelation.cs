@@ -71,10 +71,10 @@ namespace com.draravan.jopt.member.unit.relation.node2node.tempus
 				isViolated = true;
 				long distanceToMin = deltaSeconds - this.getMinTimeDeviationSeconds();
 				long distanceToMax = this.getMaxTimeDeviationSeconds() - deltaSeconds;
-				// The penalty is the distance to the farther window edge. For a window of 60 to
-				// 600 s and a delta of 100 s, the distances are 40 and 500, so the penalty is 500
+				// The penalty is the distance to the nearer window edge. For a window of 60 to
+				// 600 s and a delta of 100 s, the distances are 40 and 500, so the penalty is 40
 				// s.
-				long penaltySeconds = distanceToMin < distanceToMax ? distanceToMax : distanceToMin;
+				long penaltySeconds = distanceToMin < distanceToMax ? distanceToMin : distanceToMax;
 				// A penalty of 2 s or less counts as no cost. This path returns before the
 				// violation counters and the auto-filter counters are touched.
 				if (penaltySeconds <= 2L)
