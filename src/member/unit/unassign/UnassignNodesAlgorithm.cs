@@ -36,10 +36,18 @@ namespace com.draravan.jopt.member.unit.unassign
 				this.GetOptimization().getPropertyProvider().getWarningStreamer().stream(global::com.draravan.jopt.framework.codedefinition.WarningCode.InvalidNodeWarning, "Unassigning nodes.");
 				global::com.draravan.jopt.member.unit.unassign.INodeUnassigner iNodeUnassigner = nodeUnassigner;
 				java.util.List workingList = ioa.getDistinctEntityWorkingList();
-				// Passes a copy so the clear below does not empty the list the unassigner
+				// Passes a copy so the removal below does not empty the list the unassigner
 				// received.
-				iNodeUnassigner.unassignNodes(workingList, new java.util.ArrayList(this.nodes));
-				this.nodes.clear();
+				java.util.ArrayList copy;
+				lock (this)
+				{
+					copy = new java.util.ArrayList(this.nodes);
+				}
+				iNodeUnassigner.unassignNodes(workingList, copy);
+				lock (this)
+				{
+					this.nodes.removeAll(copy);
+				}
 			}
 		}
 	}
