@@ -71,8 +71,8 @@ namespace com.draravan.jopt.revision.algorithm.Adaptive.Scaling
     public Function CreateScaler(IOptimizationAlgorithm optimizationAlgorithm, java.util.List factors)
     {
       // Geometric mean of the factors. Example: 2 and 8 give sqrt(16) = 4. An empty list gives
-      // 1.0^(1/0) = 1.0. A negative product with an even count yields NaN.
-      double num = FastMath.pow(factors.stream().mapToDouble((ToDoubleFunction) new ClampedScalingStrategy.UnboxValue()).reduce((DoubleBinaryOperator) new ClampedScalingStrategy.MultiplyOperator()).orElse(1.0), 1.0 / (double) factors.size());
+      // 1.0. A negative product with an even count yields NaN.
+      double num = factors.isEmpty() ? 1.0 : FastMath.pow(factors.stream().mapToDouble((ToDoubleFunction) new ClampedScalingStrategy.UnboxValue()).reduce((DoubleBinaryOperator) new ClampedScalingStrategy.MultiplyOperator()).orElse(1.0), 1.0 / (double) factors.size());
       // The 0.01 power damps the step heavily. Example: a mean of 4 becomes about 1.0140, so
       // weights move by about 1.4% per call, then get clamped.
       double pow = FastMath.pow(num, 0.01);
