@@ -76,8 +76,8 @@ namespace com.draravan.jopt.revision.algorithm.Annealing
 
             // Sets the round length as a thousandth of the configured iteration count. For
             // example, 100000 iterations gives 100 worker steps per round, and 999 iterations
-            // gives 0.
-            this.stepsPerRound = helper.getJoptNumIterations() / 1000;
+            // gives 1, the least, so the workers always advance.
+            this.stepsPerRound = global::java.lang.Math.max(1, helper.getJoptNumIterations() / 1000);
             this.operators = new global::java.util.ArrayList(2);
             RouteSwapOperator swapOperator;
             ((IOperator)(swapOperator = new RouteSwapOperator(ieca))).setProbabilityScore(2);
@@ -112,8 +112,8 @@ namespace com.draravan.jopt.revision.algorithm.Annealing
         public sealed override void performSingleStep()
         {
             int phase;
-            // -1 is checked before the modulo, so this value never reaches the % operation.
-            if (this.stepsPerRound == -1)
+            // 0 and -1 are checked before the modulo, so these values never reach the % operation.
+            if (this.stepsPerRound <= 0)
             {
                 phase = 0;
             }
@@ -122,7 +122,7 @@ namespace com.draravan.jopt.revision.algorithm.Annealing
                 // A round is triggered whenever currentStep is a multiple of stepsPerRound. For
                 // example, with 50000 iterations stepsPerRound is 50, so calls 50, 100, 150 and so
                 // on do the parallel work, and every other call only advances the counter. A value
-                // of -1 makes every call a round.
+                // of 0 or -1 makes every call a round.
                 phase = this.currentStep % this.stepsPerRound;
             }
 
