@@ -240,12 +240,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
         }
 
         /// <summary>
-        /// The test runs from the warning's runtime class toward ActionRequired. It is true only
-        /// when ActionRequired is that class or a subtype of it.
+        /// The test runs from ActionRequired toward the warning's runtime class. It is true only
+        /// when that class is ActionRequired or a subtype of it.
         /// </summary>
         private static bool IsActionRequired(IWarningEvent warning)
         {
-            return java.lang.Object.instancehelper_getClass(warning).isAssignableFrom(ClassLiteral<ActionRequired>.Value);
+            return ClassLiteral<ActionRequired>.Value.isAssignableFrom(java.lang.Object.instancehelper_getClass(warning));
         }
 
         private static string GetWarningNodeId(ActionRequired action)
