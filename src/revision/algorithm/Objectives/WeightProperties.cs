@@ -331,8 +331,8 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 			UnPreferableResourceDescriptor = WeightItem.NewBuilder().WithName("unPreferableResource").WithGetter(new UnPreferableResourceGetter()).WithSetter(new UnPreferableResourceSetter()).Build();
 			// Guava's of takes twelve fixed elements and then a varargs tail, so the array is only
 			// the overflow. List order is the order written here, not the field order, and it
-			// holds eighteen entries.
-			AllDescriptors = ImmutableList.of(TimeWindowDescriptor, TotalDistanceDescriptor, RouteDistanceDescriptor, RouteTimeDescriptor, TotalTimeDescriptor, LateArrivalDescriptor, ServiceHoursDescriptor, EarlyArrivalDescriptor, EarlyArrivalFirstNodeDescriptor, NodeRelationshipsDescriptor, CompactAtBeginningDescriptor, ResourceActiveDescriptor, new WeightItem[] { NodeTypeDescriptor, PreferableResourceDescriptor, UnPreferableResourceDescriptor, WorkingTimeDescriptor, RouteDistanceExceededDescriptor, RouteTimeExceededDescriptor });
+			// holds nineteen entries.
+			AllDescriptors = ImmutableList.of(TimeWindowDescriptor, TotalDistanceDescriptor, RouteDistanceDescriptor, RouteTimeDescriptor, TotalTimeDescriptor, LateArrivalDescriptor, ServiceHoursDescriptor, EarlyArrivalDescriptor, EarlyArrivalFirstNodeDescriptor, NodeRelationshipsDescriptor, CompactAtBeginningDescriptor, ResourceActiveDescriptor, new WeightItem[] { NodeTypeDescriptor, PreferableResourceDescriptor, UnPreferableResourceDescriptor, WorkingTimeDescriptor, RouteDistanceExceededDescriptor, RouteTimeExceededDescriptor, NodeCompactAtBeginningDescriptor });
 		}
 
 		public static WeightItem ResourceActive
