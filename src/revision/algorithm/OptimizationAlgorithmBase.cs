@@ -294,7 +294,10 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 				// requesters synchronising on it wait too. The supplier's value is cast to string
 				// before it is published.
 				string value = (string)completableFuture.get(asynchTimeOut, asynchTimeUnit);
-				getOptimization().getOptimizationEvents().requestCodeExecutionDoneSubject().onNext(value);
+				if (getOptimization() != null)
+				{
+					getOptimization().getOptimizationEvents().requestCodeExecutionDoneSubject().onNext(value);
+				}
 				logger.debug("Done AsynchExecution");
 				asynchSupplier = null;
 			}
@@ -329,7 +332,10 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 			IEntity currentBestEntity = getCurrentBestEntity();
 			// The best entity is assessed again before it becomes the work entity and is streamed.
 			getAssessor().assess(currentBestEntity, true);
-			getOptimization().setWorkEntity(currentBestEntity);
+			if (getOptimization() != null)
+			{
+				getOptimization().setWorkEntity(currentBestEntity);
+			}
 			lock (this)
 			{
 				// The flag is cleared before streaming, so a request made during streaming is kept
@@ -403,7 +409,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 		}
 		lock (this)
 		{
-			while (paused)
+			while (paused && !Thread.interrupted())
 			{
 				WaitForSignal();
 			}
@@ -671,6 +677,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 		// the first-run hook visit.
 		firstRun = true;
 		finished = false;
+		jumpToEndRequested = false;
 	}
 
 	private void SetCurrentRepetition(int i)

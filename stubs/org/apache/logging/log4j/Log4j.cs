@@ -43,7 +43,7 @@ namespace org.apache.logging.log4j {
             public LogBuilder atLevel(Level level) => this;
             private void Log(Level level, object message, System.Exception t) {
                 if (level.intLevel > Level.WARN.intLevel || level == Level.OFF) return;
-                string text = java.lang.Object.instancehelper_toString(message) ?? "null";
+                string text = message == null ? "null" : java.lang.Object.instancehelper_toString(message);
                 lock (gate) {
                     System.Console.Error.WriteLine(level.name() + " [" + name + "] " + text);
                     if (t != null) System.Console.Error.WriteLine(t.ToString());
