@@ -54,18 +54,18 @@ Signature: Ljava/util/List<Lcom/draravan/jopt/revision/operator/IOperator;>;*/
             int threshold = 0;
             if (totalProbabilityScore > 0)
             {
-                // The bound is total plus one, so the threshold ranges over 0 to total inclusive.
-                // With scores 10 and 5 and a total of 15, thresholds 0 to 10 pick the first
-                // operator, which is 11 of 16 draws, and 11 to 15 pick the second.
-                threshold = global::java.util.concurrent.ThreadLocalRandom.current().nextInt(totalProbabilityScore + 1);
+                // The threshold ranges over 1 to total inclusive.
+                // With scores 10 and 5 and a total of 15, thresholds 1 to 10 pick the first
+                // operator, which is 10 of 15 draws, and 11 to 15 pick the second.
+                threshold = global::java.util.concurrent.ThreadLocalRandom.current().nextInt(totalProbabilityScore) + 1;
             }
             int cumulativeScore = 0;
             java.util.Iterator iterator = operators.iterator();
             while (iterator.hasNext())
             {
                 com.draravan.jopt.revision.@operator.IOperator candidate = (com.draravan.jopt.revision.@operator.IOperator) iterator.next();
-                // A zero-score operator can still win on threshold 0 if it comes first, because
-                // the comparison uses less than or equal.
+                // A zero-score operator can win only when the total is zero, so the threshold
+                // stays 0 and the first operator is taken.
                 cumulativeScore += candidate.getProbabilityScore();
                 if (threshold <= cumulativeScore)
                 {
