@@ -314,7 +314,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
 
         /// <summary>
         /// The route start, end and resource come from s2 when prepend is true, otherwise from s1.
-        /// Whatever the flag, s2's elements are always placed before s1's.
+        /// Whatever the flag, s1's elements are always placed before s2's.
         /// </summary>
         private static ILogicEntityRoute c28_createMergedShuttle(ILogicEntityRoute s1, ILogicEntityRoute s2, bool llb2rul) {
             bool prepend = llb2rul;
@@ -329,10 +329,10 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                 mergedShuttle.setRouteStart(s1.getRouteStart());
                 mergedShuttle.setRouteTermination(s1.getRouteTermination());
             }
-            mergedShuttle.addAllToNoneOptimizableElements(s2.getRouteNoneOptimizableElements());
             mergedShuttle.addAllToNoneOptimizableElements(s1.getRouteNoneOptimizableElements());
-            mergedShuttle.addAllToOptimizableElements(s2.getRouteOptimizableElements());
+            mergedShuttle.addAllToNoneOptimizableElements(s2.getRouteNoneOptimizableElements());
             mergedShuttle.addAllToOptimizableElements(s1.getRouteOptimizableElements());
+            mergedShuttle.addAllToOptimizableElements(s2.getRouteOptimizableElements());
             return mergedShuttle;
         }
 
@@ -624,8 +624,9 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             if(loTape.Count < 200) {
                 repetitionsLimit = 0;
             }
-            // getOptimization() is dereferenced here without the null check used elsewhere.
-            RouteImprover.ily(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder, new java.util.HashSet(java.util.Arrays.asList(loTape.ToArray())), repetitionsLimit != 0);
+            if(getOptimization() != null) {
+                RouteImprover.ily(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder, new java.util.HashSet(java.util.Arrays.asList(loTape.ToArray())), repetitionsLimit != 0);
+            }
             RouteImprover.ily(getAssessor(), getCurrentBestEntity(), 100);
             RouteImprover.ily(getAssessor(), getCurrentBestEntity(), 100);
             RouteImprover.ily(getAssessor(), getCurrentBestEntity(), 100);
@@ -635,7 +636,9 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                 logger.debug("Unassining pillars");
                 getOptimization().getUnassignNodeManager().unassignNodes(java.util.Arrays.asList(getCurrentBestEntity()), new java.util.ArrayList(java.util.Arrays.asList(rejectedPillars.ToArray())));
             }
-            _entityBestCurrent = RouteImprover.ily(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder);
+            if(getOptimization() != null) {
+                _entityBestCurrent = RouteImprover.ily(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder);
+            }
         }
 
         public override void forceResortEntityWorkingList() { }

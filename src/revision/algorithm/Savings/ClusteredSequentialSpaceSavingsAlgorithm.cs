@@ -400,10 +400,10 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
             merged.setRouteStart(first.getRouteStart());
             merged.setRouteTermination(first.getRouteTermination());
         }
-        merged.addAllToNoneOptimizableElements(second.getRouteNoneOptimizableElements());
         merged.addAllToNoneOptimizableElements(first.getRouteNoneOptimizableElements());
-        merged.addAllToOptimizableElements(second.getRouteOptimizableElements());
+        merged.addAllToNoneOptimizableElements(second.getRouteNoneOptimizableElements());
         merged.addAllToOptimizableElements(first.getRouteOptimizableElements());
+        merged.addAllToOptimizableElements(second.getRouteOptimizableElements());
         return merged;
     }
     
@@ -790,7 +790,9 @@ public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgo
         if (leftovers.size() < 200) {
             largeSet = false;
         }
-        RouteImprover.ily(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder, leftovers, largeSet);
+        if (getOptimization() != null) {
+            RouteImprover.ily(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder, leftovers, largeSet);
+        }
         RouteImprover.ily(getAssessor(), getCurrentBestEntity(), 100);
         RouteImprover.ily(getAssessor(), getCurrentBestEntity(), 100);
         RouteImprover.ily(getAssessor(), getCurrentBestEntity(), 100);

@@ -349,10 +349,10 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 				((ILogicEntityRoute)mergedRoute).setRouteStart(first.getRouteStart());
 				((ILogicEntityRoute)mergedRoute).setRouteTermination(first.getRouteTermination());
 			}
-			((ILogicEntityRoute)mergedRoute).addAllToNoneOptimizableElements(second.getRouteNoneOptimizableElements());
 			((ILogicEntityRoute)mergedRoute).addAllToNoneOptimizableElements(first.getRouteNoneOptimizableElements());
-			((ILogicEntityRoute)mergedRoute).addAllToOptimizableElements(second.getRouteOptimizableElements());
+			((ILogicEntityRoute)mergedRoute).addAllToNoneOptimizableElements(second.getRouteNoneOptimizableElements());
 			((ILogicEntityRoute)mergedRoute).addAllToOptimizableElements(first.getRouteOptimizableElements());
+			((ILogicEntityRoute)mergedRoute).addAllToOptimizableElements(second.getRouteOptimizableElements());
 			return (ILogicEntityRoute)mergedRoute;
 		}
 

@@ -232,7 +232,9 @@ public sealed override void settleRun() {
 				isLargeProblem = false;
 			}
 			IOptimization optimization = getOptimization();
-			RouteImprover.ily(entity, getAssessor(), optimization != null ? optimization.getUnassignNodeManager() : null, reassignPointFinder, assignedElements, isLargeProblem);
+			if (optimization != null) {
+				RouteImprover.ily(entity, getAssessor(), optimization.getUnassignNodeManager(), reassignPointFinder, assignedElements, isLargeProblem);
+			}
 			if (getOptimization() != null) {
 				conditionArranger.arrangeConditions(entity, getAssessor(), getOptimization().getUnassignNodeManager(), getOptimization().getPropertyProvider());
 			}
