@@ -26,8 +26,8 @@ public java.util.List GetPages() {
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static PagedList Create(java.util.List list, int size) {
-			// The size argument is ignored; every list made here has pages of 10 elements.
-			return new PagedList(list, 10);
+			// Every list made here has pages of the given size.
+			return new PagedList(list, size);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
