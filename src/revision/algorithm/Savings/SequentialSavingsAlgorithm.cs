@@ -73,13 +73,13 @@ namespace com.draravan.jopt.revision.algorithm.Savings
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static ILogicEntityRoute MergeRoutes(ILogicEntityRoute tail, ILogicEntityRoute head)
         {
-            // The result starts and ends at the head route's endpoints and uses its resource. Head
-            // elements come first, then tail elements.
+            // The result starts and ends at the head route's endpoints and uses its resource. Tail
+            // elements come first, then head elements.
             ILogicEntityRoute merged = new LogicEntityRoute();
             merged.setCurrentVisitingResource(head.getCurrentVisitingResource(), head.getCurrentVisitingResourceWorkingHoursIndex());
             merged.setRouteStart(head.getRouteStart());
-            merged.addAllToOptimizableElements(head.getRouteOptimizableElements());
             merged.addAllToOptimizableElements(tail.getRouteOptimizableElements());
+            merged.addAllToOptimizableElements(head.getRouteOptimizableElements());
             merged.setRouteTermination(head.getRouteTermination());
             return merged;
         }
@@ -413,10 +413,12 @@ namespace com.draravan.jopt.revision.algorithm.Savings
             {
                 manyRemaining = false;
             }
-            RouteImprover.ily(this.entity, base.getAssessor(), base.getOptimization().getUnassignNodeManager(), this.reassignPointFinder, remainingElements, manyRemaining);
+            if (base.getOptimization() != null)
+            {
+                RouteImprover.ily(this.entity, base.getAssessor(), base.getOptimization().getUnassignNodeManager(), this.reassignPointFinder, remainingElements, manyRemaining);
+            }
             // Without an optimization, conditions are arranged with no unassign manager and no
-            // property provider. Note that the reassignment call just above already dereferences
-            // getOptimization().
+            // property provider. The reassignment call just above runs only with an optimization.
             if (base.getOptimization() != null)
             {
                 this.conditionArranger.arrangeConditions(this.entity, base.getAssessor(), base.getOptimization().getUnassignNodeManager(), base.getOptimization().getPropertyProvider());
