@@ -323,7 +323,7 @@ namespace com.draravan.jopt.revision.@operator.a.c
 						{
 							canStay = true;
 						}
-						if (canStay)
+						if (canStay && route.getCurrentVisitingResourceWorkingHoursIndex() < dutyHoursCount - 1)
 						{
 							List pillars = route.getRoutePillars();
 							if (!pillars.isEmpty())
