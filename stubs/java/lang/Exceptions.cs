@@ -16,6 +16,7 @@ namespace java.lang {
     public partial class RuntimeException : Exception {
         public RuntimeException() { }
         public RuntimeException(string message) : base(message) { }
+        public RuntimeException(global::System.Exception cause) : base(cause == null ? null : Object.instancehelper_toString(cause), cause) { }
         public RuntimeException(string message, global::System.Exception cause) : base(message, cause) { }
         protected RuntimeException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }

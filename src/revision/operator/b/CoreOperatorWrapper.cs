@@ -46,21 +46,27 @@ namespace com.draravan.jopt.revision.@operator.b
 			}
 			catch (InstantiationException _)
 			{
+				throw new RuntimeException(_);
 			}
 			catch (IllegalAccessException _)
 			{
+				throw new RuntimeException(_);
 			}
 			catch (IllegalArgumentException _)
 			{
+				throw new RuntimeException(_);
 			}
 			catch (InvocationTargetException _)
 			{
+				throw new RuntimeException(_);
 			}
 			catch (NoSuchMethodException _)
 			{
+				throw new RuntimeException(_);
 			}
 			catch (SecurityException _)
 			{
+				throw new RuntimeException(_);
 			}
 			// This reads from wrappedOperator, so construction above must have produced it.
 			this.numRequiredEntities = this.wrappedOperator.getNumRequiredEntites();
