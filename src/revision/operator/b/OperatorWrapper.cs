@@ -46,27 +46,29 @@ namespace com.draravan.jopt.revision.@operator.b
 				Constructor constructor = operatorClazz.getDeclaredConstructor(new Class[] { ClassLiteral<IEntityCostAssessor>.Value }, GetCallerId());
 				this.wrappedOperator = (IOperator)constructor.newInstance(new object[] { iEntityCostAssessor }, GetCallerId());
 			}
-			catch (InstantiationException _)
+			catch (InstantiationException ex)
 			{
+				throw new RuntimeException(ex);
 			}
-			catch (IllegalAccessException _)
+			catch (IllegalAccessException ex)
 			{
+				throw new RuntimeException(ex);
 			}
 			catch (NoSuchMethodException ex)
 			{
-				ex.printStackTrace();
+				throw new RuntimeException(ex);
 			}
 			catch (SecurityException ex)
 			{
-				ex.printStackTrace();
+				throw new RuntimeException(ex);
 			}
 			catch (IllegalArgumentException ex)
 			{
-				ex.printStackTrace();
+				throw new RuntimeException(ex);
 			}
 			catch (InvocationTargetException ex)
 			{
-				ex.printStackTrace();
+				throw new RuntimeException(ex);
 			}
 			// This reads from wrappedOperator, so that field must have been set by the block
 			// above.
