@@ -63,10 +63,10 @@ namespace com.draravan.jopt.revision.@operator.c.a
 						{
 							fromIndex = startIndex - (elementCount - routeElementCount);
 						}
-						// toIndex is inclusive-looking (start + remaining - 1) but is passed as
-						// the end of a sublist; with remaining 5 and fromIndex 2 it is 6, so the
-						// sublist holds indices 2..5, four elements, and remaining drops by 4.
-						int toIndex = fromIndex + remaining - 1;
+						// toIndex is the exclusive end of the sublist; with remaining 3 and
+						// fromIndex 2 it is 5, so the sublist holds indices 2..4, three elements,
+						// and remaining drops by 3.
+						int toIndex = fromIndex + remaining;
 						// Clamp to the route's element count so the sublist never runs past the
 						// end of this route; the rest of the stretch continues in the next open
 						// route.
@@ -296,8 +296,8 @@ namespace com.draravan.jopt.revision.@operator.c.a
 						}
 					}
 				}
-				// The whole group is then added, rejected elements included; this operator does
-				// not filter them out.
+				// The group is then added; the audit has already taken the rejected elements out
+				// of it.
 				route.addAllToOptimizableElements((List)firstGroups.get(groupIndex));
 				groupIndex++;
 			}
