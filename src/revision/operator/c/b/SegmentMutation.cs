@@ -84,7 +84,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
                         {
                             from = start - (counted - elementCount);
                         }
-                        int to = from + remaining - 1;
+                        int to = from + remaining;
                         // to is capped at the route length so the sublist stays inside the route.
                         if (to > elementCount)
                         {
