@@ -28,8 +28,8 @@ public sealed class DynamicHybridOperator : RevisionOperatorCore
 	public DynamicHybridOperator(IEntityCostAssessor ieca, global::java.lang.Class operatorClass)
 		: base(ieca)
 	{
-		// Defaults that hold if the wrapped operator cannot be built; the required-entity count is
-		// then replaced by the wrapped operator's own value.
+		// Defaults; the required-entity count is then replaced by the wrapped operator's own
+		// value.
 		maxAssignableProbabilityScore = 10000;
 		numRequiredEntities = 1;
 		try
@@ -38,26 +38,31 @@ public sealed class DynamicHybridOperator : RevisionOperatorCore
 			// IEntityCostAssessor, and it gets the same assessor as this operator.
 			baseOperator = (global::com.draravan.jopt.revision.@operator.IOperator)operatorClass.getConstructor(new global::java.lang.Class[] { ikvm.@internal.ClassLiteral<IEntityCostAssessor>.Value }, GetCallerId()).newInstance(new object[] { ieca }, GetCallerId());
 		}
-		catch (global::java.lang.InstantiationException)
+		catch (global::java.lang.InstantiationException ex)
 		{
+			throw new global::java.lang.RuntimeException(ex);
 		}
-		catch (global::java.lang.IllegalAccessException)
+		catch (global::java.lang.IllegalAccessException ex)
 		{
+			throw new global::java.lang.RuntimeException(ex);
 		}
-		catch (global::java.lang.IllegalArgumentException)
+		catch (global::java.lang.IllegalArgumentException ex)
 		{
+			throw new global::java.lang.RuntimeException(ex);
 		}
-		catch (global::java.lang.reflect.InvocationTargetException)
+		catch (global::java.lang.reflect.InvocationTargetException ex)
 		{
+			throw new global::java.lang.RuntimeException(ex);
 		}
-		catch (global::java.lang.NoSuchMethodException)
+		catch (global::java.lang.NoSuchMethodException ex)
 		{
+			throw new global::java.lang.RuntimeException(ex);
 		}
-		catch (global::java.lang.SecurityException)
+		catch (global::java.lang.SecurityException ex)
 		{
+			throw new global::java.lang.RuntimeException(ex);
 		}
-		// If any reflection failure above was swallowed, baseOperator is still null and this call
-		// throws a NullReferenceException.
+		// Any reflection failure above is rethrown with its cause, so baseOperator is set here.
 		numRequiredEntities = baseOperator.getNumRequiredEntites();
 	}
 
