@@ -610,9 +610,9 @@ index < dutyHours.size(); index++)
     private static bool HasWrongWorkingHoursIndex(global::java.util.List routes)
     {
         var dutyHours = ((global::com.draravan.jopt.member.unit.IOptimizationElement)((global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute)routes.get(0)).getCurrentVisitingResource()).getDutyHours();
-        // Checks indexes over the size of the resource's duty hours list, so a group with fewer
-        // routes than duty hours makes routes.get throw out of range.
-        return global::java.util.stream.IntStream.range(0, dutyHours.size()).anyMatch(new EntityRouteRules.WorkingHoursIndexFilter(routes));
+        // Checks indexes over the size of the resource's duty hours list, limited to the routes
+        // present in the group.
+        return global::java.util.stream.IntStream.range(0, global::System.Math.Min(dutyHours.size(), routes.size())).anyMatch(new EntityRouteRules.WorkingHoursIndexFilter(routes));
     }
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     private static bool HasRoutesWithRepeatedPillars(global::com.draravan.jopt.member.bucket.entity.IEntity entity)
