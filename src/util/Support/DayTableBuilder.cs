@@ -202,8 +202,8 @@ namespace com.draravan.jopt.util.Support
         }
 
         /// <summary>
-        /// Records the duration sum and the constraint count for the day. The constraint counter is
-        /// never raised, so the stored right value stays 0.
+        /// Records the duration sum and the constraint count for the day. The stored right value is
+        /// the candidate count.
         /// </summary>
         internal void CountConstraints(ZonedDateTime day, List entries)
         {
@@ -215,7 +215,7 @@ namespace com.draravan.jopt.util.Support
             AtomicInteger candidateCount = new AtomicInteger(0);
             HashMap overlaps = new HashMap();
             ((Iterable)entries).forEach(new CandidateCounter(this, durationSum, candidateCount, hoursByResource, overlaps));
-            EntityAssessmentCollector.ConstraintCountsPerDay(collector).put(day, new ImmutablePair(Integer.valueOf(durationSum.get()), Integer.valueOf(constraintCount.get())));
+            EntityAssessmentCollector.ConstraintCountsPerDay(collector).put(day, new ImmutablePair(Integer.valueOf(durationSum.get()), Integer.valueOf(candidateCount.get())));
             EntityAssessmentCollector.OverlapMinutesPerDay(collector).put(day, overlaps);
         }
     }
