@@ -190,9 +190,9 @@ public sealed class LinkageFunctions : java.lang.Object
         IDutyHours firstStart = (IDutyHours)firstHours.get(0);
         IDutyHours firstEnd = (IDutyHours)firstHours.get(firstHours.size() - 1);
         IDutyHours secondEnd = (IDutyHours)secondHours.get(secondHours.size() - 1);
-        bool endsBefore = firstEnd.getTimeWindow().getEnd().isBefore(secondEnd.getTimeWindow().getBegin());
+        bool endsBefore = firstEnd.getTimeWindow().getEnd().isBefore(((IDutyHours)secondHours.get(0)).getTimeWindow().getBegin());
         bool beginsAfter = firstStart.getTimeWindow().getBegin().isAfter(secondEnd.getTimeWindow().getEnd());
-        // Only the first element's range is tested against the second's last window, so the quick
+        // Only the first element's range is tested against the second element's range, so the quick
         // rejection is conservative; a pair that passes here can still end with zero overlap.
         bool overlapping = !(endsBefore || beginsAfter);
         java.lang.Long firstDuration = java.lang.Long.valueOf(0L);
@@ -220,9 +220,13 @@ public sealed class LinkageFunctions : java.lang.Object
                     // current one ends, which assumes its windows are sorted by begin.
                     if (current.getTimeWindow().getEnd().isBefore(other.getTimeWindow().getBegin()))
                     {
-                        // Because of this break, on the first outer pass a window after the break
-                        // is never added to the second total, so that total can fall short when
-                        // the first window ends early.
+                        // On the first outer pass the loop continues instead, so every window of
+                        // the second element is still added to the second total.
+                        if (index == 0)
+                        {
+                            continue;
+                        }
+
                         break;
                     }
 
