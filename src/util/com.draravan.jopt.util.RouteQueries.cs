@@ -85,7 +85,7 @@ namespace com.draravan.jopt.util {
         private static bool DutyHoursOverlapRange(global::com.google.common.collect.Range range, global::com.draravan.jopt.member.unit.hours.IDutyHours dutyHours) {
             // The order of the two operands of && matters. Swapping them would call intersection
             // on disconnected ranges and throw.
-            return dutyHours.getTimeWindow().getRange().isConnected(range) && dutyHours.getTimeWindow().getRange().intersection(range).isConnected(range);
+            return dutyHours.getTimeWindow().getRange().isConnected(range) && !dutyHours.getTimeWindow().getRange().intersection(range).isEmpty();
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
