@@ -25,6 +25,7 @@ namespace com.draravan.jopt.util.costconverger
         internal int numMaxProgressCyclesConstantCost;
         internal int numCyclesConstantCost;
         internal double lasCost;
+        private bool convergencePending;
         private long onConvergedtimeout;
         private TimeUnit onConvergedTimeUnit;
 
@@ -40,9 +41,11 @@ namespace com.draravan.jopt.util.costconverger
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
         private bool hasConverged(IOptimizationProgress c)
         {
+            if (this.convergencePending)
+                return false;
             // Only progress events from registered algorithms count. Events from other callers
             // leave the counter untouched. With no algorithm registered, noneMatch is true, so
             // convergence never occurs.
@@ -65,16 +68,21 @@ namespace com.draravan.jopt.util.costconverger
             }
 
             // With the default threshold of 10, the first event sets the cost. Ten more events
-            // with the identical cost are then needed, 11 in all. Until init runs again, each
-            // further unchanged event also reports convergence.
+            // with the identical cost are then needed, 11 in all. Until init runs again, no
+            // further event reports convergence.
             if (this.numCyclesConstantCost >= this.numMaxProgressCyclesConstantCost)
+            {
                 num = 1;
+                this.convergencePending = true;
+            }
             return num != 0;
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void init()
         {
             this.numCyclesConstantCost = 0;
+            this.convergencePending = false;
             // The double.MinValue sentinel makes the first real cost count as a change, unless the
             // cost is exactly double.MinValue.
             this.lasCost = double.MinValue;
@@ -155,6 +163,11 @@ namespace com.draravan.jopt.util.costconverger
             }
             else
                 AbstractCostConverger.debuglogger.fatal(e.getMessage(), e);
+
+            lock (this)
+            {
+                this.convergencePending = false;
+            }
 
             // This interrupts the waiter thread itself, not the optimization.
             Thread.currentThread().interrupt();
