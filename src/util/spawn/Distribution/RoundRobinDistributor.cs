@@ -8,13 +8,13 @@ namespace com.draravan.jopt.util.spawn.Distribution
 
 		public RoundRobinDistributor(int value)
 		{
-			groupCount = 6;
+			groupCount = value;
 		}
 
 		/// <summary>
-		/// Merges groups beyond the sixth into the first six: surplus group i goes into kept group
-		/// i % 6. With 14 groups, group 6 joins group 0, group 12 joins group 0 again, and group 13
-		/// joins group 1.
+		/// Merges groups beyond the group count into the first groupCount groups: surplus group i goes
+		/// into kept group i % groupCount. With 14 groups and a count of six, group 6 joins group 0,
+		/// group 12 joins group 0 again, and group 13 joins group 1.
 		/// </summary>
 		public java.util.List Distribute(java.util.List groups)
 		{
