@@ -388,17 +388,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -414,12 +414,12 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -437,12 +437,12 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -458,12 +458,12 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -481,12 +481,12 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -502,12 +502,12 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -523,17 +523,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -551,17 +551,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -577,12 +577,12 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -600,12 +600,12 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -621,12 +621,12 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -644,17 +644,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -672,12 +672,12 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -693,17 +693,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -721,17 +721,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -749,17 +749,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -777,17 +777,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -803,12 +803,12 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -824,17 +824,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -850,12 +850,12 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -882,17 +882,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -908,17 +908,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -934,17 +934,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -960,17 +960,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -986,17 +986,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -1014,17 +1014,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -1040,17 +1040,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -1066,12 +1066,12 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1087,17 +1087,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -1115,17 +1115,17 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
         
@@ -1141,12 +1141,12 @@ namespace com.draravan.jopt.util {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
     }

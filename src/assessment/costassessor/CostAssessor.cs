@@ -1048,17 +1048,17 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Predicate @and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+                return Predicate.__DefaultMethods.@and(this, predicate);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+                return Predicate.__DefaultMethods.@or(this, predicate);
             }
         }
 
@@ -1075,12 +1075,12 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Function compose(Function function)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+                return Function.__DefaultMethods.compose(this, function);
             }
 
             public Function andThen(Function function)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+                return Function.__DefaultMethods.andThen(this, function);
             }
         }
 
@@ -1097,17 +1097,17 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Predicate @and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+                return Predicate.__DefaultMethods.@and(this, predicate);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+                return Predicate.__DefaultMethods.@or(this, predicate);
             }
         }
 
@@ -1124,12 +1124,12 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Function compose(Function function)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+                return Function.__DefaultMethods.compose(this, function);
             }
 
             public Function andThen(Function function)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+                return Function.__DefaultMethods.andThen(this, function);
             }
         }
 
@@ -1146,17 +1146,17 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Predicate @and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+                return Predicate.__DefaultMethods.@and(this, predicate);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+                return Predicate.__DefaultMethods.@or(this, predicate);
             }
         }
 
@@ -1173,12 +1173,12 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Function compose(Function function)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+                return Function.__DefaultMethods.compose(this, function);
             }
 
             public Function andThen(Function function)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+                return Function.__DefaultMethods.andThen(this, function);
             }
         }
 
@@ -1195,17 +1195,17 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Predicate @and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+                return Predicate.__DefaultMethods.@and(this, predicate);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+                return Predicate.__DefaultMethods.@or(this, predicate);
             }
         }
 
@@ -1222,12 +1222,12 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Function compose(Function function)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+                return Function.__DefaultMethods.compose(this, function);
             }
 
             public Function andThen(Function function)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+                return Function.__DefaultMethods.andThen(this, function);
             }
         }
 
@@ -1263,12 +1263,12 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Function compose(Function function)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+                return Function.__DefaultMethods.compose(this, function);
             }
 
             public Function andThen(Function function)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+                return Function.__DefaultMethods.andThen(this, function);
             }
         }
 
@@ -1297,7 +1297,7 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Consumer andThen(Consumer consumer)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, consumer);
+                return Consumer.__DefaultMethods.andThen(this, consumer);
             }
         }
 
@@ -1314,7 +1314,7 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Consumer andThen(Consumer consumer)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, consumer);
+                return Consumer.__DefaultMethods.andThen(this, consumer);
             }
         }
 
@@ -1334,17 +1334,17 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+                return Predicate.__DefaultMethods.@or(this, predicate);
             }
 
             public Predicate @and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+                return Predicate.__DefaultMethods.@and(this, predicate);
             }
         }
 
@@ -1367,7 +1367,7 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Consumer andThen(Consumer consumer)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, consumer);
+                return Consumer.__DefaultMethods.andThen(this, consumer);
             }
         }
 
@@ -1387,7 +1387,7 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Consumer andThen(Consumer consumer)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, consumer);
+                return Consumer.__DefaultMethods.andThen(this, consumer);
             }
         }
 
@@ -1407,7 +1407,7 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public Consumer andThen(Consumer consumer)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, consumer);
+                return Consumer.__DefaultMethods.andThen(this, consumer);
             }
         }
     }

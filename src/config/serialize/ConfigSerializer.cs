@@ -45,7 +45,7 @@ namespace com.draravan.jopt.config.serialize
 				// SerializationException, so callers handle a single failure type.
 				global::com.draravan.jopt.config.types.IllegalConfigException x = ByteCodeHelper.MapException<global::com.draravan.jopt.config.types.IllegalConfigException>((System.Exception)ex, ByteCodeHelper.MapFlags.NoRemapping);
 				string message = new StringBuilder().append("Cannot deserialize Config: ").append(Throwable.instancehelper_getMessage((System.Exception)x)).toString();
-				Throwable.__n350b49d78442d68bfb57f494();
+				Throwable.__suppressFillInStackTrace();
 				throw new global::com.draravan.jopt.config.serialize.SerializationException(message);
 			}
 			catch (global::java.io.IOException ex2)
@@ -54,7 +54,7 @@ namespace com.draravan.jopt.config.serialize
 				// of the cause is kept.
 				global::java.io.IOException x2 = ByteCodeHelper.MapException<global::java.io.IOException>((System.Exception)ex2, ByteCodeHelper.MapFlags.NoRemapping);
 				string message2 = new StringBuilder().append("Cannot deserialize Config: ").append(Throwable.instancehelper_getMessage((System.Exception)x2)).toString();
-				Throwable.__n350b49d78442d68bfb57f494();
+				Throwable.__suppressFillInStackTrace();
 				throw new global::com.draravan.jopt.config.serialize.SerializationException(message2);
 			}
 		}
@@ -74,7 +74,7 @@ namespace com.draravan.jopt.config.serialize
 			{
 				global::java.io.IOException x = ByteCodeHelper.MapException<global::java.io.IOException>((System.Exception)ex, ByteCodeHelper.MapFlags.NoRemapping);
 				string message = new StringBuilder().append("Cannot serialize Config: ").append(Throwable.instancehelper_getMessage((System.Exception)x)).toString();
-				Throwable.__n350b49d78442d68bfb57f494();
+				Throwable.__suppressFillInStackTrace();
 				throw new global::com.draravan.jopt.config.serialize.SerializationException(message);
 			}
 		}

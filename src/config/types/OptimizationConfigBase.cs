@@ -1049,7 +1049,7 @@ namespace com.draravan.jopt.config.types
                 [global::System.Runtime.CompilerServices.SpecialName]
                 public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
                 {
-                    return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)(object)this, other);
+                    return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)(object)this, other);
                 }
             }
 
@@ -1071,19 +1071,19 @@ namespace com.draravan.jopt.config.types
                 [global::System.Runtime.CompilerServices.SpecialName]
                 public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
                 {
-                    return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)(object)this, other);
+                    return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)(object)this, other);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName]
                 public global::java.util.function.Predicate negate()
                 {
-                    return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)(object)this);
+                    return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)(object)this);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName]
                 public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
                 {
-                    return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)(object)this, other);
+                    return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)(object)this, other);
                 }
             }
         }
@@ -1363,13 +1363,13 @@ namespace com.draravan.jopt.config.types
                 [global::System.Runtime.CompilerServices.SpecialName]
                 public global::java.util.function.Function compose(global::java.util.function.Function other)
                 {
-                    return (global::java.util.function.Function)(object)global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)(object)this, other);
+                    return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)(object)this, other);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName]
                 public global::java.util.function.Function andThen(global::java.util.function.Function other)
                 {
-                    return (global::java.util.function.Function)(object)global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)(object)this, other);
+                    return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)(object)this, other);
                 }
             }
         }
@@ -1513,7 +1513,7 @@ namespace com.draravan.jopt.config.types
                 [global::System.Runtime.CompilerServices.SpecialName]
                 public global::java.util.function.BiFunction andThen(global::java.util.function.Function other)
                 {
-                    return (global::java.util.function.BiFunction)(object)global::java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a((global::java.util.function.BiFunction)(object)this, other);
+                    return (global::java.util.function.BiFunction)(object)global::java.util.function.BiFunction.__DefaultMethods.andThen((global::java.util.function.BiFunction)(object)this, other);
                 }
             }
 
@@ -2194,13 +2194,13 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)(object)this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)(object)this, other);
             }
         }
 
@@ -2220,13 +2220,13 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)(object)this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)(object)this, other);
             }
         }
 
@@ -2256,7 +2256,7 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
             {
-                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)(object)this, other);
+                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)(object)this, other);
             }
         }
 
@@ -2281,7 +2281,7 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
             {
-                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)(object)this, other);
+                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)(object)this, other);
             }
         }
 
@@ -2306,7 +2306,7 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
             {
-                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)(object)this, other);
+                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)(object)this, other);
             }
         }
 
@@ -2332,7 +2332,7 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
             {
-                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)(object)this, other);
+                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)(object)this, other);
             }
         }
 
@@ -2359,7 +2359,7 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
             {
-                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)(object)this, other);
+                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)(object)this, other);
             }
         }
 
@@ -2385,7 +2385,7 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
             {
-                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)(object)this, other);
+                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)(object)this, other);
             }
         }
 
@@ -2409,19 +2409,19 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)(object)this, other);
+                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)(object)this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)(object)this);
+                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)(object)this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)(object)this, other);
+                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)(object)this, other);
             }
         }
 
@@ -2444,13 +2444,13 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)(object)this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)(object)this, other);
             }
         }
 
@@ -2469,19 +2469,19 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)(object)this, other);
+                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)(object)this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)(object)this);
+                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)(object)this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)(object)this, other);
+                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)(object)this, other);
             }
         }
 
@@ -2503,13 +2503,13 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)(object)this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)(object)this, other);
             }
         }
 
@@ -2528,19 +2528,19 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)(object)this, other);
+                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)(object)this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)(object)this);
+                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)(object)this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)(object)this, other);
+                return (global::java.util.function.Predicate)(object)global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)(object)this, other);
             }
         }
 
@@ -2561,13 +2561,13 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)(object)this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)(object)this, other);
             }
         }
 
@@ -2587,13 +2587,13 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)(object)this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)(object)this, other);
             }
         }
 
@@ -2621,7 +2621,7 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
             {
-                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)(object)this, other);
+                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)(object)this, other);
             }
         }
 
@@ -2640,13 +2640,13 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)(object)this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)(object)this, other);
             }
         }
 
@@ -2674,7 +2674,7 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
             {
-                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)(object)this, other);
+                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)(object)this, other);
             }
         }
 
@@ -2702,7 +2702,7 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
             {
-                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)(object)this, other);
+                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)(object)this, other);
             }
         }
 
@@ -2723,13 +2723,13 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)(object)this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return (global::java.util.function.Function)(object)global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)(object)this, other);
+                return (global::java.util.function.Function)(object)global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)(object)this, other);
             }
         }
 
@@ -2757,7 +2757,7 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
             {
-                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)(object)this, other);
+                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)(object)this, other);
             }
         }
 
@@ -2785,7 +2785,7 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
             {
-                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)(object)this, other);
+                return (global::java.util.function.Consumer)(object)global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)(object)this, other);
             }
         }
     }

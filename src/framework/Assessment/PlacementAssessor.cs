@@ -293,12 +293,12 @@ namespace com.draravan.jopt.framework.Assessment
 
 			public global::java.util.function.Function compose(global::java.util.function.Function f)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, f);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, f);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function f)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, f);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, f);
 			}
 		}
 
@@ -315,12 +315,12 @@ namespace com.draravan.jopt.framework.Assessment
 
 			public global::java.util.function.Function compose(global::java.util.function.Function f)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, f);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, f);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function f)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, f);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, f);
 			}
 		}
 
@@ -337,12 +337,12 @@ namespace com.draravan.jopt.framework.Assessment
 
 			public global::java.util.function.Function compose(global::java.util.function.Function f)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, f);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, f);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function f)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, f);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, f);
 			}
 		}
 
@@ -359,17 +359,17 @@ namespace com.draravan.jopt.framework.Assessment
 
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate f)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, f);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, f);
 			}
 
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate f)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, f);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, f);
 			}
 		}
 
@@ -386,12 +386,12 @@ namespace com.draravan.jopt.framework.Assessment
 
 			public global::java.util.function.Function compose(global::java.util.function.Function f)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, f);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, f);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function f)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, f);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, f);
 			}
 		}
 
@@ -408,17 +408,17 @@ namespace com.draravan.jopt.framework.Assessment
 
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate f)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, f);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, f);
 			}
 
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate f)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, f);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, f);
 			}
 		}
 
@@ -435,12 +435,12 @@ namespace com.draravan.jopt.framework.Assessment
 
 			public global::java.util.function.Function compose(global::java.util.function.Function f)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, f);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, f);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function f)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, f);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, f);
 			}
 		}
 
@@ -457,17 +457,17 @@ namespace com.draravan.jopt.framework.Assessment
 
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate f)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, f);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, f);
 			}
 
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate f)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, f);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, f);
 			}
 		}
 
@@ -484,17 +484,17 @@ namespace com.draravan.jopt.framework.Assessment
 
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate f)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, f);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, f);
 			}
 
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate f)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, f);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, f);
 			}
 		}
 
@@ -511,17 +511,17 @@ namespace com.draravan.jopt.framework.Assessment
 
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate f)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, f);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, f);
 			}
 
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate f)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, f);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, f);
 			}
 		}
 
@@ -538,17 +538,17 @@ namespace com.draravan.jopt.framework.Assessment
 
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate f)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, f);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, f);
 			}
 
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate f)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, f);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, f);
 			}
 		}
 	}
@@ -682,17 +682,17 @@ namespace com.draravan.jopt.framework.body.buildinfo
 
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate h)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, h);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, h);
 			}
 
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate h)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, h);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, h);
 			}
 		}
 
@@ -718,7 +718,7 @@ namespace com.draravan.jopt.framework.body.buildinfo
 
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer h)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, h);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, h);
 			}
 		}
 
@@ -735,12 +735,12 @@ namespace com.draravan.jopt.framework.body.buildinfo
 
 			public global::java.util.function.Function compose(global::java.util.function.Function h)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, h);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, h);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function h)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, h);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, h);
 			}
 		}
 	}

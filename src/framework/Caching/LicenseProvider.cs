@@ -224,12 +224,12 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Function compose(global::java.util.function.Function g)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, g);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, g);
 			}
 			
 			public global::java.util.function.Function andThen(global::java.util.function.Function g)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, g);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, g);
 			}
 		}
 
@@ -253,12 +253,12 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Function compose(global::java.util.function.Function g)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, g);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, g);
 			}
 			
 			public global::java.util.function.Function andThen(global::java.util.function.Function g)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, g);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, g);
 			}
 		}
 
@@ -276,17 +276,17 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, g);
 			}
 			
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, g);
 			}
 		}
 
@@ -304,17 +304,17 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, g);
 			}
 			
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, g);
 			}
 		}
 
@@ -332,12 +332,12 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Function compose(global::java.util.function.Function g)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, g);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, g);
 			}
 			
 			public global::java.util.function.Function andThen(global::java.util.function.Function g)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, g);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, g);
 			}
 		}
 
@@ -355,17 +355,17 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, g);
 			}
 			
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, g);
 			}
 		}
 
@@ -383,12 +383,12 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Function compose(global::java.util.function.Function g)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, g);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, g);
 			}
 			
 			public global::java.util.function.Function andThen(global::java.util.function.Function g)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, g);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, g);
 			}
 		}
 
@@ -406,17 +406,17 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, g);
 			}
 			
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, g);
 			}
 		}
 
@@ -434,12 +434,12 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Function compose(global::java.util.function.Function g)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, g);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, g);
 			}
 			
 			public global::java.util.function.Function andThen(global::java.util.function.Function g)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, g);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, g);
 			}
 		}
 
@@ -473,17 +473,17 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, g);
 			}
 			
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, g);
 			}
 		}
 
@@ -511,17 +511,17 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, g);
 			}
 			
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, g);
 			}
 		}
 
@@ -549,17 +549,17 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, g);
 			}
 			
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, g);
 			}
 		}
 
@@ -587,17 +587,17 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, g);
 			}
 			
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, g);
 			}
 		}
 
@@ -622,17 +622,17 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, g);
 			}
 			
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, g);
 			}
 		}
 
@@ -659,17 +659,17 @@ namespace com.draravan.jopt.framework.Caching
 			
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, g);
 			}
 			
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, g);
 			}
 		}
 	}

@@ -461,7 +461,7 @@ namespace com.draravan.jopt.framework.Caching
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer m)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer) this, m);
+                return Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer) this, m);
             }
         }
 
@@ -483,19 +483,19 @@ namespace com.draravan.jopt.framework.Caching
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate) this, m);
+                return Predicate.__DefaultMethods.@and((global::java.util.function.Predicate) this, m);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate) this);
+                return Predicate.__DefaultMethods.negate((global::java.util.function.Predicate) this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate) this, m);
+                return Predicate.__DefaultMethods.@or((global::java.util.function.Predicate) this, m);
             }
         }
 
@@ -514,13 +514,13 @@ namespace com.draravan.jopt.framework.Caching
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function) this, m);
+                return Function.__DefaultMethods.compose((global::java.util.function.Function) this, m);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function) this, m);
+                return Function.__DefaultMethods.andThen((global::java.util.function.Function) this, m);
             }
         }
 
@@ -542,13 +542,13 @@ namespace com.draravan.jopt.framework.Caching
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function) this, m);
+                return Function.__DefaultMethods.compose((global::java.util.function.Function) this, m);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function) this, m);
+                return Function.__DefaultMethods.andThen((global::java.util.function.Function) this, m);
             }
         }
 
@@ -567,13 +567,13 @@ namespace com.draravan.jopt.framework.Caching
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function) this, m);
+                return Function.__DefaultMethods.compose((global::java.util.function.Function) this, m);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function) this, m);
+                return Function.__DefaultMethods.andThen((global::java.util.function.Function) this, m);
             }
         }
 
@@ -592,19 +592,19 @@ namespace com.draravan.jopt.framework.Caching
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate) this, m);
+                return Predicate.__DefaultMethods.@and((global::java.util.function.Predicate) this, m);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate) this);
+                return Predicate.__DefaultMethods.negate((global::java.util.function.Predicate) this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate) this, m);
+                return Predicate.__DefaultMethods.@or((global::java.util.function.Predicate) this, m);
             }
         }
 
@@ -623,7 +623,7 @@ namespace com.draravan.jopt.framework.Caching
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.Comparator thenComparing(global::java.util.Comparator m)
             {
-                return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator) this, m);
+                return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator) this, m);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
@@ -635,37 +635,37 @@ namespace com.draravan.jopt.framework.Caching
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.Comparator reversed()
             {
-                return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47((global::java.util.Comparator) this);
+                return global::java.util.Comparator.__DefaultMethods.reversed((global::java.util.Comparator) this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.Comparator thenComparing(global::java.util.function.Function m, global::java.util.Comparator n)
             {
-                return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator) this, m, n);
+                return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator) this, m, n);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.Comparator thenComparing(global::java.util.function.Function m)
             {
-                return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator) this, m);
+                return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator) this, m);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.Comparator thenComparingInt(global::java.util.function.ToIntFunction m)
             {
-                return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf((global::java.util.Comparator) this, m);
+                return global::java.util.Comparator.__DefaultMethods.thenComparingInt((global::java.util.Comparator) this, m);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.Comparator thenComparingLong(global::java.util.function.ToLongFunction m)
             {
-                return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac((global::java.util.Comparator) this, m);
+                return global::java.util.Comparator.__DefaultMethods.thenComparingLong((global::java.util.Comparator) this, m);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction m)
             {
-                return global::java.util.Comparator.__nf585929e0bbd59de4c59f838((global::java.util.Comparator) this, m);
+                return global::java.util.Comparator.__DefaultMethods.thenComparingDouble((global::java.util.Comparator) this, m);
             }
         }
 
@@ -706,13 +706,13 @@ namespace com.draravan.jopt.framework.Caching
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function) this, m);
+                return Function.__DefaultMethods.compose((global::java.util.function.Function) this, m);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function) this, m);
+                return Function.__DefaultMethods.andThen((global::java.util.function.Function) this, m);
             }
         }
 
@@ -737,7 +737,7 @@ namespace com.draravan.jopt.framework.Caching
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(Consumer m)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer) this, m);
+                return Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer) this, m);
             }
         }
     }

@@ -102,13 +102,13 @@ namespace com.draravan.jopt.framework.Checks
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -133,13 +133,13 @@ namespace com.draravan.jopt.framework.Checks
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
     }

@@ -1000,7 +1000,7 @@ namespace com.draravan.jopt.framework.Clustering
 
                 public Consumer andThen(Consumer m)
                 {
-                    return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, m);
+                    return Consumer.__DefaultMethods.andThen((Consumer)this, m);
                 }
             }
         }
@@ -1018,17 +1018,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1045,12 +1045,12 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Function compose(Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, m);
+                return Function.__DefaultMethods.compose((Function)this, m);
             }
 
             public Function andThen(Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, m);
+                return Function.__DefaultMethods.andThen((Function)this, m);
             }
         }
 
@@ -1067,17 +1067,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1094,12 +1094,12 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Function compose(Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, m);
+                return Function.__DefaultMethods.compose((Function)this, m);
             }
 
             public Function andThen(Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, m);
+                return Function.__DefaultMethods.andThen((Function)this, m);
             }
         }
 
@@ -1116,17 +1116,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1143,12 +1143,12 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Function compose(Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, m);
+                return Function.__DefaultMethods.compose((Function)this, m);
             }
 
             public Function andThen(Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, m);
+                return Function.__DefaultMethods.andThen((Function)this, m);
             }
         }
 
@@ -1165,17 +1165,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1197,7 +1197,7 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Consumer andThen(Consumer m)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, m);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, m);
             }
         }
 
@@ -1214,17 +1214,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1241,12 +1241,12 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Function compose(Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, m);
+                return Function.__DefaultMethods.compose((Function)this, m);
             }
 
             public Function andThen(Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, m);
+                return Function.__DefaultMethods.andThen((Function)this, m);
             }
         }
 
@@ -1263,17 +1263,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1290,12 +1290,12 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Function compose(Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, m);
+                return Function.__DefaultMethods.compose((Function)this, m);
             }
 
             public Function andThen(Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, m);
+                return Function.__DefaultMethods.andThen((Function)this, m);
             }
         }
 
@@ -1312,7 +1312,7 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Consumer andThen(Consumer m)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, m);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, m);
             }
         }
 
@@ -1329,7 +1329,7 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Consumer andThen(Consumer m)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, m);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, m);
             }
         }
 
@@ -1351,17 +1351,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1378,12 +1378,12 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Function compose(Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, m);
+                return Function.__DefaultMethods.compose((Function)this, m);
             }
 
             public Function andThen(Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, m);
+                return Function.__DefaultMethods.andThen((Function)this, m);
             }
         }
 
@@ -1400,17 +1400,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1432,12 +1432,12 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Function compose(Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, m);
+                return Function.__DefaultMethods.compose((Function)this, m);
             }
 
             public Function andThen(Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, m);
+                return Function.__DefaultMethods.andThen((Function)this, m);
             }
         }
 
@@ -1457,17 +1457,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1487,17 +1487,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1519,12 +1519,12 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Function compose(Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, m);
+                return Function.__DefaultMethods.compose((Function)this, m);
             }
 
             public Function andThen(Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, m);
+                return Function.__DefaultMethods.andThen((Function)this, m);
             }
         }
 
@@ -1548,7 +1548,7 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Consumer andThen(Consumer m)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, m);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, m);
             }
         }
 
@@ -1565,17 +1565,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1595,7 +1595,7 @@ namespace com.draravan.jopt.framework.Clustering
 
             public BiConsumer andThen(BiConsumer m)
             {
-                return BiConsumer.__n371e0bbe69d3da72c8a9571a((BiConsumer)this, m);
+                return BiConsumer.__DefaultMethods.andThen((BiConsumer)this, m);
             }
         }
 
@@ -1615,12 +1615,12 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Function compose(Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, m);
+                return Function.__DefaultMethods.compose((Function)this, m);
             }
 
             public Function andThen(Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, m);
+                return Function.__DefaultMethods.andThen((Function)this, m);
             }
         }
 
@@ -1637,17 +1637,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1669,7 +1669,7 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Consumer andThen(Consumer m)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, m);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, m);
             }
         }
 
@@ -1686,17 +1686,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1713,12 +1713,12 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Function compose(Function m)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, m);
+                return Function.__DefaultMethods.compose((Function)this, m);
             }
 
             public Function andThen(Function m)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, m);
+                return Function.__DefaultMethods.andThen((Function)this, m);
             }
         }
 
@@ -1735,17 +1735,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1767,17 +1767,17 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Predicate @and(Predicate m)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, m);
+                return Predicate.__DefaultMethods.@and((Predicate)this, m);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate @or(Predicate m)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, m);
+                return Predicate.__DefaultMethods.@or((Predicate)this, m);
             }
         }
 
@@ -1797,7 +1797,7 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Consumer andThen(Consumer m)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, m);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, m);
             }
         }
 
@@ -1814,7 +1814,7 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Comparator thenComparing(Comparator m)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, m);
+                return Comparator.__DefaultMethods.thenComparing((Comparator)this, m);
             }
 
             public bool equals(object m)
@@ -1824,32 +1824,32 @@ namespace com.draravan.jopt.framework.Clustering
 
             public Comparator reversed()
             {
-                return Comparator.__n0fc25931f46fc65a052dbe47((Comparator)this);
+                return Comparator.__DefaultMethods.reversed((Comparator)this);
             }
 
             public Comparator thenComparing(Function m, Comparator n)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, m, n);
+                return Comparator.__DefaultMethods.thenComparing((Comparator)this, m, n);
             }
 
             public Comparator thenComparing(Function m)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, m);
+                return Comparator.__DefaultMethods.thenComparing((Comparator)this, m);
             }
 
             public Comparator thenComparingInt(ToIntFunction m)
             {
-                return Comparator.__nb04b953c84fde04b7646fdaf((Comparator)this, m);
+                return Comparator.__DefaultMethods.thenComparingInt((Comparator)this, m);
             }
 
             public Comparator thenComparingLong(ToLongFunction m)
             {
-                return Comparator.__na9863834c1fecd6e3862a9ac((Comparator)this, m);
+                return Comparator.__DefaultMethods.thenComparingLong((Comparator)this, m);
             }
 
             public Comparator thenComparingDouble(ToDoubleFunction m)
             {
-                return Comparator.__nf585929e0bbd59de4c59f838((Comparator)this, m);
+                return Comparator.__DefaultMethods.thenComparingDouble((Comparator)this, m);
             }
         }
     }

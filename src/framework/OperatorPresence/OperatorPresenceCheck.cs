@@ -465,19 +465,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -496,13 +496,13 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
             
         }
@@ -521,19 +521,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -552,19 +552,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -583,13 +583,13 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
             
         }
@@ -608,19 +608,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -639,19 +639,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -670,13 +670,13 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
             
         }
@@ -695,19 +695,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -726,19 +726,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -757,13 +757,13 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
             
         }
@@ -782,19 +782,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -813,19 +813,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -844,13 +844,13 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
             
         }
@@ -869,19 +869,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -900,19 +900,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -931,13 +931,13 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
             
         }
@@ -956,19 +956,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -987,19 +987,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -1018,13 +1018,13 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
             
         }
@@ -1043,19 +1043,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -1080,19 +1080,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
             private readonly global::java.lang.Class operatorClass;
@@ -1119,19 +1119,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
             private readonly global::java.lang.Class operatorClass;
@@ -1157,19 +1157,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
             private readonly global::java.lang.Class operatorClass;
@@ -1217,19 +1217,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -1248,19 +1248,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -1283,19 +1283,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -1314,19 +1314,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -1345,19 +1345,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -1376,19 +1376,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -1407,19 +1407,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -1438,19 +1438,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -1469,19 +1469,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -1501,19 +1501,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or(this, other);
             }
             
         }
@@ -1533,19 +1533,19 @@ namespace com.draravan.jopt.framework.OperatorPresence
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and(this, other);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or(this, other);
             }
             
         }

@@ -271,19 +271,19 @@ namespace com.draravan.jopt.framework.Ranking
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.@and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.@or(this, other);
 			}
 		}
 
@@ -298,13 +298,13 @@ namespace com.draravan.jopt.framework.Ranking
 			[SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			[SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -332,19 +332,19 @@ namespace com.draravan.jopt.framework.Ranking
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.@and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.@or(this, other);
 			}
 		}
 
@@ -359,13 +359,13 @@ namespace com.draravan.jopt.framework.Ranking
 			[SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			[SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -390,19 +390,19 @@ namespace com.draravan.jopt.framework.Ranking
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.@and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.@or(this, other);
 			}
 		}
 
@@ -427,19 +427,19 @@ namespace com.draravan.jopt.framework.Ranking
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.@and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.@or(this, other);
 			}
 		}
 
@@ -467,13 +467,13 @@ namespace com.draravan.jopt.framework.Ranking
 			[SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			[SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -488,19 +488,19 @@ namespace com.draravan.jopt.framework.Ranking
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.@and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.@or(this, other);
 			}
 		}
 
@@ -515,19 +515,19 @@ namespace com.draravan.jopt.framework.Ranking
 			[SpecialName]
 			public BiPredicate and(BiPredicate other)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+				return BiPredicate.__DefaultMethods.@and(this, other);
 			}
 
 			[SpecialName]
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public BiPredicate or(BiPredicate other)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return BiPredicate.__DefaultMethods.@or(this, other);
 			}
 		}
 

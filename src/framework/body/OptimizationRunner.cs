@@ -377,13 +377,13 @@ namespace com.draravan.jopt.framework.body
 				[SpecialName]
 				public Function compose(Function h)
 				{
-					return Function.__n67dba47f1395bfb0dcac5b18((Function)this, h);
+					return Function.__DefaultMethods.compose((Function)this, h);
 				}
 
 				[SpecialName]
 				public Function andThen(Function h)
 				{
-					return Function.__n371e0bbe69d3da72c8a9571a((Function)this, h);
+					return Function.__DefaultMethods.andThen((Function)this, h);
 				}
 			}
 
@@ -403,19 +403,19 @@ namespace com.draravan.jopt.framework.body
 				[SpecialName]
 				public Predicate and(Predicate h)
 				{
-					return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, h);
+					return Predicate.__DefaultMethods.@and((Predicate)this, h);
 				}
 
 				[SpecialName]
 				public Predicate negate()
 				{
-					return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+					return Predicate.__DefaultMethods.negate((Predicate)this);
 				}
 
 				[SpecialName]
 				public Predicate or(Predicate h)
 				{
-					return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, h);
+					return Predicate.__DefaultMethods.@or((Predicate)this, h);
 				}
 			}
 
@@ -435,13 +435,13 @@ namespace com.draravan.jopt.framework.body
 				[SpecialName]
 				public Function compose(Function h)
 				{
-					return Function.__n67dba47f1395bfb0dcac5b18((Function)this, h);
+					return Function.__DefaultMethods.compose((Function)this, h);
 				}
 
 				[SpecialName]
 				public Function andThen(Function h)
 				{
-					return Function.__n371e0bbe69d3da72c8a9571a((Function)this, h);
+					return Function.__DefaultMethods.andThen((Function)this, h);
 				}
 			}
 

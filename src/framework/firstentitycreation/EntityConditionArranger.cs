@@ -286,12 +286,12 @@ namespace com.draravan.jopt.framework.firstentitycreation
 
 			public Function compose(Function p0)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, p0);
+				return Function.__DefaultMethods.compose(this, p0);
 			}
 
 			public Function andThen(Function p0)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, p0);
+				return Function.__DefaultMethods.andThen(this, p0);
 			}
 		}
 
@@ -309,12 +309,12 @@ namespace com.draravan.jopt.framework.firstentitycreation
 
 			public Function compose(Function p0)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, p0);
+				return Function.__DefaultMethods.compose(this, p0);
 			}
 
 			public Function andThen(Function p0)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, p0);
+				return Function.__DefaultMethods.andThen(this, p0);
 			}
 		}
 
@@ -322,7 +322,7 @@ namespace com.draravan.jopt.framework.firstentitycreation
 		public static implicit operator Serializable(EntityConditionArranger value)
 		{
 			Serializable __dummy;
-			__dummy.__n419d09ce27d40ccf8a2fb2a7 = value;
+			__dummy.__ref = value;
 			return __dummy;
 		}
 

@@ -300,13 +300,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 				return LinearEntityArranger.isNode((IOptimizationElement)element);
 			}
 			[SpecialName]
-			Predicate Predicate.and(Predicate other) => Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+			Predicate Predicate.and(Predicate other) => Predicate.__DefaultMethods.@and((Predicate)this, other);
 
 			[SpecialName]
-			Predicate Predicate.negate() => Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+			Predicate Predicate.negate() => Predicate.__DefaultMethods.negate((Predicate)this);
 
 			[SpecialName]
-			Predicate Predicate.or(Predicate other) => Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+			Predicate Predicate.or(Predicate other) => Predicate.__DefaultMethods.@or((Predicate)this, other);
 		}
 
 		private sealed class ElementToNodeMapper : Function
@@ -317,10 +317,10 @@ namespace com.draravan.jopt.framework.firstentitycreation
 				return LinearEntityArranger.toNode((IOptimizationElement)element);
 			}
 			[SpecialName]
-			Function Function.compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+			Function Function.compose(Function before) => Function.__DefaultMethods.compose((Function)this, before);
 
 			[SpecialName]
-			Function Function.andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+			Function Function.andThen(Function after) => Function.__DefaultMethods.andThen((Function)this, after);
 		}
 
 		private sealed class OptionalNodePredicate : Predicate
@@ -331,13 +331,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 				return ((INode)node).isOptional();
 			}
 			[SpecialName]
-			Predicate Predicate.and(Predicate other) => Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+			Predicate Predicate.and(Predicate other) => Predicate.__DefaultMethods.@and((Predicate)this, other);
 
 			[SpecialName]
-			Predicate Predicate.negate() => Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+			Predicate Predicate.negate() => Predicate.__DefaultMethods.negate((Predicate)this);
 
 			[SpecialName]
-			Predicate Predicate.or(Predicate other) => Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+			Predicate Predicate.or(Predicate other) => Predicate.__DefaultMethods.@or((Predicate)this, other);
 		}
 
 		private sealed class UnassessedRouteMarker : Consumer
@@ -349,7 +349,7 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			}
 
 			[SpecialName]
-			Consumer Consumer.andThen(Consumer after) => Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+			Consumer Consumer.andThen(Consumer after) => Consumer.__DefaultMethods.andThen((Consumer)this, after);
 		}
 	}
 }

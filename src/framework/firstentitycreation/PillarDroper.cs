@@ -951,13 +951,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, function);
+				return Function.__DefaultMethods.compose((Function)(object)this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)(object)this, function);
+				return Function.__DefaultMethods.andThen((Function)(object)this, function);
 			}
 		}
 
@@ -978,13 +978,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, function);
+				return Function.__DefaultMethods.compose((Function)(object)this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)(object)this, function);
+				return Function.__DefaultMethods.andThen((Function)(object)this, function);
 			}
 		}
 
@@ -1008,13 +1008,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, function);
+				return Function.__DefaultMethods.compose((Function)(object)this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)(object)this, function);
+				return Function.__DefaultMethods.andThen((Function)(object)this, function);
 			}
 		}
 
@@ -1035,19 +1035,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1068,7 +1068,7 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Comparator thenComparing(Comparator comparator)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)(object)this, comparator);
+				return Comparator.__DefaultMethods.thenComparing((Comparator)(object)this, comparator);
 			}
 
 			[SpecialName]
@@ -1080,37 +1080,37 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47((Comparator)(object)this);
+				return Comparator.__DefaultMethods.reversed((Comparator)(object)this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function function, Comparator comparator)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)(object)this, function, comparator);
+				return Comparator.__DefaultMethods.thenComparing((Comparator)(object)this, function, comparator);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function function)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)(object)this, function);
+				return Comparator.__DefaultMethods.thenComparing((Comparator)(object)this, function);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction toIntFunction)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf((Comparator)(object)this, toIntFunction);
+				return Comparator.__DefaultMethods.thenComparingInt((Comparator)(object)this, toIntFunction);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction toLongFunction)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac((Comparator)(object)this, toLongFunction);
+				return Comparator.__DefaultMethods.thenComparingLong((Comparator)(object)this, toLongFunction);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction toDoubleFunction)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838((Comparator)(object)this, toDoubleFunction);
+				return Comparator.__DefaultMethods.thenComparingDouble((Comparator)(object)this, toDoubleFunction);
 			}
 		}
 
@@ -1131,19 +1131,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1164,13 +1164,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, function);
+				return Function.__DefaultMethods.compose((Function)(object)this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)(object)this, function);
+				return Function.__DefaultMethods.andThen((Function)(object)this, function);
 			}
 		}
 
@@ -1191,19 +1191,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1224,19 +1224,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1257,13 +1257,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, function);
+				return Function.__DefaultMethods.compose((Function)(object)this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)(object)this, function);
+				return Function.__DefaultMethods.andThen((Function)(object)this, function);
 			}
 		}
 
@@ -1284,19 +1284,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1317,19 +1317,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1350,19 +1350,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1386,19 +1386,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1425,19 +1425,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1473,13 +1473,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, function);
+				return Function.__DefaultMethods.compose((Function)(object)this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)(object)this, function);
+				return Function.__DefaultMethods.andThen((Function)(object)this, function);
 			}
 		}
 
@@ -1500,19 +1500,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1533,13 +1533,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, function);
+				return Function.__DefaultMethods.compose((Function)(object)this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)(object)this, function);
+				return Function.__DefaultMethods.andThen((Function)(object)this, function);
 			}
 		}
 
@@ -1560,13 +1560,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, function);
+				return Function.__DefaultMethods.compose((Function)(object)this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)(object)this, function);
+				return Function.__DefaultMethods.andThen((Function)(object)this, function);
 			}
 		}
 
@@ -1587,13 +1587,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, function);
+				return Function.__DefaultMethods.compose((Function)(object)this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)(object)this, function);
+				return Function.__DefaultMethods.andThen((Function)(object)this, function);
 			}
 		}
 
@@ -1626,13 +1626,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, function);
+				return Function.__DefaultMethods.compose((Function)(object)this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)(object)this, function);
+				return Function.__DefaultMethods.andThen((Function)(object)this, function);
 			}
 		}
 
@@ -1659,19 +1659,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1698,19 +1698,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1734,13 +1734,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, function);
+				return Function.__DefaultMethods.compose((Function)(object)this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)(object)this, function);
+				return Function.__DefaultMethods.andThen((Function)(object)this, function);
 			}
 		}
 
@@ -1761,19 +1761,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1794,13 +1794,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, function);
+				return Function.__DefaultMethods.compose((Function)(object)this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)(object)this, function);
+				return Function.__DefaultMethods.andThen((Function)(object)this, function);
 			}
 		}
 
@@ -1839,7 +1839,7 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Consumer andThen(Consumer consumer)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)(object)this, consumer);
+				return Consumer.__DefaultMethods.andThen((Consumer)(object)this, consumer);
 			}
 		}
 
@@ -1866,19 +1866,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1932,19 +1932,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -1965,19 +1965,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 
@@ -2001,19 +2001,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			[SpecialName]
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@and((Predicate)(object)this, predicate);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+				return Predicate.__DefaultMethods.negate((Predicate)(object)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, predicate);
+				return Predicate.__DefaultMethods.@or((Predicate)(object)this, predicate);
 			}
 		}
 

@@ -1197,7 +1197,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1236,7 +1236,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1254,17 +1254,17 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 
@@ -1282,12 +1282,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -1305,12 +1305,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -1328,12 +1328,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -1357,17 +1357,17 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 
@@ -1385,7 +1385,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1406,7 +1406,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1427,7 +1427,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1448,7 +1448,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1469,7 +1469,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1490,7 +1490,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1511,7 +1511,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1532,7 +1532,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1556,7 +1556,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1582,7 +1582,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1606,7 +1606,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public java.util.function.IntConsumer andThen(java.util.function.IntConsumer after)
             {
-                return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a((java.util.function.IntConsumer)this, after);
+                return java.util.function.IntConsumer.__DefaultMethods.andThen((java.util.function.IntConsumer)this, after);
             }
         }
 
@@ -1632,7 +1632,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1650,7 +1650,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1668,12 +1668,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -1691,12 +1691,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -1714,12 +1714,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -1737,12 +1737,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -1766,17 +1766,17 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 
@@ -1794,12 +1794,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -1817,12 +1817,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -1840,12 +1840,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -1863,17 +1863,17 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Predicate and(Predicate other)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return java.util.function.Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             public Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return java.util.function.Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate or(Predicate other)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return java.util.function.Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 
@@ -1891,12 +1891,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -1920,12 +1920,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -1943,17 +1943,17 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 
@@ -1971,12 +1971,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -1994,12 +1994,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -2017,12 +2017,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -2040,12 +2040,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -2063,17 +2063,17 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 
@@ -2103,17 +2103,17 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 
@@ -2137,7 +2137,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public java.util.function.IntConsumer andThen(java.util.function.IntConsumer after)
             {
-                return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a((java.util.function.IntConsumer)this, after);
+                return java.util.function.IntConsumer.__DefaultMethods.andThen((java.util.function.IntConsumer)this, after);
             }
         }
 
@@ -2155,7 +2155,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -2176,7 +2176,7 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -2194,12 +2194,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -2217,12 +2217,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -2240,12 +2240,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
 
@@ -2263,12 +2263,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+                return Function.__DefaultMethods.compose((Function)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+                return Function.__DefaultMethods.andThen((Function)this, after);
             }
         }
         #endregion

@@ -72,7 +72,7 @@ namespace com.draravan.jopt.framework.licensing
 		public static implicit operator java.io.Serializable(RapoptLicense license)
 		{
 			java.io.Serializable result = default(java.io.Serializable);
-			result.__n419d09ce27d40ccf8a2fb2a7 = license;
+			result.__ref = license;
 			return result;
 		}
 	}

@@ -73,7 +73,7 @@ public class OptimizationResult : AbstractOptimizationOutcome, IOptimizationResu
 		// Wraps this object in the interop struct so it can be passed where a Java Serializable
 		// value is expected.
 		Serializable result = default(Serializable);
-		result.__n419d09ce27d40ccf8a2fb2a7 = optimizationResult;
+		result.__ref = optimizationResult;
 		return result;
 	}
 

@@ -99,7 +99,7 @@ namespace com.draravan.jopt.member.unit
 			{
 				// The default Comparator members below forward to the library defaults, so
 				// chaining and reversal behave as on any Java comparator.
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)this, d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -111,37 +111,37 @@ namespace com.draravan.jopt.member.unit
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator reversed()
 			{
-				return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47((global::java.util.Comparator)this);
+				return global::java.util.Comparator.__DefaultMethods.reversed((global::java.util.Comparator)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function d, global::java.util.Comparator e)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator)this, d, e);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)this, d, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function d)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)this, d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingInt(global::java.util.function.ToIntFunction d)
 			{
-				return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingInt((global::java.util.Comparator)this, d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingLong(global::java.util.function.ToLongFunction d)
 			{
-				return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingLong((global::java.util.Comparator)this, d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction d)
 			{
-				return global::java.util.Comparator.__nf585929e0bbd59de4c59f838((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingDouble((global::java.util.Comparator)this, d);
 			}
 		}
 
@@ -160,7 +160,7 @@ namespace com.draravan.jopt.member.unit
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.Comparator d)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)this, d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -172,37 +172,37 @@ namespace com.draravan.jopt.member.unit
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator reversed()
 			{
-				return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47((global::java.util.Comparator)this);
+				return global::java.util.Comparator.__DefaultMethods.reversed((global::java.util.Comparator)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function d, global::java.util.Comparator e)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator)this, d, e);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)this, d, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function d)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)this, d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingInt(global::java.util.function.ToIntFunction d)
 			{
-				return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingInt((global::java.util.Comparator)this, d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingLong(global::java.util.function.ToLongFunction d)
 			{
-				return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingLong((global::java.util.Comparator)this, d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction d)
 			{
-				return global::java.util.Comparator.__nf585929e0bbd59de4c59f838((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingDouble((global::java.util.Comparator)this, d);
 			}
 		}
 
@@ -221,7 +221,7 @@ namespace com.draravan.jopt.member.unit
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.Comparator d)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)this, d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -233,37 +233,37 @@ namespace com.draravan.jopt.member.unit
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator reversed()
 			{
-				return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47((global::java.util.Comparator)this);
+				return global::java.util.Comparator.__DefaultMethods.reversed((global::java.util.Comparator)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function d, global::java.util.Comparator e)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator)this, d, e);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)this, d, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function d)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)this, d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingInt(global::java.util.function.ToIntFunction d)
 			{
-				return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingInt((global::java.util.Comparator)this, d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingLong(global::java.util.function.ToLongFunction d)
 			{
-				return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingLong((global::java.util.Comparator)this, d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction d)
 			{
-				return global::java.util.Comparator.__nf585929e0bbd59de4c59f838((global::java.util.Comparator)this, d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingDouble((global::java.util.Comparator)this, d);
 			}
 		}
 	}

@@ -116,7 +116,7 @@ namespace com.draravan.jopt.revision.@operator
 
 			public Consumer andThen(Consumer e)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+				return Consumer.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -136,7 +136,7 @@ namespace com.draravan.jopt.revision.@operator
 
 			public Consumer andThen(Consumer e)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+				return Consumer.__DefaultMethods.andThen(this, e);
 			}
 		}
 	}

@@ -900,13 +900,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -925,13 +925,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -951,19 +951,19 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             [SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 
@@ -982,13 +982,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1007,13 +1007,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1032,13 +1032,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1057,13 +1057,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1082,13 +1082,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1108,13 +1108,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1135,19 +1135,19 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             [SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 
@@ -1166,13 +1166,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1191,13 +1191,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1218,19 +1218,19 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             [SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 
@@ -1249,13 +1249,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1274,13 +1274,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1299,13 +1299,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1324,13 +1324,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1349,13 +1349,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1376,7 +1376,7 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Consumer andThen(Consumer other)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, other);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, other);
             }
         }
         [SpecialName]
@@ -1394,13 +1394,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1420,7 +1420,7 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Consumer andThen(Consumer other)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, other);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, other);
             }
         }
 
@@ -1439,13 +1439,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1464,13 +1464,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1490,13 +1490,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1516,19 +1516,19 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             [SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 
@@ -1550,19 +1550,19 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             [SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 
@@ -1584,13 +1584,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1608,19 +1608,19 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             [SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
 
         }
@@ -1640,13 +1640,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1669,13 +1669,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1694,13 +1694,13 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+                return Function.__DefaultMethods.compose((Function)this, other);
             }
 
             [SpecialName]
             public Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+                return Function.__DefaultMethods.andThen((Function)this, other);
             }
         }
 
@@ -1720,19 +1720,19 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             [SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 
@@ -1751,19 +1751,19 @@ namespace com.draravan.jopt.util.Descriptors
             [SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)this, other);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             [SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)this, other);
             }
         }
 

@@ -323,7 +323,7 @@ namespace com.draravan.jopt.util.cluster
       /// Passes composition on to the interface's shared helper, because a C# class does not pick
       /// up the Java default method on its own.
       /// </summary>
-      public java.util.function.Consumer andThen(java.util.function.Consumer p0) => java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer)this, p0);
+      public java.util.function.Consumer andThen(java.util.function.Consumer p0) => java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer)this, p0);
     }
   }
 }

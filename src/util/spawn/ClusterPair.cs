@@ -327,12 +327,12 @@ namespace com.draravan.jopt.util.spawn
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -367,7 +367,7 @@ namespace com.draravan.jopt.util.spawn
 
 			public Consumer andThen(Consumer g)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, g);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, g);
 			}
 		}
 
@@ -399,12 +399,12 @@ namespace com.draravan.jopt.util.spawn
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -421,17 +421,17 @@ namespace com.draravan.jopt.util.spawn
 
 			public Predicate and(Predicate g)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, g);
+				return Predicate.__DefaultMethods.@and((Predicate)this, g);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 
 			public Predicate or(Predicate g)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, g);
+				return Predicate.__DefaultMethods.@or((Predicate)this, g);
 			}
 		}
 
@@ -448,12 +448,12 @@ namespace com.draravan.jopt.util.spawn
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -473,12 +473,12 @@ namespace com.draravan.jopt.util.spawn
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -504,12 +504,12 @@ namespace com.draravan.jopt.util.spawn
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -529,17 +529,17 @@ namespace com.draravan.jopt.util.spawn
 
 			public Predicate and(Predicate g)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, g);
+				return Predicate.__DefaultMethods.@and((Predicate)this, g);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 
 			public Predicate or(Predicate g)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, g);
+				return Predicate.__DefaultMethods.@or((Predicate)this, g);
 			}
 		}
 
@@ -598,12 +598,12 @@ namespace com.draravan.jopt.util.spawn
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -620,7 +620,7 @@ namespace com.draravan.jopt.util.spawn
 
 			public Consumer andThen(Consumer g)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, g);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, g);
 			}
 		}
 
@@ -652,12 +652,12 @@ namespace com.draravan.jopt.util.spawn
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -680,7 +680,7 @@ namespace com.draravan.jopt.util.spawn
 
 			public Consumer andThen(Consumer g)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, g);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, g);
 			}
 		}
 
@@ -697,12 +697,12 @@ namespace com.draravan.jopt.util.spawn
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -719,12 +719,12 @@ namespace com.draravan.jopt.util.spawn
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 	}

@@ -4,14 +4,14 @@
 namespace java.io {
     // Ghost interface: a reference to an object that Java may serialize.
     public partial struct Serializable {
-        public object __n419d09ce27d40ccf8a2fb2a7;
+        public object __ref;
 
         public partial interface __Interface { }
 
         public static Serializable Cast(object o) {
             if (o != null && !(o is __Interface) && !(o is string) && !(o is global::System.Array) && !(o is global::System.Exception) && !o.GetType().IsSerializable)
                 throw new global::java.lang.ClassCastException(o.GetType().FullName + " cannot be cast to java.io.Serializable");
-            return new Serializable { __n419d09ce27d40ccf8a2fb2a7 = o };
+            return new Serializable { __ref = o };
         }
     }
 }

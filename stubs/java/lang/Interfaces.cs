@@ -31,20 +31,20 @@ namespace java.lang {
 
     // Ghost interface: a reference to a string or another character sequence.
     public partial struct CharSequence {
-        public object __n419d09ce27d40ccf8a2fb2a7;
+        public object __ref;
 
         public static CharSequence Cast(object o) {
             if (o != null && !(o is string) && !(o is StringBuilder)) throw new ClassCastException(o.GetType().FullName + " cannot be cast to java.lang.CharSequence");
-            return new CharSequence { __n419d09ce27d40ccf8a2fb2a7 = o };
+            return new CharSequence { __ref = o };
         }
 
         public static explicit operator CharSequence(string s) => Cast(s);
-        public override string ToString() => __n419d09ce27d40ccf8a2fb2a7 == null ? null : Object.instancehelper_toString(__n419d09ce27d40ccf8a2fb2a7);
+        public override string ToString() => __ref == null ? null : Object.instancehelper_toString(__ref);
     }
 
     // Ghost interface: marks classes whose instances Object.clone may copy.
     public partial struct Cloneable {
-        public object __n419d09ce27d40ccf8a2fb2a7;
+        public object __ref;
         public partial interface __Interface { }
     }
 

@@ -20,13 +20,13 @@ namespace java.lang {
 
         public Throwable(string message, global::System.Exception cause) : base(message, cause) {
             detailMessage = message;
-            // Java records where a throwable was made; the hashed helper below skips that once.
+            // Java records where a throwable was made; __suppressFillInStackTrace below skips that once.
             if (!skipNextTrace) constructedAt = new StackTrace(1, false);
             skipNextTrace = false;
         }
 
         // Lets the next Throwable made on this thread skip recording its stack trace.
-        public static void __n350b49d78442d68bfb57f494() { skipNextTrace = true; }
+        public static void __suppressFillInStackTrace() { skipNextTrace = true; }
 
         public virtual string getMessage() => detailMessage;
         public virtual string getLocalizedMessage() => getMessage();

@@ -13,7 +13,7 @@ namespace java.util {
         }
         public ArrayList(Collection c) { a = new List<object>(c.toArray()); }
         // IKVM's class-initialisation trigger.
-        public static void __n3f1040d18b54b1c2cd1e4b5e() => global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ArrayList).TypeHandle);
+        public static void __clinit() => global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ArrayList).TypeHandle);
 
         public override int size() => a.Count;
         public override object get(int index) { CheckIndex(index, a.Count); return a[index]; }

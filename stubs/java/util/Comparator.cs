@@ -1,5 +1,5 @@
 // Stand-in for java.util.Comparator (Java class library) with its default and static methods in IKVM's shapes
-// (hashed __n... statics, __DefaultMethods), plus the shared Java equality/ordering helpers of java.util.
+// (__DefaultMethods), plus the shared Java equality/ordering helpers of java.util.
 // Our own code on .NET.
 #pragma warning disable
 using System.Collections.Generic;
@@ -9,20 +9,7 @@ namespace java.util {
     public partial interface Comparator {
         int compare(object a, object b);
         bool equals(object o) => java.lang.Object.instancehelper_equals(this, o);
-        Comparator reversed() => __n0fc25931f46fc65a052dbe47(this);
-
-        // reversed
-        static Comparator __n0fc25931f46fc65a052dbe47(Comparator c) => new FuncComparator((a, b) => c.compare(b, a));
-        // thenComparing
-        static Comparator __n992a14a2cb15bee3f22bad92(Comparator c, Comparator other) =>
-            new FuncComparator((a, b) => { int r = c.compare(a, b); return r != 0 ? r : other.compare(a, b); });
-        static Comparator __n992a14a2cb15bee3f22bad92(Comparator c, Function key) => __n992a14a2cb15bee3f22bad92(c, comparing(key));
-        static Comparator __n992a14a2cb15bee3f22bad92(Comparator c, Function key, Comparator keyComparator) =>
-            __n992a14a2cb15bee3f22bad92(c, comparing(key, keyComparator));
-        // thenComparingInt, thenComparingLong, thenComparingDouble
-        static Comparator __nb04b953c84fde04b7646fdaf(Comparator c, ToIntFunction key) => __n992a14a2cb15bee3f22bad92(c, comparingInt(key));
-        static Comparator __na9863834c1fecd6e3862a9ac(Comparator c, ToLongFunction key) => __n992a14a2cb15bee3f22bad92(c, comparingLong(key));
-        static Comparator __nf585929e0bbd59de4c59f838(Comparator c, ToDoubleFunction key) => __n992a14a2cb15bee3f22bad92(c, comparingDouble(key));
+        Comparator reversed() => __DefaultMethods.reversed(this);
 
         static Comparator comparing(Function key) => new FuncComparator((a, b) => J.Natural(key.apply(a), key.apply(b)));
         static Comparator comparing(Function key, Comparator keyComparator) => new FuncComparator((a, b) => keyComparator.compare(key.apply(a), key.apply(b)));
@@ -32,13 +19,14 @@ namespace java.util {
         static Comparator naturalOrder() => FuncComparator.Natural;
 
         public static partial class __DefaultMethods {
-            public static Comparator reversed(Comparator c) => __n0fc25931f46fc65a052dbe47(c);
-            public static Comparator thenComparing(Comparator c, Comparator other) => __n992a14a2cb15bee3f22bad92(c, other);
-            public static Comparator thenComparing(Comparator c, Function key) => __n992a14a2cb15bee3f22bad92(c, key);
-            public static Comparator thenComparing(Comparator c, Function key, Comparator keyComparator) => __n992a14a2cb15bee3f22bad92(c, key, keyComparator);
-            public static Comparator thenComparingInt(Comparator c, ToIntFunction key) => __nb04b953c84fde04b7646fdaf(c, key);
-            public static Comparator thenComparingLong(Comparator c, ToLongFunction key) => __na9863834c1fecd6e3862a9ac(c, key);
-            public static Comparator thenComparingDouble(Comparator c, ToDoubleFunction key) => __nf585929e0bbd59de4c59f838(c, key);
+            public static Comparator reversed(Comparator c) => new FuncComparator((a, b) => c.compare(b, a));
+            public static Comparator thenComparing(Comparator c, Comparator other) =>
+                new FuncComparator((a, b) => { int r = c.compare(a, b); return r != 0 ? r : other.compare(a, b); });
+            public static Comparator thenComparing(Comparator c, Function key) => thenComparing(c, comparing(key));
+            public static Comparator thenComparing(Comparator c, Function key, Comparator keyComparator) => thenComparing(c, comparing(key, keyComparator));
+            public static Comparator thenComparingInt(Comparator c, ToIntFunction key) => thenComparing(c, comparingInt(key));
+            public static Comparator thenComparingLong(Comparator c, ToLongFunction key) => thenComparing(c, comparingLong(key));
+            public static Comparator thenComparingDouble(Comparator c, ToDoubleFunction key) => thenComparing(c, comparingDouble(key));
         }
     }
 

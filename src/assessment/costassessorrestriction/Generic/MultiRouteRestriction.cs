@@ -171,19 +171,19 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.Generic
 			[SpecialName]
 			public Predicate and(Predicate c)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, c);
+				return Predicate.__DefaultMethods.@and(this, c);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate c)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, c);
+				return Predicate.__DefaultMethods.@or(this, c);
 			}
 		}
 
@@ -203,13 +203,13 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.Generic
 			[SpecialName]
 			public Function compose(Function c)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, c);
+				return Function.__DefaultMethods.compose(this, c);
 			}
 
 			[SpecialName]
 			public Function andThen(Function c)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, c);
+				return Function.__DefaultMethods.andThen(this, c);
 			}
 		}
 
@@ -229,13 +229,13 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.Generic
 			[SpecialName]
 			public Function compose(Function c)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, c);
+				return Function.__DefaultMethods.compose(this, c);
 			}
 
 			[SpecialName]
 			public Function andThen(Function c)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, c);
+				return Function.__DefaultMethods.andThen(this, c);
 			}
 		}
 
@@ -255,19 +255,19 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.Generic
 			[SpecialName]
 			public Predicate and(Predicate c)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, c);
+				return Predicate.__DefaultMethods.@and(this, c);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate c)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, c);
+				return Predicate.__DefaultMethods.@or(this, c);
 			}
 		}
 
@@ -287,13 +287,13 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.Generic
 			[SpecialName]
 			public Function compose(Function c)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, c);
+				return Function.__DefaultMethods.compose(this, c);
 			}
 
 			[SpecialName]
 			public Function andThen(Function c)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, c);
+				return Function.__DefaultMethods.andThen(this, c);
 			}
 		}
 
@@ -321,19 +321,19 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.Generic
 			[SpecialName]
 			public Predicate and(Predicate c)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, c);
+				return Predicate.__DefaultMethods.@and(this, c);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate c)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, c);
+				return Predicate.__DefaultMethods.@or(this, c);
 			}
 		}
 
@@ -363,13 +363,13 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.Generic
 			[SpecialName]
 			public Function compose(Function c)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, c);
+				return Function.__DefaultMethods.compose(this, c);
 			}
 
 			[SpecialName]
 			public Function andThen(Function c)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, c);
+				return Function.__DefaultMethods.andThen(this, c);
 			}
 		}
 
@@ -389,19 +389,19 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.Generic
 			[SpecialName]
 			public Predicate and(Predicate c)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, c);
+				return Predicate.__DefaultMethods.@and(this, c);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate c)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, c);
+				return Predicate.__DefaultMethods.@or(this, c);
 			}
 		}
 
@@ -421,19 +421,19 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.Generic
 			[SpecialName]
 			public Predicate and(Predicate c)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, c);
+				return Predicate.__DefaultMethods.@and(this, c);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate c)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, c);
+				return Predicate.__DefaultMethods.@or(this, c);
 			}
 		}
 
@@ -460,19 +460,19 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.Generic
 			[SpecialName]
 			public Predicate and(Predicate c)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, c);
+				return Predicate.__DefaultMethods.@and(this, c);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate c)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, c);
+				return Predicate.__DefaultMethods.@or(this, c);
 			}
 		}
 
@@ -498,13 +498,13 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.Generic
 			[SpecialName]
 			public Function compose(Function c)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, c);
+				return Function.__DefaultMethods.compose(this, c);
 			}
 
 			[SpecialName]
 			public Function andThen(Function c)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, c);
+				return Function.__DefaultMethods.andThen(this, c);
 			}
 		}
 	}

@@ -223,7 +223,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.a
 			}
 			public java.util.function.Consumer andThen(java.util.function.Consumer after)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer)this, after);
+				return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer)this, after);
 			}
 		}
 		private sealed class WheNoViolationRouteConsumer : java.util.function.Consumer
@@ -237,7 +237,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.a
 			}
 			public java.util.function.Consumer andThen(java.util.function.Consumer after)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer)this, after);
+				return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer)this, after);
 			}
 		}
 		private sealed class DistanceViolationRouteConsumer : java.util.function.Consumer
@@ -251,7 +251,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.a
 			}
 			public java.util.function.Consumer andThen(java.util.function.Consumer after)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer)this, after);
+				return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer)this, after);
 			}
 		}
 		private sealed class DistanceNoViolationRouteConsumer : java.util.function.Consumer
@@ -265,7 +265,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.a
 			}
 			public java.util.function.Consumer andThen(java.util.function.Consumer after)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer)this, after);
+				return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer)this, after);
 			}
 		}
 	}

@@ -281,12 +281,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 
 			public Function compose(Function k)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, k);
+				return Function.__DefaultMethods.compose(this, k);
 			}
 
 			public Function andThen(Function k)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, k);
+				return Function.__DefaultMethods.andThen(this, k);
 			}
 		}
 
@@ -303,17 +303,17 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 
 			public Predicate @and(Predicate k)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, k);
+				return Predicate.__DefaultMethods.@and(this, k);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate k)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, k);
+				return Predicate.__DefaultMethods.@or(this, k);
 			}
 		}
 
@@ -330,12 +330,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 
 			public Function compose(Function k)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, k);
+				return Function.__DefaultMethods.compose(this, k);
 			}
 
 			public Function andThen(Function k)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, k);
+				return Function.__DefaultMethods.andThen(this, k);
 			}
 		}
 
@@ -355,12 +355,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 
 			public Function compose(Function k)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, k);
+				return Function.__DefaultMethods.compose(this, k);
 			}
 
 			public Function andThen(Function k)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, k);
+				return Function.__DefaultMethods.andThen(this, k);
 			}
 		}
 
@@ -377,12 +377,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 
 			public Function compose(Function k)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, k);
+				return Function.__DefaultMethods.compose(this, k);
 			}
 
 			public Function andThen(Function k)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, k);
+				return Function.__DefaultMethods.andThen(this, k);
 			}
 		}
 
@@ -399,12 +399,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 
 			public Function compose(Function k)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, k);
+				return Function.__DefaultMethods.compose(this, k);
 			}
 
 			public Function andThen(Function k)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, k);
+				return Function.__DefaultMethods.andThen(this, k);
 			}
 		}
 
@@ -421,12 +421,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 
 			public Function compose(Function k)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, k);
+				return Function.__DefaultMethods.compose(this, k);
 			}
 
 			public Function andThen(Function k)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, k);
+				return Function.__DefaultMethods.andThen(this, k);
 			}
 		}
 
@@ -443,12 +443,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 
 			public Function compose(Function k)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, k);
+				return Function.__DefaultMethods.compose(this, k);
 			}
 
 			public Function andThen(Function k)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, k);
+				return Function.__DefaultMethods.andThen(this, k);
 			}
 		}
 
@@ -474,12 +474,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 
 			public Function compose(Function k)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, k);
+				return Function.__DefaultMethods.compose(this, k);
 			}
 
 			public Function andThen(Function k)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, k);
+				return Function.__DefaultMethods.andThen(this, k);
 			}
 		}
 
@@ -496,17 +496,17 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 
 			public Predicate @and(Predicate k)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, k);
+				return Predicate.__DefaultMethods.@and(this, k);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate k)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, k);
+				return Predicate.__DefaultMethods.@or(this, k);
 			}
 		}
 

@@ -1617,11 +1617,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -1642,11 +1642,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -1666,7 +1666,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public BiConsumer andThen(BiConsumer biFunction) {
-                return BiConsumer.__n371e0bbe69d3da72c8a9571a((BiConsumer) this, biFunction);
+                return BiConsumer.__DefaultMethods.andThen((BiConsumer) this, biFunction);
             }
         }
 
@@ -1686,11 +1686,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -1708,11 +1708,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -1744,11 +1744,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -1761,11 +1761,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -1783,11 +1783,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -1803,7 +1803,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -1819,7 +1819,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -1835,7 +1835,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -1851,7 +1851,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -1864,11 +1864,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -1886,11 +1886,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -1906,7 +1906,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -1922,7 +1922,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -1935,11 +1935,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -1957,7 +1957,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -1976,11 +1976,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -1998,7 +1998,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2011,11 +2011,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2034,7 +2034,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2047,11 +2047,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2070,7 +2070,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2083,11 +2083,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2100,11 +2100,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2120,7 +2120,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2133,11 +2133,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2150,11 +2150,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2170,11 +2170,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2202,11 +2202,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2224,11 +2224,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2246,11 +2246,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2266,11 +2266,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2283,11 +2283,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2303,7 +2303,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2319,11 +2319,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2351,11 +2351,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2387,11 +2387,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2407,11 +2407,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2424,11 +2424,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2444,7 +2444,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2460,7 +2460,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2478,11 +2478,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2498,7 +2498,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2514,7 +2514,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2530,7 +2530,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2546,7 +2546,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2562,7 +2562,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2578,7 +2578,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2594,7 +2594,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2610,7 +2610,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2626,7 +2626,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2642,7 +2642,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2658,7 +2658,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2671,11 +2671,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2691,15 +2691,15 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Predicate @and(Predicate h) {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate) this, h);
+                return Predicate.__DefaultMethods.@and((Predicate) this, h);
             }
 
             public Predicate negate() {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate) this);
+                return Predicate.__DefaultMethods.negate((Predicate) this);
             }
 
             public Predicate @or(Predicate h) {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate) this, h);
+                return Predicate.__DefaultMethods.@or((Predicate) this, h);
             }
         }
 
@@ -2712,11 +2712,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2732,7 +2732,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2745,11 +2745,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2765,7 +2765,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2778,11 +2778,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2798,7 +2798,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2814,7 +2814,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2827,11 +2827,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2844,11 +2844,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2868,11 +2868,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -2888,7 +2888,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2904,7 +2904,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2920,7 +2920,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2936,7 +2936,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2952,7 +2952,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2968,7 +2968,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -2984,7 +2984,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3000,7 +3000,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3034,7 +3034,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3050,7 +3050,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3066,7 +3066,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3082,7 +3082,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3098,7 +3098,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3114,7 +3114,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3130,7 +3130,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3146,7 +3146,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3162,7 +3162,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3178,7 +3178,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3191,11 +3191,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3215,11 +3215,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3235,7 +3235,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3260,7 +3260,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3276,7 +3276,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3292,7 +3292,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3308,7 +3308,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3324,7 +3324,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3342,7 +3342,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3360,7 +3360,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3378,7 +3378,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3394,11 +3394,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3414,11 +3414,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3441,11 +3441,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3461,11 +3461,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3481,11 +3481,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3501,11 +3501,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3524,11 +3524,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3560,11 +3560,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3598,11 +3598,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3639,11 +3639,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3683,11 +3683,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3740,7 +3740,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3756,15 +3756,15 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Predicate @and(Predicate predicate) {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@and((Predicate) this, predicate);
             }
 
             public Predicate negate() {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate) this);
+                return Predicate.__DefaultMethods.negate((Predicate) this);
             }
 
             public Predicate @or(Predicate predicate) {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@or((Predicate) this, predicate);
             }
         }
 
@@ -3780,7 +3780,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3796,7 +3796,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3809,7 +3809,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3825,7 +3825,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3838,7 +3838,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3854,7 +3854,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3870,7 +3870,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3886,7 +3886,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Consumer andThen(Consumer consumer) {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, consumer);
             }
         }
 
@@ -3902,11 +3902,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3919,11 +3919,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3939,11 +3939,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3963,11 +3963,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -3985,11 +3985,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -4021,11 +4021,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -4038,11 +4038,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
 
@@ -4060,11 +4060,11 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
             }
 
             public Function compose(Function function) {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, function);
+                return Function.__DefaultMethods.compose((Function) this, function);
             }
 
             public Function andThen(Function function) {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, function);
+                return Function.__DefaultMethods.andThen((Function) this, function);
             }
         }
     }

@@ -74,7 +74,7 @@ public class CoreExtensionManifest : global::java.lang.Object, global::com.drara
 		[SpecialName]
 		public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
 		{
-			return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+			return global::java.util.function.Consumer.__DefaultMethods.andThen(this, after);
 		}
 	}
 
@@ -94,13 +94,13 @@ public class CoreExtensionManifest : global::java.lang.Object, global::com.drara
 		[SpecialName]
 		public global::java.util.function.Function compose(global::java.util.function.Function before)
 		{
-			return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+			return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 		}
 
 		[SpecialName]
 		public global::java.util.function.Function andThen(global::java.util.function.Function after)
 		{
-			return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+			return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 		}
 	}
 }

@@ -829,19 +829,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -860,13 +860,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -885,19 +885,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -916,19 +916,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -947,13 +947,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -972,13 +972,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -997,13 +997,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1022,19 +1022,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1053,13 +1053,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1078,19 +1078,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1109,13 +1109,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1134,19 +1134,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1165,19 +1165,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1196,13 +1196,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1221,13 +1221,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1246,19 +1246,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1277,13 +1277,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1302,19 +1302,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1333,13 +1333,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1358,19 +1358,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1389,19 +1389,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1420,13 +1420,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1445,19 +1445,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1476,19 +1476,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1507,13 +1507,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1532,19 +1532,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1563,19 +1563,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1594,13 +1594,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1619,19 +1619,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1650,19 +1650,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1681,13 +1681,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1706,13 +1706,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1731,19 +1731,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1762,13 +1762,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1787,19 +1787,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1818,13 +1818,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1843,19 +1843,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1874,19 +1874,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1905,13 +1905,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -1930,19 +1930,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1961,19 +1961,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -1992,13 +1992,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -2017,19 +2017,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -2048,19 +2048,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -2079,13 +2079,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -2104,19 +2104,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -2135,19 +2135,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -2166,13 +2166,13 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -2191,19 +2191,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -2222,19 +2222,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -2260,19 +2260,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -2325,19 +2325,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2356,19 +2356,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -2391,19 +2391,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2422,19 +2422,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2453,19 +2453,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2484,19 +2484,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2515,19 +2515,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2546,19 +2546,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2577,19 +2577,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2608,19 +2608,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2639,19 +2639,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2670,19 +2670,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2701,19 +2701,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2732,19 +2732,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2763,19 +2763,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2794,19 +2794,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2825,19 +2825,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2856,19 +2856,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2887,19 +2887,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2918,19 +2918,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2949,19 +2949,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
 
@@ -2980,19 +2980,19 @@ namespace com.draravan.jopt.framework.Ranking.b
             [SpecialName]
             public global::java.util.function.BiPredicate and(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n25bf7eae7cd432260432898c((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@and((java.util.function.BiPredicate)this, other);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate negate()
             {
-                return global::java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495((java.util.function.BiPredicate)this);
+                return global::java.util.function.BiPredicate.__DefaultMethods.negate((java.util.function.BiPredicate)this);
             }
 
             [SpecialName]
             public global::java.util.function.BiPredicate or(global::java.util.function.BiPredicate other)
             {
-                return global::java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.BiPredicate)this, other);
+                return global::java.util.function.BiPredicate.__DefaultMethods.@or((java.util.function.BiPredicate)this, other);
             }
         }
     }

@@ -348,7 +348,7 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 			java.io.Serializable serializable;
 			// Wraps this object in the IKVM value type that stands for java.io.Serializable on the
 			// .NET side.
-			serializable.__n419d09ce27d40ccf8a2fb2a7 = a;
+			serializable.__ref = a;
 			return serializable;
 		}
 

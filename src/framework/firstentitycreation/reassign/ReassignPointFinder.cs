@@ -559,17 +559,17 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Predicate @and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.@and(this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -586,12 +586,12 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -615,7 +615,7 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Comparator thenComparing(Comparator other)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+                return Comparator.__DefaultMethods.thenComparing(this, other);
             }
 
             public bool equals(object other)
@@ -625,32 +625,32 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Comparator reversed()
             {
-                return Comparator.__n0fc25931f46fc65a052dbe47(this);
+                return Comparator.__DefaultMethods.reversed(this);
             }
 
             public Comparator thenComparing(Function keyExtractor, Comparator keyComparator)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+                return Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
             }
 
             public Comparator thenComparing(Function keyExtractor)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+                return Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
             }
 
             public Comparator thenComparingInt(ToIntFunction keyExtractor)
             {
-                return Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+                return Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
             }
 
             public Comparator thenComparingLong(ToLongFunction keyExtractor)
             {
-                return Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+                return Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
             }
 
             public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
             {
-                return Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+                return Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
             }
         }
 
@@ -667,17 +667,17 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Predicate @and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.@and(this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -713,17 +713,17 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Predicate @and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.@and(this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -740,12 +740,12 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -762,17 +762,17 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Predicate @and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.@and(this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -795,12 +795,12 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -824,12 +824,12 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -889,17 +889,17 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Predicate @and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.@and(this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -916,12 +916,12 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -947,17 +947,17 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Predicate @and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.@and(this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -989,12 +989,12 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 

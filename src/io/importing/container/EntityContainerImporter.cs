@@ -77,7 +77,7 @@ namespace com.draravan.jopt.io.importing.container {
         [global::IKVM.Attributes.HideFromJava]
         public static implicit operator global::java.io.Serializable(global::com.draravan.jopt.io.importing.container.EntityContainerImporter o) {
             global::java.io.Serializable proxy = new global::java.io.Serializable();
-            proxy.@__n419d09ce27d40ccf8a2fb2a7 = o;
+            proxy.@__ref = o;
             return proxy;
         }
         

@@ -179,17 +179,17 @@ namespace com.draravan.jopt.io.importing.json {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate o) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, o);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, o);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate o) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, o);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, o);
             }
         }
         
@@ -204,12 +204,12 @@ namespace com.draravan.jopt.io.importing.json {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function o) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, o);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, o);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function o) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, o);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, o);
             }
         }
         
@@ -224,17 +224,17 @@ namespace com.draravan.jopt.io.importing.json {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate o) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, o);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, o);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate o) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, o);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, o);
             }
         }
         
@@ -249,12 +249,12 @@ namespace com.draravan.jopt.io.importing.json {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function o) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, o);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, o);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function o) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, o);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, o);
             }
         }
         
@@ -269,17 +269,17 @@ namespace com.draravan.jopt.io.importing.json {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate o) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, o);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, o);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate o) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, o);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, o);
             }
         }
         
@@ -294,12 +294,12 @@ namespace com.draravan.jopt.io.importing.json {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function o) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, o);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, o);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function o) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, o);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, o);
             }
         }
         
@@ -314,17 +314,17 @@ namespace com.draravan.jopt.io.importing.json {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate o) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, o);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, o);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate o) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, o);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, o);
             }
         }
         
@@ -339,12 +339,12 @@ namespace com.draravan.jopt.io.importing.json {
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function o) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, o);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, o);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function o) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, o);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, o);
             }
         }
 

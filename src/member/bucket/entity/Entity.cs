@@ -925,7 +925,7 @@ namespace com.draravan.jopt.member.bucket.entity
 		public static implicit operator Serializable(Entity entity)
 		{
 			Serializable result = default(Serializable);
-			result.__n419d09ce27d40ccf8a2fb2a7 = entity;
+			result.__ref = entity;
 			return result;
 		}
 
@@ -933,7 +933,7 @@ namespace com.draravan.jopt.member.bucket.entity
 		public static implicit operator Cloneable(Entity entity)
 		{
 			Cloneable result = default(Cloneable);
-			result.__n419d09ce27d40ccf8a2fb2a7 = entity;
+			result.__ref = entity;
 			return result;
 		}
 
@@ -971,7 +971,7 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Consumer andThen(Consumer p0)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, p0);
+				return Consumer.__DefaultMethods.andThen(this, p0);
 			}
 		}
 
@@ -1003,12 +1003,12 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Function compose(Function p0)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, p0);
+				return Function.__DefaultMethods.compose(this, p0);
 			}
 
 			public Function andThen(Function p0)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, p0);
+				return Function.__DefaultMethods.andThen(this, p0);
 			}
 		}
 
@@ -1025,17 +1025,17 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Predicate @and(Predicate p0)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, p0);
+				return Predicate.__DefaultMethods.@and(this, p0);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate p0)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, p0);
+				return Predicate.__DefaultMethods.@or(this, p0);
 			}
 		}
 
@@ -1052,17 +1052,17 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Predicate @and(Predicate p0)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, p0);
+				return Predicate.__DefaultMethods.@and(this, p0);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate p0)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, p0);
+				return Predicate.__DefaultMethods.@or(this, p0);
 			}
 		}
 
@@ -1083,7 +1083,7 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Consumer andThen(Consumer p0)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, p0);
+				return Consumer.__DefaultMethods.andThen(this, p0);
 			}
 		}
 
@@ -1103,17 +1103,17 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Predicate @and(Predicate p0)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, p0);
+				return Predicate.__DefaultMethods.@and(this, p0);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate p0)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, p0);
+				return Predicate.__DefaultMethods.@or(this, p0);
 			}
 		}
 
@@ -1133,17 +1133,17 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Predicate @and(Predicate p0)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, p0);
+				return Predicate.__DefaultMethods.@and(this, p0);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate p0)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, p0);
+				return Predicate.__DefaultMethods.@or(this, p0);
 			}
 		}
 
@@ -1160,17 +1160,17 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Predicate @and(Predicate p0)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, p0);
+				return Predicate.__DefaultMethods.@and(this, p0);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate p0)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, p0);
+				return Predicate.__DefaultMethods.@or(this, p0);
 			}
 		}
 
@@ -1190,17 +1190,17 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Predicate @and(Predicate p0)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, p0);
+				return Predicate.__DefaultMethods.@and(this, p0);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate p0)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, p0);
+				return Predicate.__DefaultMethods.@or(this, p0);
 			}
 		}
 
@@ -1220,7 +1220,7 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Consumer andThen(Consumer p0)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, p0);
+				return Consumer.__DefaultMethods.andThen(this, p0);
 			}
 		}
 
@@ -1240,7 +1240,7 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Consumer andThen(Consumer p0)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, p0);
+				return Consumer.__DefaultMethods.andThen(this, p0);
 			}
 		}
 
@@ -1260,7 +1260,7 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Consumer andThen(Consumer p0)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, p0);
+				return Consumer.__DefaultMethods.andThen(this, p0);
 			}
 		}
 
@@ -1280,7 +1280,7 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Consumer andThen(Consumer p0)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, p0);
+				return Consumer.__DefaultMethods.andThen(this, p0);
 			}
 		}
 
@@ -1300,7 +1300,7 @@ namespace com.draravan.jopt.member.bucket.entity
 
 			public Consumer andThen(Consumer p0)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, p0);
+				return Consumer.__DefaultMethods.andThen(this, p0);
 			}
 		}
 	}

@@ -88,7 +88,7 @@ namespace com.draravan.jopt.member.bucket.entity
             [SpecialName]
             public Comparator thenComparing(Comparator other)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+                return Comparator.__DefaultMethods.thenComparing(this, other);
             }
 
             [SpecialName]
@@ -100,37 +100,37 @@ namespace com.draravan.jopt.member.bucket.entity
             [SpecialName]
             public Comparator reversed()
             {
-                return Comparator.__n0fc25931f46fc65a052dbe47(this);
+                return Comparator.__DefaultMethods.reversed(this);
             }
 
             [SpecialName]
             public Comparator thenComparing(Function keyExtractor, Comparator keyComparator)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+                return Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
             }
 
             [SpecialName]
             public Comparator thenComparing(Function keyExtractor)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+                return Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
             }
 
             [SpecialName]
             public Comparator thenComparingInt(ToIntFunction keyExtractor)
             {
-                return Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+                return Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
             }
 
             [SpecialName]
             public Comparator thenComparingLong(ToLongFunction keyExtractor)
             {
-                return Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+                return Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
             }
 
             [SpecialName]
             public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
             {
-                return Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+                return Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
             }
         }
     }

@@ -592,17 +592,17 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Predicate @and(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -624,17 +624,17 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Predicate @and(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -660,7 +660,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -682,7 +682,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -702,17 +702,17 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Predicate @and(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -734,7 +734,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -757,17 +757,17 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Predicate @and(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -791,7 +791,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -811,7 +811,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -833,17 +833,17 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Predicate @and(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -869,7 +869,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -891,7 +891,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -911,17 +911,17 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Predicate @and(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -943,7 +943,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -963,17 +963,17 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Predicate @and(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -997,7 +997,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1017,7 +1017,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1041,7 +1041,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1070,17 +1070,17 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Predicate @and(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -1104,7 +1104,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1126,17 +1126,17 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Predicate @and(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -1168,7 +1168,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1190,7 +1190,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1212,7 +1212,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1232,17 +1232,17 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Predicate @and(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -1264,7 +1264,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1286,7 +1286,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1303,17 +1303,17 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Predicate @and(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -1330,12 +1330,12 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Function compose(java.util.function.Function e)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+                return java.util.function.Function.__DefaultMethods.compose(this, e);
             }
 
             public java.util.function.Function andThen(java.util.function.Function e)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Function.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1355,7 +1355,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1375,7 +1375,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1392,17 +1392,17 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Predicate @and(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate e)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -1419,12 +1419,12 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Function compose(java.util.function.Function e)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+                return java.util.function.Function.__DefaultMethods.compose(this, e);
             }
 
             public java.util.function.Function andThen(java.util.function.Function e)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Function.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1444,7 +1444,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1468,7 +1468,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -1488,7 +1488,7 @@ namespace com.draravan.jopt.member.unit.Placement
 
             public java.util.function.Consumer andThen(java.util.function.Consumer e)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
     }

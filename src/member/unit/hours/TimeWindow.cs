@@ -44,7 +44,7 @@ namespace com.draravan.jopt.member.unit.hours
 			[System.Runtime.CompilerServices.SpecialName]
 			public Comparator thenComparing(Comparator comparator)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) this, comparator);
+				return Comparator.__DefaultMethods.thenComparing((Comparator) this, comparator);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
@@ -56,37 +56,37 @@ namespace com.draravan.jopt.member.unit.hours
 			[System.Runtime.CompilerServices.SpecialName]
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47((Comparator) this);
+				return Comparator.__DefaultMethods.reversed((Comparator) this);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Comparator thenComparing(Function function, Comparator comparator)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) this, function, comparator);
+				return Comparator.__DefaultMethods.thenComparing((Comparator) this, function, comparator);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Comparator thenComparing(Function function)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) this, function);
+				return Comparator.__DefaultMethods.thenComparing((Comparator) this, function);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Comparator thenComparingInt(ToIntFunction toIntFunction)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf((Comparator) this, toIntFunction);
+				return Comparator.__DefaultMethods.thenComparingInt((Comparator) this, toIntFunction);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Comparator thenComparingLong(ToLongFunction toLongFunction)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac((Comparator) this, toLongFunction);
+				return Comparator.__DefaultMethods.thenComparingLong((Comparator) this, toLongFunction);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction toDoubleFunction)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838((Comparator) this, toDoubleFunction);
+				return Comparator.__DefaultMethods.thenComparingDouble((Comparator) this, toDoubleFunction);
 			}
 		}
 
@@ -297,19 +297,19 @@ namespace com.draravan.jopt.member.unit.hours
 			[System.Runtime.CompilerServices.SpecialName]
 			public IntPredicate and(IntPredicate predicate)
 			{
-				return IntPredicate.__n25bf7eae7cd432260432898c((IntPredicate) this, predicate);
+				return IntPredicate.__DefaultMethods.@and((IntPredicate) this, predicate);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public IntPredicate negate()
 			{
-				return IntPredicate.__nb80c15481f5b7b3aabb3d495((IntPredicate) this);
+				return IntPredicate.__DefaultMethods.negate((IntPredicate) this);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public IntPredicate or(IntPredicate predicate)
 			{
-				return IntPredicate.__n5ac97d0c1e6e613eb5ff74ff((IntPredicate) this, predicate);
+				return IntPredicate.__DefaultMethods.@or((IntPredicate) this, predicate);
 			}
 		}
 
@@ -317,7 +317,7 @@ namespace com.draravan.jopt.member.unit.hours
 		public static implicit operator Serializable(TimeWindow p)
 		{
 			Serializable result = default(Serializable);
-			result.__n419d09ce27d40ccf8a2fb2a7 = p;
+			result.__ref = p;
 			return result;
 		}
 

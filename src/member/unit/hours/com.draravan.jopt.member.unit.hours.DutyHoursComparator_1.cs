@@ -70,7 +70,7 @@ namespace com.draravan.jopt.member.unit.hours {
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.Comparator c) {
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, (java.util.Comparator)c);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, (java.util.Comparator)c);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -82,32 +82,32 @@ namespace com.draravan.jopt.member.unit.hours {
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator reversed() {
 				// reversed gives latest begin first.
-				return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47((java.util.Comparator)this);
+				return global::java.util.Comparator.__DefaultMethods.reversed((java.util.Comparator)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function c, global::java.util.Comparator d) {
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, (java.util.function.Function)c, (java.util.Comparator)d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, (java.util.function.Function)c, (java.util.Comparator)d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function c) {
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, (java.util.function.Function)c);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, (java.util.function.Function)c);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingInt(global::java.util.function.ToIntFunction c) {
-				return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf((java.util.Comparator)this, (java.util.function.ToIntFunction)c);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingInt((java.util.Comparator)this, (java.util.function.ToIntFunction)c);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingLong(global::java.util.function.ToLongFunction c) {
-				return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac((java.util.Comparator)this, (java.util.function.ToLongFunction)c);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingLong((java.util.Comparator)this, (java.util.function.ToLongFunction)c);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction c) {
-				return global::java.util.Comparator.__nf585929e0bbd59de4c59f838((java.util.Comparator)this, (java.util.function.ToDoubleFunction)c);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingDouble((java.util.Comparator)this, (java.util.function.ToDoubleFunction)c);
 			}
 		}
 
@@ -122,7 +122,7 @@ namespace com.draravan.jopt.member.unit.hours {
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.Comparator c) {
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, (java.util.Comparator)c);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, (java.util.Comparator)c);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -132,32 +132,32 @@ namespace com.draravan.jopt.member.unit.hours {
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator reversed() {
-				return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47((java.util.Comparator)this);
+				return global::java.util.Comparator.__DefaultMethods.reversed((java.util.Comparator)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function c, global::java.util.Comparator d) {
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, (java.util.function.Function)c, (java.util.Comparator)d);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, (java.util.function.Function)c, (java.util.Comparator)d);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function c) {
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, (java.util.function.Function)c);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, (java.util.function.Function)c);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingInt(global::java.util.function.ToIntFunction c) {
-				return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf((java.util.Comparator)this, (java.util.function.ToIntFunction)c);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingInt((java.util.Comparator)this, (java.util.function.ToIntFunction)c);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingLong(global::java.util.function.ToLongFunction c) {
-				return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac((java.util.Comparator)this, (java.util.function.ToLongFunction)c);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingLong((java.util.Comparator)this, (java.util.function.ToLongFunction)c);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction c) {
-				return global::java.util.Comparator.__nf585929e0bbd59de4c59f838((java.util.Comparator)this, (java.util.function.ToDoubleFunction)c);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingDouble((java.util.Comparator)this, (java.util.function.ToDoubleFunction)c);
 			}
 		}
 	}

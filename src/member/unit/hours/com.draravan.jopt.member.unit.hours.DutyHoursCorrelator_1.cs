@@ -110,7 +110,7 @@ namespace com.draravan.jopt.member.unit.hours {
 		[global::IKVM.Attributes.HideFromJavaAttribute]
 		public static implicit operator global::java.io.Serializable(DutyHoursCorrelator b) {
 			global::java.io.Serializable c;
-			c.__n419d09ce27d40ccf8a2fb2a7 = b;
+			c.__ref = b;
 			return c;
 		}
 

@@ -83,7 +83,7 @@ namespace com.draravan.jopt.member.unit.node
 			[SpecialName]
 			public Comparator thenComparing(Comparator b)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)(object)this, b);
+				return Comparator.__DefaultMethods.thenComparing((Comparator)(object)this, b);
 			}
 
 			[SpecialName]
@@ -95,37 +95,37 @@ namespace com.draravan.jopt.member.unit.node
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47((Comparator)(object)this);
+				return Comparator.__DefaultMethods.reversed((Comparator)(object)this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function b, Comparator c)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)(object)this, b, c);
+				return Comparator.__DefaultMethods.thenComparing((Comparator)(object)this, b, c);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function b)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)(object)this, b);
+				return Comparator.__DefaultMethods.thenComparing((Comparator)(object)this, b);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction b)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf((Comparator)(object)this, b);
+				return Comparator.__DefaultMethods.thenComparingInt((Comparator)(object)this, b);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction b)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac((Comparator)(object)this, b);
+				return Comparator.__DefaultMethods.thenComparingLong((Comparator)(object)this, b);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction b)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838((Comparator)(object)this, b);
+				return Comparator.__DefaultMethods.thenComparingDouble((Comparator)(object)this, b);
 			}
 		}
 	}

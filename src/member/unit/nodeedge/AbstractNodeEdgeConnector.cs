@@ -116,7 +116,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			if (ibec == null)
 			{
 				string message = "BackupConnector cannot be null";
-				Throwable.__n350b49d78442d68bfb57f494();
+				Throwable.__suppressFillInStackTrace();
 				throw new IllegalStateException(message);
 			}
 			backUpConnector = ibec;
@@ -130,7 +130,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			if (iecp == null)
 			{
 				string message = "ExternalConnectionProvider cannot be null";
-				Throwable.__n350b49d78442d68bfb57f494();
+				Throwable.__suppressFillInStackTrace();
 				throw new IllegalStateException(message);
 			}
 			externalConnectionProvider = iecp;
@@ -207,7 +207,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		[Signature("()Ljava/util/List<Lcom/draravan/jopt/member/unit/nodeedge/INodeConnectorItem;>;")]
 		public virtual List getNodeConnections()
 		{
-			ArrayList.__n3f1040d18b54b1c2cd1e4b5e();
+			ArrayList.__clinit();
 			// Returns a snapshot list; adding to or removing from it does not change the table.
 			return new ArrayList(myTalbe.values());
 		}
@@ -246,7 +246,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		public static implicit operator java.io.Serializable(AbstractNodeEdgeConnector connector)
 		{
 			Serializable wrapper;
-			wrapper.__n419d09ce27d40ccf8a2fb2a7 = connector;
+			wrapper.__ref = connector;
 			return wrapper;
 		}
 
@@ -286,7 +286,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Consumer andThen(Consumer next)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, next);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, next);
 			}
 		}
 
@@ -308,7 +308,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Consumer andThen(Consumer next)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, next);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, next);
 			}
 		}
 	}

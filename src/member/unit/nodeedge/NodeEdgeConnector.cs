@@ -716,7 +716,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
             [SpecialName]
             public Consumer andThen(Consumer consumer)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, consumer);
             }
         }
 
@@ -742,7 +742,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
             [SpecialName]
             public Consumer andThen(Consumer consumer)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, consumer);
             }
         }
 
@@ -772,19 +772,19 @@ namespace com.draravan.jopt.member.unit.nodeedge
             [SpecialName]
             public Predicate and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, predicate);
+                return Predicate.__DefaultMethods.@and((Predicate)this, predicate);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             [SpecialName]
             public Predicate or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, predicate);
+                return Predicate.__DefaultMethods.@or((Predicate)this, predicate);
             }
         }
 
@@ -810,7 +810,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
             [SpecialName]
             public Consumer andThen(Consumer consumer)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, consumer);
             }
         }
 
@@ -836,7 +836,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
             [SpecialName]
             public Consumer andThen(Consumer consumer)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, consumer);
             }
         }
 
@@ -862,7 +862,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
             [SpecialName]
             public Consumer andThen(Consumer consumer)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, consumer);
             }
         }
 
@@ -888,7 +888,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
             [SpecialName]
             public Consumer andThen(Consumer consumer)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, consumer);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, consumer);
             }
         }
     }

@@ -83,19 +83,19 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -115,19 +115,19 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -150,7 +150,7 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -230,19 +230,19 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -319,13 +319,13 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -348,13 +348,13 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -373,13 +373,13 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -402,19 +402,19 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -474,19 +474,19 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -513,13 +513,13 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -539,19 +539,19 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -575,13 +575,13 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -602,19 +602,19 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -687,13 +687,13 @@ namespace com.draravan.jopt.member.unit.unassign
             if (l1 == null)
             {
                 global::System.String message = "Entities can not be null.";
-                global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
+                global::java.lang.Throwable.__suppressFillInStackTrace();
                 throw new global::java.lang.IllegalStateException(message);
             }
             if (l2 == null)
             {
                 global::System.String message = "Node to be unassigned can not be null.";
-                global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
+                global::java.lang.Throwable.__suppressFillInStackTrace();
                 throw new global::java.lang.IllegalStateException(message);
             }
             global::java.util.List list;
@@ -835,19 +835,19 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -862,7 +862,7 @@ namespace com.draravan.jopt.member.unit.unassign
         [global::IKVM.Attributes.Signature("()Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;")]
         public virtual global::java.util.List getUnassignedNodes()
         {
-            global::java.util.ArrayList.__n3f1040d18b54b1c2cd1e4b5e();
+            global::java.util.ArrayList.__clinit();
             return (global::java.util.List)new global::java.util.ArrayList((global::java.util.Collection)myUnassignedNodes);
         }
 
@@ -891,7 +891,7 @@ namespace com.draravan.jopt.member.unit.unassign
         public static implicit operator global::java.io.Serializable(NodeUnassigner b)
         {
             global::java.io.Serializable serializable;
-            serializable.__n419d09ce27d40ccf8a2fb2a7 = (global::java.lang.Object)b;
+            serializable.__ref = (global::java.lang.Object)b;
             return serializable;
         }
 
@@ -929,19 +929,19 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -960,13 +960,13 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -985,13 +985,13 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -1009,13 +1009,13 @@ namespace com.draravan.jopt.member.unit.unassign
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function other)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
     }

@@ -172,7 +172,7 @@ namespace com.draravan.jopt.member.unit.violation
 		public static implicit operator global::java.io.Serializable(global::com.draravan.jopt.member.unit.violation.Violation v)
 		{
 			global::java.io.Serializable _ = default(global::java.io.Serializable);
-			_.__n419d09ce27d40ccf8a2fb2a7 = v;
+			_.__ref = v;
 			return _;
 		}
 
@@ -180,7 +180,7 @@ namespace com.draravan.jopt.member.unit.violation
 		public static implicit operator global::java.lang.Cloneable(global::com.draravan.jopt.member.unit.violation.Violation v)
 		{
 			global::java.lang.Cloneable _ = default(global::java.lang.Cloneable);
-			_.__n419d09ce27d40ccf8a2fb2a7 = v;
+			_.__ref = v;
 			return _;
 		}
 

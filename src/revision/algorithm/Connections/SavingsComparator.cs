@@ -196,7 +196,7 @@ namespace com.draravan.jopt.revision.algorithm.Connections
 
             public Comparator thenComparing(Comparator k)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, k);
+                return java.util.Comparator.__DefaultMethods.thenComparing(this, k);
             }
 
             public bool equals(object k)
@@ -206,32 +206,32 @@ namespace com.draravan.jopt.revision.algorithm.Connections
 
             public Comparator reversed()
             {
-                return java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+                return java.util.Comparator.__DefaultMethods.reversed(this);
             }
 
             public Comparator thenComparing(Function k, Comparator l)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, k, l);
+                return java.util.Comparator.__DefaultMethods.thenComparing(this, k, l);
             }
 
             public Comparator thenComparing(Function k)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, k);
+                return java.util.Comparator.__DefaultMethods.thenComparing(this, k);
             }
 
             public Comparator thenComparingInt(ToIntFunction k)
             {
-                return java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, k);
+                return java.util.Comparator.__DefaultMethods.thenComparingInt(this, k);
             }
 
             public Comparator thenComparingLong(ToLongFunction k)
             {
-                return java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, k);
+                return java.util.Comparator.__DefaultMethods.thenComparingLong(this, k);
             }
 
             public Comparator thenComparingDouble(ToDoubleFunction k)
             {
-                return java.util.Comparator.__nf585929e0bbd59de4c59f838(this, k);
+                return java.util.Comparator.__DefaultMethods.thenComparingDouble(this, k);
             }
         }
     }

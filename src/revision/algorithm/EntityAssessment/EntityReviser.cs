@@ -347,12 +347,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, before);
+                return Function.__DefaultMethods.compose((Function)(object)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -375,7 +375,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Consumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -392,17 +392,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)(object)this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+                return Predicate.__DefaultMethods.negate((Predicate)(object)this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)(object)this, other);
             }
         }
 
@@ -419,12 +419,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, before);
+                return Function.__DefaultMethods.compose((Function)(object)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -441,12 +441,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, before);
+                return Function.__DefaultMethods.compose((Function)(object)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -466,7 +466,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Consumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -499,17 +499,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)(object)this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+                return Predicate.__DefaultMethods.negate((Predicate)(object)this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)(object)this, other);
             }
         }
 
@@ -526,12 +526,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, before);
+                return Function.__DefaultMethods.compose((Function)(object)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -554,17 +554,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)(object)this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+                return Predicate.__DefaultMethods.negate((Predicate)(object)this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)(object)this, other);
             }
         }
 
@@ -592,7 +592,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Consumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -609,12 +609,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)(object)this, before);
+                return Function.__DefaultMethods.compose((Function)(object)this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -637,17 +637,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)(object)this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+                return Predicate.__DefaultMethods.negate((Predicate)(object)this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)(object)this, other);
             }
         }
 
@@ -670,7 +670,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Consumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -690,17 +690,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)(object)this, other);
+                return Predicate.__DefaultMethods.@and((Predicate)(object)this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)(object)this);
+                return Predicate.__DefaultMethods.negate((Predicate)(object)this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)(object)this, other);
+                return Predicate.__DefaultMethods.@or((Predicate)(object)this, other);
             }
         }
 
@@ -723,7 +723,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Consumer.__DefaultMethods.andThen(this, after);
             }
         }
     }

@@ -422,12 +422,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
                 public global::java.util.function.Function compose(global::java.util.function.Function f)
                 {
-                    return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, f);
+                    return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, f);
                 }
 
                 public global::java.util.function.Function andThen(global::java.util.function.Function f)
                 {
-                    return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, f);
+                    return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, f);
                 }
             }
 
@@ -444,17 +444,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
                 public global::java.util.function.Predicate @and(global::java.util.function.Predicate f)
                 {
-                    return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, f);
+                    return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, f);
                 }
 
                 public global::java.util.function.Predicate negate()
                 {
-                    return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)this);
+                    return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)this);
                 }
 
                 public global::java.util.function.Predicate @or(global::java.util.function.Predicate f)
                 {
-                    return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, f);
+                    return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, f);
                 }
             }
 
@@ -472,12 +472,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
                 public global::java.util.function.Function compose(global::java.util.function.Function f)
                 {
-                    return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, f);
+                    return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, f);
                 }
 
                 public global::java.util.function.Function andThen(global::java.util.function.Function f)
                 {
-                    return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, f);
+                    return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, f);
                 }
             }
 
@@ -494,12 +494,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
                 public global::java.util.function.Function compose(global::java.util.function.Function f)
                 {
-                    return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, f);
+                    return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, f);
                 }
 
                 public global::java.util.function.Function andThen(global::java.util.function.Function f)
                 {
-                    return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, f);
+                    return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, f);
                 }
             }
 
@@ -518,17 +518,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
                 public global::java.util.function.Predicate @and(global::java.util.function.Predicate f)
                 {
-                    return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, f);
+                    return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, f);
                 }
 
                 public global::java.util.function.Predicate negate()
                 {
-                    return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)this);
+                    return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)this);
                 }
 
                 public global::java.util.function.Predicate @or(global::java.util.function.Predicate f)
                 {
-                    return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, f);
+                    return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, f);
                 }
             }
 
@@ -554,17 +554,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
                 public global::java.util.function.Predicate @and(global::java.util.function.Predicate f)
                 {
-                    return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, f);
+                    return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, f);
                 }
 
                 public global::java.util.function.Predicate negate()
                 {
-                    return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)this);
+                    return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)this);
                 }
 
                 public global::java.util.function.Predicate @or(global::java.util.function.Predicate f)
                 {
-                    return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, f);
+                    return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, f);
                 }
             }
         }
@@ -588,12 +588,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Function compose(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, f);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, f);
             }
         }
 
@@ -620,12 +620,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Function compose(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, f);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, f);
             }
         }
 
@@ -652,12 +652,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Function compose(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, f);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, f);
             }
         }
 
@@ -674,17 +674,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, f);
             }
 
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, f);
             }
         }
 
@@ -711,7 +711,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer f)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, f);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)this, f);
             }
         }
 
@@ -728,17 +728,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, f);
             }
 
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, f);
             }
         }
 
@@ -762,7 +762,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer f)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, f);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)this, f);
             }
         }
 
@@ -788,17 +788,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, f);
             }
 
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, f);
             }
         }
 
@@ -825,17 +825,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, f);
             }
 
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, f);
             }
         }
 
@@ -858,17 +858,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, f);
             }
 
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, f);
             }
         }
 
@@ -885,12 +885,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Function compose(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, f);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, f);
             }
         }
 
@@ -917,7 +917,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.BiConsumer andThen(global::java.util.function.BiConsumer f)
             {
-                return global::java.util.function.BiConsumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.BiConsumer)this, f);
+                return global::java.util.function.BiConsumer.__DefaultMethods.andThen((global::java.util.function.BiConsumer)this, f);
             }
         }
 
@@ -940,17 +940,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, f);
             }
 
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, f);
             }
         }
 
@@ -970,7 +970,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer f)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, f);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)this, f);
             }
         }
 
@@ -990,7 +990,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.BiConsumer andThen(global::java.util.function.BiConsumer f)
             {
-                return global::java.util.function.BiConsumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.BiConsumer)this, f);
+                return global::java.util.function.BiConsumer.__DefaultMethods.andThen((global::java.util.function.BiConsumer)this, f);
             }
         }
 
@@ -1007,7 +1007,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer f)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, f);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)this, f);
             }
         }
 
@@ -1024,7 +1024,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer f)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, f);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)this, f);
             }
         }
 
@@ -1047,12 +1047,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Function compose(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, f);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, f);
             }
         }
 
@@ -1069,12 +1069,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Function compose(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, f);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, f);
             }
         }
 
@@ -1094,12 +1094,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Function compose(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, f);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, f);
             }
         }
 
@@ -1119,17 +1119,17 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, f);
             }
 
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate f)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, f);
+                return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, f);
             }
         }
 
@@ -1146,12 +1146,12 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Function compose(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, f);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function f)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, f);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, f);
             }
         }
 
@@ -1174,7 +1174,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer f)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, f);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)this, f);
             }
         }
 
@@ -1191,7 +1191,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer f)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, f);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)this, f);
             }
         }
     }

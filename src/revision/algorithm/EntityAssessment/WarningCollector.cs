@@ -43,19 +43,19 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 			[System.Runtime.CompilerServices.SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+				return Predicate.__DefaultMethods.@and((Predicate)this, other);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+				return Predicate.__DefaultMethods.@or((Predicate)this, other);
 			}
 		}
 
@@ -77,13 +77,13 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 			[System.Runtime.CompilerServices.SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+				return Function.__DefaultMethods.compose((Function)this, other);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+				return Function.__DefaultMethods.andThen((Function)this, other);
 			}
 		}
 
@@ -109,13 +109,13 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 			[System.Runtime.CompilerServices.SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+				return Function.__DefaultMethods.compose((Function)this, other);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+				return Function.__DefaultMethods.andThen((Function)this, other);
 			}
 		}
 
@@ -138,19 +138,19 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 			[System.Runtime.CompilerServices.SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+				return Predicate.__DefaultMethods.@and((Predicate)this, other);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+				return Predicate.__DefaultMethods.@or((Predicate)this, other);
 			}
 		}
 
@@ -173,13 +173,13 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 			[System.Runtime.CompilerServices.SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+				return Function.__DefaultMethods.compose((Function)this, other);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+				return Function.__DefaultMethods.andThen((Function)this, other);
 			}
 		}
 
@@ -201,13 +201,13 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 			[System.Runtime.CompilerServices.SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+				return Function.__DefaultMethods.compose((Function)this, other);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+				return Function.__DefaultMethods.andThen((Function)this, other);
 			}
 		}
 
@@ -236,7 +236,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 			[System.Runtime.CompilerServices.SpecialName]
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, other);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, other);
 			}
 		}
 
@@ -261,19 +261,19 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 			[System.Runtime.CompilerServices.SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+				return Predicate.__DefaultMethods.@and((Predicate)this, other);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+				return Predicate.__DefaultMethods.@or((Predicate)this, other);
 			}
 		}
 
@@ -301,7 +301,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 			[System.Runtime.CompilerServices.SpecialName]
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, other);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, other);
 			}
 		}
 
@@ -329,7 +329,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
 			[System.Runtime.CompilerServices.SpecialName]
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, other);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, other);
 			}
 		}
 

@@ -313,7 +313,7 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer e)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -341,7 +341,7 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer e)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -372,7 +372,7 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer e)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -397,7 +397,7 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.BiFunction andThen(global::java.util.function.Function e)
 			{
-				return global::java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.BiFunction.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -422,13 +422,13 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function e)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function e)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -453,7 +453,7 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.BiFunction andThen(global::java.util.function.Function e)
 			{
-				return global::java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.BiFunction.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -478,13 +478,13 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function e)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function e)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -509,7 +509,7 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.BiFunction andThen(global::java.util.function.Function e)
 			{
-				return global::java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.BiFunction.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -534,13 +534,13 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function e)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function e)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -565,7 +565,7 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.BiFunction andThen(global::java.util.function.Function e)
 			{
-				return global::java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.BiFunction.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -590,13 +590,13 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function e)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function e)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -621,7 +621,7 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer e)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -643,7 +643,7 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer e)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -671,7 +671,7 @@ namespace com.draravan.jopt.revision.algorithm.LikelyConnections
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer e)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, e);
 			}
 		}
 	}

@@ -91,12 +91,12 @@ public abstract class AlgorithmScore : java.lang.Object
 
 		public java.util.function.Function compose(java.util.function.Function other)
 		{
-			return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, other);
+			return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, other);
 		}
 
 		public java.util.function.Function andThen(java.util.function.Function other)
 		{
-			return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, other);
+			return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, other);
 		}
 	}
 
@@ -119,7 +119,7 @@ public abstract class AlgorithmScore : java.lang.Object
 
 		public java.util.function.Consumer andThen(java.util.function.Consumer other)
 		{
-			return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer)this, other);
+			return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer)this, other);
 		}
 	}
 
@@ -142,7 +142,7 @@ public abstract class AlgorithmScore : java.lang.Object
 
 		public java.util.function.Consumer andThen(java.util.function.Consumer other)
 		{
-			return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer)this, other);
+			return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer)this, other);
 		}
 	}
 
@@ -165,12 +165,12 @@ public abstract class AlgorithmScore : java.lang.Object
 
 		public java.util.function.Function compose(java.util.function.Function other)
 		{
-			return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, other);
+			return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, other);
 		}
 
 		public java.util.function.Function andThen(java.util.function.Function other)
 		{
-			return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, other);
+			return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, other);
 		}
 	}
 }

@@ -258,12 +258,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -280,7 +280,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public BiFunction andThen(Function after)
             {
-                return BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+                return BiFunction.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -297,12 +297,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -331,7 +331,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public BiFunction andThen(Function after)
             {
-                return BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+                return BiFunction.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -369,7 +369,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public BiFunction andThen(Function after)
             {
-                return BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+                return BiFunction.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -389,12 +389,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -414,12 +414,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -439,7 +439,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Consumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -456,12 +456,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -478,12 +478,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -503,17 +503,17 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Predicate @and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.@and(this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -530,12 +530,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -555,17 +555,17 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Predicate @and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.@and(this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -597,12 +597,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -622,17 +622,17 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Predicate @and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.@and(this, other);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate @or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.@or(this, other);
             }
         }
     }

@@ -362,17 +362,17 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Predicate and(Predicate other)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -392,7 +392,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Consumer andThen(Consumer after)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -409,17 +409,17 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Predicate and(Predicate other)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -439,7 +439,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Consumer andThen(Consumer after)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -459,7 +459,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public BiConsumer andThen(BiConsumer after)
             {
-                return BiConsumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return BiConsumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -479,7 +479,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public BiConsumer andThen(BiConsumer after)
             {
-                return BiConsumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return BiConsumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -499,7 +499,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Consumer andThen(Consumer after)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -519,7 +519,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public BiConsumer andThen(BiConsumer after)
             {
-                return BiConsumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return BiConsumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -539,7 +539,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public BiConsumer andThen(BiConsumer after)
             {
-                return BiConsumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return BiConsumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -559,7 +559,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Consumer andThen(Consumer after)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -576,17 +576,17 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Predicate and(Predicate other)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -603,12 +603,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -625,12 +625,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -647,12 +647,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -672,7 +672,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Consumer andThen(Consumer after)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -689,12 +689,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -714,12 +714,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -736,7 +736,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Consumer andThen(Consumer after)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -780,12 +780,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -805,12 +805,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
             public Function compose(Function before)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public Function andThen(Function after)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
     }

@@ -292,17 +292,17 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
 			}
 
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public global::java.util.function.Predicate @or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
 			}
 		}
 
@@ -326,7 +326,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer next)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, next);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, next);
 			}
 		}
 
@@ -349,7 +349,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer next)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, next);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, next);
 			}
 		}
 
@@ -372,7 +372,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer next)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, next);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, next);
 			}
 		}
 
@@ -392,7 +392,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer next)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, next);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, next);
 			}
 		}
 
@@ -412,17 +412,17 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
 			}
 
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public global::java.util.function.Predicate @or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
 			}
 		}
 
@@ -442,12 +442,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -464,12 +464,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -486,12 +486,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -514,7 +514,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer next)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, next);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, next);
 			}
 		}
 
@@ -531,12 +531,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -560,12 +560,12 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -585,7 +585,7 @@ namespace com.draravan.jopt.revision.algorithm.Objectives
 
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer next)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, next);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, next);
 			}
 		}
 	}

@@ -579,11 +579,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -607,11 +607,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -628,15 +628,15 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Predicate and(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@and(this, other);
         }
 
         public java.util.function.Predicate negate() {
-            return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            return java.util.function.Predicate.__DefaultMethods.negate(this);
         }
 
         public java.util.function.Predicate or(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@or(this, other);
         }
     }
 
@@ -652,11 +652,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -669,11 +669,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -686,15 +686,15 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Predicate and(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@and(this, other);
         }
 
         public java.util.function.Predicate negate() {
-            return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            return java.util.function.Predicate.__DefaultMethods.negate(this);
         }
 
         public java.util.function.Predicate or(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@or(this, other);
         }
     }
 
@@ -707,11 +707,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -732,7 +732,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Consumer andThen(java.util.function.Consumer other) {
-            return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Consumer.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -752,7 +752,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Consumer andThen(java.util.function.Consumer other) {
-            return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Consumer.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -765,15 +765,15 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Predicate and(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@and(this, other);
         }
 
         public java.util.function.Predicate negate() {
-            return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            return java.util.function.Predicate.__DefaultMethods.negate(this);
         }
 
         public java.util.function.Predicate or(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@or(this, other);
         }
     }
 
@@ -786,15 +786,15 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Predicate and(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@and(this, other);
         }
 
         public java.util.function.Predicate negate() {
-            return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            return java.util.function.Predicate.__DefaultMethods.negate(this);
         }
 
         public java.util.function.Predicate or(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@or(this, other);
         }
     }
 
@@ -810,7 +810,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Consumer andThen(java.util.function.Consumer other) {
-            return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Consumer.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -826,15 +826,15 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Predicate and(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@and(this, other);
         }
 
         public java.util.function.Predicate negate() {
-            return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            return java.util.function.Predicate.__DefaultMethods.negate(this);
         }
 
         public java.util.function.Predicate or(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@or(this, other);
         }
     }
 
@@ -850,7 +850,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Consumer andThen(java.util.function.Consumer other) {
-            return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Consumer.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -886,7 +886,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.IntConsumer andThen(java.util.function.IntConsumer other) {
-            return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.IntConsumer.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -902,7 +902,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Consumer andThen(java.util.function.Consumer other) {
-            return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Consumer.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -915,15 +915,15 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Predicate and(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@and(this, other);
         }
 
         public java.util.function.Predicate negate() {
-            return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            return java.util.function.Predicate.__DefaultMethods.negate(this);
         }
 
         public java.util.function.Predicate or(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@or(this, other);
         }
     }
 
@@ -936,15 +936,15 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Predicate and(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@and(this, other);
         }
 
         public java.util.function.Predicate negate() {
-            return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            return java.util.function.Predicate.__DefaultMethods.negate(this);
         }
 
         public java.util.function.Predicate or(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@or(this, other);
         }
     }
 
@@ -963,7 +963,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Consumer andThen(java.util.function.Consumer other) {
-            return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Consumer.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1005,7 +1005,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.IntConsumer andThen(java.util.function.IntConsumer other) {
-            return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.IntConsumer.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1018,11 +1018,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1045,11 +1045,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1062,15 +1062,15 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Predicate and(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@and(this, other);
         }
 
         public java.util.function.Predicate negate() {
-            return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            return java.util.function.Predicate.__DefaultMethods.negate(this);
         }
 
         public java.util.function.Predicate or(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@or(this, other);
         }
     }
 
@@ -1083,11 +1083,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1100,11 +1100,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1117,15 +1117,15 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Predicate and(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@and(this, other);
         }
 
         public java.util.function.Predicate negate() {
-            return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            return java.util.function.Predicate.__DefaultMethods.negate(this);
         }
 
         public java.util.function.Predicate or(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@or(this, other);
         }
     }
 
@@ -1143,7 +1143,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Consumer andThen(java.util.function.Consumer other) {
-            return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Consumer.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1159,11 +1159,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1179,15 +1179,15 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Predicate and(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@and(this, other);
         }
 
         public java.util.function.Predicate negate() {
-            return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            return java.util.function.Predicate.__DefaultMethods.negate(this);
         }
 
         public java.util.function.Predicate or(java.util.function.Predicate other) {
-            return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return java.util.function.Predicate.__DefaultMethods.@or(this, other);
         }
     }
 
@@ -1206,7 +1206,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Consumer andThen(java.util.function.Consumer other) {
-            return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Consumer.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1222,11 +1222,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1245,11 +1245,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1262,11 +1262,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1282,11 +1282,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1305,11 +1305,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 
@@ -1325,11 +1325,11 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning {
         }
 
         public java.util.function.Function compose(java.util.function.Function other) {
-            return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+            return java.util.function.Function.__DefaultMethods.compose(this, other);
         }
 
         public java.util.function.Function andThen(java.util.function.Function other) {
-            return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+            return java.util.function.Function.__DefaultMethods.andThen(this, other);
         }
     }
 

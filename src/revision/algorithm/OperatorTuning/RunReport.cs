@@ -102,7 +102,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator thenComparing(java.util.Comparator i)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, i);
+                return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, i);
             }
 
             [System.Runtime.CompilerServices.SpecialName]
@@ -115,37 +115,37 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator reversed()
             {
-                return java.util.Comparator.__n0fc25931f46fc65a052dbe47((java.util.Comparator)this);
+                return java.util.Comparator.__DefaultMethods.reversed((java.util.Comparator)this);
             }
 
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator thenComparing(java.util.function.Function i, java.util.Comparator j)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, i, j);
+                return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, i, j);
             }
 
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator thenComparing(java.util.function.Function i)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, i);
+                return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, i);
             }
 
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator thenComparingInt(java.util.function.ToIntFunction i)
             {
-                return java.util.Comparator.__nb04b953c84fde04b7646fdaf((java.util.Comparator)this, i);
+                return java.util.Comparator.__DefaultMethods.thenComparingInt((java.util.Comparator)this, i);
             }
 
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator thenComparingLong(java.util.function.ToLongFunction i)
             {
-                return java.util.Comparator.__na9863834c1fecd6e3862a9ac((java.util.Comparator)this, i);
+                return java.util.Comparator.__DefaultMethods.thenComparingLong((java.util.Comparator)this, i);
             }
 
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator thenComparingDouble(java.util.function.ToDoubleFunction i)
             {
-                return java.util.Comparator.__nf585929e0bbd59de4c59f838((java.util.Comparator)this, i);
+                return java.util.Comparator.__DefaultMethods.thenComparingDouble((java.util.Comparator)this, i);
             }
         }
 
@@ -172,7 +172,7 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator thenComparing(java.util.Comparator i)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, i);
+                return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, i);
             }
 
             [System.Runtime.CompilerServices.SpecialName]
@@ -185,37 +185,37 @@ namespace com.draravan.jopt.revision.algorithm.OperatorTuning
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator reversed()
             {
-                return java.util.Comparator.__n0fc25931f46fc65a052dbe47((java.util.Comparator)this);
+                return java.util.Comparator.__DefaultMethods.reversed((java.util.Comparator)this);
             }
 
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator thenComparing(java.util.function.Function i, java.util.Comparator j)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, i, j);
+                return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, i, j);
             }
 
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator thenComparing(java.util.function.Function i)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, i);
+                return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, i);
             }
 
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator thenComparingInt(java.util.function.ToIntFunction i)
             {
-                return java.util.Comparator.__nb04b953c84fde04b7646fdaf((java.util.Comparator)this, i);
+                return java.util.Comparator.__DefaultMethods.thenComparingInt((java.util.Comparator)this, i);
             }
 
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator thenComparingLong(java.util.function.ToLongFunction i)
             {
-                return java.util.Comparator.__na9863834c1fecd6e3862a9ac((java.util.Comparator)this, i);
+                return java.util.Comparator.__DefaultMethods.thenComparingLong((java.util.Comparator)this, i);
             }
 
             [System.Runtime.CompilerServices.SpecialName]
             public java.util.Comparator thenComparingDouble(java.util.function.ToDoubleFunction i)
             {
-                return java.util.Comparator.__nf585929e0bbd59de4c59f838((java.util.Comparator)this, i);
+                return java.util.Comparator.__DefaultMethods.thenComparingDouble((java.util.Comparator)this, i);
             }
         }
     }

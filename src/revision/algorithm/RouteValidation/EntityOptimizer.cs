@@ -211,19 +211,19 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)(object)this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)(object)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, other);
 			}
 		}
 
@@ -239,19 +239,19 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)(object)this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)(object)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, other);
 			}
 		}
 
@@ -267,19 +267,19 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)(object)this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)(object)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, other);
 			}
 		}
 
@@ -302,19 +302,19 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)(object)this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)(object)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, other);
 			}
 		}
 
@@ -331,13 +331,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -354,13 +354,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -375,13 +375,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -396,13 +396,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -417,13 +417,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -438,13 +438,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -459,13 +459,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -482,13 +482,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -512,7 +512,7 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, other);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)this, other);
 			}
 		}
 
@@ -527,19 +527,19 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)(object)this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)(object)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, other);
 			}
 		}
 
@@ -554,19 +554,19 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)(object)this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)(object)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, other);
 			}
 		}
 
@@ -581,19 +581,19 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)(object)this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)(object)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, other);
 			}
 		}
 
@@ -614,19 +614,19 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@and((global::java.util.function.Predicate)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)(object)this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)(object)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.@or((global::java.util.function.Predicate)this, other);
 			}
 		}
 
@@ -641,13 +641,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -662,13 +662,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -683,13 +683,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -704,13 +704,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -725,13 +725,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -746,13 +746,13 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, other);
 			}
 		}
 
@@ -775,7 +775,7 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, other);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)this, other);
 			}
 		}
 	}

@@ -263,17 +263,17 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
             public global::java.util.function.Predicate and(
               global::java.util.function.Predicate d)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, d);
+                return Predicate.__DefaultMethods.@and((Predicate)this, d);
             }
 
             [SpecialName]
-            public global::java.util.function.Predicate negate() => Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+            public global::java.util.function.Predicate negate() => Predicate.__DefaultMethods.negate((Predicate)this);
 
             [SpecialName]
             public global::java.util.function.Predicate or(
               global::java.util.function.Predicate d)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, d);
+                return Predicate.__DefaultMethods.@or((Predicate)this, d);
             }
         }
 
@@ -289,14 +289,14 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
             public global::java.util.function.Function compose(
               global::java.util.function.Function d)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, d);
+                return Function.__DefaultMethods.compose((Function)this, d);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(
               global::java.util.function.Function d)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, d);
+                return Function.__DefaultMethods.andThen((Function)this, d);
             }
         }
 
@@ -312,14 +312,14 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
             public global::java.util.function.Function compose(
               global::java.util.function.Function d)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, d);
+                return Function.__DefaultMethods.compose((Function)this, d);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(
               global::java.util.function.Function d)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, d);
+                return Function.__DefaultMethods.andThen((Function)this, d);
             }
         }
 
@@ -344,17 +344,17 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
             public global::java.util.function.Predicate and(
               global::java.util.function.Predicate d)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, d);
+                return Predicate.__DefaultMethods.@and((Predicate)this, d);
             }
 
             [SpecialName]
-            public global::java.util.function.Predicate negate() => Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+            public global::java.util.function.Predicate negate() => Predicate.__DefaultMethods.negate((Predicate)this);
 
             [SpecialName]
             public global::java.util.function.Predicate or(
               global::java.util.function.Predicate d)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, d);
+                return Predicate.__DefaultMethods.@or((Predicate)this, d);
             }
         }
 
@@ -370,17 +370,17 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
             public global::java.util.function.Predicate and(
               global::java.util.function.Predicate d)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, d);
+                return Predicate.__DefaultMethods.@and((Predicate)this, d);
             }
 
             [SpecialName]
-            public global::java.util.function.Predicate negate() => Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+            public global::java.util.function.Predicate negate() => Predicate.__DefaultMethods.negate((Predicate)this);
 
             [SpecialName]
             public global::java.util.function.Predicate or(
               global::java.util.function.Predicate d)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, d);
+                return Predicate.__DefaultMethods.@or((Predicate)this, d);
             }
         }
 
@@ -409,7 +409,7 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
             public global::java.util.function.Consumer andThen(
               global::java.util.function.Consumer d)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, d);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, d);
             }
         }
 
@@ -425,17 +425,17 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
             public global::java.util.function.Predicate and(
               global::java.util.function.Predicate d)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, d);
+                return Predicate.__DefaultMethods.@and((Predicate)this, d);
             }
 
             [SpecialName]
-            public global::java.util.function.Predicate negate() => Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+            public global::java.util.function.Predicate negate() => Predicate.__DefaultMethods.negate((Predicate)this);
 
             [SpecialName]
             public global::java.util.function.Predicate or(
               global::java.util.function.Predicate d)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, d);
+                return Predicate.__DefaultMethods.@or((Predicate)this, d);
             }
         }
 
@@ -464,7 +464,7 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
             public global::java.util.function.Consumer andThen(
               global::java.util.function.Consumer d)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, d);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, d);
             }
         }
 
@@ -503,17 +503,17 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
             public global::java.util.function.Predicate and(
               global::java.util.function.Predicate d)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, d);
+                return Predicate.__DefaultMethods.@and((Predicate)this, d);
             }
 
             [SpecialName]
-            public global::java.util.function.Predicate negate() => Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+            public global::java.util.function.Predicate negate() => Predicate.__DefaultMethods.negate((Predicate)this);
 
             [SpecialName]
             public global::java.util.function.Predicate or(
               global::java.util.function.Predicate d)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, d);
+                return Predicate.__DefaultMethods.@or((Predicate)this, d);
             }
         }
 
@@ -529,49 +529,49 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
             public global::java.util.Comparator thenComparing(
               global::java.util.Comparator d)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, d);
+                return Comparator.__DefaultMethods.thenComparing((Comparator)this, d);
             }
 
             [SpecialName]
             public bool equals(object d) => Object.instancehelper_equals((object)this, d);
 
             [SpecialName]
-            public global::java.util.Comparator reversed() => Comparator.__n0fc25931f46fc65a052dbe47((Comparator)this);
+            public global::java.util.Comparator reversed() => Comparator.__DefaultMethods.reversed((Comparator)this);
 
             [SpecialName]
             public global::java.util.Comparator thenComparing(
               global::java.util.function.Function d,
               global::java.util.Comparator e)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, d, e);
+                return Comparator.__DefaultMethods.thenComparing((Comparator)this, d, e);
             }
 
             [SpecialName]
             public global::java.util.Comparator thenComparing(
               global::java.util.function.Function d)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, d);
+                return Comparator.__DefaultMethods.thenComparing((Comparator)this, d);
             }
 
             [SpecialName]
             public global::java.util.Comparator thenComparingInt(
               global::java.util.function.ToIntFunction d)
             {
-                return Comparator.__nb04b953c84fde04b7646fdaf((Comparator)this, d);
+                return Comparator.__DefaultMethods.thenComparingInt((Comparator)this, d);
             }
 
             [SpecialName]
             public global::java.util.Comparator thenComparingLong(
               global::java.util.function.ToLongFunction d)
             {
-                return Comparator.__na9863834c1fecd6e3862a9ac((Comparator)this, d);
+                return Comparator.__DefaultMethods.thenComparingLong((Comparator)this, d);
             }
 
             [SpecialName]
             public global::java.util.Comparator thenComparingDouble(
               global::java.util.function.ToDoubleFunction d)
             {
-                return Comparator.__nf585929e0bbd59de4c59f838((Comparator)this, d);
+                return Comparator.__DefaultMethods.thenComparingDouble((Comparator)this, d);
             }
         }
 
@@ -587,49 +587,49 @@ namespace com.draravan.jopt.revision.algorithm.TwoOpt
             public global::java.util.Comparator thenComparing(
               global::java.util.Comparator d)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, d);
+                return Comparator.__DefaultMethods.thenComparing((Comparator)this, d);
             }
 
             [SpecialName]
             public bool equals(object d) => Object.instancehelper_equals((object)this, d);
 
             [SpecialName]
-            public global::java.util.Comparator reversed() => Comparator.__n0fc25931f46fc65a052dbe47((Comparator)this);
+            public global::java.util.Comparator reversed() => Comparator.__DefaultMethods.reversed((Comparator)this);
 
             [SpecialName]
             public global::java.util.Comparator thenComparing(
               global::java.util.function.Function d,
               global::java.util.Comparator e)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, d, e);
+                return Comparator.__DefaultMethods.thenComparing((Comparator)this, d, e);
             }
 
             [SpecialName]
             public global::java.util.Comparator thenComparing(
               global::java.util.function.Function d)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, d);
+                return Comparator.__DefaultMethods.thenComparing((Comparator)this, d);
             }
 
             [SpecialName]
             public global::java.util.Comparator thenComparingInt(
               global::java.util.function.ToIntFunction d)
             {
-                return Comparator.__nb04b953c84fde04b7646fdaf((Comparator)this, d);
+                return Comparator.__DefaultMethods.thenComparingInt((Comparator)this, d);
             }
 
             [SpecialName]
             public global::java.util.Comparator thenComparingLong(
               global::java.util.function.ToLongFunction d)
             {
-                return Comparator.__na9863834c1fecd6e3862a9ac((Comparator)this, d);
+                return Comparator.__DefaultMethods.thenComparingLong((Comparator)this, d);
             }
 
             [SpecialName]
             public global::java.util.Comparator thenComparingDouble(
               global::java.util.function.ToDoubleFunction d)
             {
-                return Comparator.__nf585929e0bbd59de4c59f838((Comparator)this, d);
+                return Comparator.__DefaultMethods.thenComparingDouble((Comparator)this, d);
             }
         }
     }

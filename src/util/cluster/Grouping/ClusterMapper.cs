@@ -227,13 +227,13 @@ namespace com.draravan.jopt.util.cluster.Grouping
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -252,19 +252,19 @@ namespace com.draravan.jopt.util.cluster.Grouping
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate e)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate e)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -283,13 +283,13 @@ namespace com.draravan.jopt.util.cluster.Grouping
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -308,13 +308,13 @@ namespace com.draravan.jopt.util.cluster.Grouping
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -333,13 +333,13 @@ namespace com.draravan.jopt.util.cluster.Grouping
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -358,13 +358,13 @@ namespace com.draravan.jopt.util.cluster.Grouping
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -383,19 +383,19 @@ namespace com.draravan.jopt.util.cluster.Grouping
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate e)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate e)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -414,13 +414,13 @@ namespace com.draravan.jopt.util.cluster.Grouping
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -439,19 +439,19 @@ namespace com.draravan.jopt.util.cluster.Grouping
             [SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate e)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, e);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate e)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, e);
             }
         }
 
@@ -470,13 +470,13 @@ namespace com.draravan.jopt.util.cluster.Grouping
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
             }
         }
     }

@@ -53,7 +53,7 @@ public sealed class LinkageFunctions : java.lang.Object
 
         public BiFunction andThen(Function after)
         {
-            return BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+            return BiFunction.__DefaultMethods.andThen(this, after);
         }
 
     }
@@ -75,7 +75,7 @@ public sealed class LinkageFunctions : java.lang.Object
 
         public BiFunction andThen(Function after)
         {
-            return BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+            return BiFunction.__DefaultMethods.andThen(this, after);
         }
 
     }
@@ -94,17 +94,17 @@ public sealed class LinkageFunctions : java.lang.Object
 
         public BiPredicate and(BiPredicate other)
         {
-            return BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+            return BiPredicate.__DefaultMethods.@and(this, other);
         }
 
         public BiPredicate negate()
         {
-            return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+            return BiPredicate.__DefaultMethods.negate(this);
         }
 
         public BiPredicate or(BiPredicate other)
         {
-            return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return BiPredicate.__DefaultMethods.@or(this, other);
         }
 
     }
@@ -123,17 +123,17 @@ public sealed class LinkageFunctions : java.lang.Object
 
         public BiPredicate and(BiPredicate other)
         {
-            return BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+            return BiPredicate.__DefaultMethods.@and(this, other);
         }
 
         public BiPredicate negate()
         {
-            return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+            return BiPredicate.__DefaultMethods.negate(this);
         }
 
         public BiPredicate or(BiPredicate other)
         {
-            return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return BiPredicate.__DefaultMethods.@or(this, other);
         }
 
     }
@@ -152,7 +152,7 @@ public sealed class LinkageFunctions : java.lang.Object
 
         public BiFunction andThen(Function after)
         {
-            return BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+            return BiFunction.__DefaultMethods.andThen(this, after);
         }
 
     }
@@ -174,7 +174,7 @@ public sealed class LinkageFunctions : java.lang.Object
 
         public BiFunction andThen(Function after)
         {
-            return BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+            return BiFunction.__DefaultMethods.andThen(this, after);
         }
 
     }

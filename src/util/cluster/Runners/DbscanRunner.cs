@@ -101,13 +101,13 @@ namespace com.draravan.jopt.util.cluster.Runners
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -132,7 +132,7 @@ namespace com.draravan.jopt.util.cluster.Runners
             [SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer e)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -151,13 +151,13 @@ namespace com.draravan.jopt.util.cluster.Runners
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
             }
         }
 
@@ -176,13 +176,13 @@ namespace com.draravan.jopt.util.cluster.Runners
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
             }
         }
     }

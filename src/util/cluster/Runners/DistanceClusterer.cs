@@ -123,13 +123,13 @@ namespace com.draravan.jopt.util.cluster.Runners
             [SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, e);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, e);
             }
 
             [SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function e)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, e);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, e);
             }
         }
     }

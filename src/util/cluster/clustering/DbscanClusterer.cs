@@ -93,7 +93,7 @@ public sealed class DbscanClusterer : java.lang.Object
 
 		public Consumer andThen(Consumer consumer)
 		{
-			return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, consumer);
+			return Consumer.__DefaultMethods.andThen((Consumer)this, consumer);
 		}
 	}
 
@@ -114,12 +114,12 @@ public sealed class DbscanClusterer : java.lang.Object
 
 		public Function compose(Function function)
 		{
-			return Function.__n67dba47f1395bfb0dcac5b18((Function)this, function);
+			return Function.__DefaultMethods.compose((Function)this, function);
 		}
 
 		public Function andThen(Function function)
 		{
-			return Function.__n371e0bbe69d3da72c8a9571a((Function)this, function);
+			return Function.__DefaultMethods.andThen((Function)this, function);
 		}
 	}
 
@@ -136,12 +136,12 @@ public sealed class DbscanClusterer : java.lang.Object
 
 		public Function compose(Function function)
 		{
-			return Function.__n67dba47f1395bfb0dcac5b18((Function)this, function);
+			return Function.__DefaultMethods.compose((Function)this, function);
 		}
 
 		public Function andThen(Function function)
 		{
-			return Function.__n371e0bbe69d3da72c8a9571a((Function)this, function);
+			return Function.__DefaultMethods.andThen((Function)this, function);
 		}
 	}
 }

@@ -286,17 +286,17 @@ public sealed class GenericDBSCAN : ClusteringAlgorithm
 
 		public Predicate and(Predicate predicate)
 		{
-			return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, predicate);
+			return Predicate.__DefaultMethods.@and((Predicate)this, predicate);
 		}
 
 		public Predicate negate()
 		{
-			return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+			return Predicate.__DefaultMethods.negate((Predicate)this);
 		}
 
 		public Predicate or(Predicate predicate)
 		{
-			return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, predicate);
+			return Predicate.__DefaultMethods.@or((Predicate)this, predicate);
 		}
 	}
 
@@ -313,12 +313,12 @@ public sealed class GenericDBSCAN : ClusteringAlgorithm
 
 		public Function compose(Function function)
 		{
-			return Function.__n67dba47f1395bfb0dcac5b18((Function)this, function);
+			return Function.__DefaultMethods.compose((Function)this, function);
 		}
 
 		public Function andThen(Function function)
 		{
-			return Function.__n371e0bbe69d3da72c8a9571a((Function)this, function);
+			return Function.__DefaultMethods.andThen((Function)this, function);
 		}
 	}
 
@@ -338,7 +338,7 @@ public sealed class GenericDBSCAN : ClusteringAlgorithm
 
 		public Consumer andThen(Consumer consumer)
 		{
-			return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, consumer);
+			return Consumer.__DefaultMethods.andThen((Consumer)this, consumer);
 		}
 	}
 
@@ -358,7 +358,7 @@ public sealed class GenericDBSCAN : ClusteringAlgorithm
 
 		public Consumer andThen(Consumer consumer)
 		{
-			return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, consumer);
+			return Consumer.__DefaultMethods.andThen((Consumer)this, consumer);
 		}
 	}
 
@@ -378,17 +378,17 @@ public sealed class GenericDBSCAN : ClusteringAlgorithm
 
 		public Predicate and(Predicate predicate)
 		{
-			return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, predicate);
+			return Predicate.__DefaultMethods.@and((Predicate)this, predicate);
 		}
 
 		public Predicate negate()
 		{
-			return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+			return Predicate.__DefaultMethods.negate((Predicate)this);
 		}
 
 		public Predicate or(Predicate predicate)
 		{
-			return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, predicate);
+			return Predicate.__DefaultMethods.@or((Predicate)this, predicate);
 		}
 	}
 
@@ -408,7 +408,7 @@ public sealed class GenericDBSCAN : ClusteringAlgorithm
 
 		public Consumer andThen(Consumer consumer)
 		{
-			return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, consumer);
+			return Consumer.__DefaultMethods.andThen((Consumer)this, consumer);
 		}
 	}
 }

@@ -1,6 +1,6 @@
 // Stand-in for the java.util.function interfaces (Java class library), our own code on .NET.
 // Java's default methods are C# default interface methods; the IKVM shapes the callers use
-// (hashed __n... statics, __DefaultMethods, DIM, *_impl* statics) all lead to __DefaultMethods.
+// (__DefaultMethods, DIM, *_impl* statics) all lead to __DefaultMethods.
 using System;
 
 namespace java.util.function {
@@ -9,8 +9,6 @@ namespace java.util.function {
         Function compose(Function before) => __DefaultMethods.compose(this, before);
         Function andThen(Function after) => __DefaultMethods.andThen(this, after);
         static Function identity() => new Lambda.Fun(t => t);
-        static Function __n371e0bbe69d3da72c8a9571a(Function f, Function after) => __DefaultMethods.andThen(f, after);
-        static Function __n67dba47f1395bfb0dcac5b18(Function f, Function before) => __DefaultMethods.compose(f, before);
         static Function andThen_impl1(Function f, Function after) => __DefaultMethods.andThen(f, after);
         static Function compose_impl1(Function f, Function before) => __DefaultMethods.compose(f, before);
         public static partial class __DefaultMethods {
@@ -23,7 +21,6 @@ namespace java.util.function {
 
     public partial interface BiFunction {
         object apply(object t, object u);
-        static BiFunction __n371e0bbe69d3da72c8a9571a(BiFunction f, Function after) => __DefaultMethods.andThen(f, after);
         public static partial class __DefaultMethods {
             public static BiFunction andThen(BiFunction f, Function after) { Lambda.Req(after); return new Lambda.BiFun((t, u) => after.apply(f.apply(t, u))); }
         }
@@ -34,7 +31,6 @@ namespace java.util.function {
     public partial interface Consumer {
         void accept(object t);
         Consumer andThen(Consumer after) => __DefaultMethods.andThen(this, after);
-        static Consumer __n371e0bbe69d3da72c8a9571a(Consumer c, Consumer after) => __DefaultMethods.andThen(c, after);
         public static partial class __DefaultMethods {
             public static Consumer andThen(Consumer c, Consumer after) { Lambda.Req(after); return new Lambda.Cons(t => { c.accept(t); after.accept(t); }); }
         }
@@ -45,7 +41,6 @@ namespace java.util.function {
 
     public partial interface BiConsumer {
         void accept(object t, object u);
-        static BiConsumer __n371e0bbe69d3da72c8a9571a(BiConsumer c, BiConsumer after) => __DefaultMethods.andThen(c, after);
         public static partial class __DefaultMethods {
             public static BiConsumer andThen(BiConsumer c, BiConsumer after) { Lambda.Req(after); return new Lambda.BiCons((t, u) => { c.accept(t, u); after.accept(t, u); }); }
         }
@@ -53,7 +48,6 @@ namespace java.util.function {
 
     public partial interface IntConsumer {
         void accept(int value);
-        static IntConsumer __n371e0bbe69d3da72c8a9571a(IntConsumer c, IntConsumer after) => __DefaultMethods.andThen(c, after);
         public static partial class __DefaultMethods {
             public static IntConsumer andThen(IntConsumer c, IntConsumer after) { Lambda.Req(after); return new Lambda.IntCons(v => { c.accept(v); after.accept(v); }); }
         }
@@ -64,9 +58,6 @@ namespace java.util.function {
         Predicate @and(Predicate other) => __DefaultMethods.@and(this, other);
         Predicate @or(Predicate other) => __DefaultMethods.@or(this, other);
         Predicate negate() => __DefaultMethods.negate(this);
-        static Predicate __n25bf7eae7cd432260432898c(Predicate p, Predicate other) => __DefaultMethods.@and(p, other);
-        static Predicate __n5ac97d0c1e6e613eb5ff74ff(Predicate p, Predicate other) => __DefaultMethods.@or(p, other);
-        static Predicate __nb80c15481f5b7b3aabb3d495(Predicate p) => __DefaultMethods.negate(p);
         static Predicate and_impl2(Predicate p, Predicate other) => __DefaultMethods.@and(p, other);
         static Predicate or_impl2(Predicate p, Predicate other) => __DefaultMethods.@or(p, other);
         static Predicate negate_impl0(Predicate p) => __DefaultMethods.negate(p);
@@ -86,9 +77,6 @@ namespace java.util.function {
         bool test(object t, object u);
         BiPredicate @and(BiPredicate other) => __DefaultMethods.@and(this, other);
         BiPredicate @or(BiPredicate other) => __DefaultMethods.@or(this, other);
-        static BiPredicate __n25bf7eae7cd432260432898c(BiPredicate p, BiPredicate other) => __DefaultMethods.@and(p, other);
-        static BiPredicate __n5ac97d0c1e6e613eb5ff74ff(BiPredicate p, BiPredicate other) => __DefaultMethods.@or(p, other);
-        static BiPredicate __nb80c15481f5b7b3aabb3d495(BiPredicate p) => __DefaultMethods.negate(p);
         public static partial class __DefaultMethods {
             public static BiPredicate @and(BiPredicate p, BiPredicate other) { Lambda.Req(other); return new Lambda.BiPred((t, u) => p.test(t, u) && other.test(t, u)); }
             public static BiPredicate @or(BiPredicate p, BiPredicate other) { Lambda.Req(other); return new Lambda.BiPred((t, u) => p.test(t, u) || other.test(t, u)); }
@@ -98,9 +86,6 @@ namespace java.util.function {
 
     public partial interface IntPredicate {
         bool test(int value);
-        static IntPredicate __n25bf7eae7cd432260432898c(IntPredicate p, IntPredicate other) => __DefaultMethods.@and(p, other);
-        static IntPredicate __n5ac97d0c1e6e613eb5ff74ff(IntPredicate p, IntPredicate other) => __DefaultMethods.@or(p, other);
-        static IntPredicate __nb80c15481f5b7b3aabb3d495(IntPredicate p) => __DefaultMethods.negate(p);
         public static partial class __DefaultMethods {
             public static IntPredicate @and(IntPredicate p, IntPredicate other) { Lambda.Req(other); return new Lambda.IntPred(v => p.test(v) && other.test(v)); }
             public static IntPredicate @or(IntPredicate p, IntPredicate other) { Lambda.Req(other); return new Lambda.IntPred(v => p.test(v) || other.test(v)); }

@@ -295,17 +295,17 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Predicate and(java.util.function.Predicate d)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, d);
+				return java.util.function.Predicate.__DefaultMethods.@and(this, d);
 			}
 
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public java.util.function.Predicate or(java.util.function.Predicate d)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, d);
+				return java.util.function.Predicate.__DefaultMethods.@or(this, d);
 			}
 		}
 
@@ -328,12 +328,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Function compose(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, d);
+				return java.util.function.Function.__DefaultMethods.compose(this, d);
 			}
 
 			public java.util.function.Function andThen(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, d);
+				return java.util.function.Function.__DefaultMethods.andThen(this, d);
 			}
 		}
 
@@ -346,12 +346,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Function compose(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, d);
+				return java.util.function.Function.__DefaultMethods.compose(this, d);
 			}
 
 			public java.util.function.Function andThen(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, d);
+				return java.util.function.Function.__DefaultMethods.andThen(this, d);
 			}
 		}
 
@@ -371,12 +371,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Function compose(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, d);
+				return java.util.function.Function.__DefaultMethods.compose(this, d);
 			}
 
 			public java.util.function.Function andThen(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, d);
+				return java.util.function.Function.__DefaultMethods.andThen(this, d);
 			}
 		}
 
@@ -389,17 +389,17 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Predicate and(java.util.function.Predicate d)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, d);
+				return java.util.function.Predicate.__DefaultMethods.@and(this, d);
 			}
 
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public java.util.function.Predicate or(java.util.function.Predicate d)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, d);
+				return java.util.function.Predicate.__DefaultMethods.@or(this, d);
 			}
 		}
 
@@ -412,12 +412,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Function compose(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, d);
+				return java.util.function.Function.__DefaultMethods.compose(this, d);
 			}
 
 			public java.util.function.Function andThen(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, d);
+				return java.util.function.Function.__DefaultMethods.andThen(this, d);
 			}
 		}
 
@@ -430,12 +430,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Function compose(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, d);
+				return java.util.function.Function.__DefaultMethods.compose(this, d);
 			}
 
 			public java.util.function.Function andThen(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, d);
+				return java.util.function.Function.__DefaultMethods.andThen(this, d);
 			}
 		}
 
@@ -455,12 +455,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Function compose(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, d);
+				return java.util.function.Function.__DefaultMethods.compose(this, d);
 			}
 
 			public java.util.function.Function andThen(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, d);
+				return java.util.function.Function.__DefaultMethods.andThen(this, d);
 			}
 		}
 
@@ -480,12 +480,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Function compose(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, d);
+				return java.util.function.Function.__DefaultMethods.compose(this, d);
 			}
 
 			public java.util.function.Function andThen(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, d);
+				return java.util.function.Function.__DefaultMethods.andThen(this, d);
 			}
 		}
 
@@ -498,17 +498,17 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Predicate and(java.util.function.Predicate d)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, d);
+				return java.util.function.Predicate.__DefaultMethods.@and(this, d);
 			}
 
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public java.util.function.Predicate or(java.util.function.Predicate d)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, d);
+				return java.util.function.Predicate.__DefaultMethods.@or(this, d);
 			}
 		}
 
@@ -521,12 +521,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Function compose(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, d);
+				return java.util.function.Function.__DefaultMethods.compose(this, d);
 			}
 
 			public java.util.function.Function andThen(java.util.function.Function d)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, d);
+				return java.util.function.Function.__DefaultMethods.andThen(this, d);
 			}
 		}
 
@@ -546,7 +546,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Consumer andThen(java.util.function.Consumer d)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, d);
+				return java.util.function.Consumer.__DefaultMethods.andThen(this, d);
 			}
 		}
 
@@ -576,7 +576,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Consumer andThen(java.util.function.Consumer d)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, d);
+				return java.util.function.Consumer.__DefaultMethods.andThen(this, d);
 			}
 		}
 
@@ -589,7 +589,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Consumer andThen(java.util.function.Consumer d)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, d);
+				return java.util.function.Consumer.__DefaultMethods.andThen(this, d);
 			}
 		}
 
@@ -623,7 +623,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Consumer andThen(java.util.function.Consumer d)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, d);
+				return java.util.function.Consumer.__DefaultMethods.andThen(this, d);
 			}
 		}
 
@@ -643,7 +643,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.JobRestr
 
 			public java.util.function.Consumer andThen(java.util.function.Consumer d)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, d);
+				return java.util.function.Consumer.__DefaultMethods.andThen(this, d);
 			}
 		}
 	}

@@ -549,7 +549,7 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise
         public static implicit operator Serializable(TypeWithExpertiseConstraint _)
         {
             Serializable result;
-            result.__n419d09ce27d40ccf8a2fb2a7 = _;
+            result.__ref = _;
             return result;
         }
 
@@ -586,19 +586,19 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise
             [SpecialName]
             public Predicate and(Predicate p0)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, p0);
+                return Predicate.__DefaultMethods.@and((Predicate)this, p0);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             [SpecialName]
             public Predicate or(Predicate p0)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, p0);
+                return Predicate.__DefaultMethods.@or((Predicate)this, p0);
             }
         }
 
@@ -617,13 +617,13 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise
             [SpecialName]
             public Function compose(Function p0)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, p0);
+                return Function.__DefaultMethods.compose((Function)this, p0);
             }
 
             [SpecialName]
             public Function andThen(Function p0)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, p0);
+                return Function.__DefaultMethods.andThen((Function)this, p0);
             }
         }
 
@@ -645,19 +645,19 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise
             [SpecialName]
             public Predicate and(Predicate p0)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, p0);
+                return Predicate.__DefaultMethods.@and((Predicate)this, p0);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             [SpecialName]
             public Predicate or(Predicate p0)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, p0);
+                return Predicate.__DefaultMethods.@or((Predicate)this, p0);
             }
         }
     }

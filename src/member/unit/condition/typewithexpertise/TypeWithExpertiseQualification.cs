@@ -70,7 +70,7 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise
 		public static implicit operator Serializable(TypeWithExpertiseQualification _)
 		{
 			Serializable result;
-			result.__n419d09ce27d40ccf8a2fb2a7 = _;
+			result.__ref = _;
 			return result;
 		}
 

@@ -297,7 +297,7 @@ namespace com.draravan.jopt.member.unit.filter.auto {
         }
 
         private static global::java.util.ArrayList ToElementList(global::java.util.List entries) {
-            global::java.util.ArrayList.__n3f1040d18b54b1c2cd1e4b5e();
+            global::java.util.ArrayList.__clinit();
             return new global::java.util.ArrayList((global::java.util.Collection)entries.stream().map(new EntryKeyFunction()).collect(global::java.util.stream.Collectors.toList()));
         }
 
@@ -505,15 +505,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -527,11 +527,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -548,11 +548,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -566,15 +566,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -588,11 +588,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -606,15 +606,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -628,11 +628,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -649,11 +649,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -667,15 +667,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -689,15 +689,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -711,11 +711,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -742,15 +742,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -764,11 +764,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -801,15 +801,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -823,11 +823,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -841,15 +841,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -863,11 +863,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -881,15 +881,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -903,15 +903,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -925,11 +925,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -943,15 +943,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -965,11 +965,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -986,11 +986,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -1004,15 +1004,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -1029,15 +1029,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -1051,11 +1051,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -1069,11 +1069,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -1087,11 +1087,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -1105,11 +1105,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -1145,15 +1145,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -1180,15 +1180,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -1202,11 +1202,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -1223,15 +1223,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -1248,15 +1248,15 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
             }
 
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
@@ -1270,7 +1270,7 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.Comparator thenComparing(global::java.util.Comparator other) {
-                return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+                return global::java.util.Comparator.__DefaultMethods.thenComparing(this, other);
             }
 
             public bool equals(object other) {
@@ -1278,27 +1278,27 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             }
 
             public global::java.util.Comparator reversed() {
-                return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+                return global::java.util.Comparator.__DefaultMethods.reversed(this);
             }
 
             public global::java.util.Comparator thenComparing(global::java.util.function.Function keyExtractor, global::java.util.Comparator keyComparator) {
-                return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+                return global::java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
             }
 
             public global::java.util.Comparator thenComparing(global::java.util.function.Function keyExtractor) {
-                return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+                return global::java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
             }
 
             public global::java.util.Comparator thenComparingInt(global::java.util.function.ToIntFunction keyExtractor) {
-                return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+                return global::java.util.Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
             }
 
             public global::java.util.Comparator thenComparingLong(global::java.util.function.ToLongFunction keyExtractor) {
-                return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+                return global::java.util.Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
             }
 
             public global::java.util.Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction keyExtractor) {
-                return global::java.util.Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+                return global::java.util.Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
             }
         }
     }

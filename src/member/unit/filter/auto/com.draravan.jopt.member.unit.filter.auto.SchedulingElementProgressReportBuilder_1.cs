@@ -116,17 +116,17 @@ namespace com.draravan.jopt.member.unit.filter.auto {
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate h) {
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, (java.util.function.Predicate)h);
+				return global::java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, (java.util.function.Predicate)h);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate h) {
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, (java.util.function.Predicate)h);
+				return global::java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, (java.util.function.Predicate)h);
 			}
 		}
 

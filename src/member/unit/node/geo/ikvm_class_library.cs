@@ -57,7 +57,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 				if ((d = java.time.Duration.ofMillis(((com.draravan.jopt.member.unit.hours.IOpeningHours)ioh).getTimeWindow().getHoursEndInMillis() - ((com.draravan.jopt.member.unit.hours.IOpeningHours)ioh).getTimeWindow().getHoursBeginInMillis())).minus(d3).isNegative() && a != 0)
 				{
 					string f = new java.lang.StringBuilder("The pillar maximal visit duration is exceeded. Adjust openingHours of node with id: ").append(str).append(". Delta duration [millis]: ").append(d.minus(d3).toMillis()).append(". Include visit duration boolean is set to: ").append(isDutyHoursIncludesVisitDuration()).toString();
-					java.lang.Throwable.__n350b49d78442d68bfb57f494();
+					java.lang.Throwable.__suppressFillInStackTrace();
 					throw new java.lang.IllegalStateException((string)(f));
 				}
 			}
@@ -90,7 +90,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 				// This path is reached only when a resource is already attached. A second resource
 				// therefore throws rather than replacing the first.
 				string e = "A pillar only can carry one mandatory resource.";
-				java.lang.Throwable.__n350b49d78442d68bfb57f494();
+				java.lang.Throwable.__suppressFillInStackTrace();
 				throw new java.lang.IllegalStateException((string)(e));
 			}
 		}
@@ -129,7 +129,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 			if (a != 0 && getAttachedResourceId() == null)
 			{
 				string c = "Attaching a resource before is mandatory.";
-				java.lang.Throwable.__n350b49d78442d68bfb57f494();
+				java.lang.Throwable.__suppressFillInStackTrace();
 				throw new java.lang.IllegalStateException((string)(c));
 			}
 			overwritingRouteStart = a != 0;
@@ -146,7 +146,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 			if (a != 0 && getAttachedResourceId() == null)
 			{
 				string c = "Attaching a resource before is mandatory.";
-				java.lang.Throwable.__n350b49d78442d68bfb57f494();
+				java.lang.Throwable.__suppressFillInStackTrace();
 				throw new java.lang.IllegalStateException((string)(c));
 			}
 			overwritingRouteTermination = a != 0;
@@ -305,7 +305,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 				if ((b = java.time.Duration.ofMillis(((com.draravan.jopt.member.unit.hours.IOpeningHours)ioh).getTimeWindow().getHoursEndInMillis() - ((com.draravan.jopt.member.unit.hours.IOpeningHours)ioh).getTimeWindow().getHoursBeginInMillis())).minus(d3).isNegative())
 				{
 					string d = new java.lang.StringBuilder("The pillar maximal visit duration is exceeded. Adjust openingHours of node with id: ").append(str).append(". Delta duration [millis]: ").append(b.minus(d3).toMillis()).append(".Include visit duration boolean is set to: ").append(isDutyHoursIncludesVisitDuration()).toString();
-					java.lang.Throwable.__n350b49d78442d68bfb57f494();
+					java.lang.Throwable.__suppressFillInStackTrace();
 					throw new java.lang.IllegalStateException((string)(d));
 				}
 			}
@@ -465,7 +465,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 		{
 			java.io.Serializable serializable;
 			// The wrapper holds a reference to this node rather than a copy.
-			serializable.@__n419d09ce27d40ccf8a2fb2a7 = a;
+			serializable.@__ref = a;
 			return serializable;
 		}
 
@@ -489,19 +489,19 @@ namespace com.draravan.jopt.member.unit.node.geo
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @and(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)(this));
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)(this));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @or(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 		}
 
@@ -520,19 +520,19 @@ namespace com.draravan.jopt.member.unit.node.geo
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @and(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)(this));
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)(this));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @or(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 		}
 
@@ -551,13 +551,13 @@ namespace com.draravan.jopt.member.unit.node.geo
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function compose(java.util.function.Function a)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)(this), (java.util.function.Function)(a));
+				return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)(this), (java.util.function.Function)(a));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function andThen(java.util.function.Function a)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)(this), (java.util.function.Function)(a));
+				return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)(this), (java.util.function.Function)(a));
 			}
 		}
 
@@ -576,19 +576,19 @@ namespace com.draravan.jopt.member.unit.node.geo
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @and(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)(this));
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)(this));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @or(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 		}
 
@@ -607,19 +607,19 @@ namespace com.draravan.jopt.member.unit.node.geo
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @and(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)(this));
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)(this));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @or(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 		}
 
@@ -638,19 +638,19 @@ namespace com.draravan.jopt.member.unit.node.geo
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @and(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)(this));
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)(this));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @or(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 		}
 
@@ -669,13 +669,13 @@ namespace com.draravan.jopt.member.unit.node.geo
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function compose(java.util.function.Function a)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)(this), (java.util.function.Function)(a));
+				return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)(this), (java.util.function.Function)(a));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function andThen(java.util.function.Function a)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)(this), (java.util.function.Function)(a));
+				return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)(this), (java.util.function.Function)(a));
 			}
 		}
 
@@ -697,19 +697,19 @@ namespace com.draravan.jopt.member.unit.node.geo
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @and(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)(this));
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)(this));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @or(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 		}
 
@@ -728,19 +728,19 @@ namespace com.draravan.jopt.member.unit.node.geo
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @and(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)(this));
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)(this));
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @or(java.util.function.Predicate a)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
+				return java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)(this), (java.util.function.Predicate)(a));
 			}
 		}
 

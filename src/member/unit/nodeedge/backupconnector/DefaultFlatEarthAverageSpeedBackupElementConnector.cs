@@ -68,7 +68,7 @@ namespace com.draravan.jopt.member.unit.nodeedge.backupconnector
 		public static implicit operator java.io.Serializable(DefaultFlatEarthAverageSpeedBackupElementConnector connector)
 		{
 			Serializable wrapper;
-			wrapper.__n419d09ce27d40ccf8a2fb2a7 = connector;
+			wrapper.__ref = connector;
 			return wrapper;
 		}
 

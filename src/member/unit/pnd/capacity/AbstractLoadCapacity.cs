@@ -49,7 +49,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity
 			if (loadCapacityId == null || global::java.lang.String.instancehelper_isEmpty(loadCapacityId))
 			{
 				string text = "LoadCapacity id is empty, or null.";
-				global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
+				global::java.lang.Throwable.__suppressFillInStackTrace();
 				throw new global::java.lang.IllegalStateException(text);
 			}
 			// Zero capacity is allowed; only a negative maximum is rejected. The initial load is
@@ -57,7 +57,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity
 			if (maxCapacity < 0)
 			{
 				string text = "MaximalIndividualLoadCapacity is negative.";
-				global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
+				global::java.lang.Throwable.__suppressFillInStackTrace();
 				throw new global::java.lang.IllegalStateException(text);
 			}
 			id = loadCapacityId;

@@ -337,12 +337,12 @@ namespace com.draravan.jopt.revision.@operator.a.a
 
             public Function compose(Function f)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function) this, f);
+                return Function.__DefaultMethods.compose((Function) this, f);
             }
 
             public Function andThen(Function f)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function) this, f);
+                return Function.__DefaultMethods.andThen((Function) this, f);
             }
         }
 
@@ -359,17 +359,17 @@ namespace com.draravan.jopt.revision.@operator.a.a
 
             public Predicate @and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@and((Predicate) this, predicate);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate) this);
+                return Predicate.__DefaultMethods.negate((Predicate) this);
             }
 
             public Predicate @or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@or((Predicate) this, predicate);
             }
         }
 
@@ -386,17 +386,17 @@ namespace com.draravan.jopt.revision.@operator.a.a
 
             public Predicate @and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@and((Predicate) this, predicate);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate) this);
+                return Predicate.__DefaultMethods.negate((Predicate) this);
             }
 
             public Predicate @or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@or((Predicate) this, predicate);
             }
         }
 
@@ -413,7 +413,7 @@ namespace com.draravan.jopt.revision.@operator.a.a
 
             public Comparator thenComparing(Comparator f)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) this, f);
+                return Comparator.__DefaultMethods.thenComparing((Comparator) this, f);
             }
 
             public bool equals(object f)
@@ -423,32 +423,32 @@ namespace com.draravan.jopt.revision.@operator.a.a
 
             public Comparator reversed()
             {
-                return Comparator.__n0fc25931f46fc65a052dbe47((Comparator) this);
+                return Comparator.__DefaultMethods.reversed((Comparator) this);
             }
 
             public Comparator thenComparing(Function f, Comparator g)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) this, f, g);
+                return Comparator.__DefaultMethods.thenComparing((Comparator) this, f, g);
             }
 
             public Comparator thenComparing(Function f)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) this, f);
+                return Comparator.__DefaultMethods.thenComparing((Comparator) this, f);
             }
 
             public Comparator thenComparingInt(ToIntFunction f)
             {
-                return Comparator.__nb04b953c84fde04b7646fdaf((Comparator) this, f);
+                return Comparator.__DefaultMethods.thenComparingInt((Comparator) this, f);
             }
 
             public Comparator thenComparingLong(ToLongFunction f)
             {
-                return Comparator.__na9863834c1fecd6e3862a9ac((Comparator) this, f);
+                return Comparator.__DefaultMethods.thenComparingLong((Comparator) this, f);
             }
 
             public Comparator thenComparingDouble(ToDoubleFunction f)
             {
-                return Comparator.__nf585929e0bbd59de4c59f838((Comparator) this, f);
+                return Comparator.__DefaultMethods.thenComparingDouble((Comparator) this, f);
             }
         }
 
@@ -465,17 +465,17 @@ namespace com.draravan.jopt.revision.@operator.a.a
 
             public Predicate @and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@and((Predicate) this, predicate);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate) this);
+                return Predicate.__DefaultMethods.negate((Predicate) this);
             }
 
             public Predicate @or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@or((Predicate) this, predicate);
             }
         }
 
@@ -492,17 +492,17 @@ namespace com.draravan.jopt.revision.@operator.a.a
 
             public Predicate @and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@and((Predicate) this, predicate);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate) this);
+                return Predicate.__DefaultMethods.negate((Predicate) this);
             }
 
             public Predicate @or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@or((Predicate) this, predicate);
             }
         }
 
@@ -519,7 +519,7 @@ namespace com.draravan.jopt.revision.@operator.a.a
 
             public Comparator thenComparing(Comparator f)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) this, f);
+                return Comparator.__DefaultMethods.thenComparing((Comparator) this, f);
             }
 
             public bool equals(object f)
@@ -529,32 +529,32 @@ namespace com.draravan.jopt.revision.@operator.a.a
 
             public Comparator reversed()
             {
-                return Comparator.__n0fc25931f46fc65a052dbe47((Comparator) this);
+                return Comparator.__DefaultMethods.reversed((Comparator) this);
             }
 
             public Comparator thenComparing(Function f, Comparator g)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) this, f, g);
+                return Comparator.__DefaultMethods.thenComparing((Comparator) this, f, g);
             }
 
             public Comparator thenComparing(Function f)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) this, f);
+                return Comparator.__DefaultMethods.thenComparing((Comparator) this, f);
             }
 
             public Comparator thenComparingInt(ToIntFunction f)
             {
-                return Comparator.__nb04b953c84fde04b7646fdaf((Comparator) this, f);
+                return Comparator.__DefaultMethods.thenComparingInt((Comparator) this, f);
             }
 
             public Comparator thenComparingLong(ToLongFunction f)
             {
-                return Comparator.__na9863834c1fecd6e3862a9ac((Comparator) this, f);
+                return Comparator.__DefaultMethods.thenComparingLong((Comparator) this, f);
             }
 
             public Comparator thenComparingDouble(ToDoubleFunction f)
             {
-                return Comparator.__nf585929e0bbd59de4c59f838((Comparator) this, f);
+                return Comparator.__DefaultMethods.thenComparingDouble((Comparator) this, f);
             }
         }
 
@@ -580,17 +580,17 @@ namespace com.draravan.jopt.revision.@operator.a.a
 
             public Predicate @and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@and((Predicate) this, predicate);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate) this);
+                return Predicate.__DefaultMethods.negate((Predicate) this);
             }
 
             public Predicate @or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@or((Predicate) this, predicate);
             }
         }
 
@@ -613,17 +613,17 @@ namespace com.draravan.jopt.revision.@operator.a.a
 
             public Predicate @and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@and((Predicate) this, predicate);
             }
 
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate) this);
+                return Predicate.__DefaultMethods.negate((Predicate) this);
             }
 
             public Predicate @or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate) this, predicate);
+                return Predicate.__DefaultMethods.@or((Predicate) this, predicate);
             }
         }
 
@@ -643,7 +643,7 @@ namespace com.draravan.jopt.revision.@operator.a.a
 
             public Consumer andThen(Consumer f)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) this, f);
+                return Consumer.__DefaultMethods.andThen((Consumer) this, f);
             }
         }
     }

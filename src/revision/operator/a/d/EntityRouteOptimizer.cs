@@ -435,12 +435,12 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
             public java.util.function.Function compose(java.util.function.Function before)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, before);
+                return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, before);
             }
 
             public java.util.function.Function andThen(java.util.function.Function after)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, after);
+                return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, after);
             }
         }
 
@@ -467,17 +467,17 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
             public java.util.function.Predicate @and(java.util.function.Predicate other)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, other);
+                return java.util.function.Predicate.__DefaultMethods.@and((java.util.function.Predicate)this, other);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+                return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate other)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, other);
+                return java.util.function.Predicate.__DefaultMethods.@or((java.util.function.Predicate)this, other);
             }
         }
 
@@ -498,7 +498,7 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
             public java.util.function.BiFunction andThen(java.util.function.Function after)
             {
-                return java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a((java.util.function.BiFunction)this, after);
+                return java.util.function.BiFunction.__DefaultMethods.andThen((java.util.function.BiFunction)this, after);
             }
         }
     }

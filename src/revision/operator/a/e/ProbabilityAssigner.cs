@@ -179,12 +179,12 @@ namespace com.draravan.jopt.revision.@operator.a.e
 
 			public Function compose(Function A_1)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, A_1);
+				return Function.__DefaultMethods.compose(this, A_1);
 			}
 
 			public Function andThen(Function A_1)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, A_1);
+				return Function.__DefaultMethods.andThen(this, A_1);
 			}
 		}
 
@@ -201,17 +201,17 @@ namespace com.draravan.jopt.revision.@operator.a.e
 
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+				return Predicate.__DefaultMethods.@and(this, predicate);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+				return Predicate.__DefaultMethods.@or(this, predicate);
 			}
 		}
 	}

@@ -127,12 +127,12 @@ namespace com.draravan.jopt.revision.@operator.c.b
 
             public Function compose(Function k)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, k);
+                return Function.__DefaultMethods.compose((Function)this, k);
             }
 
             public Function andThen(Function k)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, k);
+                return Function.__DefaultMethods.andThen((Function)this, k);
             }
         }
     }

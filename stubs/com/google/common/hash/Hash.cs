@@ -9,7 +9,7 @@ namespace com.google.common.hash {
         public static HashFunction sha256() => new Sha256();
         private sealed class Sha256 : java.lang.Object, HashFunction {
             public HashCode hashString(java.lang.CharSequence input, java.nio.charset.Charset charset) {
-                string text = java.lang.Object.instancehelper_toString(input.__n419d09ce27d40ccf8a2fb2a7);
+                string text = java.lang.Object.instancehelper_toString(input.__ref);
                 byte[] bytes = System.Text.Encoding.GetEncoding(charset.name()).GetBytes(text);
                 return new HashCode(System.Security.Cryptography.SHA256.HashData(bytes));
             }

@@ -275,7 +275,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[LineNumberTable(51)]
 			public java.util.function.BiFunction andThen(java.util.function.Function b)
 			{
-				return java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a(this, b);
+				return java.util.function.BiFunction.__DefaultMethods.andThen(this, b);
 			}
 
 			#endregion

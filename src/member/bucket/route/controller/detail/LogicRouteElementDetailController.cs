@@ -134,7 +134,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 		public static implicit operator Serializable(LogicRouteElementDetailController controller)
 		{
 			Serializable serializable;
-			serializable.__n419d09ce27d40ccf8a2fb2a7 = controller;
+			serializable.__ref = controller;
 			return serializable;
 		}
 

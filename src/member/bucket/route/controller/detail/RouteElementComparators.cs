@@ -172,7 +172,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator thenComparing(Comparator other)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			[SpecialName]
@@ -188,37 +188,37 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			{
 				// Reversing the arrival comparer gives latest-first. Reversing one of the
 				// descending comparers gives ascending order.
-				return java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return java.util.Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor, Comparator keyComparator)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction keyExtractor)
 			{
-				return java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction keyExtractor)
 			{
-				return java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
 			{
-				return java.util.Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 
@@ -241,7 +241,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator thenComparing(Comparator other)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			[SpecialName]
@@ -253,37 +253,37 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return java.util.Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor, Comparator keyComparator)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction keyExtractor)
 			{
-				return java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction keyExtractor)
 			{
-				return java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
 			{
-				return java.util.Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 
@@ -307,7 +307,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator thenComparing(Comparator other)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			[SpecialName]
@@ -319,37 +319,37 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return java.util.Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor, Comparator keyComparator)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction keyExtractor)
 			{
-				return java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction keyExtractor)
 			{
-				return java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
 			{
-				return java.util.Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 
@@ -369,7 +369,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator thenComparing(Comparator other)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			[SpecialName]
@@ -381,37 +381,37 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return java.util.Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor, Comparator keyComparator)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction keyExtractor)
 			{
-				return java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction keyExtractor)
 			{
-				return java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
 			{
-				return java.util.Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 
@@ -431,7 +431,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator thenComparing(Comparator other)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			[SpecialName]
@@ -443,37 +443,37 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return java.util.Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor, Comparator keyComparator)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction keyExtractor)
 			{
-				return java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction keyExtractor)
 			{
-				return java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
 			{
-				return java.util.Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 
@@ -493,7 +493,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator thenComparing(Comparator other)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			[SpecialName]
@@ -505,37 +505,37 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return java.util.Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor, Comparator keyComparator)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction keyExtractor)
 			{
-				return java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction keyExtractor)
 			{
-				return java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
 			{
-				return java.util.Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 	}

@@ -453,7 +453,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Consumer andThen(Consumer after)
         {
-          return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+          return Consumer.__DefaultMethods.andThen((Consumer)this, after);
         }
       }
       private sealed class MasterPairConsumer : java.util.function.Consumer
@@ -469,7 +469,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Consumer andThen(Consumer after)
         {
-          return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+          return Consumer.__DefaultMethods.andThen((Consumer)this, after);
         }
       }
       private sealed class RouteByIndexFunction : java.util.function.Function
@@ -485,11 +485,11 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Function compose(Function before)
         {
-          return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+          return Function.__DefaultMethods.compose((Function)this, before);
         }
         public Function andThen(Function after)
         {
-          return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+          return Function.__DefaultMethods.andThen((Function)this, after);
         }
       }
       private sealed class UnassessedRoutePredicate : java.util.function.Predicate
@@ -503,15 +503,15 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Predicate and(Predicate other)
         {
-          return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+          return Predicate.__DefaultMethods.@and((Predicate)this, other);
         }
         public Predicate negate()
         {
-          return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+          return Predicate.__DefaultMethods.negate((Predicate)this);
         }
         public Predicate or(Predicate other)
         {
-          return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+          return Predicate.__DefaultMethods.@or((Predicate)this, other);
         }
       }
       private sealed class PairLeftDoubleFunction : java.util.function.ToDoubleFunction
@@ -535,11 +535,11 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Function compose(Function before)
         {
-          return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+          return Function.__DefaultMethods.compose((Function)this, before);
         }
         public Function andThen(Function after)
         {
-          return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+          return Function.__DefaultMethods.andThen((Function)this, after);
         }
       }
       private sealed class OptionalPresentPredicate : java.util.function.Predicate
@@ -553,15 +553,15 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Predicate and(Predicate other)
         {
-          return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+          return Predicate.__DefaultMethods.@and((Predicate)this, other);
         }
         public Predicate negate()
         {
-          return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+          return Predicate.__DefaultMethods.negate((Predicate)this);
         }
         public Predicate or(Predicate other)
         {
-          return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+          return Predicate.__DefaultMethods.@or((Predicate)this, other);
         }
       }
       private sealed class OptionalViolationFunction : java.util.function.Function
@@ -575,11 +575,11 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Function compose(Function before)
         {
-          return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+          return Function.__DefaultMethods.compose((Function)this, before);
         }
         public Function andThen(Function after)
         {
-          return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+          return Function.__DefaultMethods.andThen((Function)this, after);
         }
       }
       private sealed class ViolationRoutesAssigner : java.util.function.Function
@@ -595,11 +595,11 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Function compose(Function before)
         {
-          return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+          return Function.__DefaultMethods.compose((Function)this, before);
         }
         public Function andThen(Function after)
         {
-          return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+          return Function.__DefaultMethods.andThen((Function)this, after);
         }
       }
       private sealed class PairRouteLookupFunction : java.util.function.Function
@@ -615,11 +615,11 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Function compose(Function before)
         {
-          return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+          return Function.__DefaultMethods.compose((Function)this, before);
         }
         public Function andThen(Function after)
         {
-          return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+          return Function.__DefaultMethods.andThen((Function)this, after);
         }
       }
       private sealed class PairOptionalPresentPredicate : java.util.function.Predicate
@@ -633,15 +633,15 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Predicate and(Predicate other)
         {
-          return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+          return Predicate.__DefaultMethods.@and((Predicate)this, other);
         }
         public Predicate negate()
         {
-          return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+          return Predicate.__DefaultMethods.negate((Predicate)this);
         }
         public Predicate or(Predicate other)
         {
-          return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+          return Predicate.__DefaultMethods.@or((Predicate)this, other);
         }
       }
       private sealed class PairRouteDutyHoursFunction : java.util.function.Function
@@ -655,11 +655,11 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Function compose(Function before)
         {
-          return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+          return Function.__DefaultMethods.compose((Function)this, before);
         }
         public Function andThen(Function after)
         {
-          return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+          return Function.__DefaultMethods.andThen((Function)this, after);
         }
       }
       private sealed class PairIndexComparator : java.util.Comparator
@@ -673,7 +673,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Comparator thenComparing(Comparator other)
         {
-          return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, other);
+          return Comparator.__DefaultMethods.thenComparing((Comparator)this, other);
         }
         public bool equals(object other)
         {
@@ -681,27 +681,27 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Comparator reversed()
         {
-          return Comparator.__n0fc25931f46fc65a052dbe47((Comparator)this);
+          return Comparator.__DefaultMethods.reversed((Comparator)this);
         }
         public Comparator thenComparing(Function keyExtractor, Comparator keyComparator)
         {
-          return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, keyExtractor, keyComparator);
+          return Comparator.__DefaultMethods.thenComparing((Comparator)this, keyExtractor, keyComparator);
         }
         public Comparator thenComparing(Function keyExtractor)
         {
-          return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, keyExtractor);
+          return Comparator.__DefaultMethods.thenComparing((Comparator)this, keyExtractor);
         }
         public Comparator thenComparingInt(ToIntFunction keyExtractor)
         {
-          return Comparator.__nb04b953c84fde04b7646fdaf((Comparator)this, keyExtractor);
+          return Comparator.__DefaultMethods.thenComparingInt((Comparator)this, keyExtractor);
         }
         public Comparator thenComparingLong(ToLongFunction keyExtractor)
         {
-          return Comparator.__na9863834c1fecd6e3862a9ac((Comparator)this, keyExtractor);
+          return Comparator.__DefaultMethods.thenComparingLong((Comparator)this, keyExtractor);
         }
         public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
         {
-          return Comparator.__nf585929e0bbd59de4c59f838((Comparator)this, keyExtractor);
+          return Comparator.__DefaultMethods.thenComparingDouble((Comparator)this, keyExtractor);
         }
       }
       private sealed class PairRouteIndexFunction : java.util.function.Function
@@ -717,11 +717,11 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Function compose(Function before)
         {
-          return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+          return Function.__DefaultMethods.compose((Function)this, before);
         }
         public Function andThen(Function after)
         {
-          return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+          return Function.__DefaultMethods.andThen((Function)this, after);
         }
       }
       private sealed class PairIndexPresentPredicate : java.util.function.Predicate
@@ -735,15 +735,15 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Predicate and(Predicate other)
         {
-          return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+          return Predicate.__DefaultMethods.@and((Predicate)this, other);
         }
         public Predicate negate()
         {
-          return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+          return Predicate.__DefaultMethods.negate((Predicate)this);
         }
         public Predicate or(Predicate other)
         {
-          return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+          return Predicate.__DefaultMethods.@or((Predicate)this, other);
         }
       }
       private sealed class PairIndexValueFunction : java.util.function.Function
@@ -757,11 +757,11 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public Function compose(Function before)
         {
-          return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+          return Function.__DefaultMethods.compose((Function)this, before);
         }
         public Function andThen(Function after)
         {
-          return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+          return Function.__DefaultMethods.andThen((Function)this, after);
         }
       }
       private sealed class RouteMatchPredicate : java.util.function.IntPredicate
@@ -779,15 +779,15 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public IntPredicate and(IntPredicate other)
         {
-          return IntPredicate.__n25bf7eae7cd432260432898c((IntPredicate)this, other);
+          return IntPredicate.__DefaultMethods.@and((IntPredicate)this, other);
         }
         public IntPredicate negate()
         {
-          return IntPredicate.__nb80c15481f5b7b3aabb3d495((IntPredicate)this);
+          return IntPredicate.__DefaultMethods.negate((IntPredicate)this);
         }
         public IntPredicate or(IntPredicate other)
         {
-          return IntPredicate.__n5ac97d0c1e6e613eb5ff74ff((IntPredicate)this, other);
+          return IntPredicate.__DefaultMethods.@or((IntPredicate)this, other);
         }
       }
       private sealed class RouteMatchCopyPredicate : java.util.function.IntPredicate
@@ -805,15 +805,15 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public IntPredicate and(IntPredicate other)
         {
-          return IntPredicate.__n25bf7eae7cd432260432898c((IntPredicate)this, other);
+          return IntPredicate.__DefaultMethods.@and((IntPredicate)this, other);
         }
         public IntPredicate negate()
         {
-          return IntPredicate.__nb80c15481f5b7b3aabb3d495((IntPredicate)this);
+          return IntPredicate.__DefaultMethods.negate((IntPredicate)this);
         }
         public IntPredicate or(IntPredicate other)
         {
-          return IntPredicate.__n5ac97d0c1e6e613eb5ff74ff((IntPredicate)this, other);
+          return IntPredicate.__DefaultMethods.@or((IntPredicate)this, other);
         }
       }
       private sealed class WorkingHoursEqualityPredicate : java.util.function.BiPredicate
@@ -827,15 +827,15 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public BiPredicate and(BiPredicate other)
         {
-          return BiPredicate.__n25bf7eae7cd432260432898c((BiPredicate)this, other);
+          return BiPredicate.__DefaultMethods.@and((BiPredicate)this, other);
         }
         public BiPredicate negate()
         {
-          return BiPredicate.__nb80c15481f5b7b3aabb3d495((BiPredicate)this);
+          return BiPredicate.__DefaultMethods.negate((BiPredicate)this);
         }
         public BiPredicate or(BiPredicate other)
         {
-          return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((BiPredicate)this, other);
+          return BiPredicate.__DefaultMethods.@or((BiPredicate)this, other);
         }
       }
       private sealed class IntegerIdentityPredicate : java.util.function.BiPredicate
@@ -849,15 +849,15 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation {
         }
         public BiPredicate and(BiPredicate other)
         {
-          return BiPredicate.__n25bf7eae7cd432260432898c((BiPredicate)this, other);
+          return BiPredicate.__DefaultMethods.@and((BiPredicate)this, other);
         }
         public BiPredicate negate()
         {
-          return BiPredicate.__nb80c15481f5b7b3aabb3d495((BiPredicate)this);
+          return BiPredicate.__DefaultMethods.negate((BiPredicate)this);
         }
         public BiPredicate or(BiPredicate other)
         {
-          return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff((BiPredicate)this, other);
+          return BiPredicate.__DefaultMethods.@or((BiPredicate)this, other);
         }
       }
     }

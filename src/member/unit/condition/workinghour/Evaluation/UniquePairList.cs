@@ -98,19 +98,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation
 			[SpecialName]
 			public Predicate and(Predicate d)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, d);
+				return Predicate.__DefaultMethods.@and(this, d);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate _param1)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, _param1);
+				return Predicate.__DefaultMethods.@or(this, _param1);
 			}
 		}
 
@@ -135,19 +135,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.Evaluation
 			[SpecialName]
 			public Predicate and(Predicate d)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, d);
+				return Predicate.__DefaultMethods.@and(this, d);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate _param1)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, _param1);
+				return Predicate.__DefaultMethods.@or(this, _param1);
 			}
 		}
 	}

@@ -402,13 +402,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -427,19 +427,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.@and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.@or(this, other);
 			}
 		}
 
@@ -458,13 +458,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -486,13 +486,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -511,13 +511,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -536,13 +536,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -561,13 +561,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -586,7 +586,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public BiFunction andThen(Function after)
 			{
-				return BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+				return BiFunction.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -605,13 +605,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -658,13 +658,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -683,19 +683,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.@and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.@or(this, other);
 			}
 		}
 
@@ -781,13 +781,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -806,19 +806,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.@and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.@or(this, other);
 			}
 		}
 
@@ -837,13 +837,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -862,13 +862,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -887,13 +887,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -912,7 +912,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public BiFunction andThen(Function after)
 			{
-				return BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+				return BiFunction.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -934,13 +934,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -959,13 +959,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -984,13 +984,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -1009,13 +1009,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -1034,13 +1034,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -1062,13 +1062,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -1087,19 +1087,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.@and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.@or(this, other);
 			}
 		}
 
@@ -1118,13 +1118,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -1143,13 +1143,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -1168,13 +1168,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -1193,13 +1193,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.b
 			[SpecialName]
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			[SpecialName]
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 

@@ -72,7 +72,7 @@ namespace com.draravan.jopt.member.unit.relation.node2node.tempus
 		public static implicit operator Serializable(AbstractNode2NodeTempusRelation val)
 		{
 			Serializable result;
-			result.__n419d09ce27d40ccf8a2fb2a7 = val;
+			result.__ref = val;
 			return result;
 		}
 

@@ -113,7 +113,7 @@
                 
                 public global::java.util.Comparator thenComparing(global::java.util.Comparator other)
                 {
-                    return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+                    return global::java.util.Comparator.__DefaultMethods.thenComparing(this, other);
                 }
                 
                 /// <summary>
@@ -126,34 +126,34 @@
                 
                 public global::java.util.Comparator reversed()
                 {
-                    return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+                    return global::java.util.Comparator.__DefaultMethods.reversed(this);
                 }
                 
                 public global::java.util.Comparator thenComparing(
                             global::java.util.function.Function other, 
                     global::java.util.Comparator keyComparator)
                 {
-                    return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, other, keyComparator);
+                    return global::java.util.Comparator.__DefaultMethods.thenComparing(this, other, keyComparator);
                 }
                 
                 public global::java.util.Comparator thenComparing(global::java.util.function.Function other)
                 {
-                    return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+                    return global::java.util.Comparator.__DefaultMethods.thenComparing(this, other);
                 }
                 
                 public global::java.util.Comparator thenComparingInt(global::java.util.function.ToIntFunction other)
                 {
-                    return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, other);
+                    return global::java.util.Comparator.__DefaultMethods.thenComparingInt(this, other);
                 }
                 
                 public global::java.util.Comparator thenComparingLong(global::java.util.function.ToLongFunction other)
                 {
-                    return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, other);
+                    return global::java.util.Comparator.__DefaultMethods.thenComparingLong(this, other);
                 }
                 
                 public global::java.util.Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction other)
                 {
-                    return global::java.util.Comparator.__nf585929e0bbd59de4c59f838(this, other);
+                    return global::java.util.Comparator.__DefaultMethods.thenComparingDouble(this, other);
                 }
             }
         }

@@ -269,17 +269,17 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 			
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+				return Predicate.__DefaultMethods.@and((Predicate)this, other);
 			}
 			
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 			
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+				return Predicate.__DefaultMethods.@or((Predicate)this, other);
 			}
 		}
 		
@@ -300,12 +300,12 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 			
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+				return Function.__DefaultMethods.compose((Function)this, before);
 			}
 			
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+				return Function.__DefaultMethods.andThen((Function)this, after);
 			}
 		}
 		
@@ -323,17 +323,17 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 			
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+				return Predicate.__DefaultMethods.@and((Predicate)this, other);
 			}
 			
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 			
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+				return Predicate.__DefaultMethods.@or((Predicate)this, other);
 			}
 		}
 		
@@ -351,12 +351,12 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 			
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+				return Function.__DefaultMethods.compose((Function)this, before);
 			}
 			
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+				return Function.__DefaultMethods.andThen((Function)this, after);
 			}
 		}
 		
@@ -374,7 +374,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 			
 			public Comparator thenComparing(Comparator other)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, other);
+				return Comparator.__DefaultMethods.thenComparing((Comparator)this, other);
 			}
 			
 			public bool equals(object other)
@@ -384,32 +384,32 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 			
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47((Comparator)this);
+				return Comparator.__DefaultMethods.reversed((Comparator)this);
 			}
 			
 			public Comparator thenComparing(Function keyExtractor, Comparator keyComparator)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, keyExtractor, keyComparator);
+				return Comparator.__DefaultMethods.thenComparing((Comparator)this, keyExtractor, keyComparator);
 			}
 			
 			public Comparator thenComparing(Function keyExtractor)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparing((Comparator)this, keyExtractor);
 			}
 			
 			public Comparator thenComparingInt(ToIntFunction keyExtractor)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf((Comparator)this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingInt((Comparator)this, keyExtractor);
 			}
 			
 			public Comparator thenComparingLong(ToLongFunction keyExtractor)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac((Comparator)this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingLong((Comparator)this, keyExtractor);
 			}
 			
 			public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838((Comparator)this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingDouble((Comparator)this, keyExtractor);
 			}
 		}
 		
@@ -430,12 +430,12 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 			
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, before);
+				return Function.__DefaultMethods.compose((Function)this, before);
 			}
 			
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, after);
+				return Function.__DefaultMethods.andThen((Function)this, after);
 			}
 		}
 		
@@ -456,17 +456,17 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 			
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+				return Predicate.__DefaultMethods.@and((Predicate)this, other);
 			}
 			
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 			
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+				return Predicate.__DefaultMethods.@or((Predicate)this, other);
 			}
 		}
 	}
