@@ -502,7 +502,7 @@ namespace com.draravan.jopt.config.types
 
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static List GetQualificationList(Resource resource)
+        internal static List GetConstraints(Resource resource)
         {
             return resource.GetConstraints();
         }

@@ -397,8 +397,8 @@ namespace com.draravan.jopt.config.types
             }
 
             /// <summary>
-            /// The attribute is named "constraints", but its value comes from GetQualificationList,
-            /// and a null result fails with the message "constraints".
+            /// The value comes from GetConstraints, and a null result fails with the message
+            /// "constraints".
             /// </summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("()Ljava/util/List<Lcom/draravan/jopt/config/types/Constraint;>;")]
@@ -413,7 +413,7 @@ namespace com.draravan.jopt.config.types
                 if ((sbyte)this.constraintsBuildStage == 0)
                 {
                     this.constraintsBuildStage = unchecked((byte)-1);
-                    this.constraints = (global::java.util.List)global::java.util.Objects.requireNonNull((object)global::com.draravan.jopt.config.types.Resource.GetQualificationList(this.resource), "constraints");
+                    this.constraints = (global::java.util.List)global::java.util.Objects.requireNonNull((object)global::com.draravan.jopt.config.types.Resource.GetConstraints(this.resource), "constraints");
                     this.constraintsBuildStage = 1;
                 }
 

@@ -267,7 +267,7 @@ namespace com.draravan.jopt.framework.Caching
             RouteBudget budget;
             (budget = (RouteBudget) found.get()).Remove(edge);
             ((java.util.List) assignedEdges.get(budget)).remove(edge);
-            result.HasElement(edge.GetElement());
+            result.RemoveElement(edge.GetElement());
             return true;
         }
 

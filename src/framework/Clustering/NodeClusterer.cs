@@ -628,8 +628,8 @@ namespace com.draravan.jopt.framework.Clustering
             // The winning cluster keeps the node; only the losing clusters are touched.
             if ((object)cluster != (object)bestCluster)
             {
-                bool contained = cluster.HasElement(assignment.GetEntry().GetElement());
-                // The losing cluster is marked valid again. If it holds the node, the entry is
+                bool contained = cluster.RemoveElement(assignment.GetEntry().GetElement());
+                // The losing cluster drops the node and is marked valid again. If it held the node, the entry is
                 // passed to IsViolated.
                 cluster.SetValid(true);
                 if (contained)

@@ -28,7 +28,7 @@ namespace com.draravan.jopt.framework.Elements
 
 		void RemoveCandidate(RingCentroid candidate);
 
-		bool HasElement(IOptimizationElement element);
+		bool RemoveElement(IOptimizationElement element);
 
 		void SetCandidate(RingCentroid candidate);
 

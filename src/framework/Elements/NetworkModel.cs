@@ -52,7 +52,7 @@ namespace com.draravan.jopt.framework.Elements
 			this.elements.add(ioe);
 		}
 
-		public bool HasElement(com.draravan.jopt.member.unit.IOptimizationElement ioe)
+		public bool RemoveElement(com.draravan.jopt.member.unit.IOptimizationElement ioe)
 		{
 			return this.elements.remove(ioe);
 		}
