@@ -10,7 +10,7 @@ using java.time;
 using Core.Tests;
 using Xunit;
 
-public class ConstructionMendTests
+public class ConstructionRuleTests
 {
     static TimeWindowGeoNode Open(string id, params int[] days)
     {

@@ -1,4 +1,4 @@
-// Cases for the mends of the auto filter and the node depots (issue 28).
+// Cases of the auto filter requested during a run and of the node depots.
 using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.member.unit.pnd.depot.node;
 using com.draravan.jopt.member.unit.pnd.depot.node.simple;
@@ -22,7 +22,7 @@ public class TwiceRequestingHost : RunnerHost
     }
 }
 
-public class AutoFilterMendTests
+public class AutoFilterAndDepotTests
 {
     // Two requests before the next step share one run, and both waiters are released.
     [Fact]

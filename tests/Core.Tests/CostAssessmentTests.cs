@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Core.Tests
 {
-    public class CostAssessmentMendTests
+    public class CostAssessmentTests
     {
         static ILogicRouteCostAndViolationController Costs(IOptimizationResult r) =>
             ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)r.getRoutes().get(0)).getRouteCostAndViolationController();

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Core.Tests
 {
-    public class ConditionMendTests
+    public class ConditionTests
     {
         // Node A with the constraint given, served by resource R with the qualification given.
         static ILogicRouteCostAndViolationController Served(IConstraint constraint, IQualification qualification = null)

@@ -39,7 +39,7 @@ public class InterruptedPauseHost : RunnerHost
     }
 }
 
-public class AlgorithmMendTests
+public class AlgorithmTests
 {
     static java.util.List Heuristic(string config, int iterations)
     {

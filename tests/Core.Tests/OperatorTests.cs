@@ -1,4 +1,4 @@
-// Mends of operators and savings constructions, run on plans made by the single assessment.
+// Operators and savings constructions, run on plans made by the single assessment.
 using System.Linq;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.member.bucket.entity;
@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Core.Tests
 {
-    public class OperatorMendTests
+    public class OperatorTests
     {
         // R works on 6 and 7 May, both shifts open for a stay, and its last shift holds stay
         // pillar P. Moving the stay onto P there must not reach for a route after R's last one.

@@ -10,7 +10,7 @@ using tec.units.ri.quantity;
 using tec.units.ri.unit;
 using Xunit;
 
-public class RouteMendTests
+public class RouteTests
 {
     static ZonedDateTime At(int hour) => ZonedDateTime.of(2020, 5, 6, hour, 0, 0, 0, ZoneId.of("Europe/Berlin"));
 

@@ -1,4 +1,4 @@
-// Tests of the mends to the KML exporter and the centroid of the placement assessor.
+// Tests of the KML exporter and the centroid of the placement assessor.
 using System.Linq;
 using System.Xml.Linq;
 using com.draravan.jopt.framework.Geometry;
@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Core.Tests
 {
-    public class FrameworkMendTests
+    public class FrameworkTests
     {
         // One exporter used twice, with a title holding XML markup: the second document is well
         // formed, keeps the title as text and holds only its own routes and pins.
