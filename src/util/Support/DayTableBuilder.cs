@@ -211,7 +211,6 @@ namespace com.draravan.jopt.util.Support
             HashMap hoursByResource = new HashMap();
             ((Iterable)resourceHours).forEach(new ResourceHoursIndexer(hoursByResource));
             AtomicInteger durationSum = new AtomicInteger(0);
-            AtomicInteger constraintCount = new AtomicInteger(0);
             AtomicInteger candidateCount = new AtomicInteger(0);
             HashMap overlaps = new HashMap();
             ((Iterable)entries).forEach(new CandidateCounter(this, durationSum, candidateCount, hoursByResource, overlaps));
