@@ -22,12 +22,12 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 		public EntityOptimizer(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ieca, global::com.draravan.jopt.framework.body.IOptimization io, global::java.time.Duration d) : base(ieca, io, d) {
 		    // The logger is static, so whatever this constructor asks of it applies to every
 		    // instance of the class, not just this one.
-		    global::com.draravan.jopt.revision.algorithm.RouteValidation.EntityOptimizer.logger.atLevel(global::org.apache.logging.log4j.Level.rsw);
+		    global::com.draravan.jopt.revision.algorithm.RouteValidation.EntityOptimizer.logger.atLevel(global::org.apache.logging.log4j.Level.INFO);
 		    // The entity-validation-check flag from the optimization's property provider decides
 		    // whether a second atLevel call, with the other level, follows the first. The order is
 		    // kept so that the flagged level is applied last.
 		    if (this.GetOptimization2().getPropertyProvider().getPropertyProviderHelper().isjOptEntityValidationCheck()) {
-		        global::com.draravan.jopt.revision.algorithm.RouteValidation.EntityOptimizer.logger.atLevel(global::org.apache.logging.log4j.Level.rsx);
+		        global::com.draravan.jopt.revision.algorithm.RouteValidation.EntityOptimizer.logger.atLevel(global::org.apache.logging.log4j.Level.DEBUG);
 		    }
 		    // Each constructed optimizer adds its own subscription to the warning stream. Two
 		    // optimizers built on the same optimization will log every warning twice. This line
@@ -87,9 +87,9 @@ namespace com.draravan.jopt.revision.algorithm.RouteValidation
 		// This repeats the level selection from the constructor, reading the flag through
 		// GetOptimization instead of GetOptimization2. Keep the two in step if the rule changes.
 		private void ConfigureLogLevel() {
-		    global::com.draravan.jopt.revision.algorithm.RouteValidation.EntityOptimizer.logger.atLevel(global::org.apache.logging.log4j.Level.rsw);
+		    global::com.draravan.jopt.revision.algorithm.RouteValidation.EntityOptimizer.logger.atLevel(global::org.apache.logging.log4j.Level.INFO);
 		    if (this.GetOptimization().getPropertyProvider().getPropertyProviderHelper().isjOptEntityValidationCheck()) {
-		        global::com.draravan.jopt.revision.algorithm.RouteValidation.EntityOptimizer.logger.atLevel(global::org.apache.logging.log4j.Level.rsx);
+		        global::com.draravan.jopt.revision.algorithm.RouteValidation.EntityOptimizer.logger.atLevel(global::org.apache.logging.log4j.Level.DEBUG);
 		    }
 		}
 

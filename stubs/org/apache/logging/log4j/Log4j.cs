@@ -7,8 +7,6 @@ namespace org.apache.logging.log4j {
     public sealed partial class Level : java.lang.Object {
         public static readonly Level OFF = new Level("OFF", 0), FATAL = new Level("FATAL", 100), ERROR = new Level("ERROR", 200),
             WARN = new Level("WARN", 300), INFO = new Level("INFO", 400), DEBUG = new Level("DEBUG", 500);
-        // Shaded names, adjacent in the obfuscated class: the optimizer's default (INFO) and its validation-check level (DEBUG).
-        public static readonly Level rsw = INFO, rsx = DEBUG;
         private readonly string levelName;
         internal readonly int intLevel;
         private Level(string name, int intLevel) { levelName = name; this.intLevel = intLevel; }
