@@ -132,10 +132,10 @@ namespace com.draravan.jopt.config.serialize
 				.registerModule(new JavaTimeModule())
 				.registerModule(new QuantityJacksonModule())
 				.addHandler(new DurationToInstantHandler())
-				.configure(SerializationFeature.ncl, false)
-				.setSerializationInclusion(JsonInclude.Include.oqo)
-				.setSerializationInclusion(JsonInclude.Include.oqp)
-				.configure(JsonGenerator.Feature.oue, true);
+				.configure(SerializationFeature.WRITE_DATES_AS_TIMESTAMPS, false)
+				.setSerializationInclusion(JsonInclude.Include.NON_NULL)
+				.setSerializationInclusion(JsonInclude.Include.NON_ABSENT)
+				.configure(JsonGenerator.Feature.ESCAPE_NON_ASCII, true);
 		}
 	}
 }

@@ -94,7 +94,7 @@ namespace com.draravan.jopt.config.serialize {
             
             [HideFromJava]
             static QuantityJsonSerializer() {
-                StdScalarSerializer.ojd();
+                StdScalarSerializer.__clinit();
             }
         }
     }

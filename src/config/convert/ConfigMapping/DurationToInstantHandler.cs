@@ -39,14 +39,14 @@ namespace com.draravan.jopt.config.convert.ConfigMapping
 				logger.warn(new java.lang.StringBuilder("Consider re-saving json, as deprecated values are found. Transforming unckecked deprecated duration object into instant object. Value to convert: ").append(str1).toString());
 				// The duration's length in milliseconds becomes an offset from the Unix epoch. For
 				// example, 90 seconds becomes 1970-01-01T00:01:30Z.
-				return java.time.Instant.ofEpochMilli(DurationDeserializer.pjp.deserialize(dc.getParser(), dc).toMillis());
+				return java.time.Instant.ofEpochMilli(DurationDeserializer.INSTANCE.deserialize(dc.getParser(), dc).toMillis());
 			}
 			return base.handleWeirdStringValue(dc, c, str1, str2);
 		}
 
 		static DurationToInstantHandler()
 		{
-			DeserializationProblemHandler.nhy();
+			DeserializationProblemHandler.__clinit();
 			// Set up during static initialization, so it is in place before any value is handled.
 			logger = LogManager.getLogger(ClassLiteral<DurationToInstantHandler>.Value);
 		}

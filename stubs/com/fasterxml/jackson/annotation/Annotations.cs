@@ -94,13 +94,12 @@ namespace com.fasterxml.jackson.annotation {
     }
 
     public partial interface JsonInclude {
-        // Java enum JsonInclude.Include; oqo and oqp are the shaded names of NON_NULL and NON_ABSENT.
+        // Java enum JsonInclude.Include.
         public partial class Include : global::java.lang.Enum {
             Include(string name, int ordinal) : base(name, ordinal) { rank = ordinal; }
             internal readonly int rank;
             public static readonly Include ALWAYS = new Include("ALWAYS", 0), NON_NULL = new Include("NON_NULL", 1),
                 NON_ABSENT = new Include("NON_ABSENT", 2), NON_EMPTY = new Include("NON_EMPTY", 3);
-            public static readonly Include oqo = NON_NULL, oqp = NON_ABSENT;
         }
     }
 

@@ -52,11 +52,10 @@ namespace com.fasterxml.jackson.core {
             if (double.IsFinite(d)) w.WriteRawValue(JavaDouble(d), true); else w.WriteStringValue(JavaDouble(d));
         }
 
-        // Java enum JsonGenerator.Feature; oue is the shaded name of ESCAPE_NON_ASCII.
+        // Java enum JsonGenerator.Feature.
         public partial class Feature : global::java.lang.Enum {
             Feature(string name, int ordinal) : base(name, ordinal) { }
             public static readonly Feature AUTO_CLOSE_TARGET = new Feature("AUTO_CLOSE_TARGET", 0), ESCAPE_NON_ASCII = new Feature("ESCAPE_NON_ASCII", 1);
-            public static readonly Feature oue = ESCAPE_NON_ASCII;
         }
     }
 }

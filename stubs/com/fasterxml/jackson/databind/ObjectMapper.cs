@@ -18,11 +18,10 @@ namespace com.fasterxml.jackson.databind {
         internal JavaType Arg(int i) => i < args.Length ? args[i] : Object;
     }
 
-    // Java enum SerializationFeature; ncl is the shaded name of WRITE_DATES_AS_TIMESTAMPS.
+    // Java enum SerializationFeature.
     public partial class SerializationFeature : global::java.lang.Enum {
         SerializationFeature(string name, int ordinal) : base(name, ordinal) { }
         public static readonly SerializationFeature WRITE_DATES_AS_TIMESTAMPS = new SerializationFeature("WRITE_DATES_AS_TIMESTAMPS", 0);
-        public static readonly SerializationFeature ncl = WRITE_DATES_AS_TIMESTAMPS;
     }
 
     public partial class JsonMappingException : JsonProcessingException {

@@ -9,7 +9,7 @@ namespace com.fasterxml.jackson.databind.deser {
         public static readonly object NOT_HANDLED = new object();
         protected DeserializationProblemHandler() { }
         public virtual object handleWeirdStringValue(DeserializationContext ctxt, global::java.lang.Class targetType, string valueToConvert, string failureMsg) => NOT_HANDLED;
-        // Shaded class-initialisation hook the subclasses call from their static constructors.
-        public static void nhy() => RuntimeHelpers.RunClassConstructor(typeof(DeserializationProblemHandler).TypeHandle);
+        // IKVM's class-initialisation trigger, which the subclasses call from their static constructors.
+        public static void __clinit() => RuntimeHelpers.RunClassConstructor(typeof(DeserializationProblemHandler).TypeHandle);
     }
 }

@@ -8,7 +8,7 @@ namespace com.fasterxml.jackson.databind.ser.std {
     public abstract partial class StdScalarSerializer : JsonSerializer {
         protected StdScalarSerializer(global::java.lang.Class t) { }
         protected StdScalarSerializer(SerializationInfo info, StreamingContext context) { }
-        // Shaded class-initialisation hook the subclasses call from their static constructors.
-        public static void ojd() => RuntimeHelpers.RunClassConstructor(typeof(StdScalarSerializer).TypeHandle);
+        // IKVM's class-initialisation trigger, which the subclasses call from their static constructors.
+        public static void __clinit() => RuntimeHelpers.RunClassConstructor(typeof(StdScalarSerializer).TypeHandle);
     }
 }

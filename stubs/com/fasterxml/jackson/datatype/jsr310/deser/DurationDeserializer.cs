@@ -5,10 +5,9 @@ using com.fasterxml.jackson.core;
 using com.fasterxml.jackson.databind;
 
 namespace com.fasterxml.jackson.datatype.jsr310.deser {
-    // Reads a java.time.Duration from an ISO-8601 string ("PT1M30S") or a number of seconds; pjp is the shaded INSTANCE.
+    // Reads a java.time.Duration from an ISO-8601 string ("PT1M30S") or a number of seconds.
     public partial class DurationDeserializer : global::java.lang.Object {
         public static readonly DurationDeserializer INSTANCE = new DurationDeserializer();
-        public static readonly DurationDeserializer pjp = INSTANCE;
         public virtual global::java.time.Duration deserialize(JsonParser p, DeserializationContext ctxt) {
             var e = p.current;
             if (e.ValueKind == JsonValueKind.String) {
