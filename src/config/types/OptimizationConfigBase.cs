@@ -1229,7 +1229,7 @@ namespace com.draravan.jopt.config.types
             public virtual global::javax.measure.Quantity acceptableOverdistance()
             {
                 // A zero-length default with the unit as given.
-                return global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number)global::java.lang.Double.valueOf((double)0f), global::tec.units.ri.unit.Units.qsu);
+                return global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number)global::java.lang.Double.valueOf((double)0f), global::tec.units.ri.unit.Units.METRE);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1311,7 +1311,7 @@ namespace com.draravan.jopt.config.types
             [global::IKVM.Attributes.SignatureAttribute("()Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;")]
             public virtual global::javax.measure.Quantity strictOverdistance()
             {
-                return global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number)global::java.lang.Double.valueOf((double)0f), global::tec.units.ri.unit.Units.qsu);
+                return global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number)global::java.lang.Double.valueOf((double)0f), global::tec.units.ri.unit.Units.METRE);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -80,7 +80,7 @@ namespace com.draravan.jopt.framework.Caching
             com.draravan.jopt.member.unit.resource.CapacityResource.InitializeStatics();
             // The deputy sits at the result's position and has zero duration and zero capacity (0
             // kilo-units). The suffix keeps its id distinct between instances.
-            deputyResource = new com.draravan.jopt.member.unit.resource.CapacityResource(new java.lang.StringBuilder("Deputy").append(suffix).toString(), result.MaxBound().GetLatitude(), result.MaxBound().GetLongitude(), java.time.Duration.ofSeconds(0L), tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number) java.lang.Integer.valueOf(0), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.qsu)), workingHours);
+            deputyResource = new com.draravan.jopt.member.unit.resource.CapacityResource(new java.lang.StringBuilder("Deputy").append(suffix).toString(), result.MaxBound().GetLatitude(), result.MaxBound().GetLongitude(), java.time.Duration.ofSeconds(0L), tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number) java.lang.Integer.valueOf(0), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.METRE)), workingHours);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

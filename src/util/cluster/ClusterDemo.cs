@@ -128,7 +128,7 @@ namespace com.draravan.jopt.util.cluster
       var duration = java.time.Duration.ofHours(13);
       // 1200 with the KILO prefix, i.e. 1200 thousand base units of that unit. The same quantity
       // object is passed to all six resources.
-      var capacity = tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(1200d), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.qsu));
+      var capacity = tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(1200d), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.METRE));
 
       // Three resources share Koeln's coordinates, and Jena, Hamburg and Koblenz match their
       // customer nodes' coordinates exactly. Each depot therefore sits at zero distance from one
@@ -196,7 +196,7 @@ namespace com.draravan.jopt.util.cluster
       workingHours.add(new WorkingHours(java.time.ZonedDateTime.of(2020, 4, 7, 8, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin")), java.time.ZonedDateTime.of(2020, 4, 7, 17, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin"))));
       workingHours.add(new WorkingHours(java.time.ZonedDateTime.of(2020, 4, 8, 8, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin")), java.time.ZonedDateTime.of(2020, 4, 8, 17, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin"))));
       var duration = java.time.Duration.ofHours(13);
-      var capacity = tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(1200d), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.qsu));
+      var capacity = tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(1200d), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.METRE));
 
       CapacityResource resourceKoeln1, resourceKoeln2, resourceKoeln3, resourceJena, resourceHamburg, resourceKoblenz;
       ((IBasicResource)(resourceKoeln1 = new CapacityResource("JackKoeln1", 50.9333, 6.95, duration, capacity, workingHours))).setCost(0.0f, 1.0f, 1.0f);

@@ -102,7 +102,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
             double radiusMaxDistance = -1.0;
             long radiusMaxDrivingTime = -1;
             if (opt1.isPresent())
-                radiusMaxDistance = ((javax.measure.Quantity)opt1.get()).to(Units.qsu).getValue().doubleValue();
+                radiusMaxDistance = ((javax.measure.Quantity)opt1.get()).to(Units.METRE).getValue().doubleValue();
             // The driving-time limit is passed on in milliseconds, although the description text
             // says minutes.
             if (opt2.isPresent())

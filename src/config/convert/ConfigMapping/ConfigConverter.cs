@@ -560,7 +560,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
         /// <summary>
         /// Turns a stored route detail into the engine's detail item. Instants become epoch
         /// milliseconds and durations become milliseconds. The distance is converted to the unit
-        /// Units.qsu before its double value is taken. The depot snapshots before and after the
+        /// Units.METRE before its double value is taken. The depot snapshots before and after the
         /// visit stay null when they are absent.
         /// </summary>
         private static ILogicRouteElementDetailItem CreateDetailItem(
@@ -590,7 +590,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
                 h.whiteSpaceIdleTime().toMillis(),
                 h.durationTime().toMillis(),
                 h.transitionDistance()
-                 .to(Units.qsu)
+                 .to(Units.METRE)
                  .getValue()
                  .doubleValue(),
                 h.earlyDeviation()

@@ -155,7 +155,7 @@ public partial class OptimizationConfigMapper : java.lang.Object
         .transitionTime(Duration.ofMillis(item.getTransitionTime()))
         .idleTime(Duration.ofMillis(item.getIdleTime()))
         .durationTime(Duration.ofMillis(item.getDurationTime()))
-        .transitionDistance(Quantities.getQuantity(java.lang.Double.valueOf(item.getTransitionDistance()), Units.qsu))
+        .transitionDistance(Quantities.getQuantity(java.lang.Double.valueOf(item.getTransitionDistance()), Units.METRE))
         .choosenWorkingHoursIndex(item.getChoosenWorkingHoursIndex())
         .earlyDeviation(Duration.ofMillis(item.getEarlyDeviation()))
         .lateDeviation(Duration.ofMillis(item.getLateDeviation()))
@@ -367,7 +367,7 @@ public partial class OptimizationConfigMapper : java.lang.Object
             : Optional.of(Duration.ofMillis((long)(hours.getMaxHours() * 3600d * 1000d))))
         .maxDistance(!(hours.getMaxDistanceKm() >= 0f)
             ? Optional.empty()
-            : Optional.of(Quantities.getQuantity(java.lang.Double.valueOf(hours.getMaxDistanceKm()), tec.units.ri.unit.MetricPrefix.KILO(Units.qsu))))
+            : Optional.of(Quantities.getQuantity(java.lang.Double.valueOf(hours.getMaxDistanceKm()), tec.units.ri.unit.MetricPrefix.KILO(Units.METRE))))
         .stayOutCycleDefinition(!hours.getLocalStayOutCycle().isPresent() || !hours.getLocalStayOutCycleStart().isPresent()
             ? Optional.empty()
             : Optional.of(Types.StayOutCycleDefinition.of((Duration)hours.getLocalStayOutCycle().get(), (java.time.LocalDate)hours.getLocalStayOutCycleStart().get())))
@@ -503,7 +503,7 @@ public partial class OptimizationConfigMapper : java.lang.Object
     Optional baseTime = !item.isDoAutoCalculateTime() && !item.isCreatedOnTheFly()
         ? Optional.of(Duration.ofMillis(item.getBaseTimeMillis()))
         : Optional.empty();
-    javax.measure.Quantity distance = Quantities.getQuantity(java.lang.Double.valueOf(item.getDistanceMeter()), Units.qsu);
+    javax.measure.Quantity distance = Quantities.getQuantity(java.lang.Double.valueOf(item.getDistanceMeter()), Units.METRE);
     Optional connectionByTime = Optional.empty();
     ITimeDependentValue store;
     // Items without a time-dependent store keep connectionByTime empty and still succeed.
@@ -800,8 +800,8 @@ public partial class OptimizationConfigMapper : java.lang.Object
           .totProdTime(Duration.ofMillis(details.getCurProductiveTime()))
           .totTranTime(Duration.ofMillis(((IJoinedDetailController)details).getCurTransitTime()))
           .totTermiTime(Duration.ofMillis(((IJoinedDetailController)details).getTerminationTransitTime()))
-          .totDistance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getCurDistance()), Units.qsu))
-          .totTermiDistance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getTerminationTransitDistance()), Units.qsu))
+          .totDistance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getCurDistance()), Units.METRE))
+          .totTermiDistance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getTerminationTransitDistance()), Units.METRE))
           .addAllJobViolations(ToViolations(costs.getJobViolations()))
           .build();
     }
@@ -843,8 +843,8 @@ public partial class OptimizationConfigMapper : java.lang.Object
           .prodTime(Duration.ofMillis(((IJoinedDetailController)details).getCurProductiveTime()))
           .tranTime(Duration.ofMillis(((IJoinedDetailController)details).getCurTransitTime()))
           .termiTime(Duration.ofMillis(((IJoinedDetailController)details).getTerminationTransitTime()))
-          .distance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getCurDistance()), Units.qsu))
-          .termiDistance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getTerminationTransitDistance()), Units.qsu))
+          .distance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getCurDistance()), Units.METRE))
+          .termiDistance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getTerminationTransitDistance()), Units.METRE))
           .isAlternateDestination(((IBasicResource)route.getCurrentVisitingResource()).hasAlternateDestination())
           .isClosed(route.isClosedRoute())
           .addAllRouteViolations(ToViolations(costs.getRouteViolations()))
@@ -1044,8 +1044,8 @@ public partial class OptimizationConfigMapper : java.lang.Object
           .totProdTime(Duration.ofMillis(details.getCurProductiveTime()))
           .totTranTime(Duration.ofMillis(((IJoinedDetailController)details).getCurTransitTime()))
           .totTermiTime(Duration.ofMillis(((IJoinedDetailController)details).getTerminationTransitTime()))
-          .totDistance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getCurDistance()), Units.qsu))
-          .totTermiDistance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getTerminationTransitDistance()), Units.qsu))
+          .totDistance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getCurDistance()), Units.METRE))
+          .totTermiDistance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getTerminationTransitDistance()), Units.METRE))
           .addAllJobViolations(ToViolations(costs.getJobViolations()))
           .build();
     }
@@ -1084,8 +1084,8 @@ public partial class OptimizationConfigMapper : java.lang.Object
           .prodTime(Duration.ofMillis(((IJoinedDetailController)details).getCurProductiveTime()))
           .tranTime(Duration.ofMillis(((IJoinedDetailController)details).getCurTransitTime()))
           .termiTime(Duration.ofMillis(((IJoinedDetailController)details).getTerminationTransitTime()))
-          .distance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getCurDistance()), Units.qsu))
-          .termiDistance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getTerminationTransitDistance()), Units.qsu))
+          .distance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getCurDistance()), Units.METRE))
+          .termiDistance(Quantities.getQuantity(java.lang.Double.valueOf(((IJoinedDetailController)details).getTerminationTransitDistance()), Units.METRE))
           .isAlternateDestination(((IBasicResource)route.getCurrentVisitingResource()).hasAlternateDestination())
           .isClosed(route.isClosedRoute())
           .addAllRouteViolations(ToViolations(costs.getRouteViolations()))
@@ -1123,7 +1123,7 @@ public partial class OptimizationConfigMapper : java.lang.Object
         .transitionTime(Duration.ofMillis(item.getTransitionTime()))
         .idleTime(Duration.ofMillis(item.getIdleTime()))
         .durationTime(Duration.ofMillis(item.getDurationTime()))
-        .transitionDistance(Quantities.getQuantity(java.lang.Double.valueOf(item.getTransitionDistance()), Units.qsu))
+        .transitionDistance(Quantities.getQuantity(java.lang.Double.valueOf(item.getTransitionDistance()), Units.METRE))
         .choosenWorkingHoursIndex(item.getChoosenWorkingHoursIndex())
         .earlyDeviation(Duration.ofMillis(item.getEarlyDeviation()))
         .lateDeviation(Duration.ofMillis(item.getLateDeviation()))

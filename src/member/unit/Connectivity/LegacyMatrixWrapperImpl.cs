@@ -59,7 +59,7 @@ namespace com.draravan.jopt.member.unit.Connectivity
 			{
 				return null;
 			}
-			((INodeConnectorItem) nodeEdgeConnectorItem).setDistance(Quantities.getQuantity((Number) Double.valueOf(distance), MetricPrefix.KILO(Units.qsu)));
+			((INodeConnectorItem) nodeEdgeConnectorItem).setDistance(Quantities.getQuantity((Number) Double.valueOf(distance), MetricPrefix.KILO(Units.METRE)));
 			// A missing time matrix yields -1, so time is derived from distance: 5 km is 5000 m,
 			// and at speed 22 that gives 227 after truncation, then 227000 ms.
 			if (time < 0.0)

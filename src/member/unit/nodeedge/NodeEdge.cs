@@ -67,7 +67,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			int endHour = edge.Node().EndTime().getHour();
 			// The distance is converted to one fixed unit before summing, so edges given in
 			// different length units add up correctly.
-			double edgeDistance = edge.GetDistance().to(tec.units.ri.unit.Units.qsu).getValue().doubleValue();
+			double edgeDistance = edge.GetDistance().to(tec.units.ri.unit.Units.METRE).getValue().doubleValue();
 			long edgeDuration = edge.GetDuration().toMillis();
 			// Hours the edge touches, counting both the start and the end hour. A window from
 			// 22:xx to 01:xx gives 24 - (22 - 1) = 3, so the loop below fills hours 22, 23, 0 and
@@ -118,7 +118,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			// driving time and distance set next are not recomputed.
 			item.setIsCreatedOnTheFly(false);
 			item.doAutoCalculateTime(false);
-			item.setDistance(tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number) java.lang.Double.valueOf(averageDistance), tec.units.ri.unit.Units.qsu));
+			item.setDistance(tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number) java.lang.Double.valueOf(averageDistance), tec.units.ri.unit.Units.METRE));
 			item.setDrivingTime(java.time.Duration.ofMillis(averageDuration));
 			// A profile is stored only when there is more than one edge across all groups. With
 			// zero or one edge the connection keeps just the flat averages set above, and any
@@ -289,7 +289,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		[Modifiers(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Synthetic)]
 		private static double GetDistanceValue(com.draravan.jopt.member.unit.nodeedge.ITravelMeasure measure)
 		{
-			return measure.GetDistance().to(tec.units.ri.unit.Units.qsu).getValue().doubleValue();
+			return measure.GetDistance().to(tec.units.ri.unit.Units.METRE).getValue().doubleValue();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

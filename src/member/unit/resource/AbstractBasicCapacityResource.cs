@@ -153,10 +153,10 @@ namespace com.draravan.jopt.member.unit.resource
         [global::IKVM.Attributes.Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;)V")]
         public virtual void setMaxWorkingDistance(global::javax.measure.Quantity a)
         {
-            // The value is stored in the kilo-prefixed qsu unit, the same unit
+            // The value is stored in the kilo-prefixed Units.METRE, the same unit
             // getMaxWorkingDistance reports. The deprecated setMaxDistance stores the raw number
             // with no conversion.
-            maxGlobalDistanceKilometer = (double)a.to(global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.qsu)).getValue().doubleValue();
+            maxGlobalDistanceKilometer = (double)a.to(global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -371,16 +371,16 @@ namespace com.draravan.jopt.member.unit.resource
         [global::IKVM.Attributes.Signature("()Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;")]
         public virtual global::javax.measure.Quantity getMaxWorkingDistance()
         {
-            return global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number)global::java.lang.Double.valueOf(this.getMaxDistance()), global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.qsu));
+            return global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number)global::java.lang.Double.valueOf(this.getMaxDistance()), global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.METRE));
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Speed;>;)V")]
         public virtual void setAvgSpeed(global::javax.measure.Quantity a)
         {
-            // The speed is converted to qts before the check. Zero, negative and NaN-free values
+            // The speed is converted to Units.METRE_PER_SECOND before the check. Zero, negative and NaN-free values
             // not above zero fall back to 22 with a warning instead of being rejected.
-            double b = a.to(global::tec.units.ri.unit.Units.qts).getValue().doubleValue();
+            double b = a.to(global::tec.units.ri.unit.Units.METRE_PER_SECOND).getValue().doubleValue();
             double a1 = (double)b;
             // A non-positive speed would make travel time undefined or negative, so the default is
             // kept instead.
@@ -397,7 +397,7 @@ namespace com.draravan.jopt.member.unit.resource
         [global::IKVM.Attributes.Signature("()Ljavax/measure/Quantity<Ljavax/measure/quantity/Speed;>;")]
         public virtual global::javax.measure.Quantity getAverageSpeed()
         {
-            return global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number)global::java.lang.Double.valueOf(this.getAvgSpeed()), global::tec.units.ri.unit.Units.qts);
+            return global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number)global::java.lang.Double.valueOf(this.getAvgSpeed()), global::tec.units.ri.unit.Units.METRE_PER_SECOND);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -583,9 +583,9 @@ namespace com.draravan.jopt.member.unit.resource
         [global::IKVM.Attributes.Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;)V")]
         public virtual void setAcceptableOverdistance(global::javax.measure.Quantity a)
         {
-            double b = a.to(global::tec.units.ri.unit.Units.qsu).getValue().doubleValue();
+            double b = a.to(global::tec.units.ri.unit.Units.METRE).getValue().doubleValue();
             double a1 = (double)b;
-            // The value is converted to the qsu unit before this check. Values from -1 up to below
+            // The value is converted to Units.METRE before this check. Values from -1 up to below
             // 0 are stored as zero, values below -1 are only logged, and zero or more is stored
             // unchanged.
             if(b >= -1.0F) {
@@ -611,7 +611,7 @@ namespace com.draravan.jopt.member.unit.resource
         [global::IKVM.Attributes.Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;)V")]
         public virtual void setStrictOverdistanceLimit(global::javax.measure.Quantity a)
         {
-            double b = a.to(global::tec.units.ri.unit.Units.qsu).getValue().doubleValue();
+            double b = a.to(global::tec.units.ri.unit.Units.METRE).getValue().doubleValue();
             double a1 = (double)b;
             // Same range rule as the acceptable overdistance: [-1, 0) becomes 0, below -1 leaves
             // the old limit in place, and zero or more is stored as converted.

@@ -507,8 +507,8 @@ namespace com.draravan.jopt.member.unit.resource
 			// Throws on a null argument. The time is cut to whole seconds, so 90.7 s is stored as
 			// 90.
 			this.stayOutPolicyMinTimeSeconds = d.getSeconds();
-			// The length is converted to the unit Units.qsu before it is stored as a plain double.
-			this.stayOutPolicyMinDistanceMeter = q.to(Units.qsu).getValue().doubleValue();
+			// The length is converted to the unit Units.METRE before it is stored as a plain double.
+			this.stayOutPolicyMinDistanceMeter = q.to(Units.METRE).getValue().doubleValue();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -531,13 +531,13 @@ namespace com.draravan.jopt.member.unit.resource
 		[MethodImpl(MethodImplOptions.NoInlining), Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;)V")]
 		public virtual void setStayOutPolicyReturnDistance(Quantity q)
 		{
-			this.stayOutPolicyMinDistanceMeter = q.to(Units.qsu).getValue().doubleValue();
+			this.stayOutPolicyMinDistanceMeter = q.to(Units.METRE).getValue().doubleValue();
 		}
 
 		[Signature("()Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;"), MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual Quantity getStayOutPolicyReturnDistance()
 		{
-			return Quantities.getQuantity(java.lang.Double.valueOf(this.stayOutPolicyMinDistanceMeter), Units.qsu);
+			return Quantities.getQuantity(java.lang.Double.valueOf(this.stayOutPolicyMinDistanceMeter), Units.METRE);
 		}
 
 		public virtual double getStayOutPolicyMinDistance()

@@ -88,7 +88,7 @@ namespace com.draravan.jopt.util.cluster.Grouping
             if (f.isEmpty() && (!g.isEmpty()))
             {
                 Duration h = Duration.ofHours(13L);
-                global::javax.measure.Quantity i = Quantities.getQuantity((Number)Double.valueOf(1200.0), ((global::javax.measure.Unit)MetricPrefix.KILO(global::tec.units.ri.unit.Units.qsu)));
+                global::javax.measure.Quantity i = Quantities.getQuantity((Number)Double.valueOf(1200.0), ((global::javax.measure.Unit)MetricPrefix.KILO(global::tec.units.ri.unit.Units.METRE)));
                 // Assumes the first node has at least one duty-hours entry; an empty list throws
                 // here.
                 global::com.draravan.jopt.member.unit.hours.TimeWindow j = ((IDutyHours)((INode)g.get(0)).getDutyHours().get(0)).getTimeWindow();

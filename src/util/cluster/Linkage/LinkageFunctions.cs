@@ -283,7 +283,7 @@ public sealed class LinkageFunctions : java.lang.Object
     {
         // Both quantities are converted to the same kilo-scaled unit before comparing, so inputs
         // in different units compare correctly; equal values return true.
-        if (first.to(tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.qsu)).getValue().doubleValue() <= second.to(tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.qsu)).getValue().doubleValue())
+        if (first.to(tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.METRE)).getValue().doubleValue() <= second.to(tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.METRE)).getValue().doubleValue())
         {
             return true;
         }
@@ -304,9 +304,9 @@ public sealed class LinkageFunctions : java.lang.Object
         // Uses only the first item stored in each accumulator; the value gathered through Store
         // plays no part.
         double distance = com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarth(((IOptimizationElement)first.GetKey()).getLongitude(), ((IOptimizationElement)first.GetKey()).getLatitude(), ((IOptimizationElement)second.GetKey()).getLongitude(), ((IOptimizationElement)second.GetKey()).getLatitude());
-        // The raw double is wrapped in the unit qsu unchanged, and IsNotAfter later converts it to
+        // The raw double is wrapped in Units.METRE unchanged, and IsNotAfter later converts it to
         // the kilo form of that unit.
-        return tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(distance), tec.units.ri.unit.Units.qsu);
+        return tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(distance), tec.units.ri.unit.Units.METRE);
     }
 
     public static void Initialize()

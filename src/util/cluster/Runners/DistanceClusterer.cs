@@ -23,7 +23,7 @@ namespace com.draravan.jopt.util.cluster.Runners
 {
     /// <summary>
     /// Clusters elements by distance with DBSCAN, using minimum points 1 and radii that grow from
-    /// 50000 in steps of 10000 in the qsu unit.
+    /// 50000 in steps of 10000 in Units.METRE.
     /// </summary>
     [SourceFile("ResourceDBSCAN.java")]
     public class DistanceClusterer : Object
@@ -49,7 +49,7 @@ namespace com.draravan.jopt.util.cluster.Runners
             // 9990000. The list is rebuilt on every call.
             for (int i2 = 0; i2 < 999995; i2++)
             {
-                ((java.util.List)e).add((object)Quantities.getQuantity((Number)Double.valueOf(50000.0 + (double)i2 * 10000.0), (global::javax.measure.Unit)Units.qsu));
+                ((java.util.List)e).add((object)Quantities.getQuantity((Number)Double.valueOf(50000.0 + (double)i2 * 10000.0), (global::javax.measure.Unit)Units.METRE));
             }
             // Each element is wrapped so it can act as a clustering accumulator keyed by the
             // element.
@@ -78,7 +78,7 @@ namespace com.draravan.jopt.util.cluster.Runners
             ArrayList e = new ArrayList();
             for (int i2 = 0; i2 < 999995; i2++)
             {
-                ((List)e).add((object)Quantities.getQuantity((Number)Double.valueOf(50000.0 + (double)i2 * 10000.0), (global::javax.measure.Unit)Units.qsu));
+                ((List)e).add((object)Quantities.getQuantity((Number)Double.valueOf(50000.0 + (double)i2 * 10000.0), (global::javax.measure.Unit)Units.METRE));
             }
             return e;
         }

@@ -133,7 +133,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
 			this.maxRadiusMeter = (double)-1.0;
 			this.maxRadiusTimeMillis = (long)-1L;
 			// Converts the given length to the unit the class treats as meters before storing it.
-			this.maxRadiusMeter = (double)((java.lang.Number)maxRadiusMeter.to(tec.units.ri.unit.Units.qsu).getValue()).doubleValue();
+			this.maxRadiusMeter = (double)((java.lang.Number)maxRadiusMeter.to(tec.units.ri.unit.Units.METRE).getValue()).doubleValue();
 			if ((double)this.maxRadiusMeter < (double)0f)
 			{
 				string message = "Max Radius meter must be bigger than zero.";
@@ -149,7 +149,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
 			this.isHardConstraint = false;
 			this.maxRadiusMeter = (double)-1.0;
 			this.maxRadiusTimeMillis = (long)-1L;
-			this.maxRadiusMeter = (double)((java.lang.Number)maxRadiusMeter.to(tec.units.ri.unit.Units.qsu).getValue()).doubleValue();
+			this.maxRadiusMeter = (double)((java.lang.Number)maxRadiusMeter.to(tec.units.ri.unit.Units.METRE).getValue()).doubleValue();
 			// Both values are stored before either is checked, so a negative time fails even after
 			// a valid distance.
 			this.maxRadiusTimeMillis = maxRadiusDuration.toMillis();
@@ -174,7 +174,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
 			// Zero or negative means the limit is off, reported as empty.
 			if ((double)this.maxRadiusMeter > (double)0f)
 			{
-				return java.util.Optional.of((object)tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number)((java.lang.Number)java.lang.Double.valueOf((double)this.maxRadiusMeter)), tec.units.ri.unit.Units.qsu));
+				return java.util.Optional.of((object)tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number)((java.lang.Number)java.lang.Double.valueOf((double)this.maxRadiusMeter)), tec.units.ri.unit.Units.METRE));
 			}
 
 			return java.util.Optional.empty();

@@ -48,9 +48,9 @@ namespace com.draravan.jopt.member.unit.nodeedge.backupconnector
 		public virtual Quantity getElement2ElementDistance(string str1, double d1, double d2, string str2, double d3, double d4, IResource ir)
 		{
 			double distance = com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarth((double)d1, (double)d2, (double)d3, (double)d4);
-			// Wraps the flat-earth result as a Length quantity in the unit held by Units.qsu; the
+			// Wraps the flat-earth result as a Length quantity in Units.METRE; the
 			// returned number is not rescaled.
-			return tec.units.ri.quantity.Quantities.getQuantity((Number)Double.valueOf(distance), tec.units.ri.unit.Units.qsu);
+			return tec.units.ri.quantity.Quantities.getQuantity((Number)Double.valueOf(distance), tec.units.ri.unit.Units.METRE);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -63,13 +63,13 @@ namespace com.draravan.jopt.member.unit.pnd.util
 		public virtual global::java.util.Optional calculateLoadingCapacityFactor(com.draravan.jopt.member.unit.pnd.util.ICargoSpaceGood icsg)
 		{
 			// Uses the base length unit of the unit library.
-			return calculateLoadingCapacityFactor(icsg, tec.units.ri.unit.Units.qsu);
+			return calculateLoadingCapacityFactor(icsg, tec.units.ri.unit.Units.METRE);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual double calculateMaxTotalLoadingCapacity()
 		{
-			return calculateMaxTotalLoadingCapacity(tec.units.ri.unit.Units.qsu);
+			return calculateMaxTotalLoadingCapacity(tec.units.ri.unit.Units.METRE);
 		}
 	}
 }

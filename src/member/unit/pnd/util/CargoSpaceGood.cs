@@ -22,10 +22,10 @@ namespace com.draravan.jopt.member.unit.pnd.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual bool isLengthOriented(com.draravan.jopt.member.unit.pnd.util.ICargoSpace ics)
 		{
-			double c = (double)ics.getLength().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.qsu)).getValue().doubleValue();
-			double d = (double)ics.getWidth().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.qsu)).getValue().doubleValue();
-			double e = (double)getLength().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.qsu)).getValue().doubleValue();
-			double f = (double)getWidth().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.qsu)).getValue().doubleValue();
+			double c = (double)ics.getLength().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
+			double d = (double)ics.getWidth().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
+			double e = (double)getLength().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
+			double f = (double)getWidth().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
 			int g = 1;
 			// Space wider than long while the good is longer than wide means the orientations
 			// cross.
@@ -75,16 +75,16 @@ namespace com.draravan.jopt.member.unit.pnd.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual int calculateMaxIndividualLoading(com.draravan.jopt.member.unit.pnd.util.ICargoSpace ics)
 		{
-			double c = (double)ics.getLength().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.qsu)).getValue().doubleValue();
-			double d = (double)ics.getWidth().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.qsu)).getValue().doubleValue();
-			double e = (double)getLength().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.qsu)).getValue().doubleValue();
-			double f = (double)getWidth().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.qsu)).getValue().doubleValue();
+			double c = (double)ics.getLength().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
+			double d = (double)ics.getWidth().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
+			double e = (double)getLength().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
+			double f = (double)getWidth().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
 			if (!isLengthOriented(ics))
 			{
 				// Swapping the sides turns the good 90 degrees so its long side follows the
 				// space's long side.
-				e = (double)getWidth().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.qsu)).getValue().doubleValue();
-				f = (double)getLength().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.qsu)).getValue().doubleValue();
+				e = (double)getWidth().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
+				f = (double)getLength().to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
 			}
 			// Truncation keeps only whole goods; for example a 2500 mm length with 1200 mm goods
 			// gives 2.
@@ -95,10 +95,10 @@ namespace com.draravan.jopt.member.unit.pnd.util
 			h = (int)(1);
 			if (isStackable && ((bool)ics.getHeight().isPresent()))
 			{
-				double i = (double)((global::javax.measure.Quantity)ics.getHeight().@get()).to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.qsu)).getValue().doubleValue();
+				double i = (double)((global::javax.measure.Quantity)ics.getHeight().@get()).to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
 				// get is safe only when the good has a height, which holds when it was built with
 				// the stackable constructor.
-				double j = (double)((global::javax.measure.Quantity)getHeight().@get()).to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.qsu)).getValue().doubleValue();
+				double j = (double)((global::javax.measure.Quantity)getHeight().@get()).to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
 				h = (int)(ByteCodeHelper.d2i(i / j));
 				// maxStack caps the layers; for example 5 layers with a maxStack of 3 gives 3.
 				if (maxStack.isPresent() && (double)((double)((global::java.lang.Integer)maxStack.@get()).intValue()) < (double)((double)h))

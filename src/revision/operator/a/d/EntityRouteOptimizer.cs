@@ -159,7 +159,7 @@ namespace com.draravan.jopt.revision.@operator.a.d
             // Thirteen hours of maximum working time is longer than each nine-hour working day
             // from 8:00 to 17:00.
             java.time.Duration maxWorkingTime = java.time.Duration.ofHours(13L);
-            javax.measure.Quantity maxCapacity = Quantities.getQuantity(java.lang.Double.valueOf(1200d), MetricPrefix.KILO(Units.qsu));
+            javax.measure.Quantity maxCapacity = Quantities.getQuantity(java.lang.Double.valueOf(1200d), MetricPrefix.KILO(Units.METRE));
             CapacityResource jack = new CapacityResource("Jack", 50.775346, 6.083887, maxWorkingTime, maxCapacity, workingHours);
             jack.setCost(0f, 1f, 1f);
             CapacityResource john = new CapacityResource("John", 50.775346, 6.083887, maxWorkingTime, maxCapacity, workingHours);
@@ -227,7 +227,7 @@ namespace com.draravan.jopt.revision.@operator.a.d
             WorkingHours.Noop();
             workingHours.add(new WorkingHours(java.time.ZonedDateTime.of(2020, java.time.Month.MAY.getValue(), 7, 8, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin")), java.time.ZonedDateTime.of(2020, java.time.Month.MAY.getValue(), 7, 17, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin"))));
             java.time.Duration maxWorkingTime = java.time.Duration.ofHours(13L);
-            javax.measure.Quantity maxCapacity = Quantities.getQuantity(java.lang.Double.valueOf(1200d), MetricPrefix.KILO(Units.qsu));
+            javax.measure.Quantity maxCapacity = Quantities.getQuantity(java.lang.Double.valueOf(1200d), MetricPrefix.KILO(Units.METRE));
             CapacityResource jack = new CapacityResource("Jack", 50.775346, 6.083887, maxWorkingTime, maxCapacity, workingHours);
             jack.setCost(0f, 1f, 1f);
             CapacityResource john = new CapacityResource("John", 50.775346, 6.083887, maxWorkingTime, maxCapacity, workingHours);

@@ -10,8 +10,6 @@ namespace tec.units.ri.unit {
         public static readonly Unit METER = METRE;
         public static readonly Unit SECOND = new SimpleUnit("s", "time", 1, 1);
         public static readonly Unit METRE_PER_SECOND = new SimpleUnit("m/s", "speed", 1, 1);
-        // Shaded names: qsu is the metre, qts the metre per second (the speed unit of the resources' average speed).
-        public static readonly Unit qsu = METRE, qts = METRE_PER_SECOND;
         internal static readonly Unit[] Known = { METRE, SECOND, METRE_PER_SECOND };
     }
 
