@@ -29,7 +29,7 @@ using com.draravan.jopt.revision.algorithm.Roulette;
 namespace com.draravan.jopt.revision.algorithm.Savings {
     public class ClusteredSequentialReassignmentAlgorithm : OptimizationAlgorithmBase {
     	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
-    	public static void iiy() { }
+    	public static void __clinit() { }
 
         IEntity _entityTotal, _entityBestCurrent;
         List<IOptimizationElement> nodes, _resources;
@@ -43,7 +43,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         ReassignPointFinder reassignPointFinder = new ReassignPointFinder();
         Dictionary<IResource, int> _resourceToEntityMapping;
         List<IAssignmentResult> _clusters;
-        ISavingsCalculator c36_fastInjection;
+        ISavingsCalculator fastInjection;
         IRouteChecker checkNewEntityRouteTimes = new RouteChecker();
         private static Logger logger = LogManager.getLogger(typeof(ClusteredSequentialReassignmentAlgorithm));
 
@@ -52,10 +52,10 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             _resources = new List<IOptimizationElement>();
             _clusters = new List<IAssignmentResult>();
             _pillars = new List<IPillarNode>();
-            c36_fastInjection = new DefaultSavingsCalculator(ieca, ieca.getNodeConnector());
+            fastInjection = new DefaultSavingsCalculator(ieca, ieca.getNodeConnector());
         }
 
-        private static ILogicEntityRoute c29_routeOf(IAssignmentResult cluster, IOptimizationElement element) {
+        private static ILogicEntityRoute routeOf(IAssignmentResult cluster, IOptimizationElement element) {
             return cluster.GetElementRouteMap().TryGetValue(element, out var route) ? (ILogicEntityRoute)route : null;
         }
 
@@ -63,7 +63,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         /// Every cluster job starts in its own route. That route begins and ends at the cluster's
         /// constraint element, which gives the single-job routes that the savings merges join.
         /// </summary>
-        void c29_takeUnvisitedNodesInfo(IAssignmentResult cluster) {
+        void takeUnvisitedNodesInfo(IAssignmentResult cluster) {
             foreach(IOptimizationElement iOE in cluster.GetElements()) {
                 LogicEntityRoute shuttle = new LogicEntityRoute();
                 shuttle.setRouteStart(cluster.GetConstraint().GetResource());
@@ -79,7 +79,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         /// example, in round 2 of 10, indexes with delta ≤ 2 stay active. In the last round, or
         /// beyond it, the node's hours are reset to their full set.
         /// </summary>
-        void c29_ensurePrefDayActValue(IAssignmentResult cluster, int agent, int ceiling) {
+        void ensurePrefDayActValue(IAssignmentResult cluster, int agent, int ceiling) {
             foreach(IOptimizationElement iOE in cluster.GetElements()) {
                 int _agent = agent;
                 int _ceiling = ceiling;
@@ -121,7 +121,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         /// already holds any job, fixed element or pillar, it is returned unchanged, so seeding
         /// happens only once per route.
         /// </summary>
-        ILogicEntityRoute c29_query_fastInjection(IAssignmentResult cluster, IResource resource, int resWorkingHIndex, int resourceRouteIndex) {
+        ILogicEntityRoute seedRoute(IAssignmentResult cluster, IResource resource, int resWorkingHIndex, int resourceRouteIndex) {
             int costsExploitedFlag = 0;
             ILogicEntityRoute shuttle = _entityBestCurrent.getRoute(resourceRouteIndex);
             ILogicEntityRoute result = shuttle;
@@ -136,8 +136,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                 IOptimizationElement pred = _cost.GetFirst();
                 IOptimizationElement succ = _cost.GetSecond();
                 if(pred != succ) {
-                    ILogicEntityRoute shuttle1 = c29_routeOf(cluster, pred);
-                    ILogicEntityRoute shuttle2 = c29_routeOf(cluster, succ);
+                    ILogicEntityRoute shuttle1 = routeOf(cluster, pred);
+                    ILogicEntityRoute shuttle2 = routeOf(cluster, succ);
                     if(shuttle1 != null && shuttle2 != null) {
                         shuttle1.setCurrentVisitingResource(resource, resWorkingHIndex);
                         shuttle2.setCurrentVisitingResource(resource, resWorkingHIndex);
@@ -148,7 +148,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                             // its own. Otherwise the saving would put a job in the middle of a
                             // route.
                             if(shuttle1LastOptimizableElement != 0 && shuttle2FirstOptimizableElement != 0) {
-                                shuttle1 = c28_createMergedShuttle(shuttle1, shuttle2, true);
+                                shuttle1 = createMergedShuttle(shuttle1, shuttle2, true);
                                 getAssessor().assessRouteIgnoreEntity(shuttle1);
                                 // The merged route is assessed so its times are known before the
                                 // check. It is then flagged unassessed, so the later whole-entity
@@ -158,7 +158,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                                 if(b != 0) {
                                     cluster.GetElementRouteMap().Remove(pred);
                                     cluster.GetElementRouteMap().Remove(succ);
-                                    c28_putFreestandingShuttle(shuttle1, result, true);
+                                    putFreestandingShuttle(shuttle1, result, true);
                                     costsExploitedFlag = 1;
                                     break;
                                 }
@@ -176,7 +176,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             return result;
         }
 
-        private static void c29_removeCost(IAssignmentResult cluster, Saving cost) {
+        private static void removeCost(IAssignmentResult cluster, Saving cost) {
             cluster.GetRevisions().Remove(cost);
             if((cost = cost.GetLinked()) != null) {
                 cluster.GetRevisions().Remove(cost);
@@ -188,7 +188,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         /// keeps its own route object. The optional list is cleared and not refilled, and the
         /// prepend flag is not read.
         /// </summary>
-        private static void c28_putFreestandingShuttle(ILogicEntityRoute freestandingShuttle, ILogicEntityRoute mergedShuttle, bool prepend) {
+        private static void putFreestandingShuttle(ILogicEntityRoute freestandingShuttle, ILogicEntityRoute mergedShuttle, bool prepend) {
             mergedShuttle.clearNoneOptimizableElements();
             mergedShuttle.clearOptimizableElements();
             mergedShuttle.clearOptionalOptimizableElements();
@@ -196,7 +196,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             mergedShuttle.addAllToOptimizableElements(freestandingShuttle.getRouteOptimizableElements());
         }
 
-        void c29_addToNodes(IOptimizationElement dElem) {
+        void addToNodes(IOptimizationElement dElem) {
             if(dElem is INode) {
                 nodes.Add((INode)dElem);
             }
@@ -207,19 +207,19 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         /// When both directions are positive, each saving is linked to the other so that using one
         /// can remove both.
         /// </summary>
-        void c29_calculateCosts(IOptimizationElement dElem, IAssignmentResult cluster, IOptimizationElement nextElem) {
+        void calculateCosts(IOptimizationElement dElem, IAssignmentResult cluster, IOptimizationElement nextElem) {
             int predSucc = 0;
             int succPred = 0;
             Saving c1 = null;
             Saving c2 = null;
             if(cond_innerCostCalculationPredSucc(dElem, nextElem, cluster)) {
-                if((c1 = c36_fastInjection.CalculateSaving(dElem, nextElem, cluster.GetConstraint().GetResource())).GetValue() > 0) {
+                if((c1 = fastInjection.CalculateSaving(dElem, nextElem, cluster.GetConstraint().GetResource())).GetValue() > 0) {
                     cluster.AddRevision(c1);
                     predSucc = 1;
                 }
             }
             if(cond_innerCostCalculationPredSucc(nextElem, dElem, cluster)) {
-                if((c2 = c36_fastInjection.CalculateSaving(nextElem, dElem, cluster.GetConstraint().GetResource())).GetValue() > 0) {
+                if((c2 = fastInjection.CalculateSaving(nextElem, dElem, cluster.GetConstraint().GetResource())).GetValue() > 0) {
                     succPred = 1;
                     cluster.AddRevision(c2);
                 }
@@ -267,12 +267,12 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         /// resource is mapped to the index of its first route, which is why the mapping is only
         /// added when the resource is absent.
         /// </summary>
-        private void c28_createEntity(List<IOptimizationElement> bag) {
+        private void createEntity(List<IOptimizationElement> bag) {
             Entity entity2 = new Entity();
             bag.Select(_elem => mirrorResourceToEmptyShuttles(_elem))
                .SelectMany(shuttles => shuttles)
                .ToList()
-               .ForEach(shuttle => c28_createEntity(entity2, shuttle));
+               .ForEach(shuttle => createEntity(entity2, shuttle));
             for(int i = 0; i < entity2.getRouteCount(); i++) {
                 ILogicEntityRoute inspectedRoute;
                 (inspectedRoute = entity2.getRoute(i)).setRouteId(i);
@@ -283,11 +283,11 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             _entityBestCurrent = entity2;
         }
 
-        private static void c28_createEntity(IEntity entity1, ILogicEntityRoute interest) {
+        private static void createEntity(IEntity entity1, ILogicEntityRoute interest) {
             entity1.addRoute(interest);
         }
 
-        private static void c28_reportLeftoverNodesOverall(HashSet<IOptimizationElement> leftover, IAssignmentResult interest) {
+        private static void reportLeftoverNodesOverall(HashSet<IOptimizationElement> leftover, IAssignmentResult interest) {
             logger.debug($"Initial number of nodes in cluster: {interest.GetElements().Count}");
             logger.debug($"Number of left nodes in cluster: {interest.GetElementRouteMap().Keys.Count}");
             leftover.UnionWith(interest.GetElementRouteMap().Keys.Cast<IOptimizationElement>());
@@ -298,14 +298,14 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         /// calls; for example, a cluster of 4 gives 10 calls. The self-pairs are rejected in the
         /// candidate check. Sorting afterwards means the merge loops try the best saving first.
         /// </summary>
-        void c29_cost_calc(IAssignmentResult cluster) {
+        void calculateClusterSavings(IAssignmentResult cluster) {
             int savings = 0;
             List<IOptimizationElement> elements;
             int n = (elements = cluster.GetElements().Cast<IOptimizationElement>().ToList()).Count;
             logger.debug($"Calculate individual cluster savings. Cluster size: {n}");
             foreach(IOptimizationElement node1 in elements) {
                 // savings here is the start offset into the list, not a count of savings.
-                elements.GetRange(savings, n - savings).ForEach(_elem => c29_calculateCosts(node1, cluster, _elem));
+                elements.GetRange(savings, n - savings).ForEach(_elem => calculateCosts(node1, cluster, _elem));
                 savings++;
             }
             cluster.GetRevisions().Sort(SavingsComparator.BySavingsDescending);
@@ -316,8 +316,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         /// The route start, end and resource come from s2 when prepend is true, otherwise from s1.
         /// Whatever the flag, s1's elements are always placed before s2's.
         /// </summary>
-        private static ILogicEntityRoute c28_createMergedShuttle(ILogicEntityRoute s1, ILogicEntityRoute s2, bool llb2rul) {
-            bool prepend = llb2rul;
+        private static ILogicEntityRoute createMergedShuttle(ILogicEntityRoute s1, ILogicEntityRoute s2, bool prepend) {
             LogicEntityRoute mergedShuttle = new LogicEntityRoute();
             if(prepend) {
                 mergedShuttle.setCurrentVisitingResource(s2.getCurrentVisitingResource(), s2.getCurrentVisitingResourceWorkingHoursIndex());
@@ -336,7 +335,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             return mergedShuttle;
         }
 
-        void c29_addToResource(IOptimizationElement dElem) {
+        void addToResource(IOptimizationElement dElem) {
             if(dElem is IResource) {
                 _resources.Add((IResource)dElem);
             }
@@ -365,7 +364,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             // Only index exceptions are caught. If one is caught, newRoute stays null and the next
             // line dereferences it.
             try {
-                newRoute = c29_query_fastInjection(cluster, resource2, resWorkInd, resourceRouteIndex);
+                newRoute = seedRoute(cluster, resource2, resWorkInd, resourceRouteIndex);
             }
             catch(Exception e) when(e is IndexOutOfRangeException || e is ArgumentOutOfRangeException) {
                 System.Console.Out.Write("WHY");
@@ -378,18 +377,18 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                     IOptimizationElement src = g.GetFirst();
                     IOptimizationElement dest = g.GetSecond();
                     if(src != dest) {
-                        ILogicEntityRoute pred = c29_routeOf(cluster, src);
-                        ILogicEntityRoute destRoute = c29_routeOf(cluster, dest);
+                        ILogicEntityRoute pred = routeOf(cluster, src);
+                        ILogicEntityRoute destRoute = routeOf(cluster, dest);
                         // Case one: the saving's destination opens the current route, so the
                         // source's single-job route is placed in front of it. The merged route is
                         // accepted only if the route-time check passes.
                         if(pred != null && newRoute.isFirstOptimizableElementInRoute(dest)) {
                             pred.setCurrentVisitingResource(resource2, resWorkInd);
-                            pred = c28_createMergedShuttle(pred, newRoute, false);
+                            pred = createMergedShuttle(pred, newRoute, false);
                             getAssessor().assessRouteIgnoreEntity(pred);
                             if(checkNewEntityRouteTimes.IsFeasible(pred)) {
                                 loops.Add(g);
-                                c28_putFreestandingShuttle(pred, newRoute, true);
+                                putFreestandingShuttle(pred, newRoute, true);
                                 cluster.GetElementRouteMap().Remove(src);
                             }
                             continue;
@@ -400,13 +399,13 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                             continue;
                         }
                         destRoute.setCurrentVisitingResource(resource2, resWorkInd);
-                        pred = c28_createMergedShuttle(newRoute, destRoute, true);
+                        pred = createMergedShuttle(newRoute, destRoute, true);
                         getAssessor().assessRouteIgnoreEntity(pred);
-                        int c29_iVS = checkNewEntityRouteTimes.IsFeasible(pred) ? 1 : 0;
+                        int feasible = checkNewEntityRouteTimes.IsFeasible(pred) ? 1 : 0;
                         pred.setIsUnassessed(true);
-                        if(c29_iVS != 0) {
+                        if(feasible != 0) {
                             loops.Add(g);
-                            c28_putFreestandingShuttle(pred, newRoute, true);
+                            putFreestandingShuttle(pred, newRoute, true);
                             cluster.GetElementRouteMap().Remove(dest);
                             // The result of this call is discarded.
                             cond_evaluateRoute(twoOpt, _entityBestCurrent, resourceRouteIndex);
@@ -417,7 +416,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             // Used savings are removed only after the loop, because removing them from the list
             // while it is enumerated would throw. Each removal also drops the paired reverse
             // saving.
-            loops.ForEach(cost => c29_removeCost(cluster, cost));
+            loops.ForEach(cost => removeCost(cluster, cost));
             return true;
         }
 
@@ -437,15 +436,15 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             return shuttles;
         }
 
-        void c27_assignPreferredDayHours(IAssignmentResult c30) {
-            c29_ensurePrefDayActValue(c30, agent, ceiling_repetitions);
+        void assignPreferredDayHours(IAssignmentResult cluster) {
+            ensurePrefDayActValue(cluster, agent, ceiling_repetitions);
         }
 
-        private static void c28_finalizeCluster(IAssignmentResult cluster) {
+        private static void finalizeCluster(IAssignmentResult cluster) {
             cluster.GetConstraint().Commit();
         }
 
-        private static void c28_logSemiSituation(IAssignmentResult cluster) {
+        private static void logSemiSituation(IAssignmentResult cluster) {
             logger.debug($"Current Cluster count: {cluster.GetElements().Count}");
         }
 
@@ -503,7 +502,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             List<IAssignmentResult> _clusters = picker.BuildAssignments(getAssessor(), _entityTotal).Cast<IAssignmentResult>().ToList();
             prep._clusters = _clusters;
             logger.debug($"Picker found {_clusters.Count} clusters");
-            _clusters.ForEach(cluster => c28_logSemiSituation(cluster));
+            _clusters.ForEach(cluster => logSemiSituation(cluster));
             // Elements the picker could not put in any cluster bypass the savings and are
             // reassigned in settleRun.
             if(picker.GetAssessmentEngine().GetElements().Count > 0) {
@@ -514,11 +513,11 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
 
             logger.debug("Creating entity...");
             new List<IOptimizationElement>(_entityTotal.getEntityArranger().getNodesSet().Cast<IOptimizationElement>())
-                .ForEach(_elem => prep.c29_addToNodes(_elem));
-            new List<IOptimizationElement>(picker.GetResourceList().Cast<IOptimizationElement>()).ForEach(_elem => prep.c29_addToResource(_elem));
+                .ForEach(_elem => prep.addToNodes(_elem));
+            new List<IOptimizationElement>(picker.GetResourceList().Cast<IOptimizationElement>()).ForEach(_elem => prep.addToResource(_elem));
             prep._pillars = new List<IPillarNode>(_entityTotal.getEntityArranger().getPillars().Cast<IPillarNode>());
             _resourceToEntityMapping = new Dictionary<IResource, int>(_resources.Count);
-            prep.c28_createEntity(_resources);
+            prep.createEntity(_resources);
             if(_pillars.Count != 0) {
                 logger.debug("Dropping pillars...");
                 // Pillars are placed before any jobs, so the merged routes are checked against
@@ -531,19 +530,19 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
             }
 
             logger.debug("Trigger calculate cluster savings...");
-            prep._clusters.ForEach(cluster => prep.c29_cost_calc(cluster));
+            prep._clusters.ForEach(cluster => prep.calculateClusterSavings(cluster));
             logger.debug("Creating shuttle routes...");
-            prep._clusters.ForEach(cluster => prep.c29_takeUnvisitedNodesInfo(cluster));
+            prep._clusters.ForEach(cluster => prep.takeUnvisitedNodesInfo(cluster));
             System.Console.Out.Write("done");
             logger.debug("Assining preferred day hours...");
-            prep._clusters.ForEach(cluster => prep.c27_assignPreferredDayHours(cluster));
+            prep._clusters.ForEach(cluster => prep.assignPreferredDayHours(cluster));
             System.Console.Out.Write("done");
 
             iterations = 0;
             logger.debug("Define number of iterations..");
-            foreach(IAssignmentResult c30 in prep._clusters) {
+            foreach(IAssignmentResult cluster in prep._clusters) {
                 int numIterations;
-                if((numIterations = c30.GetConstraint().GetCount()) > iterations) {
+                if((numIterations = cluster.GetConstraint().GetCount()) > iterations) {
                     iterations = numIterations;
                 }
             }
@@ -564,8 +563,8 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                    .All(_bool => branch_ifLogicalFalse(_bool))) {
                     agent++;
                     logger.debug($"Done with current round: {agent} of {ceiling_repetitions}");
-                    _clusters.ForEach(interest => c28_finalizeCluster(interest));
-                    _clusters.ForEach(interest => c27_assignPreferredDayHours(interest));
+                    _clusters.ForEach(interest => finalizeCluster(interest));
+                    _clusters.ForEach(interest => assignPreferredDayHours(interest));
                 }
             }
         }
@@ -599,12 +598,12 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
         /// </summary>
         public override void settleRun() {
             HashSet<IOptimizationElement> leftOverNodes = new HashSet<IOptimizationElement>();
-            _clusters.ForEach(interest => c28_reportLeftoverNodesOverall(leftOverNodes, interest));
+            _clusters.ForEach(interest => reportLeftoverNodesOverall(leftOverNodes, interest));
             logger.debug($"Total number of left over nodes by SavingsAlgo: {leftOverNodes.Count}");
             logger.debug($"Total number of left over nodes by ClusteAlgo: {unscheduableNodes.Count}");
             logger.debug("Joining unscheduable nodes lists");
             leftOverNodes.UnionWith(unscheduableNodes);
-            c28_finalImposedResolution(leftOverNodes, unscheduablePillars);
+            finalImposedResolution(leftOverNodes, unscheduablePillars);
             entityConditionArranger.arrangeConditions(_entityTotal, getAssessor(),
                     (getOptimization() != null ? getOptimization().getUnassignNodeManager()
                             : null),
@@ -612,7 +611,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
                             : null));
         }
 
-        private void c28_finalImposedResolution(HashSet<IOptimizationElement> nodesParam, List<IPillarNode> pillarsParam) {
+        private void finalImposedResolution(HashSet<IOptimizationElement> nodesParam, List<IPillarNode> pillarsParam) {
             HashSet<IOptimizationElement> loTape = nodesParam;
             List<IPillarNode> rejectedPillars = pillarsParam;
             RouteImprover.ily(getAssessor(), getCurrentBestEntity(), 100);

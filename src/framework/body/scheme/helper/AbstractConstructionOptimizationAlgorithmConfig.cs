@@ -48,7 +48,7 @@ namespace com.draravan.jopt.framework.body.scheme.helper
 			}
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.ClusteredSequentialReassignmentValue))
 			{
-				com.draravan.jopt.revision.algorithm.Savings.ClusteredSequentialReassignmentAlgorithm.iiy();
+				com.draravan.jopt.revision.algorithm.Savings.ClusteredSequentialReassignmentAlgorithm.__clinit();
 				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.Savings.ClusteredSequentialReassignmentAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.FullAssignmentBasedValue))
