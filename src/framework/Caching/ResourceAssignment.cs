@@ -67,7 +67,7 @@ namespace com.draravan.jopt.framework.Caching
             budgetCount = budgetTable.values().size();
             this.BuildDutySlots(resources);
             java.util.List workingHours = new java.util.ArrayList();
-            com.draravan.jopt.member.unit.hours.WorkingHours.Noop();
+            com.draravan.jopt.member.unit.hours.WorkingHours.__clinit();
             workingHours.add(
                 new com.draravan.jopt.member.unit.hours.WorkingHours(
                     java.time.ZonedDateTime.of(

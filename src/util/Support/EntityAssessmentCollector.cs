@@ -24,7 +24,7 @@ namespace com.draravan.jopt.util.Support
     public class EntityAssessmentCollector : java.lang.Object
     {
     	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
-    	public static void jdf() { }
+    	public static void __clinit() { }
 
         private static Logger logger;
 

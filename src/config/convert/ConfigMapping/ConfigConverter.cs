@@ -630,7 +630,7 @@ namespace com.draravan.jopt.config.convert.ConfigMapping {
         private static com.draravan.jopt.member.unit.hours.WorkingHours ToWorkingHours(
             com.draravan.jopt.config.types.WorkingHours h
         ) {
-            com.draravan.jopt.member.unit.hours.WorkingHours.Noop();
+            com.draravan.jopt.member.unit.hours.WorkingHours.__clinit();
 
             com.draravan.jopt.member.unit.hours.WorkingHours applyingWorkingHoursConfig;
             (applyingWorkingHoursConfig = new com.draravan.jopt.member.unit.hours.WorkingHours(

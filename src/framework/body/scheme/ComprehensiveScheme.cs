@@ -51,7 +51,7 @@ namespace com.draravan.jopt.framework.body.scheme
             getOptimization().getPropertyProvider().setInvalidNodeBucket(garbageCollector);
             // Static setup of each algorithm class is called right before its first instance is
             // built.
-            GreedyAlgorithm.ilr();
+            GreedyAlgorithm.__clinit();
             GreedyAlgorithm initialEvaluatingAlgorithm = new GreedyAlgorithm(getCostAssessor(), getOptimization());
             ((IOptimizationAlgorithm) initialEvaluatingAlgorithm).init();
             PerformanceAveragingAlgorithm.EnsureInitialized();

@@ -35,7 +35,7 @@ namespace com.draravan.jopt.framework.body.scheme
 			UnassignNodesAlgorithm unassignedNodeSearchBucket = new UnassignNodesAlgorithm(base.getCostAssessor(), base.getOptimization());
 			base.getOptimization().getPropertyProvider().setInvalidNodeBucket(unassignedNodeSearchBucket);
 			ArrayList arrayList = new ArrayList();
-			com.draravan.jopt.revision.algorithm.Savings.GreedyAlgorithm.ilr();
+			com.draravan.jopt.revision.algorithm.Savings.GreedyAlgorithm.__clinit();
 			com.draravan.jopt.revision.algorithm.Savings.GreedyAlgorithm spaceSavingsAlgorithmStep = new com.draravan.jopt.revision.algorithm.Savings.GreedyAlgorithm(base.getCostAssessor(), base.getOptimization());
 			spaceSavingsAlgorithmStep.init();
 			com.draravan.jopt.revision.algorithm.Annealing.SimulatedAnnealing.InitializeStatics();

@@ -37,7 +37,7 @@ namespace com.draravan.jopt.framework.body.scheme
 			// One unassigned-node bucket is registered with the property provider and then shared
 			// as a post-step manager by both annealing and genetic evolution.
 			base.getOptimization().getPropertyProvider().setInvalidNodeBucket(unassignedNodeSearchBucket);
-			com.draravan.jopt.revision.algorithm.Savings.GreedyAlgorithm.ilr();
+			com.draravan.jopt.revision.algorithm.Savings.GreedyAlgorithm.__clinit();
 			com.draravan.jopt.revision.algorithm.Savings.GreedyAlgorithm spaceSavingsAlgorithmStep = new com.draravan.jopt.revision.algorithm.Savings.GreedyAlgorithm(base.getCostAssessor(), base.getOptimization());
 			spaceSavingsAlgorithmStep.init();
 			com.draravan.jopt.revision.algorithm.Annealing.SimulatedAnnealing.InitializeStatics();

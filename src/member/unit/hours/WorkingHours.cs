@@ -21,7 +21,7 @@ namespace com.draravan.jopt.member.unit.hours
 	public partial class WorkingHours : AbstractDutyHours, IWorkingHours, IDutyHours, java.io.Serializable.__Interface, Comparable
 	{
 		// Static-initializer trigger of the Java original (.NET runs static constructors itself).
-		public static void Noop() { }
+		public static void __clinit() { }
 
 		private bool isAvailableForStay;
 

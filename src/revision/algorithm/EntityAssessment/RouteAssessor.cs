@@ -217,7 +217,7 @@ namespace com.draravan.jopt.revision.algorithm.EntityAssessment
         private static global::org.apache.commons.lang3.tuple.Pair AssessByCollector(global::java.util.Optional propertyProvider, global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.member.bucket.entity.IEntity entity)
         {
             // This static call is made before the collector is built for every entity.
-            global::com.draravan.jopt.util.Support.EntityAssessmentCollector.jdf();
+            global::com.draravan.jopt.util.Support.EntityAssessmentCollector.__clinit();
             global::com.draravan.jopt.util.Support.EntityAssessmentCollector collector;
             (collector = new global::com.draravan.jopt.util.Support.EntityAssessmentCollector(entity, propertyProvider, global::java.util.Optional.of((object)costAssessor))).CollectDayHints().forEach((global::java.util.function.BiConsumer)(object)new TimestampLogger());
             global::java.util.List warnings;

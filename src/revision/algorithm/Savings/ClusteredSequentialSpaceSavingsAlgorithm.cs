@@ -26,7 +26,7 @@ using org.apache.logging.log4j;
 namespace com.draravan.jopt.revision.algorithm.Savings {
 public partial class ClusteredSequentialSpaceSavingsAlgorithm : OptimizationAlgorithmBase {
 	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
-	public static void ijj() { }
+	public static void __clinit() { }
 	public static void InitializeStatics() { }
 
     

@@ -10,7 +10,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
     public sealed class ForwardAssignmentAlgorithm : OptimizationAlgorithmBase
     {
     	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
-    	public static void iik() { }
+    	public static void __clinit() { }
 
         private static string TITLE_STRING;
         private java.util.Set resourcesSetF;

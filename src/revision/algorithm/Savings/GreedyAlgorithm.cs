@@ -19,7 +19,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
 	public sealed class GreedyAlgorithm : OptimizationAlgorithmBase
 	{
 		// Static-initializer trigger of the Java original (.NET runs static constructors itself).
-		public static void ilr() { }
+		public static void __clinit() { }
 		public static void InitializeStatics() { }
 
 		private com.draravan.jopt.revision.algorithm.Feasibility.IRouteChecker routeChecker;

@@ -22,7 +22,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings {
 	/// </summary>
 	public sealed class PickySimultaneousSpaceSavingsAlgorithm : OptimizationAlgorithmBase {
 		// Static-initializer trigger of the Java original (.NET runs static constructors itself).
-		public static void ikf() { }
+		public static void __clinit() { }
 
 		
 		private IRouteChecker routeChecker;

@@ -23,7 +23,7 @@ namespace com.draravan.jopt.revision.algorithm.Savings
     public sealed class SequentialSavingsAlgorithm : OptimizationAlgorithmBase
     {
     	// Static-initializer trigger of the Java original (.NET runs static constructors itself).
-    	public static void ilf() { }
+    	public static void __clinit() { }
 
         private IRouteChecker routeChecker;
 

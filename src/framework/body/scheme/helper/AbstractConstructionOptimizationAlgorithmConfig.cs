@@ -28,22 +28,22 @@ namespace com.draravan.jopt.framework.body.scheme.helper
 			// distinct enum constants at most one matches.
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.SimultaneousSpaceSavingsValue))
 			{
-				com.draravan.jopt.revision.algorithm.Savings.GreedyAlgorithm.ilr();
+				com.draravan.jopt.revision.algorithm.Savings.GreedyAlgorithm.__clinit();
 				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.Savings.GreedyAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.PickySimultaneousSpaceSavingsValue))
 			{
-				com.draravan.jopt.revision.algorithm.Savings.PickySimultaneousSpaceSavingsAlgorithm.ikf();
+				com.draravan.jopt.revision.algorithm.Savings.PickySimultaneousSpaceSavingsAlgorithm.__clinit();
 				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.Savings.PickySimultaneousSpaceSavingsAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.SequentialSpaceSavingsValue))
 			{
-				com.draravan.jopt.revision.algorithm.Savings.SequentialSavingsAlgorithm.ilf();
+				com.draravan.jopt.revision.algorithm.Savings.SequentialSavingsAlgorithm.__clinit();
 				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.Savings.SequentialSavingsAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.ClusteredSequentialSpaceSavingsValue))
 			{
-				com.draravan.jopt.revision.algorithm.Savings.ClusteredSequentialSpaceSavingsAlgorithm.ijj();
+				com.draravan.jopt.revision.algorithm.Savings.ClusteredSequentialSpaceSavingsAlgorithm.__clinit();
 				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.Savings.ClusteredSequentialSpaceSavingsAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.ClusteredSequentialReassignmentValue))
@@ -53,7 +53,7 @@ namespace com.draravan.jopt.framework.body.scheme.helper
 			}
 			if (algorithm().equals(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.FullAssignmentBasedValue))
 			{
-				com.draravan.jopt.revision.algorithm.Savings.ForwardAssignmentAlgorithm.iik();
+				com.draravan.jopt.revision.algorithm.Savings.ForwardAssignmentAlgorithm.__clinit();
 				optimizationAlgorithm = new com.draravan.jopt.revision.algorithm.Savings.ForwardAssignmentAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			// The caller must still call init on the result, unlike the scheme classes, which do

@@ -152,9 +152,9 @@ namespace com.draravan.jopt.revision.@operator.a.d
         private static java.util.List CreateResources()
         {
             java.util.ArrayList workingHours = new java.util.ArrayList();
-            WorkingHours.Noop();
+            WorkingHours.__clinit();
             workingHours.add(new WorkingHours(java.time.ZonedDateTime.of(2020, java.time.Month.MAY.getValue(), 6, 8, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin")), java.time.ZonedDateTime.of(2020, java.time.Month.MAY.getValue(), 6, 17, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin"))));
-            WorkingHours.Noop();
+            WorkingHours.__clinit();
             workingHours.add(new WorkingHours(java.time.ZonedDateTime.of(2020, java.time.Month.MAY.getValue(), 7, 8, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin")), java.time.ZonedDateTime.of(2020, java.time.Month.MAY.getValue(), 7, 17, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin"))));
             // Thirteen hours of maximum working time is longer than each nine-hour working day
             // from 8:00 to 17:00.
@@ -222,9 +222,9 @@ namespace com.draravan.jopt.revision.@operator.a.d
             LogicEntityRoute thirdRoute = new LogicEntityRoute();
             LogicEntityRoute fourthRoute = new LogicEntityRoute();
             java.util.ArrayList workingHours = new java.util.ArrayList();
-            WorkingHours.Noop();
+            WorkingHours.__clinit();
             workingHours.add(new WorkingHours(java.time.ZonedDateTime.of(2020, java.time.Month.MAY.getValue(), 6, 8, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin")), java.time.ZonedDateTime.of(2020, java.time.Month.MAY.getValue(), 6, 17, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin"))));
-            WorkingHours.Noop();
+            WorkingHours.__clinit();
             workingHours.add(new WorkingHours(java.time.ZonedDateTime.of(2020, java.time.Month.MAY.getValue(), 7, 8, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin")), java.time.ZonedDateTime.of(2020, java.time.Month.MAY.getValue(), 7, 17, 0, 0, 0, java.time.ZoneId.of("Europe/Berlin"))));
             java.time.Duration maxWorkingTime = java.time.Duration.ofHours(13L);
             javax.measure.Quantity maxCapacity = Quantities.getQuantity(java.lang.Double.valueOf(1200d), MetricPrefix.KILO(Units.METRE));
