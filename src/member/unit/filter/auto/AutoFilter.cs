@@ -516,8 +516,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 
             global::java.util.Map proxyCainNodes;
 
-            ((global::java.util.Collection)(proxyCainNodes = (global::java.util.Map)((global::java.util.Collection)@out).stream().filter((global::java.util.function.Predicate)new GroupedElementPredicate(@in)).collect((global::java.util.stream.Collector)Collectors.toMap((global::java.util.function.Function)new ElementIdentityMapper(), (global::java.util.function.Function)new GroupLookupMapper(@in))))
-                .entrySet()).removeIf((global::java.util.function.Predicate)new NullValueEntryPredicate());
+            proxyCainNodes = (global::java.util.Map)((global::java.util.Collection)@out).stream().filter((global::java.util.function.Predicate)new GroupedElementPredicate(@in)).collect((global::java.util.stream.Collector)Collectors.toMap((global::java.util.function.Function)new ElementIdentityMapper(), (global::java.util.function.Function)new GroupLookupMapper(@in)));
 
             // Elements in groups of more than one item are the ones to be replaced. The map's size
             // later sets how many substitutes are picked.
@@ -1153,25 +1152,6 @@ namespace com.draravan.jopt.member.unit.filter.auto
         }
 
         /// <summary>
-        /// Checks whether the entry has no group.
-        /// </summary>
-        /// <param name="in">
-        /// The in. </param>
-        /// <returns>
-        /// </returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        [Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
-        private static bool HasNullValue(global::java.util.Map.Entry @in)
-        {
-            if (@in.getValue() == null)
-            {
-                return true;
-            }
-
-            return false;
-        }
-
-        /// <summary>
         /// Gets the node of the first item of the group.
         /// </summary>
         /// <param name="in">
@@ -1638,35 +1618,6 @@ namespace com.draravan.jopt.member.unit.filter.auto
             public bool test(object input)
             {
                 return FindGroup(groups, (IOptimizationElement)input) != null;
-            }
-
-            public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
-            {
-                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
-            }
-
-            public global::java.util.function.Predicate negate()
-            {
-                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
-            }
-
-            public global::java.util.function.Predicate @or(global::java.util.function.Predicate other)
-            {
-                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
-            }
-        }
-
-        /// <summary>
-        /// Accepts entries without a group. </summary>
-        private sealed class NullValueEntryPredicate : global::java.util.function.Predicate
-        {
-            internal NullValueEntryPredicate()
-            {
-            }
-
-            public bool test(object input)
-            {
-                return HasNullValue((global::java.util.Map.Entry)input);
             }
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)

@@ -158,7 +158,7 @@ namespace com.draravan.jopt.member.unit.filter.auto {
                             // Maps each unprotected node of the resolved list to the first summary
                             // containing it; nodes found in no summary are left out.
                             global::java.util.Map summaryByNode;
-                            (summaryByNode = (global::java.util.Map)((global::java.util.List)resolved.stream().filter(new ElementIsNodeTypePredicate()).map(new ElementNodeConvertFunction()).filter(new NodeNotProtectedPredicate()).filter(new NodeInSummaryPredicate(summaries)).collect(global::java.util.stream.Collectors.toList())).stream().collect(global::java.util.stream.Collectors.toMap(new ElementIdentityFunction(), new ElementEntryLookupFunction(summaries)))).entrySet().removeIf(new NullValueEntryPredicate());
+                            summaryByNode = (global::java.util.Map)((global::java.util.List)resolved.stream().filter(new ElementIsNodeTypePredicate()).map(new ElementNodeConvertFunction()).filter(new NodeNotProtectedPredicate()).filter(new NodeInSummaryPredicate(summaries)).collect(global::java.util.stream.Collectors.toList())).stream().collect(global::java.util.stream.Collectors.toMap(new ElementIdentityFunction(), new ElementEntryLookupFunction(summaries)));
                             // Nodes are grouped by their summary, each group becomes a list of
                             // elements keyed by its first entry's summary, and the lists are
                             // sorted by size before iterative assessment with force on.
@@ -327,10 +327,6 @@ namespace com.draravan.jopt.member.unit.filter.auto {
         /// </summary>
         private static int CompareBySize(global::java.util.List first, global::java.util.List second) {
             return global::java.lang.Double.compare((double)first.size(), (double)second.size());
-        }
-
-        private static bool HasNullValue(global::java.util.Map.Entry entry) {
-            return entry.getValue() == null;
         }
 
         private static global::com.draravan.jopt.member.unit.filter.auto.reason.INodeFilterReason CreateFilterReason(global::org.apache.commons.math3.util.Pair pair) {
@@ -991,28 +987,6 @@ namespace com.draravan.jopt.member.unit.filter.auto {
 
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
                 return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
-            }
-        }
-
-        private sealed class NullValueEntryPredicate : global::java.util.function.Predicate {
-            
-            internal NullValueEntryPredicate() {
-            }
-
-            public bool test(object entry) {
-                return AutoFilterHelper.HasNullValue((global::java.util.Map.Entry)entry);
-            }
-
-            public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__DefaultMethods.@and(this, other);
-            }
-
-            public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
-            }
-
-            public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__DefaultMethods.@or(this, other);
             }
         }
 
