@@ -112,8 +112,8 @@ namespace com.draravan.jopt.revision.algorithm.Annealing
         public sealed override void performSingleStep()
         {
             int phase;
-            // 0 and -1 are checked before the modulo, so these values never reach the % operation.
-            if (this.stepsPerRound <= 0)
+            // -1 is checked before the modulo, so this value never reaches the % operation.
+            if (this.stepsPerRound == -1)
             {
                 phase = 0;
             }
@@ -122,7 +122,7 @@ namespace com.draravan.jopt.revision.algorithm.Annealing
                 // A round is triggered whenever currentStep is a multiple of stepsPerRound. For
                 // example, with 50000 iterations stepsPerRound is 50, so calls 50, 100, 150 and so
                 // on do the parallel work, and every other call only advances the counter. A value
-                // of 0 or -1 makes every call a round.
+                // of -1 makes every call a round.
                 phase = this.currentStep % this.stepsPerRound;
             }
 
