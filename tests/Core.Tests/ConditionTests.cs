@@ -63,6 +63,24 @@ namespace Core.Tests
             Assert.Equal(2 * one, NodeTypeCost("Plumber", "Welder"), 6);
         }
 
+        // A matched skill under the high-delta model costs in line with the level delta: held
+        // level 6 against required 2 (delta 4) costs twice what level 4 (delta 2) costs.
+        [Fact]
+        public void MatchedSkillCostGrowsLinearlyWithTheLevelDelta()
+        {
+            double NodeTypeCost(double held)
+            {
+                var skills = new TypeWithExpertiseConstraint(TypeWithExpertiseConstraint.SkillWithExpertiseCostModel.PENALIZE_MATCHING_SKILL_HIGH_DELTA);
+                skills.addType("Plumber", 2.0);
+                var qualification = new TypeWithExpertiseQualification();
+                qualification.addType("Plumber", held);
+                return Served(skills, qualification).getCostNodeType();
+            }
+            var two = NodeTypeCost(4.0);
+            Assert.True(two > 0);
+            Assert.Equal(2 * two, NodeTypeCost(6.0), 6);
+        }
+
         // A visit by an unpreferred resource is charged on the unpreferred-resource slot.
         [Fact]
         public void UnpreferredVisitIsChargedAsUnpreferred()

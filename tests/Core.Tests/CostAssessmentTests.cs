@@ -121,6 +121,69 @@ namespace Core.Tests
             Assert.Equal(2 * Pattern("1.0"), Pattern("2.0"), 6);
         }
 
+        // Hours and kilometres are charged at the route's own rates: 2 h at 20 per hour is 40,
+        // 3 km at 4 per km is 12.
+        [Fact]
+        public void HourAndKilometreCostsUseTheRouteRates()
+        {
+            var resource = Build.Resource("R", 50.9, 6.9);
+            resource.setPerHourCost(20.0);
+            resource.setPerKilometerCost(4.0);
+            var route = (com.draravan.jopt.member.bucket.route.ILogicEntityRoute)Berlin(resource).getRoutes().get(0);
+            var adjuster = new com.draravan.jopt.assessment.costadjustment.EntityCostAdjuster();
+            Assert.Equal(40.0, adjuster.getAdjustedCost(route, 2.0, com.draravan.jopt.assessment.costadjustment.EntityCostAdjuster.TIME_UNIT_H), 6);
+            Assert.Equal(12.0, adjuster.getAdjustedCost(route, 3.0, com.draravan.jopt.assessment.costadjustment.EntityCostAdjuster.DISTANCE_UNIT_KM), 6);
+        }
+
+        // A closed route's clock ends when the drive back ends: the last departure plus the return
+        // transit, counted once.
+        [Fact]
+        public void ClosedRouteClockEndsWithOneReturnTransit()
+        {
+            var route = (com.draravan.jopt.member.bucket.route.ILogicEntityRoute)Berlin(Build.Resource("R", 50.9, 6.9)).getRoutes().get(0);
+            var details = route.getJoinedDetailController();
+            Assert.True(route.isClosedRoute() && details.getTerminationTransitTime() > 0);
+            Assert.Equal(route.getEffectiveRouteStopTime(), details.getCurAbsoluteClockTime());
+        }
+
+        // Load left on a resource depot at the route end (4 of Fresh) is charged as capacity
+        // cost; the distance cost stays what the distance gave.
+        [Fact]
+        public void DepotLoadAtRouteEndIsChargedAsCapacity()
+        {
+            var route = (com.draravan.jopt.member.bucket.route.ILogicEntityRoute)Berlin(Build.Resource("R", 50.9, 6.9)).getRoutes().get(0);
+            var depot = new com.draravan.jopt.member.unit.pnd.depot.resource.simple.SimpleResourceDepot("D", 10);
+            depot.add(new com.draravan.jopt.member.unit.pnd.capacity.simple.SimpleLoadCapacity("Fresh", 10, 4));
+            route.getJoinedDetailController().setCurResourceDepot(depot);
+            var c = route.getRouteCostAndViolationController();
+            double distance = c.getCostDistance(), capacity = c.getCostCapacity();
+            new com.draravan.jopt.assessment.costassessorrestriction.routelevel.ResourceDepotRestriction(null).invokeRestriction(java.util.Optional.empty(), route, null, false);
+            Assert.Equal(distance, c.getCostDistance(), 6);
+            Assert.Equal(capacity + 4.0, c.getCostCapacity(), 6);
+        }
+
+        // Pillar P is R's first pillar, with a 30-minute start reduction for driving only. Reached
+        // at 08:10 after a 2 h drive, the drive began 110 minutes before the 08:00 start: the 80
+        // minutes beyond the reduction push the arrival to 09:30.
+        [Fact]
+        public void DrivingBeyondThePillarReductionDelaysTheArrival()
+        {
+            var opt = new Optimization();
+            var resource = Build.Resource("R", 50.9, 6.9);
+            resource.setMaxRouteStartReductionTimePillar(Duration.ofMinutes(30), true);
+            var p = new com.draravan.jopt.member.unit.node.geo.PillarTimeWindowGeoNode("P", 50.95, 6.95, new OpeningHours(Build.At(6, 8), Build.At(6, 17)), Duration.ofMinutes(20), true);
+            p.attachResource(resource);
+            var r = Build.Assess(o =>
+            {
+                o.addElement(p);
+                o.addElement(resource);
+            }, opt);
+            var route = r.getRoutes().Cast<com.draravan.jopt.member.bucket.route.ILogicEntityRoute>().First(x => x.hasRoutePillars());
+            var holder = new com.draravan.jopt.assessment.costassessor.EvaluatedNodeDataHolder();
+            new com.draravan.jopt.assessment.costassessor.RouteNodeCostAssessor().EvaluateNode(opt.getPropertyProvider(), route, 0.0, 7200000L, p, holder, Build.At(6, 8).toInstant().toEpochMilli() + 600000L, false);
+            Assert.Equal(ZonedDateTime.of(2020, 5, 6, 9, 30, 0, 0, Build.Berlin).toInstant().toEpochMilli(), holder.getArrivalTime());
+        }
+
         // A converger whose onConverged future is still running.
         sealed class SlowConverger : com.draravan.jopt.util.costconverger.AbstractCostConverger
         {

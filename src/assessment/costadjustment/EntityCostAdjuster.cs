@@ -62,7 +62,16 @@ namespace com.draravan.jopt.assessment.costadjustment
 			{
 				return nodeType2cost(iler, d, num);
 			}
-			// Kinds 5, 6, 7 and any other value return the input unchanged, with no rate or unit
+			// Hours and kilometres need no unit conversion, only the rate.
+			if (i == 6)
+			{
+				return d * num2;
+			}
+			if (i == 7)
+			{
+				return d * num;
+			}
+			// Kind 5 and any other value return the input unchanged, with no rate or unit
 			// conversion.
 			return d;
 		}

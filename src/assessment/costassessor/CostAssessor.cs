@@ -308,8 +308,7 @@ namespace com.draravan.jopt.assessment.costassessor
         }
 
         /// <summary>
-        /// The clock is advanced even when time is zero or negative. Only the stored termination
-        /// transit time is guarded.
+        /// Only a positive time is stored. The clock is advanced by updateRouteTimes, not here.
         /// </summary>
         private static void SetTerminationTransitTime(ILogicEntityRoute route, long time)
         {
@@ -317,14 +316,12 @@ namespace com.draravan.jopt.assessment.costassessor
             {
                 route.getJoinedDetailController().setTerminationTransitTime(time);
             }
-            route.getJoinedDetailController().addCurAbsoluteClockTime(time);
         }
 
         /// <summary>
         /// Distance and time are taken at the route's current clock, so this must run after every
-        /// node has advanced the clock. The termination transit is counted twice in the clock, once
-        /// here and once through updateRouteTimes below, and both calls add it to the absolute
-        /// clock.
+        /// node has advanced the clock. The termination transit goes into the clock once, through
+        /// updateRouteTimes below.
         /// </summary>
         private void AssessTerminationTransit(ILogicEntityRoute route, IOptimizationElement termination, IOptimizationElement lastGeoElement)
         {

@@ -343,9 +343,9 @@ namespace com.draravan.jopt.assessment.costassessor
 					{
 						onlyForDriving = ((Boolean)reductionOnlyForDriving.get()).booleanValue();
 					}
-					// When the reduction covers only driving, any part of the transition beyond
-					// maxReductionMillis pushes the arrival later. Arriving before the route start
-					// is also pushed back up to the start.
+					// When the reduction covers only driving, at most maxReductionMillis of the
+					// transition may lie before the route start; any more pushes the arrival later.
+					// Arriving before the route start is also pushed back up to the start.
 					if (onlyForDriving)
 					{
 						if (routeStartOffset >= 0 && transitionTime <= maxReductionMillis)
@@ -354,9 +354,9 @@ namespace com.draravan.jopt.assessment.costassessor
 						}
 						else if (routeStartOffset >= 0 && transitionTime > maxReductionMillis)
 						{
-							// This value is negative, so the positive-only block below does not
-							// apply it.
-							whiteSpaceIdleTime = maxReductionMillis - transitionTime;
+							// The excess drive less the time already after the route start; if
+							// that is not positive, the block below does not apply it.
+							whiteSpaceIdleTime = transitionTime - maxReductionMillis - routeStartOffset;
 						}
 						else if (routeStartOffset < 0 && transitionTime <= maxReductionMillis)
 						{

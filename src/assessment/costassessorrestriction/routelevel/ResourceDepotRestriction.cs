@@ -61,9 +61,8 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 			sum = this.entityCostAdjuster.getAdjustedCost(iler, sum, 3);
 			EntityRestrictionResult entityRestrictionResult = new EntityRestrictionResult();
 			iler.getRouteCostAndViolationController().addCost(sum);
-			// The distance cost is set from the capacity cost plus this sum, not from the previous
-			// distance cost.
-			iler.getRouteCostAndViolationController().setCostDistance(iler.getRouteCostAndViolationController().getCostCapacity() + sum);
+			// The sum is added to the capacity cost.
+			iler.getRouteCostAndViolationController().setCostCapacity(iler.getRouteCostAndViolationController().getCostCapacity() + sum);
 			// The last result is kept in a field, so one instance holds state across calls.
 			this.entityRestrictionResult = entityRestrictionResult;
 			return this.entityRestrictionResult;

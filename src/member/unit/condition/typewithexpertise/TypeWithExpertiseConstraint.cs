@@ -253,12 +253,11 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise
                 num4 = 0.0;
             }
 
-            // The cost is squared here, because num4 takes the base value before the multiply.
-            // Example: delta 2 and gap 2 give 2 + 20 = 22, so 484 times both weights, truncated to
-            // a whole number.
+            // Example: delta 2 and gap 2 give 2 + 20 = 22, times both weights, truncated to a
+            // whole number.
             var num5 = (double)(num4 + (double)num * 10.0);
             num4 = num5;
-            return ByteCodeHelper.d2i(num5 * num4 * iPropPro.getPropertyProviderHelper().getjOptWeightNodeType() *
+            return ByteCodeHelper.d2i(num4 * iPropPro.getPropertyProviderHelper().getjOptWeightNodeType() *
                                       iPropPro.getPropertyProviderHelper()
                                           .getjOptWeightExpertiseLevelPreference());
         }
