@@ -13,6 +13,9 @@ using com.draravan.jopt.member.unit.node.geo;
 using com.draravan.jopt.member.unit.nodeedge;
 using com.draravan.jopt.member.unit.nodeedge.backupconnector;
 using com.draravan.jopt.member.unit.nodeedge.externalprovider.separatedprovider;
+using com.draravan.jopt.member.unit.pnd.capacity;
+using com.draravan.jopt.member.unit.pnd.capacity.degrading;
+using com.draravan.jopt.member.unit.pnd.load.simple;
 using com.draravan.jopt.member.unit.resource;
 using java.time;
 using java.util.concurrent;
@@ -226,6 +229,37 @@ namespace Core.Tests
             if (!put) millis = meters / 22.0 * 1000;
             Assert.Equal(meters, item.getTransitionDistance(), 0);
             Assert.Equal((long)millis, item.getTransitionTime());
+        }
+
+        static readonly com.fasterxml.jackson.databind.ObjectMapper Mapper = new com.fasterxml.jackson.databind.ObjectMapper().registerModule(new com.fasterxml.jackson.datatype.jdk8.Jdk8Module());
+
+        static ILoadCapacity Degrading(int max, int load, int perStop, int minimal) => (ILoadCapacity)Mapper.readValue(
+            "{\"_\":\"DegradingLoadCapacity\",\"loadCapacityId\":\"Fresh\",\"maximalIndividualLoadCapacity\":" + max + ",\"currentLoad\":" + load
+            + ",\"capacityDegradationPerStop\":" + perStop + ",\"minimalTotaDegradatedCapacity\":" + minimal + "}", ikvm.@internal.ClassLiteral<ILoadCapacity>.Value);
+
+        // A degrading capacity is written under its own type name and read back with its settings.
+        [Fact]
+        public void DegradingCapacityRoundTripsThroughJson()
+        {
+            var json = Mapper.writeValueAsString(Degrading(10, 3, 1, 4));
+            var back = (ILoadCapacity)Mapper.readValue(json, ikvm.@internal.ClassLiteral<ILoadCapacity>.Value);
+            Assert.IsType<DegradingLoadCapacity>(back);
+            Assert.Equal(10.0, back.getMaximalIndividualLoadCapacity());
+            Assert.Equal(json, Mapper.writeValueAsString(back));
+        }
+
+        // A supply of 2 on a degrading capacity (maximum 10, load 3, 1 off per stop, at least 4)
+        // raises the load to 5 and lowers the maximum by 1 to 9; a fuzzy supply of 9 fills it to
+        // 10 and leaves 2 of the supply.
+        [Fact]
+        public void SupplyOnDegradingCapacityAddsLoadAndDegradesMaximum()
+        {
+            var after = Degrading(10, 3, 1, 4).visit(new SimpleLoad("Fresh", 2, 1, false, false), null, 0, null, 0L).GetLoadCapacity();
+            Assert.Equal(5.0, after.getCurrentLoad());
+            Assert.Equal(9.0, after.getMaximalIndividualLoadCapacity());
+            var fuzzy = Degrading(10, 3, 1, 4).visit(new SimpleLoad("Fresh", 9, 1, false, true), null, 0, null, 0L);
+            Assert.Equal(10.0, fuzzy.GetLoadCapacity().getCurrentLoad());
+            Assert.Equal(2.0, fuzzy.GetLoad().getLoadValue());
         }
 
         static NodeEdgeConnectorItem Connection(IOptimizationElement from, IOptimizationElement to, double meters, int minutes, bool autoTime)

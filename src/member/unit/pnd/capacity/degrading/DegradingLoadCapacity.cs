@@ -13,11 +13,10 @@ using IKVM.Attributes;
 namespace com.draravan.jopt.member.unit.pnd.capacity.degrading
 {
 	/// <summary>
-	/// The Jackson type name here is the same one SimpleLoadCapacity uses, while getTypeName
-	/// returns "DegradingLoadCapacity".
+	/// The Jackson type name is the one getTypeName returns, "DegradingLoadCapacity".
 	/// </summary>
 	[global::IKVM.Attributes.SourceFile(null)]
-	[global::com.fasterxml.jackson.annotation.JsonTypeName(value = "SimpleLoadCapacity")]
+	[global::com.fasterxml.jackson.annotation.JsonTypeName(value = "DegradingLoadCapacity")]
 	public sealed class DegradingLoadCapacity : global::com.draravan.jopt.member.unit.pnd.capacity.AbstractLoadCapacity
 	{
 		private static global::System.String typeName;
@@ -34,7 +33,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.degrading
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::com.fasterxml.jackson.annotation.JsonCreator]
-		private DegradingLoadCapacity([global::com.fasterxml.jackson.annotation.JsonProperty(value = "loadCapacityId")] [global::IKVM.Attributes.Signature("Ljava/lang/String;")] global::System.String loadCapacityId, [global::com.fasterxml.jackson.annotation.JsonProperty(value = "maxCapacityValue")] int maxCapacityValue, [global::com.fasterxml.jackson.annotation.JsonProperty(value = "currentLoad")] int currentLoad, [global::com.fasterxml.jackson.annotation.JsonProperty(value = "capacityDegradationPerStop")] int degradationPerStop, [global::com.fasterxml.jackson.annotation.JsonProperty(value = "minimalTotaDegradatedCapacity")] int minimalTotalCapacity)
+		private DegradingLoadCapacity([global::com.fasterxml.jackson.annotation.JsonProperty(value = "loadCapacityId")] [global::IKVM.Attributes.Signature("Ljava/lang/String;")] global::System.String loadCapacityId, [global::com.fasterxml.jackson.annotation.JsonProperty(value = "maximalIndividualLoadCapacity")] int maxCapacityValue, [global::com.fasterxml.jackson.annotation.JsonProperty(value = "currentLoad")] int currentLoad, [global::com.fasterxml.jackson.annotation.JsonProperty(value = "capacityDegradationPerStop")] int degradationPerStop, [global::com.fasterxml.jackson.annotation.JsonProperty(value = "minimalTotaDegradatedCapacity")] int minimalTotalCapacity)
 			: base((global::System.String)loadCapacityId, (int)maxCapacityValue, (int)currentLoad)
 		{
 			capacityDegradationPerStop = (double)degradationPerStop;
@@ -85,12 +84,12 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.degrading
 			}
 			double adjustedLoad = (double)(direction * load.getAdjustedLoadValue((global::com.draravan.jopt.member.unit.pnd.capacity.ILoadCapacity)this));
 			double capacityReduction = 0f;
-			// Only supplies shrink capacity. With maximum 10 and degradation 2 the reduction is 8,
-			// giving a new maximum of 2, unless the remainder 2 is at or below the minimal total,
+			// Only supplies shrink capacity. With maximum 10 and degradation 2 the reduction is 2,
+			// giving a new maximum of 8, unless the new maximum 8 is at or below the minimal total,
 			// in which case nothing is reduced.
 			if (!load.isRequest())
 			{
-				capacityReduction = (double)(getMaximalIndividualLoadCapacity() - capacityDegradationPerStop);
+				capacityReduction = (double)capacityDegradationPerStop;
 				if (getMaximalIndividualLoadCapacity() - capacityReduction <= minimalTotalDegradedCapacity)
 				{
 					capacityReduction = 0f;
@@ -120,7 +119,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.degrading
 				overloaded = 1;
 				if (load.isFuzzyVisit())
 				{
-					exchangedLoad = (double)(getMaximalIndividualLoadCapacity() - getCurrentLoad());
+					exchangedLoad = (double)(0f - (getMaximalIndividualLoadCapacity() - getCurrentLoad()));
 					overloadAmount = (double)(getCurrentLoad() - adjustedLoad - getMaximalIndividualLoadCapacity());
 				}
 				else
@@ -131,7 +130,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.degrading
 			}
 			// The result is a SimpleLoadCapacity, so degradation applies once and later visits use
 			// the simple rules; the search index and pickup time are not carried over.
-			global::com.draravan.jopt.member.unit.pnd.capacity.simple.SimpleLoadCapacity simpleLoadCapacity = new global::com.draravan.jopt.member.unit.pnd.capacity.simple.SimpleLoadCapacity(getId(), global::IKVM.Runtime.ByteCodeHelper.d2i(getMaximalIndividualLoadCapacity() - capacityReduction), global::IKVM.Runtime.ByteCodeHelper.d2i(getCurrentLoad() - (double)direction * exchangedLoad));
+			global::com.draravan.jopt.member.unit.pnd.capacity.simple.SimpleLoadCapacity simpleLoadCapacity = new global::com.draravan.jopt.member.unit.pnd.capacity.simple.SimpleLoadCapacity(getId(), global::IKVM.Runtime.ByteCodeHelper.d2i(getMaximalIndividualLoadCapacity() - capacityReduction), global::IKVM.Runtime.ByteCodeHelper.d2i(getCurrentLoad() - exchangedLoad));
 			// The load is marked visited before the codes are built, using the amount actually
 			// exchanged.
 			load = load.visited((global::com.draravan.jopt.member.unit.pnd.capacity.ILoadCapacity)this, exchangedLoad, visitTime);

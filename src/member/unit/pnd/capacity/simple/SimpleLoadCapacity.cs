@@ -24,7 +24,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.simple
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::com.fasterxml.jackson.annotation.JsonCreator]
-		public SimpleLoadCapacity([global::com.fasterxml.jackson.annotation.JsonProperty(value = "loadCapacityId")] [global::IKVM.Attributes.Signature("Ljava/lang/String;")] global::System.String loadCapacityId, [global::com.fasterxml.jackson.annotation.JsonProperty(value = "maxCapacityValue")] int maxCapacityValue, [global::com.fasterxml.jackson.annotation.JsonProperty(value = "currentLoad")] int currentLoad)
+		public SimpleLoadCapacity([global::com.fasterxml.jackson.annotation.JsonProperty(value = "loadCapacityId")] [global::IKVM.Attributes.Signature("Ljava/lang/String;")] global::System.String loadCapacityId, [global::com.fasterxml.jackson.annotation.JsonProperty(value = "maximalIndividualLoadCapacity")] int maxCapacityValue, [global::com.fasterxml.jackson.annotation.JsonProperty(value = "currentLoad")] int currentLoad)
 			: base((global::System.String)loadCapacityId, (int)maxCapacityValue, (int)currentLoad)
 		{
 		}
