@@ -24,6 +24,15 @@ namespace Core.Tests
 
     public class EntryTests
     {
+        // Each error of the entity checks is found by its own code and says its own message.
+        [Fact]
+        public void EntityCheckErrorsHaveTheirOwnCodeAndMessage()
+        {
+            var checks = ErrorCode.values().Where(e => e.name().StartsWith("ENTITY_CORRUPT")).ToArray();
+            Assert.All(checks, e => Assert.Same(e, checks.Single(c => c.getCode() == e.getCode())));
+            Assert.Equal(checks.Length, checks.Select(e => e.getCodeMessage()).Distinct().Count());
+        }
+
         // On convergence of the annealing's job cost the auto filter converger has the running
         // algorithm's auto filter run at its next step (the auto filter itself is off).
         [Fact]

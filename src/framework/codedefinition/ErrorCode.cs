@@ -107,7 +107,7 @@ namespace com.draravan.jopt.framework.codedefinition
             PillarDropNoRoutesWithoutHcvCode = new ErrorCode("PILLAR_DROP_NOTOK_NOROUTES_WITHOUT_HCV", 10, 50016, "Pillar cannot be dropped in any route without hard constraint violation.");
             PillarDropUnknownCode = new ErrorCode("PILLAR_DROP_NOTOK", 11, 5001, "Unknown error. Pillar was not dropped.");
             PillarDropBeforeFirstNoneOptimizablePillarCode = new ErrorCode("PILLAR_DROP_NOTOK_BEFORE_FIRST_NONE_OPTIMIZABLE_PILLAR", 12, 50017, "New pillar position is before first non-optimizable already present pillar.");
-            // Input-integrity codes start at 1000 and count up, from 1000 to 1005.
+            // Input-integrity codes start at 1000 and count up, from 1000 to 1006.
             EntityCorruptNullCode = new ErrorCode("ENTITY_CORRUPT_NULL", 13, 1000, "Entity is null");
             EntityCorruptRoutesNullCode = new ErrorCode("ENTITY_CORRUPT_ROUTESNULL", 14, 1001, "All or some Entity routes are null.");
             EntityCorruptRoutesNullResourceCode = new ErrorCode("ENTITY_CORRUPT_ROUTESNULLRESOURCE", 15, 1002, "Routes with null resources found.");
@@ -117,7 +117,7 @@ namespace com.draravan.jopt.framework.codedefinition
             // The trailing space lets callers append detail text directly after the message.
             EntityCorruptDutyHoursNotFittingRouteCountCode = new ErrorCode("ENTITY_CORRUPT_NUM_DUTYHOURS_NOT_FITTING_ROUTECOUNT", 17, 1004, "The number of dutyHours of a resource does not fit to the number of routes. ");
             EntityCorruptRoutesHaveNullElementCode = new ErrorCode("ENTITY_CORRUPT_ROUTES_HAVE_NULL_ELEMENT", 18, 1005, "Routes with null element found.");
-            EntityCorruptCorrectionFailedCode = new ErrorCode("ENTITY_CORRUPT_CORRECTION_FAILED", 19, 1005, "Routes with null element found.");
+            EntityCorruptCorrectionFailedCode = new ErrorCode("ENTITY_CORRUPT_CORRECTION_FAILED", 19, 1006, "Correction of the entity failed.");
             // Checks on resources and input consistency use the 51xx range: 5100, then 5106 to
             // 5109.
             EntityWohMixedZoneIdsCode = new ErrorCode("ENTIY_WOH_MIXED_ZONEIDS", 20, 5100, "One or multiple resources have workingHours with different ZoneIds.");
