@@ -125,6 +125,22 @@ namespace Core.Tests
             Assert.Equal(WithoutDepot(oc, "JupiterDepot"), WithoutDepot(back, "JupiterDepot"));
         }
 
+        // A node's zone number constraint and node color multi-route constraint come back as what
+        // they were.
+        [Fact]
+        public void ZoneAndColorConstraintsRoundTripThroughJson()
+        {
+            var color = Types.NodeColorMultiRouteConstraint.of(Types.IntegerMultiConstraintHelperItem.of(new java.util.ArrayList()),
+                new java.util.ArrayList(java.util.Arrays.asList(Types.NodeColorCapacity.of(Types.NodeColor.of(1, "red"), 2.0))));
+            var zone = Types.ZoneNumberConstraint.of(new java.util.ArrayList(java.util.Arrays.asList(Types.ZoneNumber.of(3))));
+            var oc = IoProblem.BuiltConfig();
+            var node = Types.Node.builder().id("Call").type(Types.EventNode.of()).visitDuration(Duration.ofMinutes(10))
+                .addAllOpeningHours(((Types.Node)oc.nodes().get(2)).openingHours())
+                .addConstraints(Types.Constraint.of(true, zone)).addConstraints(Types.Constraint.of(false, color)).build();
+            oc = oc.withNodes((Types.Node)oc.nodes().get(0), (Types.Node)oc.nodes().get(1), node);
+            Assert.Equal(oc.nodes(), IoProblem.FromJson(IoProblem.Json(oc)).nodes());
+        }
+
         [Fact]
         public void OptimizationConvertsToConfigAndBack()
         {
