@@ -180,6 +180,19 @@ namespace Core.Tests
             Assert.Equal(result.getResultEntity().getJoinedCost(), container.getEntity().getJoinedCost());
         }
 
+        // A stored container holding a class that containers are not made of is refused.
+        [Fact]
+        public void ContainerWithForeignClassIsRefused()
+        {
+            var container = IoProblem.Assessed().getContainer();
+            var details = new java.util.HashMap();
+            details.put("version", new Version(2, 0));
+            container.setNoneOptimizableNodDetails(details);
+            var os = new java.io.ByteArrayOutputStream();
+            Assert.True(new EntityContainerExporter().export(container, os));
+            Assert.False(new EntityContainerImporter().read(In(os.toByteArray())).isPresent());
+        }
+
         [Fact]
         public void UnreadableContainerGivesEmpty()
         {

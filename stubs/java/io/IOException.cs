@@ -10,6 +10,8 @@ namespace java.io {
     public partial class UnsupportedEncodingException { public UnsupportedEncodingException(string message) : base(message) { } }
     public partial class EOFException : IOException { public EOFException(string message) : base(message) { } }
     public partial class NotSerializableException : IOException { public NotSerializableException(string message) : base(message) { } }
+    public partial class ObjectStreamException { public ObjectStreamException(string message) : base(message) { } }
+    public partial class InvalidClassException { public InvalidClassException(string message) : base(message) { } }
 
     internal static class IO {
         internal static T Call<T>(Func<T> f) {

@@ -1,8 +1,12 @@
-// Stand-in for java.io.ObjectOutputStream and java.io.ObjectInputStream (Java class library), our own code on .NET: a
-// compact reflection-based graph format (not Java's). Each object is written once with all its instance fields (up the
-// class chain, [NonSerialized] ones left out), later occurrences as back-references, so shared and cyclic references come
-// back as they were. Java enum constants (static fields of their own class) come back as the same constant; hash-based
-// .NET collections (Dictionary, HashSet, ConcurrentDictionary) are refilled after the graph is read, so keys are hashed anew.
+// Stand-in for java.io.ObjectOutputStream, java.io.ObjectInputStream and java.io.ObjectInputFilter (Java class library),
+// our own code on .NET: a compact reflection-based graph format (not Java's). Each object is written once with all its
+// instance fields (up the class chain, [NonSerialized] ones left out), later occurrences as back-references, so shared and
+// cyclic references come back as they were. Java enum constants (static fields of their own class) come back as the same
+// constant; hash-based .NET collections (Dictionary, HashSet, ConcurrentDictionary) are refilled after the graph is read,
+// so keys are hashed anew. A filter set on the input stream is asked about each class before an instance, array, class
+// object or enum constant of it is made, as in Java (a .NET enum value, like a primitive, makes no object); the .NET types
+// the stand-in keeps Java values in (generic collections, Int128, BigInteger, StringBuilder) are not shown to it, as Java
+// would not show them, but their type arguments are.
 #pragma warning disable SYSLIB0050
 using System;
 using System.Collections;
@@ -96,10 +100,75 @@ namespace java.io {
         }
     }
 
+    public partial interface ObjectInputFilter {
+        ObjectInputFilter.Status checkInput(ObjectInputFilter.FilterInfo filterInfo);
+
+        public partial interface FilterInfo {
+            java.lang.Class serialClass();
+        }
+
+        public sealed partial class Status {
+            public static readonly Status UNDECIDED = new Status("UNDECIDED", 0);
+            public static readonly Status ALLOWED = new Status("ALLOWED", 1);
+            public static readonly Status REJECTED = new Status("REJECTED", 2);
+            private Status(string name, int ordinal) : base(name, ordinal) { }
+        }
+
+        public sealed partial class Config {
+            // Java's pattern form: patterns separated by ';', the first that matches decides; a leading '!' rejects,
+            // "a.b.**" matches the package and its subpackages, "a.b.*" the package, "a.B*" a prefix, "a.b.C" one class.
+            // An array is matched by its element type; a primitive, or a class no pattern matches, is left undecided.
+            public static ObjectInputFilter createFilter(string pattern) => new PatternFilter(pattern.Split(';'));
+
+            private sealed class PatternFilter : java.lang.Object, ObjectInputFilter {
+                private readonly string[] patterns;
+                internal PatternFilter(string[] patterns) { this.patterns = patterns; }
+
+                public Status checkInput(FilterInfo filterInfo) {
+                    var t = filterInfo.serialClass()?.type;
+                    while (t != null && t.IsArray) t = t.GetElementType();
+                    if (t == null || t.IsPrimitive) return Status.UNDECIDED;
+                    string name = java.lang.Class.of(t).getName();
+                    foreach (var raw in patterns) {
+                        string p = raw.Trim();
+                        bool reject = p.StartsWith("!");
+                        if (reject) p = p.Substring(1);
+                        if (p.Length == 0) continue;
+                        bool match = p.EndsWith(".**") ? name.StartsWith(p.Substring(0, p.Length - 2))
+                            : p.EndsWith(".*") ? name.StartsWith(p.Substring(0, p.Length - 1)) && name.IndexOf('.', p.Length - 1) < 0
+                            : p.EndsWith("*") ? name.StartsWith(p.Substring(0, p.Length - 1))
+                            : name == p;
+                        if (match) return reject ? Status.REJECTED : Status.ALLOWED;
+                    }
+                    return Status.UNDECIDED;
+                }
+            }
+        }
+    }
+
     public partial class ObjectInputStream : InputStream {
         private readonly global::System.IO.BinaryReader r;
         private readonly List<object> handles = new();
         private readonly List<Action> refills = new();
+        private ObjectInputFilter filter;
+
+        public virtual void setObjectInputFilter(ObjectInputFilter filter) => this.filter = filter;
+
+        private sealed class Info : java.lang.Object, ObjectInputFilter.FilterInfo {
+            private readonly java.lang.Class c;
+            internal Info(Type t) { c = java.lang.Class.of(t); }
+            public java.lang.Class serialClass() => c;
+        }
+
+        // The type of the next thing to make, once the filter (if any) has not rejected it.
+        private Type Checked(Type t) {
+            if (filter == null) return t;
+            foreach (var a in t.IsGenericType ? t.GetGenericArguments() : Type.EmptyTypes) Checked(a);
+            if (t.Namespace == "System.Collections.Generic" || t.Namespace == "System.Collections.Concurrent" || t == typeof(Int128)
+                || t == typeof(global::System.Numerics.BigInteger) || t == typeof(global::System.Text.StringBuilder)) return t;
+            if (filter.checkInput(new Info(t)) == ObjectInputFilter.Status.REJECTED) throw new InvalidClassException("filter status: REJECTED");
+            return t;
+        }
 
         public ObjectInputStream(InputStream i) {
             r = new global::System.IO.BinaryReader(i.ToStream(), global::System.Text.Encoding.UTF8, true);
@@ -125,20 +194,20 @@ namespace java.io {
                 case Graph.Prim: return ReadPrim((TypeCode)r.ReadByte());
                 case Graph.NetEnum: return Enum.ToObject(Graph.TypeOf(r.ReadString()), r.ReadInt64());
                 case Graph.Str: { string s = r.ReadString(); Keep(s); return s; }
-                case Graph.TypeT: { var t = Graph.TypeOf(r.ReadString()); Keep(t); return t; }
+                case Graph.TypeT: { var t = Checked(Graph.TypeOf(r.ReadString())); Keep(t); return t; }
                 case Graph.Constant: {
                     string[] p = r.ReadString().Split('|');
-                    object c = Graph.TypeOf(p[0]).GetField(p[1], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
+                    object c = Checked(Graph.TypeOf(p[0])).GetField(p[1], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
                     Keep(c); return c;
                 }
                 case Graph.Arr: {
-                    var a = Array.CreateInstance(Graph.TypeOf(r.ReadString()), r.ReadInt32());
+                    var a = Array.CreateInstance(Checked(Graph.TypeOf(r.ReadString())), r.ReadInt32());
                     Keep(a);
                     for (int i = 0; i < a.Length; i++) a.SetValue(Read(), i);
                     return a;
                 }
                 case Graph.Hashed: {
-                    var t = Graph.TypeOf(r.ReadString());
+                    var t = Checked(Graph.TypeOf(r.ReadString()));
                     int h = Keep(null);
                     object cmp = Read() ?? Graph.DefaultComparer(t);
                     var o = t.GetConstructor(new[] { typeof(IEqualityComparer<>).MakeGenericType(t.GetGenericArguments()[0]) }).Invoke(new[] { cmp });
@@ -153,7 +222,7 @@ namespace java.io {
                     return o;
                 }
                 case Graph.Obj: {
-                    var t = Graph.TypeOf(r.ReadString());
+                    var t = Checked(Graph.TypeOf(r.ReadString()));
                     object o = RuntimeHelpers.GetUninitializedObject(t);
                     if (!t.IsValueType) Keep(o);
                     foreach (var f in Graph.FieldsOf(t)) f.SetValue(o, Read());

@@ -10,8 +10,15 @@ namespace java.io {
     public partial class FileOutputStream { }
     public partial class IOException : java.lang.Exception { }
     public partial class InputStream { }
+    public partial class InvalidClassException : ObjectStreamException { }
+    public partial interface ObjectInputFilter {
+        public sealed partial class Config { }
+        public partial interface FilterInfo { }
+        public sealed partial class Status : java.lang.Enum { }
+    }
     public partial class ObjectInputStream { }
     public partial class ObjectOutputStream { }
+    public partial class ObjectStreamException : IOException { }
     public partial class OutputStream { }
     public partial class PrintStream { }
     public partial class PrintWriter { }

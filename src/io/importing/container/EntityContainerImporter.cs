@@ -7,6 +7,10 @@ namespace com.draravan.jopt.io.importing.container {
     public class EntityContainerImporter : global::java.lang.Object, global::com.draravan.jopt.io.importing.IEntityImporter, global::com.draravan.jopt.io.importing.IImporter, global::java.io.Serializable.__Interface, global::System.Runtime.Serialization.ISerializable {
         
         private const long serialVersionUID = 1258395079018314355L;
+
+        // The classes a stored container is made of: the library's own, and those of the Java library and packages its
+        // entities hold. Any other class in the stream is refused before an instance of it is made.
+        private const string CONTAINER_CLASSES = "com.draravan.jopt.**;java.**;javax.measure.**;tec.**;com.google.common.**;org.apache.commons.lang3.tuple.*;org.apache.logging.log4j.**;!*";
         
         private global::com.draravan.jopt.io.shared.IEntityContainer readInEntityContainer;
         
@@ -37,6 +41,7 @@ namespace com.draravan.jopt.io.importing.container {
                 global::java.io.ObjectInputStream i = new global::java.io.ObjectInputStream(@is);
                 global::System.Exception primaryException = null;
                 try {
+                    i.setObjectInputFilter(global::java.io.ObjectInputFilter.Config.createFilter(CONTAINER_CLASSES));
                     global::com.draravan.jopt.io.shared.IEntityContainer r = (global::com.draravan.jopt.io.shared.IEntityContainer)i.readObject();
                     this.setReadInEntityContainer(r);
                     return global::java.util.Optional.ofNullable((object)r);
