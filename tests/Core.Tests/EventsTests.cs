@@ -238,6 +238,17 @@ namespace Core.Tests
             Assert.Equal(converged, statuses.Codes.Count(c => c == StatusCode.EXTERNAL_STATUS_EVENT.getCode()));
             Assert.Equal(callerList.Select(c => "progress " + c), opt.Calls.Where(c => c.StartsWith("progress")));
         }
+
+        // A status streamer with a print stream attached writes each event's text there.
+        [Fact]
+        public void StreamerWritesTheEventToItsPrintStream()
+        {
+            var text = new System.IO.StringWriter();
+            var streamer = new com.draravan.jopt.framework.stream.info.StatusStreamer();
+            streamer.addPrintStream(new java.io.PrintStream(text));
+            streamer.stream(StatusCode.SINGLEASSESS_LICENSE_SKIP, "Probe text");
+            Assert.Contains("Probe text", text.ToString());
+        }
     }
 
     public class ThrowingListenerOptimization : Optimization

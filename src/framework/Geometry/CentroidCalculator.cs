@@ -90,8 +90,9 @@ namespace com.draravan.jopt.framework.Geometry
 			{
 				com.draravan.jopt.member.unit.IOptimizationElement element2 = (com.draravan.jopt.member.unit.IOptimizationElement)iterator2.next();
 				double distance = com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarth(centroid.GetLongitude(), centroid.GetLatitude(), element2.getLongitude(), element2.getLatitude());
-				// d2i truncates, so distances under 1.5 widths all land in ring 0.
-				int ringIndex = ByteCodeHelper.d2i(distance / ringWidth - 0.5);
+				// Ring j holds the distances from j to j+1 widths; the farthest element, at exactly
+				// ringCount widths, goes into the last ring.
+				int ringIndex = Math.min(ByteCodeHelper.d2i(distance / ringWidth), ringCount - 1);
 				counts[ringIndex] = counts[ringIndex] + 1;
 			}
 			double maxDensity = 0.0d;

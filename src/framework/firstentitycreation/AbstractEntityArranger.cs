@@ -106,9 +106,8 @@ namespace com.draravan.jopt.framework.firstentitycreation
 		[Signature("()Ljava/util/Set<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;")]
 		public virtual Set getNodesSet()
 		{
-			// The constraint scan runs once, on the first call. A node added with constraints
-			// after that leaves constraintsInvolved unchanged, because reset never clears this
-			// flag.
+			// The constraint scan runs once, on the first call after construction or reset. A node
+			// added with constraints after that leaves constraintsInvolved unchanged.
 			if (!hasConstraintsWasChecked)
 			{
 				hasConstraintsWasChecked = true;
@@ -200,7 +199,7 @@ namespace com.draravan.jopt.framework.firstentitycreation
 				if (!nodesSet.add(iin))
 				{
 					IOptimizationElement iioptimizationElement = iin;
-					this.getDuplicateNodeIds().add(iioptimizationElement.getId());
+					duplicateNodes.add(iioptimizationElement.getId());
 				}
 			}
 		}
@@ -229,15 +228,19 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			this.getPillars().add(ipn);
 		}
 
-		// Only the four collections are replaced. The flags and the three duplicate lists keep
-		// their values, so duplicates and the checked state carry over into the next run unless
-		// the setters are used.
+		// The four collections and the three duplicate lists are replaced, and the two check
+		// flags are cleared, so the next run is checked afresh.
 		public virtual void reset()
 		{
 			resourcesSet = new LinkedHashSet();
 			nodesSet = new LinkedHashSet();
 			subsequentNodesSet = new LinkedHashSet();
 			pillars = new LinkedHashSet();
+			hasConstraintsWasChecked = false;
+			subsequentNodesWereCheckedAgainstNormalNodes = false;
+			duplicateNodes = new ArrayList();
+			duplicateSubsequentNodes = new ArrayList();
+			duplicateResources = new ArrayList();
 		}
 
 		[Signature("()Ljava/util/List<Ljava/lang/String;>;")]
@@ -310,7 +313,7 @@ namespace com.draravan.jopt.framework.firstentitycreation
 		[Signature("Ljava/util/Set<Lcom/draravan/jopt/member/unit/node/IPillarNode;>;")]
 		private Set pillars;
 
-		// Set on the first getNodesSet call and not reset afterwards.
+		// Set on the first getNodesSet call and cleared by reset.
 		protected internal bool hasConstraintsWasChecked;
 
 		protected internal bool constraintsInvolved;

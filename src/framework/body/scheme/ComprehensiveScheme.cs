@@ -114,7 +114,7 @@ namespace com.draravan.jopt.framework.body.scheme
             SegmentSwapOperator segmentSwap = new SegmentSwapOperator(costAss);
             ((IOperator) segmentSwap).setProbabilityScore(10);
             DynamicHybridOperator segmentSwapHybrid = new DynamicHybridOperator(costAss, ClassLiteral<SegmentSwapOperator>.Value);
-            ((IOperator) segmentSwap).setProbabilityScore(10);
+            ((IOperator) segmentSwapHybrid).setProbabilityScore(10);
             com.draravan.jopt.revision.@operator.a.ReversalOperator reversal = new com.draravan.jopt.revision.@operator.a.ReversalOperator(costAss);
             ((IOperator) reversal).setProbabilityScore(5);
             ElementSwapOperator elementSwap = new ElementSwapOperator(costAss);
@@ -154,14 +154,16 @@ namespace com.draravan.jopt.framework.body.scheme
         private static ImmutableList getSharedOperatorsForAlgorithmTwo(IEntityCostAssessor costAss)
         {
             DynamicHybridOperator segmentHybrid = new DynamicHybridOperator(costAss, ClassLiteral<SegmentMutation>.Value);
-            ((IOperator) new OperatorWrapper(costAss, (IOperator) segmentHybrid, 3)).setProbabilityScore(10);
+            OperatorWrapper segmentWrapper = new OperatorWrapper(costAss, (IOperator) segmentHybrid, 3);
+            ((IOperator) segmentWrapper).setProbabilityScore(10);
             DynamicHybridOperator elementSwapHybrid = new DynamicHybridOperator(costAss, ClassLiteral<ElementSwapOperator>.Value);
-            ((IOperator) new OperatorWrapper(costAss, (IOperator) elementSwapHybrid, 2)).setProbabilityScore(5);
+            OperatorWrapper elementSwapWrapper = new OperatorWrapper(costAss, (IOperator) elementSwapHybrid, 2);
+            ((IOperator) elementSwapWrapper).setProbabilityScore(5);
             // Seventeen operators in all: twelve fixed arguments plus the five in the trailing
             // array.
             return ImmutableList.of(
-                (object) segmentHybrid,
-                (object) elementSwapHybrid,
+                (object) segmentWrapper,
+                (object) elementSwapWrapper,
                 (object) new ElementSwapOperator(costAss),
                 (object) new SwapMutation(costAss),
                 (object) new ExchangeOperator(costAss),

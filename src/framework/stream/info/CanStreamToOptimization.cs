@@ -16,7 +16,7 @@ namespace com.draravan.jopt.framework.stream.info
 
 	/// <summary>
 	/// Base for the info streamers: events go to the optimization when one is set, and every print
-	/// stream then receives a line break.
+	/// stream then receives the event as a line of text.
 	/// </summary>
 	[Signature("<T:Ljava/lang/Object;>Ljava/lang/Object;Lcom/draravan/jopt/framework/stream/info/ICanStreamToOptimization<TT;>;")]
 	public abstract class CanStreamToOptimization : java.lang.Object, ICanStreamToOptimization
@@ -76,20 +76,27 @@ namespace com.draravan.jopt.framework.stream.info
 						// Subclass decides which subject of the optimization receives the event.
 						stream(getOptimization(), obj);
 					}
-					// Print streams get only an empty line, never the event's text.
-					getPrintStreamer().forEach(new NewLinePrinter());
+					// Each print stream gets the event's text on a line of its own.
+					getPrintStreamer().forEach(new EventPrinter(obj));
 					return;
 				}
 			
 		}
 
 		[SpecialName]
-		private sealed class NewLinePrinter : java.util.function.Consumer
+		private sealed class EventPrinter : java.util.function.Consumer
 		{
+			private readonly object obj;
+
+			internal EventPrinter(object obj)
+			{
+				this.obj = obj;
+			}
+
 			public void accept(object a0)
 			{
 				{
-					((global::java.io.PrintStream)a0).println();
+					((global::java.io.PrintStream)a0).println(obj);
 				}
 			}
 
