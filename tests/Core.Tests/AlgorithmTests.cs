@@ -91,4 +91,18 @@ public class AlgorithmTests
         annealing.run();
         Assert.True(opt.Steps.Count - steps > 100, $"{opt.Steps.Count - steps} steps");
     }
+
+    // Two annealing repetitions of 200 steps: the second one does its steps too (it did none,
+    // the end of the first one still standing).
+    [Fact]
+    public void EveryAnnealingRepetitionDoesItsSteps()
+    {
+        var opt = new RunnerHost();
+        var p = new java.util.Properties();
+        p.setProperty("JOpt.Algorithm.PreOptimization.SA.NumRepetions", "2");
+        opt.addElement(p);
+        Runs.RunAlgorithms(opt);
+        int steps = opt.Steps.Count(s => s.Algo == "SimulatedAnnealing");
+        Assert.True(steps >= 400, $"{steps} steps");
+    }
 }

@@ -628,6 +628,9 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 			{
 				getAssessor().getPropertyProvider().getStatusStreamer().stream(StatusCode.AlgoStartingCode, getTitle());
 				SetCurrentRepetition(repetition);
+				// Each repetition runs its own slices, so the end reached in the one before does not
+				// carry over.
+				finished = false;
 				if (stepsPerPercent == 0 && getNumTotalIterations() > 0)
 				{
 					for (int step = 0; step < getNumTotalIterations(); step++)
