@@ -39,6 +39,19 @@ public class InterruptedPauseHost : RunnerHost
     }
 }
 
+// Records whether the annealing's post-step managers count as finished at its first step.
+public class HookStateHost : RunnerHost
+{
+    public bool[] FinishedAtFirstStep;
+    public override void setWorkEntity(IEntity ie)
+    {
+        base.setWorkEntity(ie);
+        var algo = Runner?.GetCurrentAlgorithm();
+        if (algo?.getTitle() == "SimulatedAnnealing" && FinishedAtFirstStep == null)
+            FinishedAtFirstStep = algo.getPostStepManager().Cast<com.draravan.jopt.revision.algorithm.Hooks.IAlgorithmHooks>().Select(h => h.IsFinished()).ToArray();
+    }
+}
+
 public class AlgorithmTests
 {
     static java.util.List Heuristic(string config, int iterations)
@@ -104,5 +117,38 @@ public class AlgorithmTests
         Runs.RunAlgorithms(opt);
         int steps = opt.Steps.Count(s => s.Algo == "SimulatedAnnealing");
         Assert.True(steps >= 400, $"{steps} steps");
+    }
+
+    // The annealing's post-step managers are unfinished at its first step and finished after its
+    // run (it was the other way round).
+    [Fact]
+    public void PostStepManagersAreFinishedOnlyAfterTheRun()
+    {
+        var opt = new HookStateHost();
+        Runs.RunAlgorithms(opt);
+        Assert.NotEmpty(opt.FinishedAtFirstStep);
+        Assert.DoesNotContain(true, opt.FinishedAtFirstStep);
+        var annealing = (IOptimizationAlgorithm)opt.getOptimizationScheme().getOptimizationAlgorithms().get(1);
+        Assert.All(annealing.getPostStepManager().Cast<com.draravan.jopt.revision.algorithm.Hooks.IAlgorithmHooks>(), h => Assert.True(h.IsFinished()));
+    }
+
+    // The timed scheme's entity optimizers report every 2 s; once their run is over they are let
+    // go (their report timer ticked on and held them, and with them the optimization).
+    [Fact]
+    public void EntityOptimizersAreLetGoAfterTheirRun()
+    {
+        var optimizers = RunTimedScheme();
+        for (int i = 0; i < 3; i++) { System.GC.Collect(); System.GC.WaitForPendingFinalizers(); }
+        Assert.NotEmpty(optimizers);
+        Assert.All(optimizers, o => Assert.False(o.IsAlive));
+    }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    static System.WeakReference[] RunTimedScheme()
+    {
+        var opt = new RunnerHost();
+        Runs.RunAlgorithms(opt, new TimedRevisionScheme(opt));
+        return opt.getOptimizationScheme().getOptimizationAlgorithms().Cast<IOptimizationAlgorithm>().SelectMany(a => a.getPostStepManager().Cast<object>())
+            .OfType<com.draravan.jopt.revision.algorithm.RouteValidation.EntityOptimizer>().Select(o => new System.WeakReference(o)).ToArray();
     }
 }

@@ -579,6 +579,19 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 		}
 	}
 
+	/// <summary>
+	/// Tells each post-step manager whether a run is under way; at the end of a run a manager
+	/// releases what it holds for it, such as a report timer.
+	/// </summary>
+	private void SetPostStepManagersRunning(bool running)
+	{
+		Iterator iterator = getPostStepManager().iterator();
+		while (iterator.hasNext())
+		{
+			((IAlgorithmHooks)iterator.next()).SetRunning(running);
+		}
+	}
+
 	private IElementRanker GetElementRanker()
 	{
 		return operatorRanker;
@@ -597,6 +610,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 	public virtual void run()
 	{
 		SetOptimizing(true);
+		SetPostStepManagersRunning(true);
 		prepareRun(getInitialEntities());
 		if (!getInitialEntities().isEmpty())
 		{
@@ -670,6 +684,7 @@ public abstract class OptimizationAlgorithmBase : java.lang.Object, IOptimizatio
 			}
 		}
 		settleRun();
+		SetPostStepManagersRunning(false);
 		MarkRunSettled();
 		SetOptimizing(false);
 	}

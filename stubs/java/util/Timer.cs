@@ -13,7 +13,8 @@ namespace java.util {
             lock (tasks) {
                 tasks.Add(task);
                 task.timer = new global::System.Threading.Timer(_ => {
-                    lock (tasks) {
+                    lock (tasks) lock (task) {
+                        if (task.timer == null) return;
                         task.run();
                         task.timer.Change(period, global::System.Threading.Timeout.Infinite);
                     }
@@ -26,6 +27,15 @@ namespace java.util {
         internal global::System.Threading.Timer timer;
         protected TimerTask() { }
         public abstract void run();
+        // Stops further runs; false if the task was not scheduled or is cancelled already.
+        public virtual bool cancel() {
+            lock (this) {
+                if (timer == null) return false;
+                timer.Dispose();
+                timer = null;
+                return true;
+            }
+        }
     }
 
     public partial class Base64 {

@@ -59,18 +59,18 @@ namespace com.draravan.jopt.revision.algorithm.Hooks
             this.optimization = optimization;
         }
 
-        public void SetRunning(bool running)
+        public virtual void SetRunning(bool running)
         {
             this.running = running;
         }
 
         /// <summary>
-        /// Returns the flag set through SetRunning, so a true result means SetRunning(true) was the
-        /// last call.
+        /// Returns the opposite of the flag set through SetRunning, so a true result means
+        /// SetRunning(false) was the last call, or none was made.
         /// </summary>
         public bool IsFinished()
         {
-            return this.running;
+            return !this.running;
         }
 
         /// <summary>

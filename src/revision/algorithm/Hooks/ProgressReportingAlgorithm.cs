@@ -23,6 +23,8 @@ namespace com.draravan.jopt.revision.algorithm.Hooks
 
         private readonly global::java.util.Timer timer;
 
+        private global::java.util.TimerTask tickTask;
+
         private bool reportRequested;
 
         private bool timerPending;
@@ -71,7 +73,8 @@ namespace com.draravan.jopt.revision.algorithm.Hooks
         public sealed override void Bind(IOptimizationAlgorithm ioa)
         {
             long timerDelay;
-            // The timer is scheduled only once, on the first Bind with a positive interval.
+            // The timer is scheduled on the first Bind with a positive interval, and again on the
+            // first Bind after a stop cancelled it.
             if (timerPending)
             {
                 if (reportInterval.toMillis() > 0L)
@@ -83,7 +86,8 @@ namespace com.draravan.jopt.revision.algorithm.Hooks
                     {
                         timerDelay = reportInterval.toMillis();
                     }
-                    timer.schedule(new ProgressTickTask(this), timerDelay, reportInterval.toMillis());
+                    tickTask = new ProgressTickTask(this);
+                    timer.schedule(tickTask, timerDelay, reportInterval.toMillis());
                     timerPending = false;
                 }
             }
@@ -148,6 +152,21 @@ namespace com.draravan.jopt.revision.algorithm.Hooks
             // next trigger.
             reportRequested = false;
             reportGate.set(true);
+        }
+
+        /// <summary>
+        /// A stop cancels the report tick, so it does not run on after the algorithm; the next
+        /// Bind schedules it again.
+        /// </summary>
+        public override void SetRunning(bool running)
+        {
+            base.SetRunning(running);
+            if (!running && tickTask != null)
+            {
+                tickTask.cancel();
+                tickTask = null;
+                timerPending = true;
+            }
         }
 
         private void SetReportEveryStep(bool p)
