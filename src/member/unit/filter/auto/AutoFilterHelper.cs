@@ -354,10 +354,9 @@ namespace com.draravan.jopt.member.unit.filter.auto {
                         num = route.getCurrentVisitingResource().getAcceptableOverdistanceMeter();
                     }
                 }
-                // When the resource sets a strict over-distance limit, it overrides the margin
-                // chosen above even in non-forced mode, unlike the working-hours path, where the
-                // acceptable value stays in force.
-                if (route.getCurrentVisitingResource().getStrictOverdistanceLimitMeter() > -1.0) {
+                // The resource's strict over-distance limit holds in forced mode only; in
+                // non-forced mode the acceptable value stays in force, as on the working-hours path.
+                if (force && route.getCurrentVisitingResource().getStrictOverdistanceLimitMeter() > -1.0) {
                     num = route.getCurrentVisitingResource().getStrictOverdistanceLimitMeter();
                 }
                 // Overshoot in meters; unlike the time check there is no tolerance, so any
