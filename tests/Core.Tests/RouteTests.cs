@@ -1,6 +1,9 @@
 using System.Linq;
 using com.draravan.jopt.framework.body.scheme;
+using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.member.bucket.route;
+using com.draravan.jopt.member.unit;
+using com.draravan.jopt.member.unit.Placement;
 using com.draravan.jopt.member.unit.hours;
 using com.draravan.jopt.member.unit.node.geo;
 using com.draravan.jopt.member.unit.resource;
@@ -43,5 +46,30 @@ public class RouteTests
         var route = r.getRoutes().Cast<ILogicEntityRoute>().Single();
         Assert.Equal(3, r.getOrderedRouteItems(route).size());
         Assert.Equal(-45.0, route.getRouteCostAndViolationController().getCostMisc(), 6);
+    }
+
+    // Matching a copy's route to the reference route strips the fixed (none-optimizable) element it
+    // brings from the copy's other route, so the element is held by one route only.
+    [Fact]
+    public void RedistributedFixedElementLeavesTheCopysOtherRoute()
+    {
+        var opt = new ObservedOptimization();
+        IEntity reference = Runs.Assess(opt: opt).getResultEntity();
+        IEntity copy = reference.copy();
+        var x = (IOptimizationElement)reference.getRoute(1).getRouteOptimizableElements().get(0);
+        var fixedX = new java.util.ArrayList();
+        fixedX.add(x);
+        reference.getRoute(1).removeAllFromOptimizableElements(fixedX);
+        reference.getRoute(0).addAllToNoneOptimizableElements(fixedX);
+        copy.getRoute(1).removeAllFromOptimizableElements(fixedX);
+        copy.getRoute(1).addAllToNoneOptimizableElements(fixedX);
+        java.util.List entities = new java.util.ArrayList();
+        entities.add(reference);
+        entities.add(copy);
+
+        new RouteRedistributor().RedistributeEntityRoutes(entities, 0, opt.getOptimizationScheme().getCostAssessor(),
+            java.util.Optional.empty(), java.util.Optional.empty(), false);
+
+        Assert.Single(copy.getRoutes().Cast<ILogicEntityRoute>(), rt => rt.getRouteNoneOptimizableElements().contains(x));
     }
 }

@@ -179,8 +179,7 @@ namespace com.draravan.jopt.member.unit.Placement
                 route2Redistribute = route2;
             }
             // Added elements are first stripped from every route of the target entity, so they do
-            // not appear twice once route2 is swapped in. Only optimizables and pillars are
-            // stripped there.
+            // not appear twice once route2 is swapped in.
             if (r1adds)
             {
                 entity.getRoutes().forEach(new RouteRemovalConsumer(r1newOptimizablesToAdd, r1newNoneOptimizablesToAdd, r1newPillarsToAdd));
@@ -327,13 +326,18 @@ namespace com.draravan.jopt.member.unit.Placement
 
         /// <summary>
         /// Only non-empty lists touch the route, so routes that are left unchanged keep their
-        /// assessment state. The none-optimizable list is not applied here.
+        /// assessment state.
         /// </summary>
         private static void RemoveElements(java.util.List optimizeables, java.util.List noneOptimizeables, java.util.List pillars, com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
         {
             if (!optimizeables.isEmpty())
             {
                 route.removeAllFromOptimizableElements(optimizeables);
+                route.setIsUnassessed(true);
+            }
+            if (!noneOptimizeables.isEmpty())
+            {
+                route.getRouteNoneOptimizableElements().removeAll(noneOptimizeables);
                 route.setIsUnassessed(true);
             }
             if (!pillars.isEmpty())
