@@ -144,6 +144,9 @@ namespace Core.Tests
             var details = route.getJoinedDetailController();
             Assert.True(route.isClosedRoute() && details.getTerminationTransitTime() > 0);
             Assert.Equal(route.getEffectiveRouteStopTime(), details.getCurAbsoluteClockTime());
+            // The route's totals hold the return once as well.
+            Assert.Equal((route.getEffectiveRouteStopTime() - route.getEffectiveRouteStartTime()) / 1000d, details.getTotalRouteTimeSeconds(), 0);
+            Assert.Equal(details.getCurDistance(), route.getTotalRouteDistanceMeter(), 3);
         }
 
         // Load left on a resource depot at the route end (4 of Fresh) is charged as capacity

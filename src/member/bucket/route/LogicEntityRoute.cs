@@ -1057,7 +1057,8 @@ namespace com.draravan.jopt.member.bucket.route {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual double getTotalRouteDistanceMeter() {
-			return ((com.draravan.jopt.member.bucket.shared.IJoinedDetailController)getJoinedDetailController()).getCurDistance() + ((com.draravan.jopt.member.bucket.shared.IJoinedDetailController)getJoinedDetailController()).getTerminationTransitDistance();
+			// The current distance already holds the termination transit distance.
+			return ((com.draravan.jopt.member.bucket.shared.IJoinedDetailController)getJoinedDetailController()).getCurDistance();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

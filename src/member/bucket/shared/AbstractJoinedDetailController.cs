@@ -250,10 +250,11 @@ namespace com.draravan.jopt.member.bucket.shared
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual double getTotalRouteTimeSeconds()
         {
-            // Times are in milliseconds and the result is in seconds. Flex usages use the clamped
-            // values and are subtracted. Example: idle 2000, transit 5000, productive 3000, flex
-            // 1000, post-flex 0 and termination 500 give 9.5.
-            return (this.getCurIdleTime() + this.getCurTransitTime() + this.getCurProductiveTime() - this.getCurFlexTimeUsage() - this.getCurPostFlexTimeUsage() + this.getTerminationTransitTime()) / 1000d;
+            // Times are in milliseconds and the result is in seconds. The transit time already
+            // holds the termination transit. Flex usages use the clamped values and are
+            // subtracted. Example: idle 2000, transit 5000, productive 3000, flex 1000 and
+            // post-flex 0 give 9.
+            return (this.getCurIdleTime() + this.getCurTransitTime() + this.getCurProductiveTime() - this.getCurFlexTimeUsage() - this.getCurPostFlexTimeUsage()) / 1000d;
         }
 
         public virtual double[] getCurVisitorLoad()
